@@ -1,0 +1,308 @@
+using Microsoft.Office.Interop.Excel;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using TeamMateVSTO.Forms.Common;
+using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+
+namespace TeamMateVSTO.Controls.ChartWizard
+{
+    public partial class ChartWizardPane : UserControl, Forms.iErrorProvider
+    {
+        /// <summary>
+        /// инициализация
+        /// </summary>
+        public bool Init()
+        {
+            using (ProgressFactory progressFactory = new ProgressFactory(Forms.BaseForm.model_))
+            {
+                #region init
+                zH1Zr0j6drJ = new List<Control>() { tgRZrpt41Vb, VahZrXwOrYY, KnXZrJXpkbv, bByZm8SeUne };
+                cLlZruX88Vv = new List<Control>() { tgRZrpt41Vb, VahZrXwOrYY, KnXZrJXpkbv, bByZm8SeUne, WQAZrflLrqL, C3MZrsll916 };
+
+                // Any sheet with no chart objects ends Init with false before the pane texts are
+                // set. This happens even when a new chart would be created.
+                if (Forms.BaseForm.model_.ExcelApplication.ActiveSheet.ChartObjects().Count == 0)
+                {
+                    return false;
+                }
+
+                pKdZmSLj6Ku.TextPane = MessagesRes.ChartWizardPane_ChartNamePanel;
+                QOwZrB4DjMS.TextPane = MessagesRes.ChartWizardPane_ChartTypePanel;
+                bWcZr7AQ3uX.TextPane = MessagesRes.ChartWizardPane_ColumnsPanel;
+                vtXZr6L4dVa.TextPane = MessagesRes.ChartWizardPane_TitlesPanel;
+                C3MZrsll916.TextPane = MessagesRes.ChartWizardPane_OtherElementsPanel;
+                WQAZrflLrqL.TextPane = MessagesRes.ChartWizardPane_LocationPanel;
+
+                if (UYqZrhMp6RD.ActiveChart == null)
+                {
+                    if (!tColumns.Init())
+                    {
+                        return false;
+                    }
+                    if (!UYqZrhMp6RD.baseForm.Init(Forms.BaseForm.model_))
+                    {
+                        return false;
+                    }
+
+                    tColumns.update(Forms.BaseForm.model_.ExcelApplication.ActiveSheet);
+                    // The dialog returns the index of the pressed button. Only 0 (Create) goes on;
+                    // Cancel or any other result aborts with false.
+                    if (CustomButtonsDialogForm.ShowCustomButtonsDialog(MessagesRes.PChart_Please_select_chart,
+                            MessagesRes.ImportWizard_Warning,
+                            new List<string>() { MessagesRes.ChartWizardPane_Create,
+                                                 MessagesRes.ChartWizardPane_Cancel}) != 0)
+                    {
+                        return false;
+                    }
+
+                    using (ExcelChanges excelChanges = new ExcelChanges(Forms.BaseForm.model_.ExcelApplication))
+                    {
+                        progressFactory.SetStep(MessagesRes.TestLibraryPane_CreateChart, progressFactory.caller);
+
+                        if (UYqZrhMp6RD.CreateChart())
+                        {
+                            EventLogHelper.AddCountlySegment1("Chart Wizard Generate");
+
+                            Forms.BaseForm.model_.ExcelApplication.ActiveWorkbook.ShowPivotTableFieldList = false;
+
+                            UpdateCombobox();
+
+                            UYqZrhMp6RD.SelectChart(UYqZrhMp6RD.ActiveChart);
+                            tCxZrOfjJss.Text = MessagesRes.ChartWizardPane_Visualize;
+
+                            // Setting Checked raises CheckedChanged only when the value actually
+                            // changes. When the box is already checked, ChangeLocation is called
+                            // directly instead.
+                            if (Jr7Zred0QS1.Checked)
+                            {
+                                ChangeLocation();
+                            }
+                            else
+                            {
+                                Jr7Zred0QS1.Checked = true;
+                            }
+
+                            UpdateLabels();
+
+                            UpdateCheckBox();
+
+                            UpdateVisiblePanel(true);
+
+                            // Data labels are applied last, after the pane reflects the new chart.
+                            // The pivot table's parent sheet is passed as their source.
+                            UYqZrhMp6RD.ActiveChart.ApplyDataLabels(UYqZrhMp6RD.ActiveChart.PivotLayout.PivotTable.Parent);
+                        }
+                        else
+                        {
+                            return false;
+                        }
+                    }
+                }
+                else
+                {
+                    // A chart without a PivotLayout is a regular chart. The wizard shows a message
+                    // and refuses to open it.
+                    if (UYqZrhMp6RD.ActiveChart.PivotLayout == null)
+                    {
+                        Model.ViewsHelper.ShowMessage(MessagesRes.ChartWizardPane_RegularChart);
+                        return false;
+                    }
+
+                    string source = UYqZrhMp6RD.ActiveChart.PivotLayout.PivotTable.SourceData;
+                    Microsoft.Office.Interop.Excel.PivotTable pivotTable = UYqZrhMp6RD.ActiveChart.PivotLayout.PivotTable;
+
+                    if (!tColumns.Init())
+                    {
+                        return false;
+                    }
+
+                    EventLogHelper.AddCountlySegment1("Opened Chart Wizard");
+                    // The sheet name is parsed from the pivot source path. A null result means
+                    // that sheet is not in the workbook, so the columns are rebuilt from the pivot
+                    // table itself.
+                    Worksheet worksheet = BookHelper.GetWorksheetByName(Forms.BaseForm.model_, Model.Utils.GetWorksheetFromFullPath(source));
+                    if (worksheet == null)
+                    {
+                        progressFactory.SetStep(MessagesRes.ChartWizardPane_RуСreating, progressFactory.caller);
+                        tColumns.UpdateByPivot(pivotTable);
+                    }
+                    else
+                    {
+                        progressFactory.SetStep(MessagesRes.ChartWizardPane_ReadingСhart, progressFactory.caller);
+                        tColumns.UpdateBySheet(worksheet);
+                    }
+                    UYqZrhMp6RD.ActiveChart = UYqZrhMp6RD.ActiveChart;
+
+                    UpdateCombobox();
+
+                    UYqZrhMp6RD.SelectChart(UYqZrhMp6RD.ActiveChart);
+
+                    SetValuesPane();
+                    UpdateVisiblePanel(true);
+
+                    UpdateLabels();
+                    UpdateCheckBox();
+                }
+                #endregion init
+            }
+
+            // Activity is logged only when Init reaches the end. Every early return of false skips
+            // it.
+            EventLogHelper.LogActivity(EventLogHelper.AnalyticsActivity.ChartWizard);
+            return true;
+        }
+
+        /// <summary>
+        /// обновление панели по контролу
+        /// (скрываются и открываются панели)
+        /// </summary>
+        private void UpdatePanelByControl(Control ctrl)
+        {
+            // Only a control sitting directly in an OwnCollapsePanel causes a resize. Any other
+            // parent leaves the layout unchanged.
+            if (ctrl.Parent is OwnCollapsePanel)
+            {
+                (ctrl.Parent as OwnCollapsePanel).UpdateSize();
+            }
+        }
+
+        /// <summary>
+        /// обновление подписей панелей
+        /// </summary>
+        private void UpdateLabels()
+        {
+            #region main
+            // Shared defaults are restored first, so each chart-type branch only overrides what
+            // differs. If no type is checked, these defaults and the caller's previous captions
+            // stay.
+            zcwZrGfH3P8.Visible = dgfZrwlPfad.Visible = true;
+            jYsZrtWPc0g.Visible = VisZr4JsKFU.Visible = true;
+            aH6ZrTjoHRw.Visible = EUhZrvrBn8w.Visible = true;
+            NklZrCjblZd.Enabled = Cp0Zrr28bvX.Enabled = true;
+            NklZrCjblZd.Text = MessagesRes.ChartWizardPane_Gridlines;
+            tgRZrpt41Vb.TextPane = VahZrXwOrYY.TextPane = KnXZrJXpkbv.TextPane = MessagesRes.ChartWizardPane_X_Axis_grouping;
+            bByZm8SeUne.TextPane = MessagesRes.ChartWizardPane_X_Axis_order;
+
+            if (yXqZrHjisiM.Checked || xlsZrn7JrJv.Checked)
+            {
+                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Bars;
+                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_xAxis;
+                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_yAxis;
+            }
+            else if (orcZr1QYPaZ.Checked)
+            {
+                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Lines;
+                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_xAxis;
+                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_yAxis;
+            }
+            else if (o7ZZrElsL6L.Checked)
+            {
+                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Areas;
+                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_xAxis;
+                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_yAxis;
+            }
+            else if (rHcZrKXs10k.Checked)
+            {
+                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Bars;
+                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_Wedges;
+                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_WedgeSize;
+                tgRZrpt41Vb.TextPane = bByZm8SeUne.TextPane = VahZrXwOrYY.TextPane = KnXZrJXpkbv.TextPane = MessagesRes.ChartWizardPane_WedgeGrouping;
+                zcwZrGfH3P8.Visible = dgfZrwlPfad.Visible = false;
+                NklZrCjblZd.Enabled = Cp0Zrr28bvX.Enabled = false;
+                jYsZrtWPc0g.Visible = VisZr4JsKFU.Visible = false;
+                aH6ZrTjoHRw.Visible = EUhZrvrBn8w.Visible = false;
+            }
+            else if (P3fZrI4kC72.Checked)
+            {
+                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Lines;
+                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_xAxis;
+                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_yAxis;
+                NklZrCjblZd.Enabled = Cp0Zrr28bvX.Enabled = true;
+                jYsZrtWPc0g.Visible = VisZr4JsKFU.Visible = false;
+                aH6ZrTjoHRw.Visible = EUhZrvrBn8w.Visible = false;
+                NklZrCjblZd.Text = MessagesRes.ChartWizardPane_Gridlines;
+            }
+
+            // The second combobox is usable only when the first has an item past index 0. At index
+            // 0 it is reset to 0. At -1 it is disabled but keeps its selection.
+            ge1ZrA2cP40.Enabled = hPsZrFqik63.SelectedIndex > 0;
+            if (hPsZrFqik63.SelectedIndex == 0)
+            {
+                ge1ZrA2cP40.SelectedIndex = 0;
+            }
+
+            // Panels are resized after the visibility changes above, otherwise they keep their old
+            // height.
+            UpdatePanelByControl(zcwZrGfH3P8);
+            UpdatePanelByControl(aH6ZrTjoHRw);
+            UpdatePanelByControl(aH6ZrTjoHRw);
+            #endregion main
+
+            // Each grouping panel is enabled by its own check box.
+            UpdatePanel(tgRZrpt41Vb, MejZmBp09f7.Checked);
+            UpdatePanel(KnXZrJXpkbv, pROZmwLuhjo.Checked);
+            UpdatePanel(VahZrXwOrYY, IaUZmASgvyj.Checked);
+            UpdateAccessibleNames();
+        }
+
+        /// <summary>
+        /// обновление панели в зависимости от типа
+        /// если отключаем область когда-то выделенную
+        /// отключаем вложенные области
+        /// </summary>
+        private void UpdatePanel(OwnCollapsePanel panel, bool isGroup)
+        {
+            // Walks the panel's child controls. The parse-error state shows only the reselect
+            // message, and otherwise child controls follow isGroup.
+            foreach (Control ctrl in panel.Controls)
+            {
+                // The title panel is never touched, so the header stays visible and clickable.
+                if (ctrl is TitlePanel)
+                {
+                    continue;
+                }
+
+                // Every child is made visible first. Only the rules below hide it again.
+                ctrl.Visible = true;
+
+                #region panel x-axis
+                // After a parse error only the main levels control is shown, with a reselect text.
+                // The continue also skips the Enabled update for all children.
+                if (UYqZrhMp6RD.IsErrorParse)
+                {
+                    if (Model.Utils.ToString(ctrl.Tag) == TMAControlTag.XAXIS_LEVELS_PANEL_MAIN_TAG)
+                    {
+                        ctrl.Visible = true;
+                        ctrl.Text = MessagesRes.ChartWizardPane_ReselectXAxis;
+                    }
+                    else
+                    {
+                        ctrl.Visible = false;
+                    }
+                    continue;
+                }
+
+                // Without an error the main levels control stays hidden.
+                if (Model.Utils.ToString(ctrl.Tag) == TMAControlTag.XAXIS_LEVELS_PANEL_MAIN_TAG)
+                {
+                    ctrl.Visible = false;
+                }
+                #endregion
+
+                // Radio buttons keep their Enabled state whatever isGroup is. All other children
+                // follow isGroup.
+                if (ctrl is System.Windows.Forms.RadioButton)
+                {
+                    continue;
+                }
+
+                ctrl.Enabled = isGroup;
+            }
+
+            // The size is recalculated once after all child visibility has changed.
+            panel.UpdateSize();
+        }
+    }
+}

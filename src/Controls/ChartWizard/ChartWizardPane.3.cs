@@ -1,0 +1,364 @@
+using Microsoft.Office.Interop.Excel;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using TeamMateVSTO.Forms.Standalone;
+using MessagesRes = TeamMateVSTO.Localization.MessagesRes;
+using TeamMateVSTO.Forms;
+using TeamMateVSTO.Model;
+
+namespace TeamMateVSTO.Controls.ChartWizard
+{
+    public partial class ChartWizardPane : UserControl, iErrorProvider
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SetValuesPane()
+        {
+            // Suppresses events for every control in contentPanel while values are pushed in, so
+            // each assignment below does not trigger a chart reload through its change handler.
+            var allSuppressor = new EventAlluppressor(new Control[] { contentPanel });
+            try
+            {
+                Utils.SetValueCombo(xAxisComboBox, chartModel.XAxisName);
+                Utils.SetValueCombo(yAxisComboBox, chartModel.YAxisName);
+                Utils.SetValueCombo(barsComboBox, chartModel.BarsName);
+                // All type buttons are cleared first so exactly one ends checked even when the
+                // model type matches none of them.
+                areaRadioButton.Checked = columnRadioButton.Checked = barRadioButton.Checked = lineRadioButton.Checked = pieRadioButton.Checked = radarRadioButton.Checked = false;
+                if (chartModel.ChartType == ChartTypeEnum.Area) areaRadioButton.Checked = true;
+                if (chartModel.ChartType == ChartTypeEnum.Column) columnRadioButton.Checked = true;
+                // A bar chart also forces descending sort here, but the SortText check further
+                // down runs later and overrides this selection.
+                if (chartModel.ChartType == ChartTypeEnum.Bar) barRadioButton.Checked = sortDescendingRadioButton.Checked = true;
+                if (chartModel.ChartType == ChartTypeEnum.Line) lineRadioButton.Checked = true;
+                if (chartModel.ChartType == ChartTypeEnum.Pie) pieRadioButton.Checked = true;
+                if (chartModel.ChartType == ChartTypeEnum.Radar) radarRadioButton.Checked = true;
+                Utils.SetEnumValue(subTypeComboBox, (int)chartModel.SubChartType);
+                // Looked up by function value; when no entry matches, null is passed to the combo.
+                Utils.SetValueCombo(consolidationFunctionComboBox, consolidationFunctions.FirstOrDefault((ConsolidationFunctionData function) => function.Function == chartModel.ConsolidationFun));
+                if (chartModel.GroupedNum) groupedNumRadioButton.Checked = true; else notGroupedNumRadioButton.Checked = true;
+                if (chartModel.GroupedDate) groupedDateRadioButton.Checked = true; else notGroupedDateRadioButton.Checked = true;
+                if (chartModel.GroupedTime) groupedTimeRadioButton.Checked = true; else notGroupedTimeRadioButton.Checked = true;
+
+                groupYearsCheckBox.Checked = chartModel.GroupYears;
+                groupQuarterCheckBox.Checked = chartModel.GroupQuarter;
+                groupDayCheckBox.Checked = chartModel.GroupDay;
+                groupMinuteCheckBox.Checked = chartModel.GroupMinute;
+                groupSecondCheckBox.Checked = chartModel.GroupSecond;
+                groupHoursCheckBox.Checked = chartModel.GroupHours;
+                groupMonthCheckBox.Checked = chartModel.GroupMonth;
+
+                // The start date picker gets its own suppressor on top of the pane-wide one, so
+                // its change handler does not run while the model value is written.
+                using (var suppressor = new EventSuppressor(groupStartDatePicker))
+                    groupStartDatePicker.Value = chartModel.GroupStartDate;
+                groupEndDatePicker.Value = chartModel.GroupEndDate;
+                groupStartTimeTextBox.Text = chartModel.GroupStartTime;
+                groupEndTimeTextBox.Text = chartModel.GroupEndTime;
+                groupStartNumTextBox.Text = chartModel.GroupStartNum;
+                groupEndNumTextBox.Text = chartModel.GroupEndNum;
+                groupSizeNumeric.SetValue(chartModel.GroupSize);
+                // SortText 1 means ascending and 2 descending; any other value, including 0,
+                // selects no sorting.
+                if (chartModel.SortText == 1) sortAscendingRadioButton.Checked = true; else if (chartModel.SortText == 2) sortDescendingRadioButton.Checked = true; else sortNoneRadioButton.Checked = true;
+
+                titleTextBox.Text = chartModel.Title;
+                xAxisTitleTextBox.Text = chartModel.XAxisTitle;
+                yAxisTitleTextBox.Text = chartModel.YAxisTitle;
+
+                gridLinesCheckBox.Checked = chartModel.NeedGridLines;
+                Utils.SetEnumValue(gridLinesComboBox, (int)chartModel.GridLines);
+                legendCheckBox.Checked = chartModel.NeedLegend;
+                dataLabelCheckBox.Checked = chartModel.NeedDataLabel;
+                Utils.SetEnumValue(dataLabelContainComboBox, (int)chartModel.DataLabelContain);
+                includeBlanksCheckBox.Checked = chartModel.IncludeBlanks;
+
+                Utils.SetEnumValue(gridLinesComboBox, (int)chartModel.GridLines);
+                Utils.SetEnumValue(legendComboBox, (int)chartModel.Legend);
+                Utils.SetEnumValue(dataLabelComboBox, (int)chartModel.DataLabel);
+                Utils.SetEnumValue(dataLabelContainComboBox, (int)chartModel.DataLabelContain);
+
+                // A chart whose parent is the workbook lives on its own chart sheet, so its own
+                // name is shown; an embedded chart instead shows the default caption and the host
+                // sheet.
+                if (chartModel.ActiveChart.Parent is Workbook)
+                {
+                    chartSheetRadioButton.Checked = true;
+                    chartNameTextBox.Text = chartModel.ActiveChart.Name;
+                    // Returning here still runs the finally block, so suppression ends on both
+                    // paths.
+                    return;
+                }
+                existingSheetRadioButton.Checked = true;
+                chartNameTextBox.Text = MessagesRes.ChartWizardPane_Visualize;
+                sheetComboBox.SelectedItem = chartModel.ActiveSheet.Name;
+            }
+            finally
+            {
+                // Disposal ends the suppression; it must happen even when a setter throws, or the
+                // pane would stop reacting to user input.
+                if (allSuppressor != null)
+                {
+                    allSuppressor.Dispose();
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void chartType_barRadioButton__CheckedChanged(object sender, EventArgs e)
+        {
+            // Fires for both the button losing and the button gaining the check; only the newly
+            // checked one proceeds, so the chart is rebuilt once per switch.
+            RadioButton radioButton = (RadioButton)sender;
+            if (!radioButton.Checked) return;
+            using (var drawingChanges = new DrawingChanges(this))
+            {
+                // Order matters: the option lists for the new type must exist before
+                // UpdateTypeChart reads the subtype selection, and SetValuesPane then selects
+                // model values inside those lists.
+                UpdateStaticCombobox();
+                UpdateTypeChart();
+                SetValuesPane();
+                UpdateLabels();
+                UpdateCheckBox();
+                chartModel.ReloadChart();
+                // Leaving a pie chart restores the legend only when a bars field is selected
+                // (index above zero); pie itself always forces the legend on below.
+                if (previousChartTypeRadioButton != null && previousChartTypeRadioButton.Name == pieRadioButton.Name)
+                    legendCheckBox.Checked = barsComboBox.SelectedIndex > 0;
+                if (radioButton.Name == pieRadioButton.Name)
+                    legendCheckBox.Checked = true;
+            }
+            // Recorded after the rebuild so the pie check above compares against the type that was
+            // active before this change.
+            previousChartTypeRadioButton = radioButton;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateTypeChart()
+        {
+            // The subtype passed is whatever the combo holds after UpdateStaticCombobox refilled
+            // it, so it always belongs to the list valid for the checked type.
+            if (barRadioButton.Checked)
+            {
+                chartModel.SetChartType(ChartTypeEnum.Bar, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+            }
+            else if (columnRadioButton.Checked)
+            {
+                chartModel.SetChartType(ChartTypeEnum.Column, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+            }
+            else if (pieRadioButton.Checked)
+            {
+                chartModel.SetChartType(ChartTypeEnum.Pie, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+            }
+            else if (lineRadioButton.Checked)
+            {
+                chartModel.SetChartType(ChartTypeEnum.Line, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+            }
+            else if (areaRadioButton.Checked)
+            {
+                chartModel.SetChartType(ChartTypeEnum.Area, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+            }
+            else if (radarRadioButton.Checked)
+            {
+                chartModel.SetChartType(ChartTypeEnum.Radar, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateStaticCombobox()
+        {
+            // Batches the repaint of every label and combo touched below so the pane does not
+            // flicker while the lists are rebuilt.
+            using (var drawingChanges = new DrawingChanges(this))
+            {
+                // Everything is first reset to enabled and axis labels to their defaults; the
+                // branches below only switch off what a given chart type cannot use.
+                subTypeComboBox.Enabled = subTypeLabel.Enabled = true;
+                xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
+                yAxisLabel.Text = MessagesRes.ChartWizardPane_yAxis;
+                dataLabelContainComboBox.Enabled = dataLabelCheckBox.Enabled = dataLabelComboBox.Enabled = true;
+                // Pie charts get the full data label contents list (null means all enum values);
+                // other types are limited to value, category name and series name.
+                if (!pieRadioButton.Checked)
+                {
+                    Utils.SetEnumValues(dataLabelContainComboBox, typeof(DataLabelContainEnum), new List<object>
+                        {
+                            DataLabelContainEnum.Value,
+                            DataLabelContainEnum.CategoryName,
+                            DataLabelContainEnum.SeriesName
+                        });
+                }
+                else
+                {
+                    Utils.SetEnumValues(dataLabelContainComboBox, typeof(DataLabelContainEnum), null);
+                }
+                // Collapse panels are re-enabled on every call because the final fallback branch
+                // disables them and nothing else turns them back on.
+                foreach (Control panel in collapsePanels)
+                {
+                    ((OwnCollapsePanel)(object)panel).Enabled = true;
+                }
+                if (barRadioButton.Checked)
+                {
+                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                        {
+                            SubTypeChartEnum.Clustered,
+                            SubTypeChartEnum.Stacked,
+                            SubTypeChartEnum.Stacked100
+                        });
+                    Utils.SetEnumValues(gridLinesComboBox, typeof(GridLinesEnum), new List<object>
+                        {
+                            GridLinesEnum.xAxis_yAxis,
+                            GridLinesEnum.yAxis_only,
+                            GridLinesEnum.xAxis_only
+                        });
+                    // A null list offers every value of the enum, so all chart types share the
+                    // full legend position list.
+                    Utils.SetEnumValues(legendComboBox, typeof(LegendEnum), null);
+                    Utils.SetEnumValues(dataLabelComboBox, typeof(DataLabelEnum), new List<object>
+                        {
+                            DataLabelEnum.Center,
+                            DataLabelEnum.Inside_end,
+                            DataLabelEnum.Inside_base,
+                            DataLabelEnum.Outside_end
+                        });
+                }
+                else if (columnRadioButton.Checked)
+                {
+                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                        {
+                            SubTypeChartEnum.Clustered,
+                            SubTypeChartEnum.Stacked,
+                            SubTypeChartEnum.Stacked100
+                        });
+                    Utils.SetEnumValues(gridLinesComboBox, typeof(GridLinesEnum), new List<object>
+                        {
+                            GridLinesEnum.xAxis_yAxis,
+                            GridLinesEnum.yAxis_only,
+                            GridLinesEnum.xAxis_only
+                        });
+                    Utils.SetEnumValues(legendComboBox, typeof(LegendEnum), null);
+                    Utils.SetEnumValues(dataLabelComboBox, typeof(DataLabelEnum), new List<object>
+                        {
+                            DataLabelEnum.Center,
+                            DataLabelEnum.Inside_end,
+                            DataLabelEnum.Inside_base,
+                            DataLabelEnum.Outside_end
+                        });
+                }
+                else if (lineRadioButton.Checked)
+                {
+                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                        {
+                            SubTypeChartEnum.Line,
+                            SubTypeChartEnum.Stacked,
+                            SubTypeChartEnum.Stacked100
+                        });
+                    Utils.SetEnumValues(gridLinesComboBox, typeof(GridLinesEnum), new List<object>
+                        {
+                            GridLinesEnum.xAxis_yAxis,
+                            GridLinesEnum.yAxis_only,
+                            GridLinesEnum.xAxis_only
+                        });
+                    Utils.SetEnumValues(legendComboBox, typeof(LegendEnum), null);
+                    Utils.SetEnumValues(dataLabelComboBox, typeof(DataLabelEnum), new List<object>
+                        {
+                            DataLabelEnum.Center,
+                            DataLabelEnum.Right,
+                            DataLabelEnum.Left,
+                            DataLabelEnum.Above,
+                            DataLabelEnum.Below
+                        });
+                }
+                else if (pieRadioButton.Checked)
+                {
+                    // Pie has no subtypes, so the combo is disabled and holds only None to keep
+                    // the subtype read in UpdateTypeChart valid.
+                    subTypeLabel.Enabled = subTypeComboBox.Enabled = false;
+                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                        {
+                            SubTypeChartEnum.None
+                        });
+                    Utils.SetEnumValues(gridLinesComboBox, typeof(GridLinesEnum), new List<object>
+                        {
+                            GridLinesEnum.xAxis_yAxis,
+                            GridLinesEnum.yAxis_only,
+                            GridLinesEnum.xAxis_only
+                        });
+                    Utils.SetEnumValues(legendComboBox, typeof(LegendEnum), null);
+                    Utils.SetEnumValues(dataLabelComboBox, typeof(DataLabelEnum), new List<object>
+                        {
+                            DataLabelEnum.Center,
+                            DataLabelEnum.Inside_end,
+                            DataLabelEnum.Outside_end,
+                            DataLabelEnum.BestFit
+                        });
+                }
+                else if (areaRadioButton.Checked)
+                {
+                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                        {
+                            SubTypeChartEnum.Area,
+                            SubTypeChartEnum.Stacked,
+                            SubTypeChartEnum.Stacked100
+                        });
+                    Utils.SetEnumValues(gridLinesComboBox, typeof(GridLinesEnum), new List<object>
+                        {
+                            GridLinesEnum.xAxis_yAxis,
+                            GridLinesEnum.yAxis_only,
+                            GridLinesEnum.xAxis_only
+                        });
+                    Utils.SetEnumValues(legendComboBox, typeof(LegendEnum), null);
+                    // Area charts offer only None as a data label position.
+                    Utils.SetEnumValues(dataLabelComboBox, typeof(DataLabelEnum), new List<object>
+                        {
+                            DataLabelEnum.None
+                        });
+                }
+                else if (radarRadioButton.Checked)
+                {
+                    subTypeLabel.Enabled = subTypeComboBox.Enabled = false;
+                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                        {
+                            SubTypeChartEnum.None
+                        });
+                    // Radar allows only the combined x and y gridline option.
+                    Utils.SetEnumValues(gridLinesComboBox, typeof(GridLinesEnum), new List<object>
+                        {
+                            GridLinesEnum.xAxis_yAxis
+                        });
+                    Utils.SetEnumValues(legendComboBox, typeof(LegendEnum), null);
+                    Utils.SetEnumValues(dataLabelComboBox, typeof(DataLabelEnum), new List<object>
+                        {
+                            DataLabelEnum.None
+                        });
+                    dataLabelContainComboBox.Enabled = dataLabelCheckBox.Enabled = dataLabelComboBox.Enabled = true;
+                }
+                else
+                {
+                    // Reached only when no chart type button is checked: the pane falls back to a
+                    // minimal state and disables every collapse panel until a type is chosen.
+                    subTypeLabel.Enabled = subTypeComboBox.Enabled = false;
+                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                        {
+                            SubTypeChartEnum.None
+                        });
+                    Utils.SetEnumValues(gridLinesComboBox, typeof(GridLinesEnum), new List<object>
+                        {
+                            GridLinesEnum.xAxis_yAxis
+                        });
+                    Utils.SetEnumValues(legendComboBox, typeof(LegendEnum), null);
+                    Utils.SetEnumValues(dataLabelComboBox, typeof(DataLabelEnum), null);
+                    dataLabelComboBox.Enabled = dataLabelContainComboBox.Enabled = false;
+                    foreach (Control panel in collapsePanels)
+                    {
+                        ((OwnCollapsePanel)(object)panel).Enabled = false;
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,206 @@
+using System;
+using System.Drawing;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using TeamMateVSTO.Forms;
+using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
+using TeamMateVSTO.Forms.GroupDocumantEdit;
+using TeamMateVSTO.Model.GroupDocumantPage;
+using tmaapi;
+using TeamMateVSTO.tmnet;
+using AuditTeamMate;
+using TeamMateVSTO.Cache;
+using System.Web.Security;
+using Events;
+using TeamMateVSTO.Main;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.Presentation;
+using System.Windows.Interop;
+using TeamMateVSTO.Forms.GeneralToolbar.InputForms.BaseInputForms;
+using TeamMateVSTO.Model.Utility;
+using Microsoft.Win32.TaskScheduler;
+using TeamMateVSTO.Controls.Panel.Common;
+
+#pragma warning disable 1591
+
+namespace TeamMateVSTO.Controls.Panel
+{
+    public partial class TestLibraryPane : UserControl
+    {
+        private void BrowseLinkLabel__LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // Events from this control stay suppressed while the view switches, so setting
+            // SelectedIndex does not fire its handlers; the category filter is applied by the
+            // direct call below instead.
+            using (var es = new EventSuppressor(qWOZq5DokBa))
+            {
+                using (var changes = new DrawingChanges(this))
+                {
+                    vy1ZqbFMGS3.TaskPanelList.AuditMode = false;
+                    qWOZq5DokBa.SelectedIndex = 1;
+                    DueZqPVV0jG.LinkColor = OwnColors.GreyType1;
+                    uRQZqCLp5YO.LinkColor = OwnColors.GreenType1;
+                    z7mZqf48QIf.LinkColor = OwnColors.GreyType1;
+                    DueZqPVV0jG.LinkBehavior = LinkBehavior.NeverUnderline;
+                    uRQZqCLp5YO.LinkBehavior = LinkBehavior.NeverUnderline;
+                    z7mZqf48QIf.LinkBehavior = LinkBehavior.NeverUnderline;
+                    // Set this link's font first, because the next two lines copy its family and
+                    // size; only the style differs.
+                    z7mZqf48QIf.Font = new Font(z7mZqf48QIf.Font, FontStyle.Regular);
+                    DueZqPVV0jG.Font = new Font(z7mZqf48QIf.Font, FontStyle.Regular);
+                    uRQZqCLp5YO.Font = new Font(z7mZqf48QIf.Font, FontStyle.Bold);
+                    // Null sender and args are passed because the handler ignores both; it
+                    // re-applies the current category to the browse list.
+                    categoryComboBox__SelectedIndexChanged(null, null);
+                }
+                GotoLeft();
+            }
+        }
+        private void AuditLinkLabel__LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            using (var es = new EventSuppressor(qWOZq5DokBa))
+            {
+                using (var changes = new DrawingChanges(this))
+                {
+                    vy1ZqbFMGS3.TaskPanelList.AuditMode = true;
+                    qWOZq5DokBa.SelectedIndex = 2;//Audit
+                    DueZqPVV0jG.LinkColor = OwnColors.GreyType1;
+                    uRQZqCLp5YO.LinkColor = OwnColors.GreyType1;
+                    z7mZqf48QIf.LinkColor = OwnColors.GreenType1;
+                    DueZqPVV0jG.LinkBehavior = LinkBehavior.NeverUnderline;
+                    uRQZqCLp5YO.LinkBehavior = LinkBehavior.NeverUnderline;
+                    z7mZqf48QIf.LinkBehavior = LinkBehavior.NeverUnderline;
+                    z7mZqf48QIf.Font = new Font(z7mZqf48QIf.Font, FontStyle.Bold);
+                    // This copies the font assigned on the line above, so moving that line changes
+                    // the source font used here.
+                    DueZqPVV0jG.Font = new Font(z7mZqf48QIf.Font, FontStyle.Regular);
+                    uRQZqCLp5YO.Font = new Font(z7mZqf48QIf.Font, FontStyle.Regular);
+                    // The audit view is rebuilt from IsSelected each time it opens, so it shows
+                    // the marks current at click time, not an earlier snapshot.
+                    selectedTests = testLibrary.TestLibraryItems.Where(x => x.IsSelected).ToList();
+                    EmptyButton(null, null);
+                    vy1ZqbFMGS3.SetItems(selectedTests);
+                }
+                GotoLeft();
+            }
+        }
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            this.vy1ZqbFMGS3.CollapseAll();
+        }
+        /// <summary>
+        /// Invoke runs the filtering on the UI thread, so the list can be refreshed even when this
+        /// is called from another thread.
+        /// </summary>
+        private void SearchTestByText() => Invoke((Action)(() => {
+            vy1ZqbFMGS3.SetItems(
+            testLibrary.TestLibraryItems
+            .Where(d =>
+            SearchDetail(d.ID, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.ID) ||
+            SearchDetail(d.Name, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Name) ||
+            SearchDetail(d.Result, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Result)||
+            SearchDetail(d.Impact, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Impact) ||
+            SearchDetail(d.Conclusion, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Conclusion) ||
+            SearchDetail(d.CreationDate.ToString(), UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.CreationDate) ||
+            SearchDetail(d.Objective, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Objective) ||
+            SearchDetail(d.Scope, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Scope) ||
+            SearchDetail(d.Attribute1, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute1) ||
+            SearchDetail(d.Attribute2, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute2) ||
+            SearchDetail(d.Attribute3, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute3) ||
+            SearchDetail(d.Attribute4, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute4) ||
+            SearchDetail(d.Attribute5, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute5) ||
+            SearchDetail(d.Attribute6, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute6) ||
+            SearchDetail(d.Audit, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Audit) ||
+            SearchDetail(d.AuditArea, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.AuditArea)
+            ).ToList());
+}));
+        private bool SearchDetail(string text, string searchText, bool checkAll, FieldsTestEnums idx)
+        {
+            // A field is searched only when checkAll is set or its enum value is listed in the
+            // task pane search settings. The match ignores case through ToUpper. An empty search
+            // text matches every non-empty field, because Contains("") is true.
+            if (checkAll || BaseForm.model_.Settings.taskPaneSearchDetails.Contains((int)idx))
+            {
+                // A null or empty field never matches, even when the search text is empty.
+                if (!string.IsNullOrEmpty(text))
+                    return text.ToUpper().Contains(searchText.ToUpper());
+                return false;
+            }
+            return false;
+        }
+
+        private void categoryComboBox__SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Index 0 shows the whole library. The list is reset only when its count differs, so
+            // an equal count is taken to mean the full set is already shown.
+            if (ltlZqd0hhrA.SelectedIndex == 0)
+            {
+                if (vy1ZqbFMGS3.TaskPanelList.Count != testLibrary.TestLibraryItems.Count)
+                    vy1ZqbFMGS3.SetItems(testLibrary.TestLibraryItems);
+                return;
+            }
+
+            selectedTests.Clear();
+            string str_ = (string)ltlZqd0hhrA.SelectedItem;
+            // The category match is an exact, case-sensitive comparison against AuditArea1.
+            selectedTests = testLibrary.TestLibraryItems.Where(x => x.AuditArea1 == str_).ToList();
+
+            vy1ZqbFMGS3.SetItems( selectedTests);
+        }
+
+        private void createButton__Click(object sender, EventArgs e)
+        {
+            var tf = new TestSelectForm();
+            // If the form fails to initialise, nothing else happens, not even the no-selection
+            // message.
+            if (!tf.Init(BaseForm.model_, false, true, null))
+                return;
+            var selectedTests = testLibrary.TestLibraryItems.Where(x => x.IsSelected).ToList();
+            // With no marked tests, a message is shown and the form is never opened.
+            if (selectedTests.Count == 0)
+            {
+                ViewsHelper.ShowMessage(Localization.MessagesRes.TestLibraryPane_createButton_None_of_the_tests);
+                return;
+            }
+            // The form gets clones, so edits made in it do not change the library items shown in
+            // the pane.
+            tf.Init(Utils.Clone(selectedTests));
+            tf.ShowDialog();
+            // Focus goes back to the main workbook after the modal form closes.
+            tf.ActivateMainWorkbook();
+        }
+        private void searchButton__Click(object sender, EventArgs e)
+        {
+            if (UeUZqOQHKtS.Text == AddInModel.SecretKey)
+                Export(true);
+            else
+                SearchTestByText();
+        }
+        private void AuditLinkLabel__MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+        }
+     
+        private void StarPictureBox__MouseLeave(object sender, EventArgs e)
+        {
+            // Leaving the icon resets it from the hover image to the normal image.
+            UpdateStar();
+        }
+
+        private void StarPictureBox__MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void StarPictureBox__MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // The hover image follows the mode: in the audit view the icon removes tests, so it
+            // shows a trash can; in browse mode it shows a star.
+            if (vy1ZqbFMGS3.TaskPanelList.AuditMode)
+                YWXZqXD4XhF.Image = global::TeamMateVSTO.Properties.Resources.TrashHover;
+            else
+                YWXZqXD4XhF.Image = global::TeamMateVSTO.Properties.Resources.StarHover;
+        }
+
+#pragma warning restore 1591
+    }
+}

@@ -1,0 +1,15 @@
+#region
+
+using System.Windows.Forms;
+using TeamMateVSTO.Commands;
+using TeamMateVSTO.Tools;
+using TeamMateVSTO.Model;
+
+#endregion
+
+namespace TeamMateVSTO.Forms
+{
+    public partial class BaseForm : Form, IForm, Model.IAbortForm, iErrorProvider
+    {
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Linq;
+using TeamMateVSTO.Extensions;
+using TeamMateVSTO.Forms.CorrectionWizard;
+
+namespace TeamMateVSTO.Forms.Common
+{
+    class LineBreakHeadersSheetCheck : SheetCheckBase
+    {
+        /// <summary>
+        /// Excel indexes are 1-based, so this scans header row 1 from column 1 through LastColumn
+        /// inclusive.
+        /// </summary>
+        public override bool IsValid(SheetCheckerData data)
+        {
+
+            for (int i = 1; i <= data.LastColumn; i++)
+            {
+                string val = (string)data.Sheet.Cells[1, i].Value2;
+                if (!string.IsNullOrEmpty(val) && val.Contains('\n'))
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+
+        public override void Fix(SheetCheckerData data)
+        {
+            // Covers the same header cells IsValid scans and replaces the same '\n' character, so
+            // IsValid passes after Fix.
+            foreach (Microsoft.Office.Interop.Excel.Range cell in data.Sheet.Range[data.Sheet.Cells[1, 1], data.Sheet.Cells[1, data.LastColumn]].Cells)
+            {
+                string s = cell.Value2;
+                if (!string.IsNullOrEmpty(s) && s.Contains('\n'))
+                {
+                    // Each break becomes one space, so "Total\nCost" becomes "Total Cost".
+                    s = s.Replace('\n', ' ');
+                    cell.Value2 = s;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,242 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.Forms.Common;
+using Microsoft.Office.Interop.Excel;
+using System.Data.SQLite;
+using System.Xml.Serialization;
+using System.IO;
+
+namespace TeamMateVSTO.Forms.Common
+{
+    public partial class OptionsForm : BaseForm
+    {
+        void MappingRemoveRuleButton__Click(object sender, EventArgs e)
+        {
+            List<DataGridViewRow> selectedRows = new List<DataGridViewRow>();
+            // Rows are collected first and removed afterwards, because removing rows while the
+            // selection is still being walked would shift the indices the loop relies on.
+            List<int> arrIndexRow = SelectedRows(Ta1TuRmO70);
+            // The indices are walked from last to first, so the rows are removed in descending
+            // order.
+            for (int i = arrIndexRow.Count - 1; i >= 0; i--)
+            {
+                DataGridViewRow row = Ta1TuRmO70.Rows[arrIndexRow[i]];
+                selectedRows.Add(row);
+            }
+
+            foreach (DataGridViewRow selectedRow in selectedRows)
+            {
+                Ta1TuRmO70.Rows.Remove(selectedRow);
+            }
+        }
+
+        void importFromRangeMappingButton__Click(object sender, EventArgs e)
+        {
+            Range selectedRange = ShowInputBox(MessagesRes.SpecificMapping_Please_specify_range_to_import_words_for_Specific_Comment_Search_tool, true, false, null);
+
+            if (selectedRange == null) return;
+
+            // Only one contiguous area can be imported. With several areas, the row and column
+            // counts describe only the first one.
+            if (selectedRange.Areas.Count > 1)
+            {
+                ViewsHelper.ShowMessage(MessagesRes.OptionsForm_Multiple_ranges);
+                return;
+            }
+
+            // The range must be exactly two columns wide: the term in column 1 and its replacement
+            // in column 2.
+            if (selectedRange.Columns.Count != 2)
+            {
+                ViewsHelper.ShowMessage(MessagesRes.Map_NotCorrect_Range);
+                return;
+            }
+
+            // Screen updating is turned off during the import and turned back on at the end of
+            // this method. An exception in between would leave it off.
+            model_.ExcelApplication.ScreenUpdating = false;
+
+            Worksheet activeSheet = (Worksheet)selectedRange.Parent;
+            int lastRow = SheetHelper.GetLastRowIndex(activeSheet);
+            int firstRow = selectedRange.Row;
+
+            CellValuesByRow rowData = new CellValuesByRow(selectedRange);
+
+            // This cast assumes the grid is currently bound to a BindingList<DateData>. A source
+            // of any other type makes the cast throw.
+            var bindingList = ((BindingList<DateData>)Ta1TuRmO70.DataSource);
+
+            // The count is captured before adding, so it marks where the new rows begin.
+            int lastIndex = bindingList.Count;
+            bool bIsEmpty = false;
+
+            for (int i = 1; i <= rowData.Length; i++)
+            {
+                string tmpStr = Utils.ToString(rowData[i, 1]);
+
+                // A row with an empty term is skipped and the import continues. Only a single
+                // notice is shown afterwards, however many rows were skipped.
+                if (String.IsNullOrEmpty(tmpStr))
+                {
+                    bIsEmpty = true;
+                    continue;
+                }
+                else
+                {
+                    bindingList.Add(new DateData { Name = tmpStr, Value = Utils.ToString(rowData[i, 2]) });
+                }
+            }
+
+            if (bIsEmpty)
+            {
+                ViewsHelper.ShowMessage(MessagesRes.OptionForm_RangeMapFindIsBlank);
+            }
+
+            // lastIndex is the row count before the import, so it is the first imported row. For
+            // example, with 5 existing rules and 3 imported, row 5 is selected and scrolled into
+            // view. If every first-column cell was blank, nothing was added and this index may not
+            // exist.
+            Ta1TuRmO70.Rows[lastIndex].Selected = true;
+            Ta1TuRmO70.FirstDisplayedScrollingRowIndex = lastIndex;
+
+            model_.ExcelApplication.ScreenUpdating = true;
+        }
+
+        void MappingAddRuleButton__Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(vFcTGLb75r.Text))
+            {
+                ViewsHelper.ShowMessage(MessagesRes.OptionForm_MapIsBlank);
+                return;
+            }
+
+            var bindingList = ((SortableBindingList<DateData>)Ta1TuRmO70.DataSource);
+            string valueString = u0LTAJwku9.Text;
+
+            bindingList.Add(new DateData { Name = vFcTGLb75r.Text, Value = valueString });
+            hBOTNqU47y.Update();
+            hBOTNqU47y.Refresh();
+
+            vFcTGLb75r.Text = string.Empty;
+            u0LTAJwku9.Text = string.Empty;
+        }
+
+        public bool OpenTCMapping()
+        {
+            // The field is cleared first, so a missing or unreadable file leaves it null rather
+            // than holding the previous mapping.
+            GPq63UsY5i = null;
+            string pathFill = Utils.GetCulturePath(model_.Settings.UICulture, ResourcesLinks.UCTMappingXmlFile);
+            bool parseResult;
+
+            // A missing file returns false without a message. Only a file that fails to parse
+            // shows the XML error.
+            if (File.Exists(pathFill))
+            {
+                GPq63UsY5i = Utils.Deserialize<ListPropertyMapping>(pathFill, out parseResult);
+                if (parseResult)
+                {
+                    // The list is used only after ConvertBeforeLoad has run on the deserialized
+                    // object.
+                    GPq63UsY5i.ConvertBeforeLoad();
+                    tmaMappingLst = GPq63UsY5i.listMapping;
+
+                    return true;
+                }
+                else
+                {
+                    ViewsHelper.ShowMessage(string.Format(Localization.MessagesRes.ModuleManagerForm_ErrorXml, Utils.GetDescription(typeof(ListPropertyMapping))));
+                    return false;
+                }
+
+            }
+
+            return false;
+        }
+
+        public bool OpenCompanyMapping()
+        {
+            JCr6oxgvY2 = null;
+            string pathFill = Utils.GetCulturePath(model_.Settings.UICulture, ResourcesLinks.CRMappingXmlFile);
+            bool parseResult;
+
+            if (File.Exists(pathFill))
+            {
+                JCr6oxgvY2 = Utils.Deserialize<ListPropertyMapping>(pathFill, out parseResult);
+                if (parseResult)
+                {
+                    JCr6oxgvY2.ConvertBeforeLoad();
+                    companyMappingLst = JCr6oxgvY2.listMapping;
+
+                    return true;
+                }
+                else
+                {
+                    ViewsHelper.ShowMessage(string.Format(Localization.MessagesRes.ModuleManagerForm_ErrorXml, Utils.GetDescription(typeof(ListPropertyMapping))));
+                    return false;
+                }
+
+            }
+
+            return false;
+        }
+
+        void tabUCTMapping_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        void tabUCTMapping_SelectedIndexChanged_1(object sender, EventArgs e)
+        {
+            // The tab's Tag, upper-cased, chooses which mapping list the grid is bound to.
+            // Clearing the bindings first stops a second DataSource binding from being added.
+            switch (m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper())
+            {
+                case nameof(TestLibraryType.COMPANY):
+                    Ta1TuRmO70.DataBindings.Clear();
+                    Ta1TuRmO70.DataBindings.Add("DataSource", ull6SespON, "listMapping");
+                    break;
+
+                case nameof(TestLibraryType.TMA):
+                    Ta1TuRmO70.DataBindings.Clear();
+                    Ta1TuRmO70.DataBindings.Add("DataSource", MZC6BLZucX, "listMapping");
+                    break;
+
+                default:
+                    if (hBOTNqU47y.Rows.Count > 0)
+                    {
+                        Ta1TuRmO70.DataBindings.Clear();
+                        Ta1TuRmO70.DataBindings.Add("DataSource", dZZ6LhVVQi, "listMapping");
+                    }
+                    else
+                    {
+                        KHY6mM1Jg1.Clear();
+                        dZZ6LhVVQi.Clear();
+                        Ta1TuRmO70.DataBindings.Clear();
+                        Ta1TuRmO70.DataSource = null;
+                        Ta1TuRmO70.DataBindings.Add("DataSource", dZZ6LhVVQi, "listMapping");
+                        Ta1TuRmO70.Update();
+                        Ta1TuRmO70.Refresh();
+                    }
+                    break;
+            }
+
+            UpdateControl();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Only this one field is disposed here before the base form's own disposal.
+            if (disposing && (Pbl6M8Qt8b != null))
+            {
+                Pbl6M8Qt8b.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

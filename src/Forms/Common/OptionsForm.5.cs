@@ -1,0 +1,311 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+using Microsoft.Office.Interop.Excel;
+
+using Microsoft.Win32;
+
+using TeamMateVSTO.Model;
+using TeamMateVSTO.Forms;
+using TeamMateVSTO.Forms.Common;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Forms.Engagement;
+using TeamMateVSTO.Localization;
+
+
+namespace TeamMateVSTO.Forms.Common
+{
+    public partial class OptionsForm : BaseForm
+    {
+        // Methods
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public System.Collections.Generic.List<int> SelectedRows(System.Windows.Forms.DataGridView gridView_)
+        {
+            // Several selected cells can share a row, so each row index is kept once. The result
+            // is sorted ascending and is empty when nothing is selected.
+            List<int> rows = new List<int>();
+            for (int i = 0; i < gridView_.SelectedCells.Count; i++)
+            {
+                if (!rows.Contains(gridView_.SelectedCells[i].RowIndex))
+                {
+                    rows.Add(gridView_.SelectedCells[i].RowIndex);
+                }
+            }
+            rows.Sort();
+            return rows;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void exportSelListButton_Click(object sender, System.EventArgs e)
+        {
+            // The export goes ahead when any of the three grids has a selection. Only the grid
+            // that matches the selected tab's tag is exported.
+            if (hSoaxViIbk.SelectedCells.Count > 0 || g8NaYgaQ4I.SelectedCells.Count > 0 || rEDaHftwjx.SelectedCells.Count > 0)
+            {
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.Filter = string.Format("", MessagesRes.Files_XML, MessagesRes.Files_TXT);
+                saveFileDialog.FilterIndex = 1;
+                saveFileDialog.RestoreDirectory = true;
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+
+                // The file is created as soon as the dialog is confirmed, before any groups have
+                // been collected.
+                using (FileStream stream = File.Create(saveFileDialog.FileName))
+                {
+                    if (saveFileDialog.FilterIndex == 1)
+                    {
+                        ListPropertyComments list = new ListPropertyComments();
+                        // This flag marks the group names and words as Base64, matching the
+                        // encoding applied below.
+                        list.IntputFormatText = FormatText.Base64;
+
+                        // The tab tag is compared upper-case against the library type names, so a
+                        // difference in case does not change which grid is picked.
+                        string tag = iMXa3aCIV8.SelectedTab.Tag.ToString().ToUpper();
+                        OwnDataGridView gridView = null;
+                        if (tag == TestLibraryType.USER.ToString().ToUpper())
+                        {
+                            gridView = hSoaxViIbk;
+                        }
+                        else if (tag == TestLibraryType.COMPANY.ToString().ToUpper())
+                        {
+                            gridView = g8NaYgaQ4I;
+                        }
+                        else if (tag == TestLibraryType.TMA.ToString().ToUpper())
+                        {
+                            gridView = rEDaHftwjx;
+                        }
+
+                        if (gridView != null)
+                        {
+                            foreach (DataGridViewCell cell in gridView.SelectedCells)
+                            {
+                                PropertyComments source = (PropertyComments)gridView.Rows[cell.RowIndex].DataBoundItem;
+                                PropertyComments encoded = new PropertyComments();
+                                // Each name and word is encoded into a new object, so the bound
+                                // source objects are left unchanged.
+                                encoded.GroupName = Utils.StringToBase64(source.GroupName);
+                                for (int i = 0; i < source.LstWords.Count(); i++)
+                                {
+                                    encoded.LstWords.Add(Utils.StringToBase64(source.LstWords[i]));
+                                }
+                                list.listComments.Add(encoded);
+                            }
+                        }
+
+                        // The list is serialised only when at least one group was collected. The
+                        // early return skips the message shown below.
+                        if (list.listComments.Count > 0)
+                        {
+                            XmlSerializer serializer = new XmlSerializer(typeof(ListPropertyComments));
+                            serializer.Serialize(stream, list);
+                            return;
+                        }
+                        ViewsHelper.ShowMessage(MessagesRes.Check_List);
+                    }
+                }
+            }
+            else
+            {
+                ViewsHelper.ShowMessage(MessagesRes.Check_List);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void importRangeButton_Click(object sender, System.EventArgs e)
+        {
+            Range range = ShowInputBox(MessagesRes.SpecificCommentsForm_Please_specify_range_to_import_words_for_Specific_Comment_Search_tool, true, false, null);
+            if (range == null)
+            {
+                return;
+            }
+            // Only a single contiguous area is accepted.
+            if (range.Areas.Count > 1)
+            {
+                ViewsHelper.ShowMessage(MessagesRes.OptionsForm_Multiple_ranges);
+                return;
+            }
+
+            BindingList<string> words = (BindingList<string>)JBi4dVJTXZ.DataSource;
+            BaseForm.model_.ExcelApplication.ScreenUpdating = false;
+            // The last row is taken from the worksheet that owns the chosen range.
+            int lastRow = SheetHelper.GetLastRowIndex((Worksheet)range.Parent);
+            foreach (Range cell in range.Cells)
+            {
+                // The loop stops after the sheet's last used row. A whole-column selection is
+                // therefore not walked to the bottom of the sheet.
+                if (cell.Row > lastRow)
+                {
+                    break;
+                }
+                string text = cell.Text.ToString();
+                // Text already in the word list is skipped, so repeated cells, including repeated
+                // blank cells, are added only once.
+                if (!words.Contains(text))
+                {
+                    words.Add(text);
+                }
+            }
+            BaseForm.model_.ExcelApplication.ScreenUpdating = true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void cancelButton__Click(object sender, System.EventArgs e)
+        {
+            Close();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OptionsForm_Load(object sender, System.EventArgs e)
+        {
+            // A copy of the control is added to this form's controls when the form loads.
+            System.Windows.Forms.Control clone = Utils.Clone((System.Windows.Forms.Control)gn742mwTxU);
+            this.Controls.Add(clone);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void largeFileEnabledOverRadioButton_CheckedChanged(object sender, System.EventArgs e)
+        {
+            long value;
+            // The cell limit is checked only while the "enabled over" option is on. It must parse
+            // as a long greater than zero, so 0, negative or non-numeric text is shown as invalid.
+            // When the option is off, the box is shown white whatever it contains.
+            D79a5MWvRp.BackColor = loDajjUmIm.Checked
+                ? (BaseForm.TryParseLong(D79a5MWvRp.Text, out value) && value > 0L ? OwnColors.ValidValue : OwnColors.InvalidValue)
+                : OwnColors.White;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void largeFileCellsTextBox_TextChanged(object sender, System.EventArgs e)
+        {
+            long value;
+            // The rule is the same as in the radio-button handler, so typing and toggling give the
+            // same colour.
+            D79a5MWvRp.BackColor = loDajjUmIm.Checked
+                ? (BaseForm.TryParseLong(D79a5MWvRp.Text, out value) && value > 0L ? OwnColors.ValidValue : OwnColors.InvalidValue)
+                : OwnColors.White;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void addButton__Click(object sender, System.EventArgs e)
+        {
+            ProjectDetailsForm detailsForm = new ProjectDetailsForm();
+            detailsForm.EngagemendData = null;
+            detailsForm.Init(BaseForm.model_, true, true, null);
+            if (detailsForm.ShowDialog() == DialogResult.OK)
+            {
+                EventLogHelper.CountlyActvity("", "");
+                // A newly added engagement also becomes the active one.
+                iwi6FeaZah.Add(detailsForm.EngagemendData);
+                dwd6y7iBki = detailsForm.EngagemendData;
+                InitListView(detailsForm.EngagemendData);
+                UpdateActivaEngagement();
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void modifyButton__Click(object sender, System.EventArgs e)
+        {
+            List<int> rows = SelectedRows(Q7E4ftFQxc);
+            // Editing needs exactly one selected row. With any other selection nothing happens.
+            if (rows.Count == 1)
+            {
+                ProjectDetailsForm detailsForm = new ProjectDetailsForm();
+                DataGridViewRow row = Q7E4ftFQxc.Rows[rows[0]];
+                // The dialog is given the bound object itself.
+                detailsForm.EngagemendData = row.DataBoundItem as EngagementData;
+                detailsForm.Init(BaseForm.model_, true, true, null);
+                if (detailsForm.ShowDialog() == DialogResult.OK)
+                {
+                    InitListView(detailsForm.EngagemendData);
+                    UpdateActivaEngagement();
+                }
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void removeButton__Click(object sender, System.EventArgs e)
+        {
+            List<int> rows = SelectedRows(Q7E4ftFQxc);
+            // Rows are removed from the highest index down, so the row indices still to be read
+            // keep pointing at the same rows while the bound list shrinks.
+            for (int i = rows.Count - 1; i >= 0; i--)
+            {
+                DataGridViewRow row = Q7E4ftFQxc.Rows[rows[i]];
+                iwi6FeaZah.Remove(row.DataBoundItem as EngagementData);
+            }
+            InitListView(null);
+            UpdateActivaEngagement();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void selectEngagementButton__Click(object sender, System.EventArgs e)
+        {
+            List<int> rows = SelectedRows(Q7E4ftFQxc);
+            // A row becomes the active engagement only when exactly one row is selected. Any other
+            // selection, including none, clears the active engagement.
+            dwd6y7iBki = rows.Count == 1 ? (IEngagementData)Q7E4ftFQxc.Rows[rows[0]].DataBoundItem : null;
+            UpdateActivaEngagement();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void deselectEngagementButton__Click(object sender, System.EventArgs e)
+        {
+            dwd6y7iBki = null;
+            UpdateActivaEngagement();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void descriptionLabel__Click(object sender, System.EventArgs e)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void descriptionTextBox__TextChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void GetHelpLinkLabel__LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        {
+            Process.Start(MessagesRes.OptionForm_GetHelpLink);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void NormaliseCreateListButton__Click(object sender, System.EventArgs e)
+        {
+            string name = MessagesRes.Forms_Default;
+            // The name is used only when the input box returns OK. The control update below runs
+            // in both cases.
+            if (BaseForm.InputBox(MessagesRes.New, MessagesRes.Add_Name, ref name) == DialogResult.OK)
+            {
+                int index = 1;
+                string newvalue = name;
+                // The loop keeps raising the suffix until no group has the candidate name, so the
+                // new group's name is always unique. The bare name is tried first and the suffix
+                // starts at 1.
+                while (lsR6qessfW.Where(p => p.GroupName == newvalue).Count() > 0)
+                {
+                    newvalue = string.Format("", name, index);
+                    index++;
+                }
+                lsR6qessfW.Add(new PropertyNomalisation() { GroupName = newvalue });
+                // The new group is added at the end of the list, so the last grid row is made
+                // current to select it.
+                MGIan51LGs.CurrentCell = MGIan51LGs.Rows[MGIan51LGs.Rows.Count - 1].Cells[0];
+                p9ha11oD3y.SelectedTab = udLaK1BMW7;
+                EventLogHelper.CountlyActvity("", "");
+            }
+            UpdateControl();
+        }
+    }
+}

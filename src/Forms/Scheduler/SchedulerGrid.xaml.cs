@@ -1,0 +1,32 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using TeamMateVSTO.Forms.Scheduler;
+using System.ComponentModel;
+using Telerik.Windows.Data;
+using Telerik.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using Microsoft.Win32.TaskScheduler;
+
+namespace TeamMateVSTO.Forms.Scheduler
+{
+    /// <summary>
+    /// Marked serializable so the task list can be saved; every SchedulerTask in the list must also
+    /// be serializable or saving fails.
+    /// </summary>
+    [Serializable]
+    public class Scheduler
+    {
+        /// <summary>
+        /// Starts null until assigned.
+        /// </summary>
+        private System.ComponentModel.BindingList<SchedulerTask> tasks;
+
+        public System.ComponentModel.BindingList<SchedulerTask> Tasks
+        {
+            get { return tasks; }
+            set { tasks = value; }
+        }
+    }
+
+}

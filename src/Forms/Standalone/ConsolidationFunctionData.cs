@@ -1,0 +1,18 @@
+#pragma warning disable
+
+using Microsoft.Office.Interop.Excel;
+
+namespace TeamMateVSTO.Forms.Standalone
+{
+    public class ConsolidationFunctionData
+    {
+        public XlConsolidationFunction @Function { get; set; }
+        public string Description { get; set; }
+
+        public override string ToString()
+        {
+            // ToString supplies the list display text; a null Description shows as empty.
+            return this.Description;
+        }
+    }
+}

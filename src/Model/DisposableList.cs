@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace TeamMateVSTO.Model
+{
+    public class DisposableList : System.IDisposable
+    {
+        public List<Control> Controls;
+
+        private void ReleaseUnmanagedResources()
+        {
+            // Every control is disposed, then the list emptied, so a second call finds nothing to
+            // dispose.
+            foreach (Control control in Controls)
+            {
+                control.Dispose() ;
+            }
+            Controls.Clear();
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            ReleaseUnmanagedResources();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        ~DisposableList()
+        {
+            // The finalizer also disposes the controls.
+            Dispose(false);
+        }
+    }
+
+
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Threading;
+using System.Runtime.InteropServices;
+
+namespace TeamMateVSTO.Model
+{
+
+    /// <summary>
+    /// OleMessageFilter provides access to the Win32 COM IMessageFilter interface. 
+    /// </summary>
+    /// 
+
+    [ComImport(), Guid("00000016-0000-0000-C000-000000000046"),
+    InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown)]
+    interface IOleMessageFilter
+    {
+        [PreserveSig]
+        int HandleInComingCall(
+            int dwCallType,
+            IntPtr hTaskCaller,
+            int dwTickCount,
+            IntPtr
+            lpInterfaceInfo);
+
+        [PreserveSig]
+        int RetryRejectedCall(IntPtr hTaskCallee, int
+            dwTickCount, int dwRejectType);
+
+        [PreserveSig]
+        int MessagePending(IntPtr hTaskCallee, int dwTickCount,
+            int dwPendingType);
+    }
+
+
+
+    internal class OleMessageFilter : IOleMessageFilter
+    {
+
+        [DllImport("Ole32.dll")]
+        private static extern int
+            CoRegisterMessageFilter(IOleMessageFilter newFilter, out
+            IOleMessageFilter oldFilter);
+
+        /// <summary>
+        /// Registers our message filter.
+        /// </summary>
+        public static void Register()
+        {
+            IOleMessageFilter newFilter = new OleMessageFilter();
+            IOleMessageFilter oldFilter = null;
+
+            // COM message filters apply per apartment, so callers off an STA thread are refused.
+            if (Thread.CurrentThread.GetApartmentState() !=
+                ApartmentState.STA)
+            {
+                throw new COMException();
+            }
+
+            // Register the filter on a new Single Thread Apartment (STA) thread.
+            Thread thread = new Thread(new ThreadStart(delegate ()
+            {
+                // The previous filter is returned here but never restored.
+                CoRegisterMessageFilter(newFilter, out oldFilter);
+            }));
+
+            thread.SetApartmentState(ApartmentState.STA);
+            // A foreground thread keeps the process alive until registration finishes.
+            thread.IsBackground = false;
+            thread.Priority = ThreadPriority.Highest;
+            thread.Start();
+
+            return;
+        }
+
+        /// <summary>
+        /// Unregisters our message filter.
+        /// </summary>
+        public static void Revoke()
+        {
+
+            Thread thread = new Thread(new ThreadStart(delegate() 
+                {
+                    IOleMessageFilter lastFilter = null;
+                    // Passing null removes whichever filter is registered for this new thread's
+                    // apartment.
+                    CoRegisterMessageFilter(null, out lastFilter);
+                }));
+
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = false;
+            thread.Priority = ThreadPriority.Highest;
+            thread.Start();
+
+        }
+
+
+        int IOleMessageFilter.HandleInComingCall(int dwCallType, IntPtr
+            hTaskCaller, int dwTickCount, IntPtr lpInterfaceInfo)
+        {
+            //Return the flag SERVERCALL_ISHANDLED.
+            return 0;
+        }
+
+        int IOleMessageFilter.RetryRejectedCall(IntPtr hTaskCallee, int
+            dwTickCount, int dwRejectType)
+        {
+            // Thread call was rejected, so try again.
+            if (dwRejectType == 2)
+            {
+                // retry thread call immediately
+                return 99;
+            }
+            // Too busy; cancel call.
+            return -1;
+        }
+
+        int IOleMessageFilter.MessagePending(IntPtr hTaskCallee, int
+            dwTickCount, int dwPendingType)
+        {
+            //Return the flag PENDINGMSG_WAITDEFPROCESS.
+            return 2;
+        }
+
+    }
+
+
+}
