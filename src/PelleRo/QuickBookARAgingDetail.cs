@@ -6,7 +6,7 @@ using Intuit.Ipp.QueryFilter;
 using Intuit.Ipp.OAuth2PlatformClient;
 using Intuit.Ipp.Exception;
 
-namespace PelleRo
+namespace TeamMateVSTO
 {
     class QuickBookARAgingDetail : QuickBookReport, IQuickbookReport
     {

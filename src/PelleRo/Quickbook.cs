@@ -3,7 +3,7 @@ using System.Net;
 using System.Threading;
 using System.Data.SQLite;
 using System.IO;
-using PelleRo.Model;
+using TeamMateVSTO.Model;
 using System.Collections.Specialized;
 using System.Collections.Concurrent;
 using System.Net.Http;
@@ -15,12 +15,12 @@ using Intuit.Ipp.OAuth2PlatformClient;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using PelleRo.Localization;
+using TeamMateVSTO.Localization;
 using System.Text;
 using Microsoft.Win32;
-using PelleRo.Utility;
+using TeamMateVSTO.Utility;
 
-namespace PelleRo
+namespace TeamMateVSTO
 {
     /// <summary>
     /// Signs in through OAuth2 and keeps the tokens in the shared static dictionary, so every

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using System.Drawing;
-using PelleRo.Controls;
-using PelleRo.Model;
-using PelleRo.Localization;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.Localization;
 
-namespace PelleRo.Forms
+namespace TeamMateVSTO.Forms
 {
     public class RandomSampleForm : BaseForm
     {
@@ -26,21 +26,21 @@ namespace PelleRo.Forms
             this.cancelButton = new System.Windows.Forms.Button();
             this.okButton = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.ownTextBoxSamples = new PelleRo.Controls.OwnTextBox();
-            this.ownTextBoxStartSeed = new PelleRo.Controls.OwnTextBox();
+            this.ownTextBoxSamples = new TeamMateVSTO.Controls.OwnTextBox();
+            this.ownTextBoxStartSeed = new TeamMateVSTO.Controls.OwnTextBox();
             this.addSample = new System.Windows.Forms.CheckBox();
-            this.ownComboBoxFormat = new PelleRo.Controls.OwnComboBox();
+            this.ownComboBoxFormat = new TeamMateVSTO.Controls.OwnComboBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.ownTooltipLabel1 = new PelleRo.Controls.OwnTooltipLabel();
+            this.ownTooltipLabel1 = new TeamMateVSTO.Controls.OwnTooltipLabel();
             this.groupBoxSource = new System.Windows.Forms.GroupBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.ownComboBoxWorksheet = new PelleRo.Controls.OwnComboBox();
+            this.ownComboBoxWorksheet = new TeamMateVSTO.Controls.OwnComboBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.ownComboBoxWorkbooks = new PelleRo.Controls.OwnComboBox();
-            this.ownTextBoxColumnNumber = new PelleRo.Controls.OwnTextBox();
+            this.ownComboBoxWorkbooks = new TeamMateVSTO.Controls.OwnComboBox();
+            this.ownTextBoxColumnNumber = new TeamMateVSTO.Controls.OwnTextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.addIndicatorWhenSampling = new System.Windows.Forms.CheckBox();
-            this.ownHidePanel1 = new PelleRo.Controls.OwnHidePanel();
+            this.ownHidePanel1 = new TeamMateVSTO.Controls.OwnHidePanel();
             this.groupBoxSource.SuspendLayout();
             this.ownHidePanel1.SuspendLayout();
             this.SuspendLayout();
@@ -77,9 +77,9 @@ namespace PelleRo.Forms
             this.ownTextBoxSamples.EnableOnForm = true;
             this.ownTextBoxSamples.ForeColor = System.Drawing.SystemColors.WindowText;
             this.ownTextBoxSamples.Name = "ownTextBoxSamples";
-            this.ownTextBoxSamples.Type = PelleRo.Model.DataType.Text;
+            this.ownTextBoxSamples.Type = TeamMateVSTO.Model.DataType.Text;
             this.ownTextBoxSamples.UseErrorProvider = true;
-            this.ownTextBoxSamples.ValidationType = PelleRo.Controls.OwnTextBoxValidationType.IntPositiveRequired;
+            this.ownTextBoxSamples.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.IntPositiveRequired;
             this.ownTextBoxSamples.VisibleOnForm = true;
             this.ownTextBoxSamples.TextChanged += new System.EventHandler(this.OnSampleTextBoxTextChanged);
             // 
@@ -90,9 +90,9 @@ namespace PelleRo.Forms
             this.ownTextBoxStartSeed.EnableOnForm = true;
             this.ownTextBoxStartSeed.ForeColor = System.Drawing.SystemColors.WindowText;
             this.ownTextBoxStartSeed.Name = "ownTextBoxStartSeed";
-            this.ownTextBoxStartSeed.Type = PelleRo.Model.DataType.Text;
+            this.ownTextBoxStartSeed.Type = TeamMateVSTO.Model.DataType.Text;
             this.ownTextBoxStartSeed.UseErrorProvider = true;
-            this.ownTextBoxStartSeed.ValidationType = PelleRo.Controls.OwnTextBoxValidationType.IntPositiveRequired;
+            this.ownTextBoxStartSeed.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.IntPositiveRequired;
             this.ownTextBoxStartSeed.VisibleOnForm = true;
             this.ownTextBoxStartSeed.TextChanged += new System.EventHandler(this.OnStartSeedTextBoxTextChanged);
             // 
@@ -114,7 +114,7 @@ namespace PelleRo.Forms
             this.ownComboBoxFormat.FormattingEnabled = true;
             this.ownComboBoxFormat.Name = "ownComboBoxFormat";
             this.ownComboBoxFormat.NeedApplyFilter = false;
-            this.ownComboBoxFormat.ValidationType = PelleRo.Controls.OwnComboBoxValidationType.SelectionNotRequired;
+            this.ownComboBoxFormat.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionNotRequired;
             this.ownComboBoxFormat.VisibleOnForm = true;
             // 
             // label3
@@ -126,9 +126,9 @@ namespace PelleRo.Forms
             // 
             this.ownTooltipLabel1.ActiveLinkColor = System.Drawing.SystemColors.Highlight;
             resources.ApplyResources(this.ownTooltipLabel1, "ownTooltipLabel1");
-            this.ownTooltipLabel1.ForeColor = PelleRo.Model.OwnColors.Blue;
+            this.ownTooltipLabel1.ForeColor = TeamMateVSTO.Model.OwnColors.Blue;
             this.ownTooltipLabel1.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.ownTooltipLabel1.LinkColor = PelleRo.Model.OwnColors.Blue;
+            this.ownTooltipLabel1.LinkColor = TeamMateVSTO.Model.OwnColors.Blue;
             this.ownTooltipLabel1.Name = "ownTooltipLabel1";
             this.ownTooltipLabel1.TabStop = true;
             // 
@@ -158,7 +158,7 @@ namespace PelleRo.Forms
             this.ownComboBoxWorksheet.FormattingEnabled = true;
             this.ownComboBoxWorksheet.Name = "ownComboBoxWorksheet";
             this.ownComboBoxWorksheet.NeedApplyFilter = false;
-            this.ownComboBoxWorksheet.ValidationType = PelleRo.Controls.OwnComboBoxValidationType.SelectionRequired;
+            this.ownComboBoxWorksheet.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionRequired;
             this.ownComboBoxWorksheet.VisibleOnForm = true;
             this.ownComboBoxWorksheet.SelectedIndexChanged += new System.EventHandler(this.worksheetComboBox__SelectedIndexChanged);
             // 
@@ -179,7 +179,7 @@ namespace PelleRo.Forms
             this.ownComboBoxWorkbooks.FormattingEnabled = true;
             this.ownComboBoxWorkbooks.Name = "ownComboBoxWorkbooks";
             this.ownComboBoxWorkbooks.NeedApplyFilter = false;
-            this.ownComboBoxWorkbooks.ValidationType = PelleRo.Controls.OwnComboBoxValidationType.SelectionRequired;
+            this.ownComboBoxWorkbooks.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionRequired;
             this.ownComboBoxWorkbooks.VisibleOnForm = true;
             this.ownComboBoxWorkbooks.SelectedIndexChanged += new System.EventHandler(this.workbookComboBox__SelectedIndexChanged);
             // 
@@ -190,9 +190,9 @@ namespace PelleRo.Forms
             this.ownTextBoxColumnNumber.EnableOnForm = true;
             this.ownTextBoxColumnNumber.ForeColor = System.Drawing.SystemColors.WindowText;
             this.ownTextBoxColumnNumber.Name = "ownTextBoxColumnNumber";
-            this.ownTextBoxColumnNumber.Type = PelleRo.Model.DataType.Text;
+            this.ownTextBoxColumnNumber.Type = TeamMateVSTO.Model.DataType.Text;
             this.ownTextBoxColumnNumber.UseErrorProvider = true;
-            this.ownTextBoxColumnNumber.ValidationType = PelleRo.Controls.OwnTextBoxValidationType.IntPositiveRequired;
+            this.ownTextBoxColumnNumber.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.IntPositiveRequired;
             this.ownTextBoxColumnNumber.VisibleOnForm = true;
             this.ownTextBoxColumnNumber.TextChanged += new System.EventHandler(this.addSampleTextBox__TextChanged);
             // 
@@ -283,7 +283,7 @@ namespace PelleRo.Forms
                 ownTextBoxStartSeed.Text = number.ToString();
                 ownTextBoxStartSeed.BackColor = OwnColors.ValidValue;
                 ownTextBoxSamples.BackColor = OwnColors.InvalidValue;
-                BindingComboBox(ownComboBoxFormat, PelleRo.Model.DataTypeCombo.Any, null, false);
+                BindingComboBox(ownComboBoxFormat, TeamMateVSTO.Model.DataTypeCombo.Any, null, false);
                 addSample.Checked = false;
                 // Called directly so that the enabled state of the controls matches the unchecked
                 // box before the user touches it.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using System.Runtime.CompilerServices;
 
-namespace PelleRo.Model
+namespace TeamMateVSTO.Model
 {
     public static partial class BookHelper
     {

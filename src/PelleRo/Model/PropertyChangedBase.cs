@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel; //For PropertyChangedEventArgs  
 
-namespace PelleRo.Model
+namespace TeamMateVSTO.Model
 {
     /// <summary>
     /// implementation of INotifyPropertyChanged 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace PelleRo.Model
+namespace TeamMateVSTO.Model
 {
     public partial class Settings : ICloneable, ISettings
     {

@@ -1,13 +1,13 @@
-namespace PelleRo.Model {
+namespace TeamMateVSTO.Model {
     using System;
     using System.Collections.Generic;
     using System.Text;
     using System.Xml;
     using System.Runtime.CompilerServices;
-    using PelleRo.Model;
-    public partial class Settings2 : ICloneable, PelleRo.Model.ISettings2 {
+    using TeamMateVSTO.Model;
+    public partial class Settings2 : ICloneable, TeamMateVSTO.Model.ISettings2 {
         private int? m_ActiveEngagementIndex;
-        private List<PelleRo.Model.IEngagementData> m_Engagements;
+        private List<TeamMateVSTO.Model.IEngagementData> m_Engagements;
         private string m_NumberFormat;
         private string m_DateFormat;
         private string m_CurrencyFormat;
@@ -15,8 +15,8 @@ namespace PelleRo.Model {
         private string m_HeaderCompanyName;
         private string m_HeaderImagePath;
         private byte m_HeaderUseCompanyName;
-        private List<PelleRo.Model.IDateData> m_Dates;
-        private List<PelleRo.Model.IDateData> m_Norlmalisations;
+        private List<TeamMateVSTO.Model.IDateData> m_Dates;
+        private List<TeamMateVSTO.Model.IDateData> m_Norlmalisations;
         private List<string> m_Comments;
         private byte m_RenameShowDetailsReport;
         private string m_CurrencySymbol;
@@ -273,8 +273,8 @@ namespace PelleRo.Model {
             int depth;
             string value = null;
             bool skipRead = false;
-            PelleRo.Model.IEngagementData engagementData = null;
-            PelleRo.Model.IDateData dateData = null;
+            TeamMateVSTO.Model.IEngagementData engagementData = null;
+            TeamMateVSTO.Model.IDateData dateData = null;
             // Clear runs before OnInit so that every field starts unset. OnInit then sets its
             // three defaults. Any element found later overwrites them, and they stay in place when
             // the file omits them.
@@ -574,11 +574,11 @@ namespace PelleRo.Model {
         /// The getter creates an empty list when none exists, so even a read makes HasEngagements
         /// true. An empty list then adds to the hash code, but it writes no elements.
         /// </summary>
-        public List<PelleRo.Model.IEngagementData> Engagements {
+        public List<TeamMateVSTO.Model.IEngagementData> Engagements {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 if (m_Engagements == null) {
-                    m_Engagements = new List<PelleRo.Model.IEngagementData>(0);
+                    m_Engagements = new List<TeamMateVSTO.Model.IEngagementData>(0);
                 }
                 return m_Engagements;
             }
@@ -734,11 +734,11 @@ namespace PelleRo.Model {
         public bool HasHeaderUseCompanyName() {
             return m_HeaderUseCompanyName != 255;
         }
-        public List<PelleRo.Model.IDateData> Dates {
+        public List<TeamMateVSTO.Model.IDateData> Dates {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 if (m_Dates == null) {
-                    m_Dates = new List<PelleRo.Model.IDateData>(0);
+                    m_Dates = new List<TeamMateVSTO.Model.IDateData>(0);
                 }
                 return m_Dates;
             }
@@ -757,11 +757,11 @@ namespace PelleRo.Model {
         /// This list is not touched by Clear, Fill, serialization or the hash code, so it keeps its
         /// contents across DeserializeXml and is not copied by Fill.
         /// </summary>
-        public List<PelleRo.Model.IDateData> Norlmalisations {
+        public List<TeamMateVSTO.Model.IDateData> Norlmalisations {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 if (m_Norlmalisations == null) {
-                    m_Norlmalisations = new List<PelleRo.Model.IDateData>(0);
+                    m_Norlmalisations = new List<TeamMateVSTO.Model.IDateData>(0);
                 }
                 return m_Norlmalisations;
             }
@@ -1101,9 +1101,9 @@ namespace PelleRo.Model {
                 // New lists are built so that the two objects never share a list. Each non-null
                 // entry is cloned through ICloneable, so entries that do not implement it make the
                 // cast throw. Null entries stay null.
-                Engagements = new List<PelleRo.Model.IEngagementData>(settings2.Engagements.Count);
+                Engagements = new List<TeamMateVSTO.Model.IEngagementData>(settings2.Engagements.Count);
                 for (int i = 0, c = settings2.Engagements.Count; i < c; ++i) {
-                    Engagements.Add(settings2.Engagements[i] == null ? null : (PelleRo.Model.IEngagementData)((ICloneable)settings2.Engagements[i]).Clone());
+                    Engagements.Add(settings2.Engagements[i] == null ? null : (TeamMateVSTO.Model.IEngagementData)((ICloneable)settings2.Engagements[i]).Clone());
                 }
             }
             if (settings2.HasNumberFormat()) {
@@ -1128,9 +1128,9 @@ namespace PelleRo.Model {
                 HeaderUseCompanyName = settings2.HeaderUseCompanyName;
             }
             if (settings2.HasDates()) {
-                Dates = new List<PelleRo.Model.IDateData>(settings2.Dates.Count);
+                Dates = new List<TeamMateVSTO.Model.IDateData>(settings2.Dates.Count);
                 for (int e = 0, c = settings2.Dates.Count; e < c; ++e) {
-                    Dates.Add(settings2.Dates[e] == null ? null : (PelleRo.Model.IDateData)((ICloneable)settings2.Dates[e]).Clone());
+                    Dates.Add(settings2.Dates[e] == null ? null : (TeamMateVSTO.Model.IDateData)((ICloneable)settings2.Dates[e]).Clone());
                 }
             }
             if (settings2.HasComments()) {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
 
-namespace PelleRo.Model
+namespace TeamMateVSTO.Model
 {
     /// <summary>
     /// Test library

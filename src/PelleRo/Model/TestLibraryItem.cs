@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 
-namespace PelleRo.Model
+namespace TeamMateVSTO.Model
 {
     /// <summary>
     /// Item of test library

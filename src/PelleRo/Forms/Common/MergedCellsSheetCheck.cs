@@ -4,7 +4,7 @@ using System.Reflection;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
-namespace PelleRo.Forms.Common
+namespace TeamMateVSTO.Forms.Common
 {
     class MergedCellsSheetCheck: SheetCheckBase
     {

@@ -1,4 +1,4 @@
-namespace PelleRo.Forms.Common
+namespace TeamMateVSTO.Forms.Common
 {
     using System;
     using System.Collections.Generic;

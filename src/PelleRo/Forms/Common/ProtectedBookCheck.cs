@@ -2,7 +2,7 @@ using System;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
-namespace PelleRo.Forms.Common
+namespace TeamMateVSTO.Forms.Common
 {
     class ProtectedBookCheck: SheetCheckBase
     {

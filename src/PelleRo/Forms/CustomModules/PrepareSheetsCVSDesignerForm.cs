@@ -4,12 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PelleRo.Controls;
-using PelleRo.Forms.Common;
-using PelleRo.Localization;
-using PelleRo.Model;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Forms.Common;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
 
-namespace PelleRo.Forms.CustomModules;
+namespace TeamMateVSTO.Forms.CustomModules;
 
 public partial class PrepareSheetsCVSDesignerForm : BaseForm, IPrepareSheetsForm, IForm
 {

@@ -3,12 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using PelleRo.Controls;
-using PelleRo.Forms.GeneralToolbar.InputForms;
-using PelleRo.Localization;
-using PelleRo.Model;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
 
-namespace PelleRo.Forms.GeneralToolbar
+namespace TeamMateVSTO.Forms.GeneralToolbar
 {
     public class NormalizationForm : BaseForm
     {
@@ -98,7 +98,7 @@ namespace PelleRo.Forms.GeneralToolbar
             for (int cellRow = 2; cellRow <= cellValues.Length; cellRow++)
             {
                 if (form != null)
-                    form.SetStep(NormalizationForm_Analyze + PelleRo.Model.Constants.Empty + cellRow.ToString(), true);
+                    form.SetStep(NormalizationForm_Analyze + TeamMateVSTO.Model.Constants.Empty + cellRow.ToString(), true);
 
                 // A cancel returns before the final dispose, so the rows already processed are
                 // never written back.
@@ -120,7 +120,7 @@ namespace PelleRo.Forms.GeneralToolbar
                 if (removeLead)
                 {
                     // Remove leading characters
-                    val = removeLCHars.Replace(val, PelleRo.Model.Constants.Empty);
+                    val = removeLCHars.Replace(val, TeamMateVSTO.Model.Constants.Empty);
 
                     //trim
                     val = val.Trim();
@@ -252,15 +252,15 @@ namespace PelleRo.Forms.GeneralToolbar
 
             //remove all
             if (removeAllCheckBox.Checked)
-                forMessage += PelleRo.Model.Constants.NEW_LINE + removeAllCheckBox.Text;
+                forMessage += TeamMateVSTO.Model.Constants.NEW_LINE + removeAllCheckBox.Text;
 
             //convert to upper
             if (convertCheckBox.Checked)
-                forMessage += PelleRo.Model.Constants.NEW_LINE + convertCheckBox.Text;
+                forMessage += TeamMateVSTO.Model.Constants.NEW_LINE + convertCheckBox.Text;
 
             //remove leading chars
             if (removeLeadCheckBox.Checked)
-                forMessage += PelleRo.Model.Constants.NEW_LINE + removeLeadCheckBox.Text;
+                forMessage += TeamMateVSTO.Model.Constants.NEW_LINE + removeLeadCheckBox.Text;
 
             // Only one radio button can be checked, so at most one assignment below takes effect;
             // the order does not matter.

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace PelleRo.Forms.ImportWizard
+namespace TeamMateVSTO.Forms.ImportWizard
 {
     partial class OrderTestForm
     {
@@ -27,11 +27,11 @@ namespace PelleRo.Forms.ImportWizard
             cancelButton = new System.Windows.Forms.Button();
             moveDownButton = new System.Windows.Forms.Button();
             moveUpButton = new System.Windows.Forms.Button();
-            disableRadio = new PelleRo.Controls.OwnRadioButton();
-            orderRadio = new PelleRo.Controls.OwnRadioButton();
+            disableRadio = new TeamMateVSTO.Controls.OwnRadioButton();
+            orderRadio = new TeamMateVSTO.Controls.OwnRadioButton();
             panel1 = new System.Windows.Forms.Panel();
             resetButton = new System.Windows.Forms.Button();
-            fieldGridView = new PelleRo.Controls.OwnDataGridView();
+            fieldGridView = new TeamMateVSTO.Controls.OwnDataGridView();
             statusColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(fieldGridView)).BeginInit();

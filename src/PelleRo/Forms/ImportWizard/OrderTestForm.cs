@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PelleRo.Localization;
-using PelleRo.Model;
-using PelleRo.SuperModules;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.SuperModules;
 
-namespace PelleRo.Forms.ImportWizard
+namespace TeamMateVSTO.Forms.ImportWizard
 {
     public partial class OrderTestForm : BaseForm
     {

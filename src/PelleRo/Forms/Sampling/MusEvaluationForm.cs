@@ -3,12 +3,12 @@ using System.Windows.Forms;
 using Microsoft.Office.Tools.Excel;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools;
-using PelleRo.Forms.Analytics;
-using PelleRo.Forms.Sampling;
-using PelleRo.Model;
-using PelleRo.Common;
+using TeamMateVSTO.Forms.Analytics;
+using TeamMateVSTO.Forms.Sampling;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.Common;
 
-namespace PelleRo.Forms.Sampling
+namespace TeamMateVSTO.Forms.Sampling
 {
     public partial class MusEvaluationForm : BaseForm
     {
@@ -44,7 +44,7 @@ namespace PelleRo.Forms.Sampling
             // returns without throwing.
             TryRun(null, true);
             // Track activity
-            PelleRo.Model.EventLogHelper.CountlyActvity("Form", "MusEvaluationForm");
+            TeamMateVSTO.Model.EventLogHelper.CountlyActvity("Form", "MusEvaluationForm");
             return false;
         }
 

@@ -9,21 +9,21 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
-using PelleRo.Controls;
-using PelleRo.Forms.CustomModules;
-using PelleRo.Forms.CustomModules.TestLibrary;
-using PelleRo.Forms.Scheduler.CustomControl;
-using PelleRo.Localization;
-using PelleRo.Model;
-using PelleRo.Properties;
-using PelleRo.Services;
-using PelleRo.SuperModules;
-using PelleRo.SuperModules.Model;
-using PelleRo.SuperModules.ViewModels;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Forms.CustomModules;
+using TeamMateVSTO.Forms.CustomModules.TestLibrary;
+using TeamMateVSTO.Forms.Scheduler.CustomControl;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.Properties;
+using TeamMateVSTO.Services;
+using TeamMateVSTO.SuperModules;
+using TeamMateVSTO.SuperModules.Model;
+using TeamMateVSTO.SuperModules.ViewModels;
 using Action = Microsoft.Win32.TaskScheduler.Action;
 using Task = Microsoft.Win32.TaskScheduler.Task;
 
-namespace PelleRo.Forms.Scheduler
+namespace TeamMateVSTO.Forms.Scheduler
 {
     /// <summary>
     /// Dialog that edits one SchedulerTask and registers it as a Windows scheduled task.

@@ -6,10 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using PelleRo.Localization;
-using PelleRo.Model;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
 
-namespace PelleRo.Forms.Standalone
+namespace TeamMateVSTO.Forms.Standalone
 {
     public partial class AppendSheetsForm : BaseForm
     {
@@ -27,8 +27,8 @@ namespace PelleRo.Forms.Standalone
         private CheckBox checkEqualityCheckBox_;
         private CheckBox copyAllColumnsCheckBox_;
         private GroupBox optionsGroupBox_;
-        private PelleRo.Controls.OwnHidePanel headerPanel_;
-        private PelleRo.Controls.OwnTooltipLabel hideLinkLabel_;
+        private TeamMateVSTO.Controls.OwnHidePanel headerPanel_;
+        private TeamMateVSTO.Controls.OwnTooltipLabel hideLinkLabel_;
 
         protected override bool OnInit()
         {
@@ -446,8 +446,8 @@ namespace PelleRo.Forms.Standalone
             this.checkColumnNamesCheckBox_ = new System.Windows.Forms.CheckBox();
             this.checkEqualityCheckBox_ = new System.Windows.Forms.CheckBox();
             this.copyAllColumnsCheckBox_ = new System.Windows.Forms.CheckBox();
-            this.headerPanel_ = new PelleRo.Controls.OwnHidePanel();
-            this.hideLinkLabel_ = new PelleRo.Controls.OwnTooltipLabel();
+            this.headerPanel_ = new TeamMateVSTO.Controls.OwnHidePanel();
+            this.hideLinkLabel_ = new TeamMateVSTO.Controls.OwnTooltipLabel();
             this.sheetsGroupBox_.SuspendLayout();
             this.optionsGroupBox_.SuspendLayout();
             this.headerPanel_.SuspendLayout();

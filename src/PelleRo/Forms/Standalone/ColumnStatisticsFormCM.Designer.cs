@@ -3,22 +3,22 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PelleRo.Controls;
-using PelleRo.Forms.Common;
-using PelleRo.Library.Logs;
-using PelleRo.Localization;
-using PelleRo.Model;
-using PelleRo.Report;
-using PelleRo.Report.Serialization;
-using PelleRo.Report.WorkFiles;
-using PelleRo.SuperModules.Model;
-using PelleRo.SuperModules.ViewModels;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Forms.Common;
+using TeamMateVSTO.Library.Logs;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.Report;
+using TeamMateVSTO.Report.Serialization;
+using TeamMateVSTO.Report.WorkFiles;
+using TeamMateVSTO.SuperModules.Model;
+using TeamMateVSTO.SuperModules.ViewModels;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using Workbook = Microsoft.Office.Interop.Excel.Workbook;
 using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
 using XlHAlign = Microsoft.Office.Interop.Excel.XlHAlign;
 using XlReferenceStyle = Microsoft.Office.Interop.Excel.XlReferenceStyle;
-namespace PelleRo.Forms.Standalone
+namespace TeamMateVSTO.Forms.Standalone
 {
 	public partial class ColumnStatisticsFormCM : BaseForm
 	{
@@ -35,7 +35,7 @@ namespace PelleRo.Forms.Standalone
 		public bool limitHyperlink;
 
 		private System.ComponentModel.IContainer components;
-		private PelleRo.Controls.OwnTreeView statisticsTreeView;
+		private TeamMateVSTO.Controls.OwnTreeView statisticsTreeView;
 		private System.Windows.Forms.Button importNoneColumns1Button;
 		private System.Windows.Forms.Button importAllColumns1Button;
 		private System.Windows.Forms.CheckedListBox columnsCheckedListBox;
@@ -46,8 +46,8 @@ namespace PelleRo.Forms.Standalone
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Button saveSettingsButton;
-		private PelleRo.Controls.OwnCheckBox highlightCheckBox;
-		private PelleRo.Controls.OwnTooltipLabel helpLabel;
+		private TeamMateVSTO.Controls.OwnCheckBox highlightCheckBox;
+		private TeamMateVSTO.Controls.OwnTooltipLabel helpLabel;
 
 		public ColumnStatisticsFormCM(List<string> selectedStatisticsFunctions, AnyValuesCM values, CModule module, CustomTestItem test_) : this()
 		{
@@ -806,10 +806,10 @@ namespace PelleRo.Forms.Standalone
 			this.importNoneColumns1Button = new System.Windows.Forms.Button();
 			this.importAllColumns1Button = new System.Windows.Forms.Button();
 			this.columnsCheckedListBox = new System.Windows.Forms.CheckedListBox();
-			this.statisticsTreeView = new PelleRo.Controls.OwnTreeView();
+			this.statisticsTreeView = new TeamMateVSTO.Controls.OwnTreeView();
 			this.saveSettingsButton = new System.Windows.Forms.Button();
-			this.highlightCheckBox = new PelleRo.Controls.OwnCheckBox();
-			this.helpLabel = new PelleRo.Controls.OwnTooltipLabel();
+			this.highlightCheckBox = new TeamMateVSTO.Controls.OwnCheckBox();
+			this.helpLabel = new TeamMateVSTO.Controls.OwnTooltipLabel();
 			this.SuspendLayout();
 			// 
 			// label1
@@ -877,7 +877,7 @@ namespace PelleRo.Forms.Standalone
 			// 
 			resources.ApplyResources(this.statisticsTreeView, "KJ1mlZnYM3");
 			this.statisticsTreeView.Name = "KJ1mlZnYM3";
-			this.statisticsTreeView.TriStateStyleProperty = PelleRo.Controls.OwnTreeView.TriStateStyles.Standard;
+			this.statisticsTreeView.TriStateStyleProperty = TeamMateVSTO.Controls.OwnTreeView.TriStateStyles.Standard;
 			this.statisticsTreeView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.StaticstreeView_AfterCheck);
 			// 
 			// saveSettingsButton
@@ -899,11 +899,11 @@ namespace PelleRo.Forms.Standalone
 			// 
 			// helpLabel
 			// 
-			this.helpLabel.ActiveLinkColor = PelleRo.Model.OwnColors.Blue;
+			this.helpLabel.ActiveLinkColor = TeamMateVSTO.Model.OwnColors.Blue;
 			resources.ApplyResources(this.helpLabel, "BilmdmiAtP");
-			this.helpLabel.ForeColor = PelleRo.Model.OwnColors.Blue;
+			this.helpLabel.ForeColor = TeamMateVSTO.Model.OwnColors.Blue;
 			this.helpLabel.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-			this.helpLabel.LinkColor = PelleRo.Model.OwnColors.Blue;
+			this.helpLabel.LinkColor = TeamMateVSTO.Model.OwnColors.Blue;
 			this.helpLabel.Name = "BilmdmiAtP";
 			this.helpLabel.TabStop = true;
 			// 

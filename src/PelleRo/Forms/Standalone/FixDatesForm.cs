@@ -6,17 +6,17 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using System.Globalization;
-using PelleRo.Localization;
+using TeamMateVSTO.Localization;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using PelleRo.Controls;
+using TeamMateVSTO.Controls;
 using TMATableObj;
 using TMAExcelObj;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
-using PelleRo.Model;
+using TeamMateVSTO.Model;
 
-namespace PelleRo.Forms.Standalone
+namespace TeamMateVSTO.Forms.Standalone
 {
   public class FixDatesForm : BaseForm
   {

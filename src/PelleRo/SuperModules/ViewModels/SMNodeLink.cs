@@ -1,4 +1,4 @@
-namespace PelleRo.SuperModules.ViewModels
+namespace TeamMateVSTO.SuperModules.ViewModels
 {
     public class SMNodeLink
     {

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 
-namespace PelleRo.SuperModules.ViewModels
+namespace TeamMateVSTO.SuperModules.ViewModels
 {
     public class ToolBarItemTemplateSelector : DataTemplateSelector
     {

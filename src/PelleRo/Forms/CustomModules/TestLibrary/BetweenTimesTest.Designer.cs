@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using PelleRo.Controls;
-using PelleRo.Localization;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Localization;
 
-namespace PelleRo.Forms.CustomModules.TestLibrary
+namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     partial class BetweenTimesTest
     {

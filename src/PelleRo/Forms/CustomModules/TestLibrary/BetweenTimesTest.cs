@@ -3,12 +3,12 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using PelleRo.Controls;
-using PelleRo.Forms.Standalone;
-using PelleRo.Localization;
-using PelleRo.Model;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Forms.Standalone;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
 
-namespace PelleRo.Forms.CustomModules.TestLibrary
+namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     /// <summary>
     /// Marks a row as in range if the time of the datetime in the selected column is between start and end time.<para />

@@ -7,12 +7,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using PelleRo.Controls;
-using PelleRo.Forms.Standalone;
-using PelleRo.Localization;
-using PelleRo.Model;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Forms.Standalone;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
 
-namespace PelleRo.Forms.CustomModules.TestLibrary
+namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class DuplicateTest : TestForm
     {

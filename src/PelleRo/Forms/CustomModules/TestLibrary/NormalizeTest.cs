@@ -5,13 +5,13 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using PelleRo.Model;
-using PelleRo.Forms.GeneralToolbar.InputForms;
-using PelleRo.Localization;
-using PelleRo.Forms.GeneralToolbar;
-using PelleRo.Controls;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Forms.GeneralToolbar;
+using TeamMateVSTO.Controls;
 
-namespace PelleRo.Forms.CustomModules.TestLibrary
+namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class NormalizeTest : TestForm
     {

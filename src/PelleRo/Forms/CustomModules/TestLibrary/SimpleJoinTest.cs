@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using PelleRo.Controls;
-using PelleRo.Forms.Standalone;
-using PelleRo.Localization;
-using PelleRo.Model;
-using PelleRo.Properties;
-using PelleRo.SuperModules.Model;
-using PelleRo.SuperModules.ViewModels;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Forms.Standalone;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.Properties;
+using TeamMateVSTO.SuperModules.Model;
+using TeamMateVSTO.SuperModules.ViewModels;
 using Excel = Microsoft.Office.Interop.Excel;
 
-namespace PelleRo.Forms.CustomModules.TestLibrary{
+namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 
 	/// <summary>
 	/// Settings form for a join of two upstream tables on up to three key columns. A run can

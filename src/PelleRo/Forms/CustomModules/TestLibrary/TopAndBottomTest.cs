@@ -1,13 +1,13 @@
-namespace PelleRo.Forms.CustomModules.TestLibrary
+namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
-    using PelleRo.Controls;
-    using PelleRo.Forms.Standalone;
-    using PelleRo.Localization;
-    using PelleRo.Model;
+    using TeamMateVSTO.Controls;
+    using TeamMateVSTO.Forms.Standalone;
+    using TeamMateVSTO.Localization;
+    using TeamMateVSTO.Model;
 
     /// <summary>
     /// The test form.
@@ -854,7 +854,7 @@ namespace PelleRo.Forms.CustomModules.TestLibrary
             this.TopValueTextBox.Size = new System.Drawing.Size(68, 20);
             this.TopValueTextBox.TabIndex = 5;
             this.TopValueTextBox.Tag = "20495";
-            this.TopValueTextBox.Type = PelleRo.Model.DataType.Text;
+            this.TopValueTextBox.Type = TeamMateVSTO.Model.DataType.Text;
             this.TopValueTextBox.UseErrorProvider = true;
             this.TopValueTextBox.ValidationType = OwnTextBoxValidationType.IntPositiveRequired;
             this.TopValueTextBox.VisibleOnForm = true;
@@ -961,7 +961,7 @@ namespace PelleRo.Forms.CustomModules.TestLibrary
             this.BottomValueTextBox.Size = new System.Drawing.Size(68, 20);
             this.BottomValueTextBox.TabIndex = 7;
             this.BottomValueTextBox.Tag = "20608";
-            this.BottomValueTextBox.Type = PelleRo.Model.DataType.Text;
+            this.BottomValueTextBox.Type = TeamMateVSTO.Model.DataType.Text;
             this.BottomValueTextBox.UseErrorProvider = true;
             this.BottomValueTextBox.ValidationType = OwnTextBoxValidationType.IntPositiveRequired;
             this.BottomValueTextBox.VisibleOnForm = true;
