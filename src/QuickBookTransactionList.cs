@@ -11,7 +11,7 @@ namespace TeamMateVSTO
         /// This method calls the REST API to get an XML report from QBO server.
         /// </summary>
         /// <param name="quickBook">instance of QuickBook which has the methods to get the data from QBO</param>
-        public void GetAllRecordsWithDateRange(QuickBook quickBook, Worksheet sheet, DateTime startDate, DateTime endDate, int accountMethod)
+        public void GetAllRecordsWithDateRange(QuickBook quickBook, Worksheet sheet, DateTime startDate, DateTime endDate, ACCOUNTING_METHOD accountMethod)
         {
             // This is null when authentication data is missing, and the next line then throws.
             ReportService reportService = GetReportService();

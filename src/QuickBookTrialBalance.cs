@@ -7,7 +7,7 @@ namespace TeamMateVSTO
 {
     class QuickBookTrialBalance : QuickBookReport, IQuickbookReport
     {
-        public void GetAllRecordsWithDateRange(QuickBook quickBook, Worksheet sheet, DateTime startDate, DateTime endDate, int accountMethod)
+        public void GetAllRecordsWithDateRange(QuickBook quickBook, Worksheet sheet, DateTime startDate, DateTime endDate, ACCOUNTING_METHOD accountMethod)
         {
             Report trialBalance;
 

@@ -1235,6 +1235,142 @@ namespace TeamMateVSTO {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string HelpTopicKey_CreateChart_Topic {
+            get {
+                return ResourceManager.GetString("HelpTopicKey_CreateChart_Topic", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string HyperLinkEventInfoSheet {
+            get {
+                return ResourceManager.GetString("HyperLinkEventInfoSheet", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string Key_Escape {
+            get {
+                return ResourceManager.GetString("Key_Escape", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MarkerNodeFormat {
+            get {
+                return ResourceManager.GetString("MarkerNodeFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MarkerWithNomalNodeFormat {
+            get {
+                return ResourceManager.GetString("MarkerWithNomalNodeFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string FieldLabelNodeFormat {
+            get {
+                return ResourceManager.GetString("FieldLabelNodeFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string FieldLabelWithNomalNodeFormat {
+            get {
+                return ResourceManager.GetString("FieldLabelWithNomalNodeFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string NormalizeTest_UpdateAuditLog_ {
+            get {
+                return ResourceManager.GetString("NormalizeTest_UpdateAuditLog_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ResetText {
+            get {
+                return ResourceManager.GetString("ResetText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string SaveChangesMessage {
+            get {
+                return ResourceManager.GetString("SaveChangesMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string SpecificCommentsForm_Search_within_words {
+            get {
+                return ResourceManager.GetString("SpecificCommentsForm_Search_within_words", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TempFolder {
+            get {
+                return ResourceManager.GetString("TempFolder", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TypeKey {
+            get {
+                return ResourceManager.GetString("TypeKey", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string Utils_InvalidEnumArgument {
+            get {
+                return ResourceManager.GetString("Utils_InvalidEnumArgument", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        internal static System.Drawing.Icon miniiconCCH {
+            get {
+                object obj = ResourceManager.GetObject("miniiconCCH", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
         internal static bool AlwaysTrue()
         {
             return true;

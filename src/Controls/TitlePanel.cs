@@ -23,6 +23,27 @@ namespace TeamMateVSTO.Controls
         private OwnCollapsePanel panelExt = null;
         private Font textFont;
 
+        /// <summary>
+        /// Title bar of a collapse panel: a triangle pointing down while the panel is open and
+        /// right while it is folded, then the panel's title.
+        /// </summary>
+        public TitlePanel(OwnCollapsePanel panel)
+        {
+            this.panelExt = panel;
+            this.m_StringFormat = new StringFormat();
+            this.m_SolidBrushBlack = new SolidBrush(Color.FromArgb(64, 64, 64));
+            this.m_SolidBrushWhite = new SolidBrush(Color.White);
+            this.m_SolidBrushGrayLight = new SolidBrush(Color.Gray);
+            this.m_SolidBrushGrayDark = new SolidBrush(Color.FromArgb(64, 64, 64));
+            this.m_SolidBrushGrayDarkCollapseButtonText = new SolidBrush(Color.LightGray);
+            this.m_PenGrayLight = new Pen(Color.Gray);
+            int h = Utils.DPIScaling(this.HÖHE, null, false);
+            this.allePositionen = new Point[] { new Point(2, h / 2 - 3), new Point(11, h / 2 - 3), new Point(6, h / 2 + 3) };
+            this.mouseOverPositionen = new Point[] { new Point(4, h / 2 - 5), new Point(10, h / 2), new Point(4, h / 2 + 5) };
+            this.textFont = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
+            this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+        }
+
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);

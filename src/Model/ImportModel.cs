@@ -16,11 +16,15 @@ namespace TeamMateVSTO.Model
     public sealed class LocalizableDescriptionAttribute : DescriptionAttribute
     {
         /// <summary>
-        /// Never assigned in the shown code, so the lookup below depends on it being set elsewhere
-        /// before Description is read.
+        /// The resource class whose strings the keys name; set by the constructor.
         /// </summary>
         private readonly Type resourceType;
         private bool localized;
+
+        public LocalizableDescriptionAttribute(string resourceKey) : base(resourceKey)
+        {
+            this.resourceType = typeof(TeamMateVSTO.Localization.MessagesRes);
+        }
 
         public override string Description
         {

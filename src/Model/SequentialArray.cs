@@ -167,6 +167,15 @@ namespace TeamMateVSTO.Model
             Utils.Release(ref cache_MValues);
         }
 
+        /// <summary>
+        /// Drops the in-memory caches of the values before the column is cleared.
+        /// </summary>
+        public void ReleaseMemory()
+        {
+            cache_HValues = null;
+            Utils.Release(ref cache_MValues);
+        }
+
         #region "FACT VALUES"
 
         private byte ToByte(T value) => (byte)(((string)(object)value)[0]);

@@ -97,6 +97,12 @@ namespace TeamMateVSTO.Model
 
   public class CsvFileWriter : CsvFileCommon, IDisposable
   {
+    public CsvFileWriter(string path, char delimiter)
+    {
+      writer = new System.IO.StreamWriter(path);
+      Delimiter = delimiter;
+    }
+
     public void WriteRow(System.Collections.Generic.List<String> columns)
     {
       // A null list writes nothing, not even a line break. An empty list writes an empty line.

@@ -2,9 +2,7 @@ using Microsoft.Office.Interop.Excel;
 using System;
 using Intuit.Ipp.Data;
 using Intuit.Ipp.ReportService;
-using Intuit.Ipp.QueryFilter;
 using Intuit.Ipp.OAuth2PlatformClient;
-using Intuit.Ipp.Exception;
 
 namespace TeamMateVSTO
 {
@@ -13,7 +11,7 @@ namespace TeamMateVSTO
         /// <summary>
         /// Only the due-date range is sent to the report; accountMethod is not used.
         /// </summary>
-        public void GetAllRecordsWithDateRange(QuickBook quickBook, Worksheet sheet, DateTime startDate, DateTime endDate, int accountMethod)
+        public void GetAllRecordsWithDateRange(QuickBook quickBook, Worksheet sheet, DateTime startDate, DateTime endDate, ACCOUNTING_METHOD accountMethod)
         {
             ReportService reportService = GetReportService();
             reportService.aging_method = "Report_Date";

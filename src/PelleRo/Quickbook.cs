@@ -18,7 +18,6 @@ using System.Web;
 using TeamMateVSTO.Localization;
 using System.Text;
 using Microsoft.Win32;
-using TeamMateVSTO.Utility;
 
 namespace TeamMateVSTO
 {

@@ -8,7 +8,6 @@ using Microsoft.Office.Interop.Excel;
 using Telerik.Windows.Controls.Diagrams.Extensions.ViewModels;
 using Telerik.Windows.Diagrams.Core;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Forms.BuilderForms;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Forms.CustomModules;
 using TeamMateVSTO.Forms.ImportWizard;
@@ -398,7 +397,7 @@ namespace TeamMateVSTO.SuperModules
             // prompt, unless the module's own hash happens to be 0.
             if (savedHashCode_ != CMP.module_.GetCustomHashCode())
             {
-                if (Model.ViewsHelper.ShowMessage(MessagesRes.SuperModuleForm_ToSave, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (TeamMateVSTO.Model.ViewsHelper.ShowMessage(MessagesRes.SuperModuleForm_ToSave, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // If saving fails, the close is cancelled so the user's edits are not lost.
                     if (!this.diagram_.Save(true))

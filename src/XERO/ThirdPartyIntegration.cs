@@ -7,9 +7,7 @@ using TeamMateVSTO.Model;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms;
-using TeamMateVSTO.Forms.Complete;
 using TeamMateVSTO.Localization;
-using Countly;
 using System.Drawing;
 
 namespace TeamMateVSTO.XERO
@@ -219,7 +217,7 @@ namespace TeamMateVSTO.XERO
                         bool bResult = false;
                         // The report methods receive 0 when the default radio button is checked
                         // and 1 otherwise.
-                        int reportOption = rbDefaultOption.Checked ? 0 : 1;
+                        ACCOUNTING_METHOD reportOption = (ACCOUNTING_METHOD)(rbDefaultOption.Checked ? 0 : 1);
                         switch (rt)
                         {
                             case QuickBookReportTypeEnum.GeneralLedger:

@@ -110,7 +110,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         #region Testing
 
-        public CModuleProperty CMP;
+        public CModuleProperty CMP = new CModuleProperty();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TypeTestEnum AddLevel(TestNodeViewModelBase node, bool map = false, bool isNew = false)

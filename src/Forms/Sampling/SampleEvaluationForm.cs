@@ -6,6 +6,7 @@ using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Configuration;
 using TeamMateVSTO.Common;
 using TeamMateVSTO.Model;
+using Constants = TeamMateVSTO.Model.Constants;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using TeamMateVSTO.Forms.Scheduler;
 using System.ComponentModel;
-using Telerik.Windows.Data;
 using Telerik.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Microsoft.Win32.TaskScheduler;

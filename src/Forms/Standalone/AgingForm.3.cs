@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Model;
+using Constants = TeamMateVSTO.Model.Constants;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Localization;
 using System.Xml;

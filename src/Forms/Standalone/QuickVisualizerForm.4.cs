@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using TeamMateVSTO.Model;
+using Constants = TeamMateVSTO.Model.Constants;
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using TeamMateVSTO.Localization;

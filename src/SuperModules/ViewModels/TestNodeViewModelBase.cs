@@ -11,7 +11,6 @@ using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.SuperModules.Model;
 using TeamMateVSTO.SuperModules.ViewModels.SQLite;
-using TeamMateVSTO.SuperModules.Views;
 
 
 #pragma warning disable IDE1006, HAA0601, CFG0018, RCS1159, HAA0502, HAA0101, HAA0401, CA1062, HAA0503, RCS1248, HAA0102, SYSLIB0011, HAA0502, RECS0165, RECS0165, RECS0165

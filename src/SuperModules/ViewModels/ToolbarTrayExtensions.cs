@@ -24,6 +24,11 @@ namespace TeamMateVSTO.SuperModules.ViewModels
 
         private readonly RadToolBarTray _toolbarTray;
 
+        private ToolbarTrayExtensions(RadToolBarTray toolbarTray)
+        {
+            _toolbarTray = toolbarTray;
+        }
+
        [MethodImpl(MethodImplOptions.NoInlining)]
         public static IEnumerable GetItemsSource(DependencyObject obj)
         {

@@ -5,10 +5,8 @@ using Telerik.Windows.Controls.Diagrams;
 using Telerik.Windows.Diagrams.Core;
 using Point = System.Windows.Point;
 using Window = System.Windows.Window;
-using Telerik.Windows.Controls.RadialMenu;
 using System.Web.UI.WebControls;
 using DataTable = System.Data.DataTable;
-using Telerik.Windows.Controls.RibbonView;
 using System.Drawing;
 using System.Windows.Media;
 using System.Windows;
@@ -20,7 +18,6 @@ using System.Windows.Automation.Peers;
 using TeamMateVSTO.SuperModules.ViewModels;
 using Color = System.Windows.Media.Color;
 using System.Windows.Interop;
-using Telerik.Windows.Controls.TreeView;
 
 namespace TeamMateVSTO.SuperModules.ViewModels
 {

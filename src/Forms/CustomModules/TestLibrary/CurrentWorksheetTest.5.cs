@@ -128,13 +128,13 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             string delimiter = I1WZIOcnIi6[delimitedSetting.Delimiter];
             string qualifier = OTnZIMQMee0[delimitedSetting.Qualifier];
             int i = 0;
-            // The two separators swap together. With the Decimal setting, "1,234.5" drops "," and
+            // The two separators swap together. With the Dot setting, "1,234.5" drops "," and
             // keeps "." as the decimal point; otherwise "1.234,5" drops "." and treats "," as the
             // decimal point. The remaining decimal mark is then replaced with the culture's own.
-            string strDecimalSeparator = delimitedSetting.Separator != DelimiterEnum.Decimal ?
+            string strDecimalSeparator = delimitedSetting.Separator != SeparatorEnum.Dot ?
                 "," :
                 ".";
-            string strThousandsSeparator = delimitedSetting.Separator != DelimiterEnum.Decimal ?
+            string strThousandsSeparator = delimitedSetting.Separator != SeparatorEnum.Dot ?
                 "." :
                 ",";
 

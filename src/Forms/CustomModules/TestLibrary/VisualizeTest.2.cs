@@ -147,9 +147,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // empty.
             if (string.IsNullOrEmpty(test.GetValue(sDDZ6t8MZtH)))
             {
-                // Only checked fields qualify, and their IsForMeasure() must equal the form's
-                // sldfhsdgkj flag; if none qualifies the stored value stays empty.
-                CustomColumn column = AnyFields.FirstOrDefault(val => val.IsChecked && val.IsForMeasure() == test.findings.frm.sldfhsdgkj);
+                // Only checked fields that can be measured qualify; if none qualifies the stored
+                // value stays empty.
+                CustomColumn column = AnyFields.FirstOrDefault(val => val.IsChecked && val.IsForMeasure());
                 if (column == null)
                 {
                     return;

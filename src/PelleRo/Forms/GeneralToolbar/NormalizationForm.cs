@@ -7,6 +7,7 @@ using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
+using Constants = TeamMateVSTO.Model.Constants;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {

@@ -16,5 +16,20 @@ namespace TeamMateVSTO.SuperModules.ViewModels.SQLite
     public bool NotNull;
 
     public string DefaultValue;
+
+    public SQLiteColumn()
+      {
+      }
+
+    /// <summary>
+    /// An auto-increment column is the table's integer primary key.
+    /// </summary>
+    public SQLiteColumn(string columnName, bool autoIncrement)
+      {
+      ColumnName = columnName;
+      AutoIncrement = autoIncrement;
+      PrimaryKey = autoIncrement;
+      ColDataType = autoIncrement ? ColType.Integer : ColType.Text;
+      }
     }
   }

@@ -11,5 +11,11 @@ namespace TeamMateVSTO.SuperModules.ViewModels.SQLite
     {
         public string TableName;
         public SQLiteColumnList Columns;
+
+        public SQLiteTable(string tableName)
+        {
+            TableName = tableName;
+            Columns = new SQLiteColumnList();
+        }
     }
 }

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using TeamMateVSTO.Model;
 using OZxTKXuvsl9D34LWhP;
-using dl4pTOyHsMQbSo8Rxd = OZxTKXuvsl9D34LWhP.eUSyMrHINaKJgywaWM;
 
 namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
 {
@@ -23,6 +22,24 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
         private string xColumnName;
 
         private SQLite.SQLiteHelper helper;
+
+        /// <summary>
+        /// Opens the database file at path (a temporary one is made anew) and prepares the helper
+        /// and the bulk writer for tableName, whose record id column is xColumnName.
+        /// </summary>
+        public SQLReader(string path, string tableName, string xColumnName, bool fastWrite)
+        {
+            this.path = path;
+            this.tableName = tableName;
+            this.xColumnName = xColumnName;
+            this.fastWrite = fastWrite;
+            OpenDatabase();
+            connect = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = path }.ToString());
+            connect.Open();
+            cmd = connect.CreateCommand();
+            helper = new SQLite.SQLiteHelper(cmd);
+            bulk = new SQLiteBulkInsert(connect, tableName, xColumnName);
+        }
 
         public void Init()
         {

@@ -1,0 +1,5 @@
+namespace Analytics
+{
+    /// <remarks/>
+    public delegate void addErrorCompletedEventHandler(object sender, addErrorCompletedEventArgs e);
+}

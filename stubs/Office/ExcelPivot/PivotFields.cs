@@ -1,0 +1,295 @@
+// Stand-in for Excel's PivotFields, PivotField, PivotItems and PivotItem objects (Microsoft.Office.Interop.Excel):
+// a field keeps where it is placed, how it sums and sorts, and its items (the distinct values of its source column).
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public class PivotFields : IEnumerable
+    {
+        private readonly List<PivotField> items_;
+
+        public PivotFields(PivotTable parent, IEnumerable<PivotField> items)
+        {
+            Parent = parent;
+            items_ = items.ToList();
+        }
+
+        public PivotTable Parent { get; private set; }
+
+        public int Count
+        {
+            get { return items_.Count; }
+        }
+
+        public PivotField Item(object Index)
+        {
+            var name = Index as string;
+            return name != null ? items_.First(f => f.Name == name) : items_[System.Convert.ToInt32(Index) - 1];
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return items_.GetEnumerator();
+        }
+    }
+
+    public class PivotField
+    {
+        private XlPivotFieldOrientation orientation_ = XlPivotFieldOrientation.xlHidden;
+        private List<PivotItem> items_;
+
+        public PivotField(PivotTable parent, string name)
+        {
+            Parent = parent;
+            Name = name;
+            SourceName = name;
+            Caption = name;
+            Subtotals = new object[13];
+            Subtotals[1] = true;
+            for (var i = 2; i < Subtotals.Length; i++)
+            {
+                Subtotals[i] = false;
+            }
+        }
+
+        public PivotTable Parent { get; private set; }
+
+        public string Name { get; set; }
+
+        public dynamic Caption { get; set; }
+
+        public dynamic Value
+        {
+            get { return Name; }
+            set { Name = value; }
+        }
+
+        public string SourceName { get; set; }
+
+        // Placing a field puts it last among the fields of its new place, as in Excel.
+        public XlPivotFieldOrientation Orientation
+        {
+            get { return orientation_; }
+            set
+            {
+                if (orientation_ != value)
+                {
+                    orientation_ = value;
+                    Position = value == XlPivotFieldOrientation.xlHidden ? 0 : Parent.CountAt(value);
+                }
+            }
+        }
+
+        public dynamic Position { get; set; }
+
+        public XlConsolidationFunction Function { get; set; } = XlConsolidationFunction.xlSum;
+
+        public dynamic Calculation { get; set; }
+
+        public dynamic NumberFormat { get; set; } = "General";
+
+        public object[] Subtotals { get; set; }
+
+        // field[i] reads and writes Subtotals[i].
+        public object this[int Index]
+        {
+            get { return Subtotals[Index]; }
+            set { Subtotals[Index] = value; }
+        }
+
+        public dynamic ShowDetail { get; set; } = true;
+
+        public dynamic VisibleItemsList { get; set; }
+
+        public dynamic HiddenItemsList { get; set; }
+
+        public string SourceCaption
+        {
+            get { return SourceName; }
+        }
+
+        public CubeField CubeField { get; set; }
+
+        public Range DataRange
+        {
+            get { return Parent.TableRange1; }
+        }
+
+        public Range LabelRange
+        {
+            get { return Parent.TableRange1; }
+        }
+
+        public bool ShowAllItems { get; set; }
+
+        public dynamic CurrentPage { get; set; } = "(All)";
+
+        public bool EnableMultiplePageItems { get; set; }
+
+        public bool RepeatLabels { get; set; }
+
+        public bool LayoutBlankLine { get; set; }
+
+        public dynamic DataType { get; set; } = XlPivotFieldDataType.xlText;
+
+        public int AutoSortOrder { get; private set; } = (int)Constants.xlManual;
+
+        public string AutoSortField { get; private set; } = string.Empty;
+
+        public dynamic AutoSort(int Order, string Field, object PivotLine = null, object CustomSubtotal = null)
+        {
+            AutoSortOrder = Order;
+            AutoSortField = Field;
+            return true;
+        }
+
+        // Index left out: all items; else the item at that 1-based position or with that name.
+        public dynamic PivotItems(object Index = null)
+        {
+            if (items_ == null)
+            {
+                items_ = PivotSource.Items(Parent.PivotCache(), SourceName).Select(n => new PivotItem(this, n)).ToList();
+            }
+            if (Index == null || Index is System.Reflection.Missing)
+            {
+                return new PivotItems(this, items_);
+            }
+            var name = Index as string;
+            return name != null ? items_.First(i => i.Name == name) : items_[System.Convert.ToInt32(Index) - 1];
+        }
+
+        public void ClearAllFilters()
+        {
+            if (items_ != null)
+            {
+                foreach (var item in items_)
+                {
+                    item.Visible = true;
+                }
+            }
+            CurrentPage = "(All)";
+        }
+
+        public dynamic Delete()
+        {
+            Orientation = XlPivotFieldOrientation.xlHidden;
+            return true;
+        }
+    }
+
+    public class PivotItems : IEnumerable
+    {
+        private readonly List<PivotItem> items_;
+
+        public PivotItems(PivotField parent, IEnumerable<PivotItem> items)
+        {
+            Parent = parent;
+            items_ = items.ToList();
+        }
+
+        public PivotField Parent { get; private set; }
+
+        public int Count
+        {
+            get { return items_.Count; }
+        }
+
+        public PivotItem Item(object Index)
+        {
+            var name = Index as string;
+            return name != null ? items_.First(i => i.Name == name) : items_[System.Convert.ToInt32(Index) - 1];
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return items_.GetEnumerator();
+        }
+    }
+
+    public class PivotItem
+    {
+        public PivotItem(PivotField parent, string name)
+        {
+            Parent = parent;
+            Name = name;
+            Caption = name;
+        }
+
+        public PivotField Parent { get; private set; }
+
+        public string Name { get; set; }
+
+        public dynamic Caption { get; set; }
+
+        public dynamic Value
+        {
+            get { return Name; }
+            set { Name = value; }
+        }
+
+        public bool Visible { get; set; } = true;
+
+        public dynamic ShowDetail { get; set; } = true;
+
+        public dynamic Position { get; set; }
+
+        public string SourceNameStandard
+        {
+            get { return Name; }
+        }
+
+        // The table draws nothing, so an item's cells are the table's top-left cell.
+        public Range LabelRange
+        {
+            get { return Parent.Parent.TableRange1; }
+        }
+
+        public Range DataRange
+        {
+            get { return Parent.Parent.TableRange1; }
+        }
+    }
+
+    // Stand-in for Excel's PivotCell: where a cell stands in a pivot table.
+    public class PivotCell
+    {
+        public XlPivotCellType PivotCellType { get; set; } = XlPivotCellType.xlPivotCellValue;
+
+        public PivotTable PivotTable { get; set; }
+
+        public PivotField PivotField { get; set; }
+
+        public PivotItem PivotItem { get; set; }
+
+        public PivotField DataField { get; set; }
+
+        public Range Range { get; set; }
+
+        public PivotItemList RowItems { get; } = new PivotItemList();
+
+        public PivotItemList ColumnItems { get; } = new PivotItemList();
+    }
+
+    // Stand-in for Excel's PivotItemList.
+    public class PivotItemList : IEnumerable
+    {
+        internal readonly List<PivotItem> Items = new List<PivotItem>();
+
+        public int Count
+        {
+            get { return Items.Count; }
+        }
+
+        public PivotItem Item(object Index)
+        {
+            return Items[System.Convert.ToInt32(Index) - 1];
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return Items.GetEnumerator();
+        }
+    }
+}

@@ -1,0 +1,458 @@
+// Stand-in for Excel's PivotTables and PivotTable objects (Microsoft.Office.Interop.Excel): a pivot table keeps its
+// source, its fields and how they are laid out; it computes and draws nothing on the sheet.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public class PivotTables : IEnumerable
+    {
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, List<PivotTable>> bySheet_ =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<object, List<PivotTable>>();
+
+        private readonly List<PivotTable> items_;
+
+        // sheet: the worksheet whose pivot tables these are (the same list each time).
+        public PivotTables(object sheet)
+        {
+            Parent = sheet;
+            items_ = bySheet_.GetOrCreateValue(sheet);
+        }
+
+        public object Parent { get; private set; }
+
+        public int Count
+        {
+            get { return items_.Count; }
+        }
+
+        // Index: 1-based position or the pivot table's name.
+        public PivotTable Item(object Index)
+        {
+            var name = Index as string;
+            return name != null ? items_.First(p => p.Name == name) : items_[System.Convert.ToInt32(Index) - 1];
+        }
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public PivotTable this[object Index]
+        {
+            get { return Item(Index); }
+        }
+
+        public PivotTable Add(PivotCache PivotCache, object TableDestination, object TableName = null, object ReadData = null, object DefaultVersion = null)
+        {
+            return PivotCache.CreatePivotTable(TableDestination, TableName, ReadData, DefaultVersion);
+        }
+
+        internal void Register(PivotTable table)
+        {
+            items_.Add(table);
+        }
+
+        internal static IEnumerable<PivotTable> All(object sheet)
+        {
+            List<PivotTable> list;
+            return bySheet_.TryGetValue(sheet, out list) ? list : Enumerable.Empty<PivotTable>();
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return items_.ToList().GetEnumerator();
+        }
+    }
+
+    public class PivotTable
+    {
+        private readonly PivotCache cache_;
+        private readonly List<PivotField> fields_ = new List<PivotField>();
+        private readonly List<PivotField> dataFields_ = new List<PivotField>();
+        private Range destination_;
+
+        public PivotTable(PivotCache cache, object destination, string name)
+        {
+            cache_ = cache;
+            destination_ = ResolveDestination(cache.Workbook, destination);
+            Parent = destination_.Worksheet;
+            Name = string.IsNullOrEmpty(name) ? "PivotTable" + (new PivotTables(Parent).Count + 1) : name;
+            foreach (var header in PivotSource.Headers(cache))
+            {
+                fields_.Add(new PivotField(this, header));
+            }
+            DataPivotField = new PivotField(this, "Values");
+            CubeFields = new CubeFields(this);
+            new PivotTables(Parent).Register(this);
+        }
+
+        // The worksheet that holds the table.
+        public dynamic Parent { get; private set; }
+
+        public string Name { get; set; }
+
+        public dynamic SourceData
+        {
+            get { return cache_.SourceData; }
+            set { }
+        }
+
+        public PivotCache PivotCache()
+        {
+            return cache_;
+        }
+
+        // Index left out: all fields; else the field at that 1-based position or with that name (made when new).
+        public dynamic PivotFields(object Index = null)
+        {
+            if (Index == null || Index is System.Reflection.Missing)
+            {
+                return new PivotFields(this, fields_);
+            }
+            return Field(Index);
+        }
+
+        internal PivotField Field(object index)
+        {
+            var field = index as PivotField;
+            if (field != null)
+            {
+                return field;
+            }
+            var name = index as string;
+            if (name == null)
+            {
+                return fields_[System.Convert.ToInt32(index) - 1];
+            }
+            field = fields_.FirstOrDefault(f => f.Name == name) ?? dataFields_.FirstOrDefault(f => f.Name == name);
+            if (field == null)
+            {
+                field = new PivotField(this, name);
+                fields_.Add(field);
+            }
+            return field;
+        }
+
+        public PivotField AddDataField(object Field, object Caption = null, object Function = null)
+        {
+            var source = this.Field(Field);
+            var caption = Caption == null || Caption is System.Reflection.Missing || Caption.ToString().Length == 0
+                ? "Sum of " + source.Name
+                : Caption.ToString();
+            var dataField = new PivotField(this, caption);
+            dataField.SourceName = source.Name;
+            dataField.Orientation = XlPivotFieldOrientation.xlDataField;
+            if (Function != null && !(Function is System.Reflection.Missing))
+            {
+                dataField.Function = (XlConsolidationFunction)System.Convert.ToInt32(Function);
+            }
+            dataFields_.Add(dataField);
+            return dataField;
+        }
+
+        public dynamic DataFields(object Index = null)
+        {
+            return Select(dataFields_, Index);
+        }
+
+        public dynamic get_DataFields(object Index = null)
+        {
+            return DataFields(Index);
+        }
+
+        public dynamic get_RowFields(object Index = null)
+        {
+            return RowFields(Index);
+        }
+
+        // A table made from a range has no MDX query.
+        public string MDX
+        {
+            get { return string.Empty; }
+        }
+
+        public dynamic RowFields(object Index = null)
+        {
+            return Select(FieldsAt(XlPivotFieldOrientation.xlRowField), Index);
+        }
+
+        public dynamic ColumnFields(object Index = null)
+        {
+            return Select(FieldsAt(XlPivotFieldOrientation.xlColumnField), Index);
+        }
+
+        public dynamic PageFields(object Index = null)
+        {
+            return Select(FieldsAt(XlPivotFieldOrientation.xlPageField), Index);
+        }
+
+        private List<PivotField> FieldsAt(XlPivotFieldOrientation orientation)
+        {
+            return fields_.Where(f => f.Orientation == orientation).OrderBy(f => f.Position).ToList();
+        }
+
+        private dynamic Select(List<PivotField> fields, object index)
+        {
+            if (index == null || index is System.Reflection.Missing)
+            {
+                return new PivotFields(this, fields);
+            }
+            var name = index as string;
+            return name != null ? fields.First(f => f.Name == name) : fields[System.Convert.ToInt32(index) - 1];
+        }
+
+        internal int CountAt(XlPivotFieldOrientation orientation)
+        {
+            return fields_.Count(f => f.Orientation == orientation);
+        }
+
+        public PivotField DataPivotField { get; private set; }
+
+        public CubeFields CubeFields { get; private set; }
+
+        public bool ManualUpdate { get; set; }
+
+        public bool InGridDropZones { get; set; }
+
+        public bool RowGrand { get; set; } = true;
+
+        public bool ColumnGrand { get; set; } = true;
+
+        public bool HasAutoFormat { get; set; } = true;
+
+        public bool DisplayNullString { get; set; } = true;
+
+        public string NullString { get; set; } = string.Empty;
+
+        public bool DisplayErrorString { get; set; }
+
+        public string ErrorString { get; set; } = string.Empty;
+
+        public bool ShowDrillIndicators { get; set; } = true;
+
+        public bool ShowTableStyleRowStripes { get; set; }
+
+        public dynamic TableStyle2 { get; set; } = "PivotStyleLight16";
+
+        public string GrandTotalName { get; set; } = "Grand Total";
+
+        public bool PreserveFormatting { get; set; } = true;
+
+        public bool AllowMultipleFilters { get; set; }
+
+        public dynamic Version
+        {
+            get { return cache_.Version; }
+        }
+
+        public XlLayoutRowType LayoutRowType { get; private set; }
+
+        public XlPivotFieldRepeatLabels RepeatLabels { get; private set; }
+
+        // The table draws nothing, so its ranges are its top-left cell.
+        public Range TableRange1
+        {
+            get { return destination_; }
+        }
+
+        public Range TableRange2
+        {
+            get { return destination_; }
+        }
+
+        public Range DataBodyRange
+        {
+            get { return destination_; }
+        }
+
+        public Range DataLabelRange
+        {
+            get { return destination_; }
+        }
+
+        public Range RowRange
+        {
+            get { return destination_; }
+        }
+
+        public Range ColumnRange
+        {
+            get { return destination_; }
+        }
+
+        public dynamic Location
+        {
+            get { return destination_.get_Address(); }
+        }
+
+        // The pivot table whose ranges are this range, else null.
+        internal static PivotTable ByRange(Range range)
+        {
+            if (range == null)
+            {
+                return null;
+            }
+            return PivotTables.All(range.Worksheet).FirstOrDefault(p => ReferenceEquals(p.destination_, range)
+                || (p.destination_.Row == range.Row && p.destination_.Column == range.Column));
+        }
+
+        public void RowAxisLayout(XlLayoutRowType RowLayout)
+        {
+            LayoutRowType = RowLayout;
+        }
+
+        public void RepeatAllLabels(XlPivotFieldRepeatLabels Repeat)
+        {
+            RepeatLabels = Repeat;
+        }
+
+        public dynamic Update()
+        {
+            return true;
+        }
+
+        public dynamic RefreshTable()
+        {
+            return true;
+        }
+
+        public void ClearAllFilters()
+        {
+            foreach (var field in fields_)
+            {
+                field.ClearAllFilters();
+            }
+        }
+
+        public void ClearTable()
+        {
+            foreach (var field in fields_)
+            {
+                field.Orientation = XlPivotFieldOrientation.xlHidden;
+            }
+            dataFields_.Clear();
+        }
+
+        private static Range ResolveDestination(Workbook workbook, object destination)
+        {
+            var range = destination as Range;
+            if (range != null)
+            {
+                return range;
+            }
+            dynamic book = workbook;
+            var text = destination == null || destination is System.Reflection.Missing ? string.Empty : destination.ToString();
+            if (text.Length == 0)
+            {
+                dynamic sheet = book.Worksheets.Add();
+                return sheet.Cells[3, 1];
+            }
+            var place = PivotSource.Parse(book, text);
+            return place.Sheet.Cells[place.R1, place.C1];
+        }
+    }
+
+    // Reads a pivot source ("'Sheet'!R1C1:R9C5", "Sheet!A1:E9" or a range) as a sheet and an area.
+    internal static class PivotSource
+    {
+        internal sealed class Place
+        {
+            internal dynamic Sheet;
+            internal int R1, C1, R2, C2;
+        }
+
+        internal static Place Parse(dynamic workbook, string text)
+        {
+            var place = new Place();
+            var address = text;
+            var bang = text.LastIndexOf('!');
+            if (bang >= 0)
+            {
+                var sheetName = text.Substring(0, bang).Trim('\'').Replace("''", "'");
+                sheetName = Regex.Replace(sheetName, @"^\[[^\]]*\]", string.Empty);
+                place.Sheet = workbook.Worksheets[sheetName];
+                address = text.Substring(bang + 1);
+            }
+            else
+            {
+                place.Sheet = workbook.ActiveSheet;
+            }
+            var r1c1 = Regex.Match(address, @"^R(\d+)C(\d+)(?::R(\d+)C(\d+))?$", RegexOptions.IgnoreCase);
+            if (r1c1.Success)
+            {
+                place.R1 = int.Parse(r1c1.Groups[1].Value);
+                place.C1 = int.Parse(r1c1.Groups[2].Value);
+                place.R2 = r1c1.Groups[3].Success ? int.Parse(r1c1.Groups[3].Value) : place.R1;
+                place.C2 = r1c1.Groups[4].Success ? int.Parse(r1c1.Groups[4].Value) : place.C1;
+                return place;
+            }
+            Range range = place.Sheet.Range[address.Replace("$", string.Empty)];
+            place.R1 = range.Row;
+            place.C1 = range.Column;
+            place.R2 = range.Row + (int)range.Rows.Count - 1;
+            place.C2 = range.Column + (int)range.Columns.Count - 1;
+            return place;
+        }
+
+        internal static Place Of(PivotCache cache)
+        {
+            var range = cache.Source as Range;
+            if (range != null)
+            {
+                return new Place
+                {
+                    Sheet = range.Worksheet, R1 = range.Row, C1 = range.Column,
+                    R2 = range.Row + (int)range.Rows.Count - 1, C2 = range.Column + (int)range.Columns.Count - 1
+                };
+            }
+            var text = cache.Source as string;
+            if (cache.SourceType != XlPivotTableSourceType.xlDatabase || string.IsNullOrEmpty(text))
+            {
+                return null;
+            }
+            return Parse(cache.Workbook, text);
+        }
+
+        // The source's first row: one field per column.
+        internal static IEnumerable<string> Headers(PivotCache cache)
+        {
+            var place = Of(cache);
+            if (place == null)
+            {
+                yield break;
+            }
+            for (var c = place.C1; c <= place.C2; c++)
+            {
+                yield return System.Convert.ToString(place.Sheet.Cells[place.R1, c].Text);
+            }
+        }
+
+        // The distinct texts below the header of a column, in the order met.
+        internal static List<string> Items(PivotCache cache, string header)
+        {
+            var items = new List<string>();
+            var place = Of(cache);
+            if (place == null)
+            {
+                return items;
+            }
+            for (var c = place.C1; c <= place.C2; c++)
+            {
+                if (System.Convert.ToString(place.Sheet.Cells[place.R1, c].Text) != header)
+                {
+                    continue;
+                }
+                var last = System.Math.Min(place.R2, (int)place.Sheet.UsedRange.Row + (int)place.Sheet.UsedRange.Rows.Count - 1);
+                for (var r = place.R1 + 1; r <= last; r++)
+                {
+                    var text = System.Convert.ToString(place.Sheet.Cells[r, c].Text);
+                    if (!items.Contains(text))
+                    {
+                        items.Add(text);
+                    }
+                }
+                break;
+            }
+            return items;
+        }
+    }
+}

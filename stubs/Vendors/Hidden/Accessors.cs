@@ -1,0 +1,53 @@
+// Stands in for the hidden-string accessors of the first commit: decodes nothing; each string is empty, each flag false, each type token typeof(object).
+using System;
+
+namespace dl4pTOyHsMQbSo8Rxd
+{
+    public static class bymALRf1lpiBkvXQPs
+    {
+        public static string HlXZRyMja(int id)
+        {
+            return string.Empty;
+        }
+
+        public static bool m8I10DkWM(int id)
+        {
+            return false;
+        }
+    }
+}
+
+namespace AiaLOSZF5Sihl8DbPP
+{
+    public static class ncplWG0rApaRu1tKWM
+    {
+        public static string Uazk86sKXrQzGfKo1A(int id)
+        {
+            return string.Empty;
+        }
+    }
+}
+
+namespace OZxTKXuvsl9D34LWhP
+{
+    public static class eUSyMrHINaKJgywaWM
+    {
+        public static RuntimeTypeHandle e53w34m968awCm9P85taUZe(int id)
+        {
+            return typeof(object).TypeHandle;
+        }
+
+        public static class bymALRf1lpiBkvXQPs
+        {
+            public static string HlXZRyMja(int id)
+            {
+                return string.Empty;
+            }
+
+            public static bool m8I10DkWM(int id)
+            {
+                return false;
+            }
+        }
+    }
+}
