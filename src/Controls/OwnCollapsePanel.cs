@@ -9,7 +9,7 @@ namespace TeamMateVSTO.Controls
     /// Section of a pane with a title bar (TitlePanel) that folds the section to its title and
     /// opens it again. Expanded, the panel is as tall as its visible controls need.
     /// </summary>
-    public class OwnCollapsePanel : Panel
+    public class OwnCollapsePanel : System.Windows.Forms.Panel
     {
         private const int TitleHeight = 22;
         internal readonly TitlePanel titlePanel;

@@ -8,7 +8,7 @@ namespace TeamMateVSTO.Controls
     /// Panel that can take the focus, by click or by Tab, and shows a focus rectangle while it has
     /// it, so keyboard users can reach a panel that acts as a button.
     /// </summary>
-    public class SelectablePanel : Panel
+    public class SelectablePanel : System.Windows.Forms.Panel
     {
         private bool isTransparent;
 

@@ -68,5 +68,7 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Position { get; set; }
 
         public bool EnableMultiplePageItems { get; set; }
+
+        public bool IncludeNewItemsInFilter { get; set; }
     }
 }

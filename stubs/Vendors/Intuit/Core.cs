@@ -12,16 +12,7 @@ namespace Intuit.Ipp.Core
     {
         public ServiceContext(string realmId, IntuitServicesType serviceType, OAuth2RequestValidator requestValidator)
         {
-            RealmId = realmId;
-            ServiceType = serviceType;
-            RequestValidator = requestValidator;
         }
-
-        public string RealmId { get; }
-
-        public IntuitServicesType ServiceType { get; }
-
-        public OAuth2RequestValidator RequestValidator { get; }
 
         public IppConfiguration IppConfiguration { get; } = new IppConfiguration();
     }
@@ -45,9 +36,6 @@ namespace Intuit.Ipp.Security
     {
         public OAuth2RequestValidator(string accessToken)
         {
-            AccessToken = accessToken;
         }
-
-        public string AccessToken { get; }
     }
 }

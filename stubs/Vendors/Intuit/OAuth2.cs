@@ -14,15 +14,9 @@ namespace Intuit.Ipp.OAuth2PlatformClient
     {
         public OAuth2Client(string clientId, string clientSecret, string redirectUri, string environment)
         {
-            ClientId = clientId;
-            RedirectUri = redirectUri;
-            Environment = environment;
             CSRFToken = System.Guid.NewGuid().ToString("N");
         }
 
-        public string ClientId { get; }
-        public string RedirectUri { get; }
-        public string Environment { get; }
         public string CSRFToken { get; }
 
         /// <summary>No authorization server stands behind the stand-in, so there is no address to open.</summary>
@@ -55,7 +49,6 @@ namespace Intuit.Ipp.OAuth2PlatformClient
     {
         public AuthorizeResponse(string raw)
         {
-            Raw = raw;
             int q = raw == null ? -1 : raw.IndexOf('?');
             var query = HttpUtility.ParseQueryString(q < 0 ? string.Empty : raw.Substring(q + 1));
             State = query["state"];
@@ -63,7 +56,6 @@ namespace Intuit.Ipp.OAuth2PlatformClient
             Code = query["code"];
         }
 
-        public string Raw { get; }
         public string State { get; }
         public string RealmId { get; }
         public string Code { get; }

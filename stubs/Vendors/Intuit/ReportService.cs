@@ -7,11 +7,8 @@ namespace Intuit.Ipp.ReportService
 {
     public class ReportService
     {
-        private readonly ServiceContext serviceContext;
-
         public ReportService(ServiceContext serviceContext)
         {
-            this.serviceContext = serviceContext;
         }
 
         public string start_date { get; set; }

@@ -8,9 +8,12 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Markup;
 using System.Windows.Media;
 using Telerik.Windows.Controls.Diagrams;
 using Telerik.Windows.Diagrams.Core;
+
+[assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls")]
 
 namespace Telerik.Windows.Controls
 {
@@ -56,7 +59,22 @@ namespace Telerik.Windows.Controls
 
         public object GraphSource { get; set; }
 
-        public object SelectedItem { get; set; }
+        private object selectedItem;
+
+        /// <summary>Setting another item raises SelectionChanged with the old item removed and the new one added.</summary>
+        public object SelectedItem
+        {
+            get { return selectedItem; }
+            set
+            {
+                if (Equals(selectedItem, value))
+                    return;
+                object old = selectedItem;
+                selectedItem = value;
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(Selector.SelectionChangedEvent,
+                    old == null ? new object[0] : new[] { old }, value == null ? new object[0] : new[] { value }));
+            }
+        }
 
         public IEnumerable<object> SelectedItems
         {
@@ -124,13 +142,30 @@ namespace Telerik.Windows.Controls
         public IList<Point> ConnectionPoints { get; } = new List<Point>();
     }
 
+    /// <summary>An overview of a diagram; shows nothing here.</summary>
+    public class RadDiagramNavigationPane : Control
+    {
+        public static readonly DependencyProperty DiagramProperty =
+            DependencyProperty.Register("Diagram", typeof(RadDiagram), typeof(RadDiagramNavigationPane));
+
+        public RadDiagram Diagram
+        {
+            get { return (RadDiagram)GetValue(DiagramProperty); }
+            set { SetValue(DiagramProperty, value); }
+        }
+    }
+
     public class RadToolBarTray : ItemsControl
     {
     }
 
-    public class RadRibbonView : Control
+    public class RadRibbonView : ItemsControl
     {
         public string ApplicationName { get; set; }
+    }
+
+    public class RadRibbonTab : ItemsControl
+    {
     }
 
     public class RadRibbonGroup : ItemsControl

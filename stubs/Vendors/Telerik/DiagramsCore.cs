@@ -80,11 +80,8 @@ namespace Telerik.Windows.Diagrams.Core
 
     public class RotationService
     {
-        protected readonly IGraphInternal Graph;
-
         public RotationService(IGraphInternal graph)
         {
-            Graph = graph;
         }
 
         protected virtual double CalculateRotationAngle(Point newPoint)
@@ -95,11 +92,8 @@ namespace Telerik.Windows.Diagrams.Core
 
     public class ResizingService
     {
-        protected readonly IGraphInternal Graph;
-
         public ResizingService(IGraphInternal graph)
         {
-            Graph = graph;
         }
     }
 

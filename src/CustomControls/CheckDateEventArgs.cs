@@ -1,0 +1,11 @@
+using System;
+
+namespace CustomControls
+{
+    /// <summary>
+    /// Raised by a DatePicker when its date changes.
+    /// </summary>
+    public class CheckDateEventArgs : EventArgs
+    {
+    }
+}
