@@ -299,9 +299,9 @@ namespace TeamMateVSTO.SuperModules
                     // This uses the same height rule as ShowNode. The panel is shown only while
                     // more than DPIScaling(140) would remain for the diagram; otherwise it is
                     // collapsed.
-                    var height = this.splitContainer1.Height - Model.Utils.DPIScaling(((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10);
+                    var height = this.splitContainer1.Height - TeamMateVSTO.Model.Utils.DPIScaling(((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10);
 
-                    if (height > Model.Utils.DPIScaling(140))
+                    if (height > TeamMateVSTO.Model.Utils.DPIScaling(140))
                     {
                         ShowFormPanel();
                         splitContainer1.SplitterDistance = height;
@@ -327,9 +327,9 @@ namespace TeamMateVSTO.SuperModules
                 // The settings panel gets the block's HeightTest plus 10, or 85 plus 10 when
                 // HeightTest is 0 or less. For example, a 600 px container at 100% scaling puts
                 // the splitter at 600 - 95 = 505.
-                splitContainer1.SplitterDistance = splitContainer1.Height - Model.Utils.DPIScaling((((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10));
+                splitContainer1.SplitterDistance = splitContainer1.Height - TeamMateVSTO.Model.Utils.DPIScaling((((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10));
 
-                splitContainer2.MinimumSize = new System.Drawing.Size(node.Frm.Width, Model.Utils.DPIScaling((((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10)));
+                splitContainer2.MinimumSize = new System.Drawing.Size(node.Frm.Width, TeamMateVSTO.Model.Utils.DPIScaling((((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10)));
 
                 // Unless forceUpdate is set, the panel is not rebuilt when it already shows this
                 // test. The splitter is still resized above.

@@ -27,7 +27,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             string serializeObject = "";
             CustomTestItem testNode_Test = testNode.Test;
 
-            serializeObject = Model.Utils.Serialize2ToString(testNode_Test);
+            serializeObject = TeamMateVSTO.Model.Utils.Serialize2ToString(testNode_Test);
 
             info["Test"] = serializeObject;
         }
@@ -36,7 +36,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         {
             if(info["Test"] != null)
             {
-                CustomTestItem testNode_Test = Model.Utils.StringDeserialize<CustomTestItem>((info["Test"]).ToString());
+                CustomTestItem testNode_Test = TeamMateVSTO.Model.Utils.StringDeserialize<CustomTestItem>((info["Test"]).ToString());
                 testNode.Test = testNode_Test;
             }
         }
@@ -94,7 +94,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             ((RadDiagramShape)shape).Geometry = null;
 
             TestNodeViewModelBase testNodeViewModelBase = new TestNodeViewModelBase();
-            double variable_num = (int)Model.Utils.ToDouble(info["DescID"], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
+            double variable_num = (int)TeamMateVSTO.Model.Utils.ToDouble(info["DescID"], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
             DescriptionTestElement testElement = ToolbarTestLibrary.GetDescriptionTestElement((int)variable_num);
 
             testNodeViewModelBase.Init(TestForm.GetTestID(testElement.TestFormType), (int)variable_num);

@@ -36,18 +36,5 @@ namespace OZxTKXuvsl9D34LWhP
         {
             return typeof(object).TypeHandle;
         }
-
-        public static class bymALRf1lpiBkvXQPs
-        {
-            public static string HlXZRyMja(int id)
-            {
-                return string.Empty;
-            }
-
-            public static bool m8I10DkWM(int id)
-            {
-                return false;
-            }
-        }
     }
 }
