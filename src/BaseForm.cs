@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Forms.Common;
 using System.IO;
-using TeamMateVSTO.Exceptions;
 using TeamMateVSTO.Localization;
 using System.Runtime.CompilerServices;
 using Control = System.Windows.Forms.Control;

@@ -11,8 +11,6 @@ using TeamMateVSTO.Model;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.CustomModules;
 using System.Drawing;
-using TeamMateVSTO.Model.KPI;
-using TeamMateVSTO.Forms.KPIForms;
 using System.Windows.Interop;
 using System.Windows.Controls.Primitives;
 using System.Reflection;
@@ -21,13 +19,9 @@ using System.Drawing.Imaging;
 using System.Text;
 using System.Linq;
 using Microsoft.Office.Interop.Excel;
-using TeamMateVSTO.Model.CustomFiltering;
-using TeamMateVSTO.Forms.ProFormaForms;
 using System.Data.SqlClient;
 using System.Data;
 using System.Data.SQLite;
-using TeamMateVSTO.Model.Countly;
-using TeamMate.Applications.Shared;
 using info.lundin.math;
 
 namespace TeamMateVSTO

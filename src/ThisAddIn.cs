@@ -197,6 +197,17 @@ namespace TeamMateVSTO
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ThisAddIn_Startup(object application, EventArgs e)
         {
+            addin = this;
+            dispatcherTest = Dispatcher.CurrentDispatcher;
+            model_ = new AddInModel(Application);
+            UpgradeVersion();
+            model_.ExcelApplication.WorkbookActivate += ExcelApplication_WorkbookActivate;
+            model_.ExcelApplication.SheetActivate += ExcelApplication_SheetActivate;
+            model_.ExcelApplication.WorkbookBeforeClose += ExcelApplicationOnWorkbookBeforeClose;
+            model_.ExcelApplication.SheetBeforeDelete += ExcelApplicationOnSheetBeforeDelete;
+            model_.ExcelApplication.WindowActivate += ExcelApplication_WindowActivate;
+            AppDomain.CurrentDomain.AssemblyResolve += AssemblyResolveEventHandler;
+            InitExcelApp();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,7 +7,7 @@ namespace TeamMateVSTO.Controls
 {
     [System.Runtime.InteropServices.ComVisible(false)]
 	public class OwnHidePanel
-        : Panel
+        : System.Windows.Forms.Panel
     {
         private bool initialized;
         private readonly LinkLabel hideLabel;

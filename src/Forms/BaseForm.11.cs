@@ -1,8 +1,6 @@
 #region
 
 using System.Windows.Forms;
-using TeamMateVSTO.Commands;
-using TeamMateVSTO.Tools;
 using TeamMateVSTO.Model;
 
 #endregion

@@ -12,18 +12,12 @@ namespace TeamMateVSTO.Forms
     using System.Text;
     using System.Windows.Forms;
     using TeamMateVSTO.Controls;
-    using TeamMateVSTO.Data;
     using TeamMateVSTO.Localization;
     using TeamMateVSTO.Model;
-    using TeamMateVSTO.Model.Behaviors.Tabs.Keyboard;
 
     public partial class BaseForm : System.Windows.Forms.Form, IForm, IAbortForm, iErrorProvider
     {
-        public static AddInModel model_;
-        protected Microsoft.Office.Interop.Excel.Application excelApplication_;
 
-        [DllImport("user32.dll")]
-        private static extern bool SetForegroundWindow(IntPtr hwnd);
 
 
         protected static string GetAgingComment(Worksheet sheet, string fieldName, AgingType agingType, bool addItemTotal)

@@ -8,17 +8,10 @@ namespace TeamMateVSTO.Forms
     using Office = Microsoft.Office.Core;
     using Model;
     using Telerik.Windows.Controls;
-    using TeamMateVSTO.Core;
     using Telerik.WinControls;
-    using v = TeamMateVSTO.Core.vConstant;
-    using e = TeamMateVSTO.Core.erl;
     using Excel = Microsoft.Office.Interop.Excel;
-    using c = TeamMateVSTO.Model.debugIntPtr;
     using Telerik.Windows.Controls.Navigation;
     using Exception = System.Exception;
-    using TeamMate.AuditSystemObject;
-    using TeamMate.AuditSystemObject.Enums;
-    using TeamMate.AuditSystemObject.Algorithms.TOC;
     using System.Dynamic;
 
     public partial class BaseForm : Form, IForm, IAbortForm, iErrorProvider

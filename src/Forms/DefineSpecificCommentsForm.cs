@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.Processor;
 using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
 using TeamMateVSTO.Controls;
 

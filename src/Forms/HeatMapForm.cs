@@ -6,22 +6,13 @@ using System.Data.Common;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
-using TeamMateVSTO.Appenders;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Common;
-using TeamMateVSTO.Forms.Helpers;
-using TeamMateVSTO.Forms.Helpers.DiagramHelpers;
-using TeamMateVSTO.Forms.Helpers.DiagramHelpers.GroupingSettings;
 using TeamMateVSTO.Forms.Standalone;
-using TeamMateVSTO.ImplicitTests.Redistribution;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Mapping;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.Storages.SQLiteStorage;
 using TeamMateVSTO.Properties;
-using TeamMateVSTO.Tools;
-using TeamMateVSTO.ViewModels;
 
 namespace TeamMateVSTO.Forms
 {
@@ -43,8 +34,6 @@ namespace TeamMateVSTO.Forms
     private List<ColumnsItemVisualizer> columns_;
 
     private System.ComponentModel.IContainer components;
-    private System.Windows.Forms.Button okButton;
-    private System.Windows.Forms.Button cancelButton;
     private OwnComboBox columnComboBox2;
     private System.Windows.Forms.Label label1;
     private OwnGroupBox groupBox1;
@@ -150,14 +139,9 @@ namespace TeamMateVSTO.Forms
     private System.Windows.Forms.Label label24;
     private System.Windows.Forms.GroupBox groupBox14;
     private System.Windows.Forms.Label label25;
-    private OwnHidePanel hidePanel;
-    private OwnTooltipLabel tooltipLabel;
-    private System.Windows.Forms.Panel panel1;
     private System.Windows.Forms.Panel panel4;
     private System.Windows.Forms.Panel panel5;
     private System.Windows.Forms.Panel panel6;
-    private System.Windows.Forms.Panel panel2;
-    private System.Windows.Forms.Panel panel3;
     private System.Windows.Forms.Panel panel7;
     private System.Windows.Forms.Panel panel8;
 

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TeamMate.EventManagement;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Utils;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms

@@ -7,7 +7,6 @@ using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Office.Tools.Ribbon;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Excel;
 using TeamMateVSTO.Model;
 using Telerik.Windows.Controls;
 

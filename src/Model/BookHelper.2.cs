@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace TeamMateVSTO.Model
 {
-    public static class BookHelper
+    public static partial class BookHelper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void MoveToEnd(Microsoft.Office.Interop.Excel.Application excelApplication_, Worksheet sheet)

@@ -6,7 +6,7 @@ using Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Model
 {
-    public static class BookHelper
+    public static partial class BookHelper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TableStyle GetDefaultTableStyle()

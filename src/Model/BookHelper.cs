@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TeamMateVSTO.Forms;
-using TMA_LANRIRIO.Mutex;
 using Application = Microsoft.Office.Interop.Excel.Application;
 
 namespace TeamMateVSTO.Model

@@ -9,7 +9,6 @@ using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.SuperModules.Model;
 using System.Linq;
 using TeamMateVSTO.Forms.ImportWizard;
-using TeamMateVSTO.Forms.SectionModule;
 using TeamMateVSTO.Forms.CustomModules;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Forms;
@@ -18,7 +17,6 @@ using TeamMateVSTO.SuperModules.ViewModels.SQLite;
 using TeamMateVSTO.Controls;
 using Telerik.Windows.Controls.Diagrams.Extensions.ViewModels;
 using System.Windows;
-using TeamMateVSTO.Registry;
 
 namespace TeamMateVSTO.Model
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using TeamMateVSTO.Helper;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Model

@@ -4,10 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using TeamMate.Foundation.Text;
 using TeamMateVSTO.Forms.Standalone;
-using TeamMateVSTO.Helpers;
-using static TeamMateVSTO.Form1;
 
 namespace TeamMateVSTO.Model
 {

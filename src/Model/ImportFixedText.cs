@@ -9,7 +9,6 @@ using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Utility;
 
 namespace TeamMateVSTO.Model
 {

@@ -1,5 +1,4 @@
 using System;
-using TeamMateVSTO.Presenters;
 using TeamMateVSTO.Localization;
 using Microsoft.Office.Interop.Excel;
 using System.Drawing;

@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using TeamMateVSTO.Common;
 
 
 namespace TeamMateVSTO.Model
@@ -7,12 +6,6 @@ namespace TeamMateVSTO.Model
     public partial class PChart
     {
         #region rchart Property
-        public Microsoft.Office.Interop.Excel.Chart ActiveChart { get; set; }
-        /// <summary>
-        /// Chart writes are skipped while Utility reports drill recursion; only IncludeBlanks
-        /// consults this flag, the other setters write regardless.
-        /// </summary>
-        public bool canUpdate => !this.Utility.DrillRecursionDetected;
 
         public string XAxisTitle
         {
@@ -107,7 +100,6 @@ namespace TeamMateVSTO.Model
             }
         }
 
-        private DataLabelEnum _dataLabel;
         public DataLabelEnum DataLabel
         {
             get { return this._dataLabel; }
@@ -124,7 +116,6 @@ namespace TeamMateVSTO.Model
             }
         }
 
-        private DataLabelContainEnum _dataLabelContain;
         public DataLabelContainEnum DataLabelContain
         {
             get { return this._dataLabelContain; }
@@ -196,7 +187,6 @@ namespace TeamMateVSTO.Model
 
 
 
-        private GridLinesEnum _gridLines;
         public GridLinesEnum GridLines
         {
             get { return this._gridLines; }
@@ -227,7 +217,6 @@ namespace TeamMateVSTO.Model
             }
         }
 
-        private LegendEnum _legend;
         public LegendEnum Legend
         {
             get { return this._legend; }
@@ -258,7 +247,6 @@ namespace TeamMateVSTO.Model
         }
 
 
-        public bool _needDataLabel;
         public bool NeedDataLabel
         {
             get { return this._needDataLabel; }
@@ -344,7 +332,6 @@ namespace TeamMateVSTO.Model
             }
         }
 
-        private XlMarkerStyle _markerStyle;
         public XlMarkerStyle MarkerStyle
         {
             get { return this._markerStyle; }

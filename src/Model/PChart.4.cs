@@ -5,8 +5,6 @@ using System.Globalization;
 using System.Runtime.CompilerServices;
 using Intuit.Ipp.Data;
 using Microsoft.Office.Interop.Excel;
-using TeamMateVSTO.Model.GS;
-using TeamMateVSTO.Model.Setting;
 
 namespace TeamMateVSTO.Model
 {

@@ -1,10 +1,6 @@
 using System;
 using System.Linq;
-using TeamMateVSTO.CollectionFW;
 using Excel = Microsoft.Office.Interop.Excel;
-using TeamMateVSTO.CollectionFW.ADO;
-using TeamMateVSTO.Utillities;
-using static TeamMateVSTO.CollectionFW.TM_DE_DEFINITION_ENUM;
 
 namespace TeamMateVSTO.Model
 {

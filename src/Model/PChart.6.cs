@@ -1,6 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using TeamMate.Configuration.Utility.Config;
-using TeamMateVSTO.UDT;
 using XlPivotFieldCalculation = Microsoft.Office.Interop.Excel.XlPivotFieldCalculation;
 using XlReferenceStyle = Microsoft.Office.Interop.Excel.XlReferenceStyle;
 

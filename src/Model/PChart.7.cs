@@ -1,17 +1,10 @@
 using System;
 using TeamMateVSTO.Forms;
-using TeamMate.Log;
-using TeamMateVSTO.Api;
-using TeamMateVSTO.Model.Base;
-using TeamMateVSTO.Utilities;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Forms.Common;
 using System.Windows.Forms;
-using TeamMateVSTO.Services;
 using System.Collections.Generic;
-using TeamMateVSTO.EventArgs.Base;
 using Microsoft.Office.Interop.Excel;
-using TeamMateVSTO.Model.Standalone;
 using TeamMateVSTO.Localization;
 using System.Collections;
 

@@ -6,7 +6,6 @@ using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Tools;
 
 namespace TeamMateVSTO.Model
 {

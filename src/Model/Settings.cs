@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using TeamMateVSTO;
-using TeamMateVSTO.Common;
 using System.Xml;
 
 namespace TeamMateVSTO.Model

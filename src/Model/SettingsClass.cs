@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Xml;
-using TeamMateVSTO.MessageBoxes;
 
 namespace TeamMateVSTO.Model
 {

@@ -11,7 +11,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 
-using TeamMateVSTO.FormsPerformance;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Clipboard = System.Windows.Forms.Clipboard;

@@ -6,7 +6,6 @@ using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Utils;
 
 namespace TeamMateVSTO.Model
 {

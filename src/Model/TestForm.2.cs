@@ -5,12 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using TeamMateVSTO.AnomaliesDetectionLogic;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.ScoreLogic;
-using TeamMateVSTO.Utility;
 
 namespace TeamMateVSTO.Model
 {

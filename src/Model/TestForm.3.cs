@@ -22,7 +22,6 @@ using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.SuperModules;
 using TeamMateVSTO.SuperModules.ViewModels;
-using TMEntity = TeamMate.Entity;
 
 namespace TeamMateVSTO.Model
 {

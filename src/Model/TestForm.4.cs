@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Forms;
-using TeamMateVSTO.Forms.QuickVisualizer;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;

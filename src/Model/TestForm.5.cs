@@ -3,18 +3,12 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
-using TeamMate.Foundation;
 using TeamMateVSTO.Forms.Standalone;
-using TeamMateVSTO.Forms.QADataImport;
-using TeamMateVSTO.Forms.SPARe;
 using TeamMateVSTO.Properties;
-using TeamMateVSTO.Utilities;
 using System.Drawing;
-using TeamMateVSTO.Wml;
 using TeamMateVSTO.Localization;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using static TeamMateVSTO.Utilities.BaseExcelHelper;
 using Application = Microsoft.Office.Interop.Excel.Application;
 
 namespace TeamMateVSTO.Model

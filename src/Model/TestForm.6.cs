@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools.Ribbon;
 using TeamMate;
-using TeamMate.Foundation.Files;
 using TeamMateVSTO.Forms;
 
 namespace TeamMateVSTO.Model

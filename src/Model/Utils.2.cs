@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Localization;
-using Tma;
 
 namespace TeamMateVSTO.Model
 {

@@ -14,8 +14,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Model.Controls;
-using TeamMateVSTO.Model.Proxy;
 using Task = System.Threading.Tasks.Task;
 using ListBox = System.Windows.Forms.ListBox;
 using ComboBox = System.Windows.Forms.ComboBox;

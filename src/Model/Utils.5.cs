@@ -9,7 +9,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using TeamMateVSTO.Console;
 using TeamMateVSTO.Controls;
 using Range = Microsoft.Office.Interop.Excel.Range;
 using System.Threading;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Forms.ErrorsFormPkg;
 using System.ComponentModel;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Properties;

@@ -6,7 +6,6 @@ using info.lundin.math;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Controls.ChartWizard.Data.Storage;
 
 namespace TeamMateVSTO.Controls.ChartWizard
 {

@@ -24,7 +24,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
       #region Designer
 
-      private Panel panel1;
+      private System.Windows.Forms.Panel panel1;
       private OwnRadioButton chartTypeRadioButton1;
       private OwnRadioButton chartTypeRadioButton2;
       private OwnRadioButton chartTypeRadioButton3;
@@ -107,7 +107,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
       private OwnLabel axisTypeLabel4;
       private ErrorProvider errorProvider;
       private ErrorProvider warningProvider;
-      private Panel panel2;
+      private System.Windows.Forms.Panel panel2;
 
       #endregion 
 

@@ -5,22 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
-using TeamMateVSTO.Forms.GroupDocumantEdit;
-using TeamMateVSTO.Model.GroupDocumantPage;
-using tmaapi;
-using TeamMateVSTO.tmnet;
-using AuditTeamMate;
-using TeamMateVSTO.Cache;
 using System.Web.Security;
-using Events;
-using TeamMateVSTO.Main;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Presentation;
 using System.Windows.Interop;
-using TeamMateVSTO.Forms.GeneralToolbar.InputForms.BaseInputForms;
-using TeamMateVSTO.Model.Utility;
 using Microsoft.Win32.TaskScheduler;
-using TeamMateVSTO.Controls.Panel.Common;
 
 #pragma warning disable 1591
 

@@ -13,8 +13,6 @@ using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.Controls.Panel
 {
-    [ComVisible(true)]
-    [ProgId("TeamMateVSTO.Controls.Panel.TestLibraryPane")]
     public partial class TestLibraryPane : UserControl
     {
         private static readonly int reservedValue;

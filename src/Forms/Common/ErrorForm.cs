@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Tools;
 
 #endregion
 

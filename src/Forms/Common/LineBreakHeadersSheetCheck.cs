@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using TeamMateVSTO.Extensions;
-using TeamMateVSTO.Forms.CorrectionWizard;
 
 namespace TeamMateVSTO.Forms.Common
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Forms.Control;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Properties;

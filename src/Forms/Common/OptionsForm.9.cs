@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using TeamMateVSTO.Global;
 using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.Forms.Common

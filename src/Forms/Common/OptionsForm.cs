@@ -7,10 +7,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Controls.Panel;
-using TeamMateVSTO.Forms.Create;
-using TeamMateVSTO.Forms.Import;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Utilities;
 
 namespace TeamMateVSTO.Forms.Common
 {

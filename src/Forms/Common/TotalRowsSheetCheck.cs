@@ -2,7 +2,6 @@ using Microsoft.Office.Interop.Excel;
 using System.Runtime.CompilerServices;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.TeamMate;
 
 namespace TeamMateVSTO.Forms.Common
 {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Interfaces;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Properties;

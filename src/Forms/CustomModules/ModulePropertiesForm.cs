@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using TeamMateVSTO.Model; using TeamMateVSTO.Model.Audit; using TeamMateVSTO.Model.Plan; using TeamMateVSTO.Service; using TeamMateVSTO.Model.Admin;
+using TeamMateVSTO.Model;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.ImportWizard;
 

@@ -17,7 +17,6 @@ using TeamMateVSTO.Localization;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Forms.CustomModules.TestLibrary;
-using TeamMateVSTO.SuperModules.Forms;
 using System.Drawing.Imaging;
 
 

@@ -10,7 +10,6 @@ using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Data;
-using TeamMateVSTO.Forms.Dialogs;
 using Microsoft.Win32.TaskScheduler;
 
 namespace TeamMateVSTO.Forms.CustomModules

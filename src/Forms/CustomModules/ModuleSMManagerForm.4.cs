@@ -4,20 +4,11 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 
-using CustomExtensionForTree;
-using TeamMateVSTO.RecurringTest;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Forms.Settings;
-using TeamMateVSTO.Exceptions;
-using TeamMateVSTO.Forms.Tools.Outlook;
-using TeamMateVSTO.DataClasses;
-using TeamMateVSTO.Forms.Opening;
-using TeamMateVSTO.Forms.CreateNewProjects;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
-using TeamMateVSTO.Forms.Publish;
 using TeamMateVSTO.SuperModules;
 
 namespace TeamMateVSTO.Forms.CustomModules

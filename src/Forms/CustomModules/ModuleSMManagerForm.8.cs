@@ -1,4 +1,3 @@
-using NLog;
 using Telerik.Windows.Controls;
 using System;
 using System.ComponentModel;
@@ -6,12 +5,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Text;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.SuperModules.ViewModels.Project;
 using TeamMateVSTO.SuperModules.ViewModels;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.Context;
-using TeamMateVSTO.VSTO.TMWrapper;
-using TeamMateVSTO.SuperModules.ViewModels.ExportWordArgs;
 
 namespace TeamMateVSTO.Forms.CustomModules
 {

@@ -5,7 +5,6 @@ using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.TestStructs;
 using System.Linq;
 using TeamMateVSTO.SuperModules.ViewModels;
 

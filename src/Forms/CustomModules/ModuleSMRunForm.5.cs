@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Office.Interop.Excel;
-using TeamMate.Serialization;
 using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;

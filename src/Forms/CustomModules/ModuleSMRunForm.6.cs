@@ -9,13 +9,9 @@ using System.Windows.Forms;
 using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.ChildrenModules;
-using TeamMateVSTO.Model.ChildrenModules.buffer;
-using TeamMateVSTO.Model.Statistic;
 using TeamMateVSTO.SuperModules.ViewModels;
 using TeamMateVSTO.SuperModules.ViewModels.SQLite;
 using static dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs;
-using TeamMateVSTO.SuperModules.SQLiteEx.SQLiteExUtils;
 using TeamMateVSTO.Forms.Scheduler;
 
 namespace TeamMateVSTO.Forms.CustomModules

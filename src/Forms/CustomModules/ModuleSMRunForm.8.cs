@@ -10,7 +10,6 @@ using TeamMateVSTO;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Forms.CustomModules.TestLibrary;
-using TeamMateVSTO.Forms.Utils;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Properties;

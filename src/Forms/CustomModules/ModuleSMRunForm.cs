@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using TeamMate.BaseCore;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.ImportWizard;
 using TeamMateVSTO.Forms.Scheduler;

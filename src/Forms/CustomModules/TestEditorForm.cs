@@ -18,9 +18,9 @@ namespace TeamMateVSTO.Forms.CustomModules
     {
         private List<string> categories;
         private List<string> userCategories;
-        private readonly TestLibrary model;
+        private readonly TeamMateVSTO.Model.TestLibrary model;
         private readonly TestLibraryItem testItem;
-        private TestLibrary taskLibrary;
+        private TeamMateVSTO.Model.TestLibrary taskLibrary;
         private BindingList<string> periodCovered;
         private bool sortBool = true;
         private List<ItemEditor> libraryItems;
@@ -120,11 +120,11 @@ namespace TeamMateVSTO.Forms.CustomModules
                     // only this model's reports.
                     try
                     {
-                        TestLibrary lib = null;
-                        var serialI = XmlSerializer.FromTypes(new[] { typeof(TestLibrary) });
+                        TeamMateVSTO.Model.TestLibrary lib = null;
+                        var serialI = XmlSerializer.FromTypes(new[] { typeof(TeamMateVSTO.Model.TestLibrary) });
                         using (TextReader reader = new StreamReader(Utils.GetCulturePath(model_.Settings.UICulture, TestLibraryPane.TaskTMAFileName)))
                         {
-                            lib = (TestLibrary)serialI[0].Deserialize(reader);
+                            lib = (TeamMateVSTO.Model.TestLibrary)serialI[0].Deserialize(reader);
                         }
                         foreach (var item in lib.TestLibraryItems)
                         {
@@ -263,12 +263,12 @@ namespace TeamMateVSTO.Forms.CustomModules
             userCategories = testItem.Category;
             // The shared library file is read again here for its categories only. Unlike
             // LoadTests, a failure here is not caught.
-            var serial = XmlSerializer.FromTypes(new[] { typeof(TestLibrary) });
+            var serial = XmlSerializer.FromTypes(new[] { typeof(TeamMateVSTO.Model.TestLibrary) });
             TextReader reader = new StreamReader(Utils.GetCulturePath(model_.Settings.UICulture, TestLibraryPane.TaskTMAFileName));
 
             using (reader)
             {
-                taskLibrary = (TestLibrary)serial[0].Deserialize(reader);
+                taskLibrary = (TeamMateVSTO.Model.TestLibrary)serial[0].Deserialize(reader);
             }
             model.UpdateCategories();
             taskLibrary.UpdateCategories();

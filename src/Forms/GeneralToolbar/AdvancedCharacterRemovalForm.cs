@@ -6,8 +6,6 @@ using System.Web;
 using System.Windows.Forms;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.Excel;
-using TeamMateVSTO.Model.Setting;
 using Range = Microsoft.Office.Interop.Excel.Range;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.SQL;
 
 
 namespace TeamMateVSTO.Forms.GeneralToolbar

@@ -4,16 +4,8 @@ using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.ConstantsClasses;
-using TeamMateVSTO.Model.ConvertToTeamMateModel;
-using TeamMateVSTO.Forms.CompactView;
 using System.Collections.Generic;
-using TeamMateVSTO.ClassesRelatedToToolbars;
 using TeamMateVSTO.Localization;
-using TeamMateTools.Forms.TeamMateToolbar;
-using TeamMateVSTO.InterProject;
-using TeamMateVSTO.Forms.CondenseExtractor;
-using TeamMateVSTO.Forms.InteractiveGuides;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {

@@ -1,7 +1,6 @@
 using Microsoft.Office.Interop.Excel;
 using System;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Views;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar

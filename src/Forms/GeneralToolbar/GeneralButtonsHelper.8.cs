@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Forms.Common;
-using TeamMateVSTO.Forms.NavigatorForm;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 

@@ -2,7 +2,6 @@ using Microsoft.Office.Interop.Excel;
 using System;
 using System.Windows.Forms;
 using TeamMateVSTO.Forms;
-using TeamMateVSTO.Operations;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {

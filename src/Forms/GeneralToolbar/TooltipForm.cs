@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls.Panel;
-using TeamMateVSTO.OfficeTma.MyExtensions;
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {
     public class TooltipForm : Form

@@ -11,8 +11,6 @@ using TeamMateVSTO.Controls;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Excel = Microsoft.Office.Interop.Excel;
-using TeamMateVSTO.Telemetry.Countly;
-using TeamMateVSTO.Forms.ImportWizard.argument;
 
 namespace TeamMateVSTO.Forms.ImportWizard
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using TeamMateVSTO.Forms.Controls;
 using ListSortDirection = System.ComponentModel.ListSortDirection;
 
 namespace TeamMateVSTO.Forms.ImportWizard

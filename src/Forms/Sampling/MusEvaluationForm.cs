@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.TypicalForms;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

@@ -5,10 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Extensions;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.BL;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMate;
-using TeamMate.Global;
-using TeamMate.Utilities;
 using TeamMateVSTO.Model;
-using TM;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
 using Microsoft.Office.Interop.Excel;
 
-using TeamMateVSTO.Configuration;
-using TeamMateVSTO.Common;
 using TeamMateVSTO.Model;
 using Constants = TeamMateVSTO.Model.Constants;
 

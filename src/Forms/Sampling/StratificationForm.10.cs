@@ -5,10 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Forms.BaseForms;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using function_ = TeamMateVSTO.Model.function_;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using TeamMateVSTO.Adapter;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Helper;
 using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.Forms.Sampling

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using TeamMateVSTO.UIComponents;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Forms.Shared;
-using TeamMateVSTO.Utilities;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

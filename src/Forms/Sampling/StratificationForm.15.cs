@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.Sampling;
 
 
 namespace TeamMateVSTO.Forms.Sampling

@@ -6,13 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.ExceptionHandling;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Sampling;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Localization.Extensions;
 using TeamMateVSTO.Model;
-using Win32Exception = TeamMateVSTO.ExceptionHandling.Win32Exception;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

@@ -6,10 +6,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.Common;
-using TeamMateVSTO.Forms.Common_Controls;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Controls.TMDataGridView;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

@@ -5,13 +5,9 @@ using System.Linq;
 
 using System.Windows.Forms;
 
-using TeamMateVSTO.Help;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Model.Workpapers;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.Sampling;
 using Newtonsoft.Json.Linq;
-using TeamMateVSTO.Utility;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

@@ -8,7 +8,6 @@ using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.Scheduler;
 
 namespace TeamMateVSTO.Forms.Scheduler
 {

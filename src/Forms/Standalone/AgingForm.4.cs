@@ -2,12 +2,9 @@ using Microsoft.Office.Interop.Excel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using TeamMateVSTO.CoreUtilities;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.PnLEntities;
-using TeamMateVSTO.Shared;
 
 namespace TeamMateVSTO.Forms.Standalone
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Extensions;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;

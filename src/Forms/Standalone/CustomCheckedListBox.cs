@@ -2,11 +2,8 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TeamMateVSTO.Controller;
-using TeamMateVSTO.Forms.Standalone.CustomDialogs;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Utilities;
 
 namespace TeamMateVSTO.Forms.Standalone
 {

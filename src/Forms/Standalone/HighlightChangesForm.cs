@@ -56,7 +56,6 @@ namespace TeamMateVSTO.Forms.Standalone
             }
         }
 
-        private System.ComponentModel.IContainer components;
         private OwnComboBox latestWorkbookComboBox;
         private System.Windows.Forms.Button doneButton;
         private System.Windows.Forms.Button cancelButton;

@@ -7,13 +7,12 @@ using TeamMateVSTO.Controls;
 using TeamMateVSTO.Model;
 
 using Microsoft.Office.Interop.Excel;
-using TeamMate = TeamMateVSTO.Common.Helpers.Std.ConstantValues;
 using TeamMateVSTO.Localization;
 
 using TeamMateExcelInterop = Microsoft.Office.Interop.Excel;
 namespace TeamMateVSTO.Forms.Standalone
 {
-	public partial class Join2SheetsForm : TeamMateVSTO.BaseForm
+	public partial class Join2SheetsForm : BaseForm
 	{
 		#region Initialization
 
@@ -313,14 +312,6 @@ namespace TeamMateVSTO.Forms.Standalone
 
 		#region Destructors and Cleanup
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (XmlfEX3jWm != null))
-			{
-				XmlfEX3jWm.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 
 		#endregion Destructors and Cleanup
 	}

@@ -7,7 +7,6 @@ using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.Enums;
 
 
 

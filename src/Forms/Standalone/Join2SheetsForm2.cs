@@ -1,15 +1,11 @@
 using Excel = Microsoft.Office.Interop.Excel;
 using System;
 using TeamMateVSTO;
-using TeamMateVSTO.Controller;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Controller.Excel;
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
-using TeamMateVSTO.Extensions;
 using TeamMateVSTO.Forms;
-using TeamMateVSTO.Model.Sql;
 
 namespace TeamMateVSTO.Forms.Standalone
 {

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Model.TailoringAttributes;
 
 namespace TeamMateVSTO.Forms.Standalone
 {

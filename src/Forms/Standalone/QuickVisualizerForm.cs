@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Forms.Standalone;
-using TeamMateVSTO.Forms.Wizards.DataWizard;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using System.Runtime.CompilerServices;
@@ -375,13 +374,8 @@ namespace TeamMateVSTO.Forms.Standalone
 
 		#region Controls
 		private TeamMateVSTO.Controls.OwnComboBox columnsComboBox;
-		private System.Windows.Forms.Label columnLabel;
-		private System.Windows.Forms.Button leftColumnsButton;
-		private System.Windows.Forms.Button rightColumnButton;
 		private System.Windows.Forms.GroupBox valuesGroupBox;
 		private TeamMateVSTO.Controls.OwnComboBox valuesComboBox;
-		private System.Windows.Forms.RadioButton sumRadioButton;
-		private System.Windows.Forms.RadioButton countRadioButton;
 		private System.Windows.Forms.GroupBox dateGroupBox;
 		private System.Windows.Forms.CheckBox daysCheckBox;
 		private System.Windows.Forms.CheckBox monthsCheckBox;
@@ -392,7 +386,6 @@ namespace TeamMateVSTO.Forms.Standalone
 		private TeamMateVSTO.Controls.OwnDatePicker startDatePicker;
 		private System.Windows.Forms.Label startDateLabel;
 		private System.Windows.Forms.Button okButton;
-		private System.Windows.Forms.Button cancelButton;
 		private System.Windows.Forms.Button helpButton;
 		private System.Windows.Forms.Button advancedButton;
 		private System.Windows.Forms.GroupBox numericGroupBox;
@@ -419,7 +412,6 @@ namespace TeamMateVSTO.Forms.Standalone
 		private System.Windows.Forms.Button refreshChartButton;
 		private TeamMateVSTO.Controls.OwnHidePanel advancedPanel;
 		private TeamMateVSTO.Controls.OwnTooltipLabel tooltipLabel;
-		private System.Windows.Forms.Panel panel1;
 		private System.ComponentModel.IContainer components;
 		#endregion
 	}

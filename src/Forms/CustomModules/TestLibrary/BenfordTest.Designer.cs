@@ -9,9 +9,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
     using TeamMateVSTO.Controls;
     using TeamMateVSTO.Model;
-    using TeamMateVSTO.Model.DTO;
     using TeamMateVSTO.SuperModules.Model;
-    using TeamMateVSTO.Utilities;
     public partial class BenfordTest : TestForm
     {
         private readonly double[][] expectedProportions;

@@ -8,7 +8,6 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
     using System.Windows.Forms;
     
     using System.Globalization;
-    using TeamMateVSTO.Forms.CustomModules.Preferences;
     using TeamMateVSTO.Model;
     using TeamMateVSTO.Controls;
     using System.Drawing;

@@ -11,7 +11,6 @@ using TeamMateVSTO.Model;
 using TeamMateVSTO.Localization;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
-using TeamMateVSTO.Forms.CustomModules.Preferences;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.Standalone;
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary

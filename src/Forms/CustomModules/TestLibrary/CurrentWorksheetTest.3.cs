@@ -3,13 +3,9 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Forms.Common;
-using TeamMateVSTO.Forms.CustomModules.TestLibrary.TestLibraryView;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.SuperModules.ViewModels.SQLite;
-using TeamMateVSTOAnalytics.Common;
-using TeamMateVSTOAnalytics.Controls;
-using TeamMateVSTOAnalytics.TestLibrary.Forms;
 
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {

@@ -6,10 +6,7 @@ using TeamMateVSTO.Model;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Localization;
 using System.IO;
-using TeamMateVSTO.SuperModules2010.Controllers;
 using TeamMateVSTO.Forms.Standalone;
-using TeamMateVSTO.Log_VOs;
-using TeamMateVSTO.Controllers;
 using TeamMateVSTO.SuperModules.Model;
 using System.Threading;
 

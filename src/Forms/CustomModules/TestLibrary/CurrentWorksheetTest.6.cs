@@ -12,7 +12,6 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     using TeamMateVSTO.Forms.Common;
     using TeamMateVSTO.Forms.Standalone;  
     using TeamMateVSTO.Model;
-    using TeamMateVSTO.Model.TaskWindows;
     using TeamMateVSTO.Localization;  
 
     public partial class CurrentWorksheetTest : TestForm

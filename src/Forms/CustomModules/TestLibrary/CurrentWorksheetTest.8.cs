@@ -9,9 +9,6 @@ using Microsoft.Win32;
 
 
 using TeamMateVSTO.Model;
-using TeamMateVSTO.ViewModels;
-using TeamMateVSTO.ViewModels.Test.CommandControl;
-using TeamMateVSTO.ViewModels.TestLibrarie;
 
 using TeamMateVSTO.SuperModules.ViewModels;
 using TeamMateVSTO.SuperModules.ViewModels.SQLite;
@@ -23,7 +20,6 @@ using Microsoft.Vbe.Interop;
 
 using OfficeTma = TeamMate.OfficeTma;
 using Microsoft.Office.Tools.Ribbon;
-using TeamMateVSTO.Model.LogMessage2;
 
 #endregion
 

@@ -59,11 +59,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         private string _sheetName;
         private IContainer components;
         private OwnButton browseButton;
-        private Panel panel1;
         private OwnRadioButton excelRadioButton;
         private OwnRadioButton csvFileRadioButton;
         private OwnPictureBox excelPictureBox;
-        private Panel panel2;
         private OwnRadioButton currentWorkbookRadioButton;
         private OwnRadioButton otherWorkbookRadioButton;
         private OwnPictureBox workbookPictureBox;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Extentions;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;

@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Forms.CustomModules.TestLibrary.Classes;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Core;
-using TeamMateVSTO.BLF;
 
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {

@@ -374,5 +374,27 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private TeamMateVSTO.Controls.OwnLabel lblOutputSheet;
+        private TeamMateVSTO.Controls.OwnPictureBox pbOutputSheet;
+        private TeamMateVSTO.Controls.OwnLabel txtDigitAssumptionLabel;
+        private TeamMateVSTO.Controls.OwnLabel lblDigitAssumptionLabel;
+        private TeamMateVSTO.Controls.OwnComboBox cmbOutputSheet;
+        private TeamMateVSTO.Controls.OwnCheckBox chbxAnalyzeDigits;
+        private TeamMateVSTO.Controls.OwnCheckBox chbxFirstTwoDigits;
+        private TeamMateVSTO.Controls.OwnPictureBox pbPopulationAssumption;
+        private TeamMateVSTO.Controls.OwnCheckBox chbxExcessAboveZero;
+        private TeamMateVSTO.Controls.OwnCheckBox chbxExcessBelowZero;
+        private TeamMateVSTO.Controls.OwnCheckBox chbxUseDigitAssumption;
+        private TeamMateVSTO.Controls.OwnPictureBox pbDigitAssumption;
+        private TeamMateVSTO.Controls.OwnTextBox txtDigitAssumption;
+        private TeamMateVSTO.Controls.OwnLabel lblDigitAssumption;
+        private TeamMateVSTO.Controls.OwnLabel lblPopulation;
+        private TeamMateVSTO.Controls.OwnLabel txtPopulationAssumptionLabel;
+        private TeamMateVSTO.Controls.OwnLabel lblPopulationAssumption;
+        private TeamMateVSTO.Controls.OwnLabel lblTestOuputValueAssumption;
+        private TeamMateVSTO.Controls.OwnLabel txtTestOuputValueAssumptionLabel;
+        private TeamMateVSTO.Controls.OwnLabel lblPopulationAssumption2010;
+        private TeamMateVSTO.Controls.OwnRadioButton rbOption;
     }
 }

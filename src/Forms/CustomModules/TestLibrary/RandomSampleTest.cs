@@ -7,7 +7,6 @@ using TeamMateVSTO.Model;
 using TeamMateVSTO.Controls;
 using System.Linq;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Forms.CustomModules.GeneralTestsAndPlugins;
 
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {

@@ -7,10 +7,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     using System.Windows.Forms;
     using TeamMateVSTO.Controls;
     using TeamMateVSTO.Model;
-    using TeamMateVSTO.Model.TestOutputs;
     using TeamMateVSTO.SuperModules.Model;
     using TeamMateVSTO.SuperModules.ViewModels;
-    using TeamMateVSTO.TestRules;
     using System.Linq;
     using TeamMateVSTO.Forms.Standalone;
     using static TeamMateVSTO.Model.Utils;

@@ -6,13 +6,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using TeamMateVSTO.WSRefs.TestLibraryService;
 
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
-using DataGridViewDisableButtonColumn = TeamMateVSTO.Forms.Controls.DataGridViewDisableButtonColumn;
-using TMStandartFormSettingsDataGridViewColumn = TeamMateVSTO.Forms.Controls.TMStandartFormSettingsDataGridViewColumn;
 
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {

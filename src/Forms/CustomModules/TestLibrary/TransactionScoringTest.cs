@@ -6,7 +6,6 @@ using TeamMateVSTO.Controls;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Properties;
 using TeamMateVSTO.SuperModules;
-using TeamMateVSTO.SuperModules.Collections;
 using TeamMateVSTO.SuperModules.ViewModels;
 using Telerik.Windows.Diagrams.Core;
 using Exception = System.Exception;

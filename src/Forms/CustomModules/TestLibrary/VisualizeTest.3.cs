@@ -1,7 +1,6 @@
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Forms.Main;
 using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary

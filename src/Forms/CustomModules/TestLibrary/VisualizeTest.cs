@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Forms.CustomComponents;
-using TeamMateVSTO.Forms.CustomComponents.VisualizeComponents;
 using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary

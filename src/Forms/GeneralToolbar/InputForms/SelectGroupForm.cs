@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Tools;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
 {

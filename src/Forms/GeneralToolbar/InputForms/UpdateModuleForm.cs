@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Forms.CustomModules;
 using TeamMateVSTO.Localization;
-using TeamMateVSTO.Model.Controllers;
 using System.IO;
 using System.ComponentModel;
 

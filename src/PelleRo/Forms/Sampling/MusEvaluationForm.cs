@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using Microsoft.Office.Tools.Excel;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools;
-using TeamMateVSTO.Forms.Analytics;
 using TeamMateVSTO.Forms.Sampling;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Common;
 
 namespace TeamMateVSTO.Forms.Sampling
 {

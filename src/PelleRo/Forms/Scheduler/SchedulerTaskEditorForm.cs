@@ -16,7 +16,6 @@ using TeamMateVSTO.Forms.Scheduler.CustomControl;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Properties;
-using TeamMateVSTO.Services;
 using TeamMateVSTO.SuperModules;
 using TeamMateVSTO.SuperModules.Model;
 using TeamMateVSTO.SuperModules.ViewModels;

@@ -10,8 +10,6 @@ using TeamMateVSTO.Localization;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Controls;
-using TMATableObj;
-using TMAExcelObj;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
 using TeamMateVSTO.Model;
