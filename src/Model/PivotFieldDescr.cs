@@ -37,7 +37,7 @@ namespace TeamMateVSTO.Model
     }
 
     [System.Serializable]
-    public class PivotFieldDescr : PivotCommonFieldDescr
+    public partial class PivotFieldDescr : PivotCommonFieldDescr
     {
         /// <summary>
         /// Orientation and ShowAll are get-only, which XmlSerializer skips, so these public fields
@@ -93,7 +93,7 @@ namespace TeamMateVSTO.Model
     }
 
     [System.Serializable]
-    public class PivotDataFieldDescr : PivotCommonFieldDescr
+    public partial class PivotDataFieldDescr : PivotCommonFieldDescr
     {
         public string comment_;
         public Excel.XlConsolidationFunction function_;

@@ -18,7 +18,7 @@ namespace TeamMateVSTO.Model
     /// workbook connection, records each run's results and keeps the test's saved pivot layout and
     /// report settings.
     /// </summary>
-    public class SectionTestForm : BaseForm
+    public partial class SectionTestForm : BaseForm
     {
         #region Member Variables
         protected List<ToolRunResult> RunResults;

@@ -36,6 +36,17 @@ namespace TeamMateVSTO.Forms.Common
         public bool showBar;
         private readonly object myLock = new object();
 
+        /// <summary>
+        /// Starts with no form shown (isDisposed), so the first shown step launches one.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ProgressFactoryBase(TeamMateVSTO.Model.AddInModel model)
+        {
+            model_ = model;
+            isDisposed = true;
+            showBar = true;
+        }
+
         public string description {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get

@@ -242,6 +242,22 @@ namespace TeamMateVSTO.Forms.Common
         public static string AdditionalDescription = "";
 
         /// <summary>
+        /// Counts one more user of the shared bar; showProgress false hides the bar until this
+        /// user is disposed. throwed is taken as the callers pass it and changes nothing here.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ProgressFactory(TeamMateVSTO.Model.AddInModel model, bool throwed = false, bool showProgress = true)
+        {
+            model_ = model;
+            showBar = showProgress;
+            countInstance++;
+            if (!showBar)
+            {
+                Instance.showBar = false;
+            }
+        }
+
+        /// <summary>
         /// Created lazily; after StopProgress sets it to null, the next access builds a fresh one.
         /// </summary>
         public static ProgressFactoryBase Instance

@@ -47,7 +47,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 {
                     // Dates are kept as Unix timestamps so the same numeric statistics apply. Each
                     // result is converted back to a date for display.
-                    PJgRkK8gJC.Add(Model.function_.ConvertToUnixTimestamp((DateTime)cellValue));
+                    PJgRkK8gJC.Add(function_.ConvertToUnixTimestamp((DateTime)cellValue));
                 }
             }
 
@@ -55,30 +55,30 @@ namespace TeamMateVSTO.Forms.Sampling
             // branch only date cells count, and numeric cells are ignored.
             if (qnbRQwaXJb.Contains(zR0RaOwLTU))
             {
-                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Mean, Utils.DateTime2String(Model.function_.ConvertFromUnixTimestamp(Model.function_.Mean(PJgRkK8gJC.ToArray()))));
+                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Mean, Utils.DateTime2String(function_.ConvertFromUnixTimestamp(function_.Mean(PJgRkK8gJC.ToArray()))));
                 // Mode's result is parsed back to a double before conversion, using the same
                 // number styles as the cell values.
                 emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Mode,
-                    Utils.DateTime2String(Model.function_.ConvertFromUnixTimestamp(Utils.ToDouble(Model.function_.Mode(PJgRkK8gJC.ToArray()),
+                    Utils.DateTime2String(function_.ConvertFromUnixTimestamp(Utils.ToDouble(function_.Mode(PJgRkK8gJC.ToArray()),
                         NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands,
                         null))
                     )
                 );
-                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Median, Utils.DateTime2String(Model.function_.ConvertFromUnixTimestamp(Model.function_.Median(PJgRkK8gJC.ToArray()))));
-                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Max, Utils.DateTime2String(Model.function_.ConvertFromUnixTimestamp(Model.function_.Max(PJgRkK8gJC.ToArray()))));
-                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Min, Utils.DateTime2String(Model.function_.ConvertFromUnixTimestamp(Model.function_.Min(PJgRkK8gJC.ToArray()))));
+                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Median, Utils.DateTime2String(function_.ConvertFromUnixTimestamp(function_.Median(PJgRkK8gJC.ToArray()))));
+                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Max, Utils.DateTime2String(function_.ConvertFromUnixTimestamp(function_.Max(PJgRkK8gJC.ToArray()))));
+                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Min, Utils.DateTime2String(function_.ConvertFromUnixTimestamp(function_.Min(PJgRkK8gJC.ToArray()))));
             }
             else
             {
                 // With the n2 format under the current culture, a value such as 1234.5 shows as
                 // 1,234.50 in an en-US setting.
-                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Sum, string.Format("{0:n2}", Model.function_.Sum(LmnRi1p08k.ToArray())));
+                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Sum, string.Format("{0:n2}", function_.Sum(LmnRi1p08k.ToArray())));
                 // The absolute sum differs from the sum whenever negatives exist. For -5 and 3 the
                 // sum is -2 and the absolute sum is 8.
-                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Absolute_Sum, string.Format("{0:n2}", Model.function_.Sum(LmnRi1p08k.Select(x => Math.Abs(x)).ToArray())));
-                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Mean, string.Format("{0:n2}", Model.function_.Mean(LmnRi1p08k.ToArray())));
-                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Max, string.Format("{0:n2}", Model.function_.Max(LmnRi1p08k.ToArray())));
-                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Min, string.Format("{0:n2}", Model.function_.Min(LmnRi1p08k.ToArray())));
+                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Absolute_Sum, string.Format("{0:n2}", function_.Sum(LmnRi1p08k.Select(x => Math.Abs(x)).ToArray())));
+                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Mean, string.Format("{0:n2}", function_.Mean(LmnRi1p08k.ToArray())));
+                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Max, string.Format("{0:n2}", function_.Max(LmnRi1p08k.ToArray())));
+                emtrC038yI.Rows.Add(MessagesRes.StratificationForm_Min, string.Format("{0:n2}", function_.Min(LmnRi1p08k.ToArray())));
             }
             // The grid is rebound to the table after the statistics are rebuilt, and the selection
             // is cleared so no row appears chosen.

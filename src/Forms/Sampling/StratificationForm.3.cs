@@ -324,7 +324,7 @@ namespace TeamMateVSTO.Forms.Sampling
                                     // Each step moves by whole months or whole days, depending on
                                     // the unit chosen in YearcomboBox4.
                                     Enum.TryParse(YearcomboBox4.SelectedValue.ToString(), out MonthDayComboType backType);
-                                    dt = backType == MonthDayComboType.months ? dt.AddMonths(-step) : dt.AddDays(-step);
+                                    dt = backType == MonthDayComboType.Monthly ? dt.AddMonths(-step) : dt.AddDays(-step);
                                 } while (dt > min);
                             }
                             else
@@ -335,7 +335,7 @@ namespace TeamMateVSTO.Forms.Sampling
                             {
                                 dtStratification.Rows[index][1] = dt.ToOADate();
                                 Enum.TryParse(YearcomboBox4.SelectedValue.ToString(), out MonthDayComboType type);
-                                dt = type == MonthDayComboType.months ? dt.AddMonths(step) : dt.AddDays(step);
+                                dt = type == MonthDayComboType.Monthly ? dt.AddMonths(step) : dt.AddDays(step);
                                 // Each band's upper bound is the next band's start minus 0.00001
                                 // of a day, which is under a second. This keeps neighbouring bands
                                 // from sharing a boundary instant.

@@ -371,7 +371,7 @@ namespace TeamMateVSTO.Forms.Sampling
         this.EqualSampleGroupCheckChange();
         // The band width box is filled last, after the band setting handler above has already set
         // whether it is enabled.
-        this.bandWidthTextBox.Text = Localization.GetString(2296);
+        this.bandWidthTextBox.Text = DataConstants.GetString(2296);
         return true;
       }
       catch (Exception ex)

@@ -43,7 +43,7 @@ namespace TeamMateVSTO.Forms.Standalone
         private RadioButton condition3FirstRadioButton;
         private RadioButton condition3SecondRadioButton;
         private RadioButton condition3DefaultRadioButton;
-        private Controls.OwnGroupBox condition3JoinGroupBox;
+        private Panel condition3JoinGroupBox;
         private Controls.OwnGroupBox condition3GroupBox;
         private Controls.OwnTextBox ownTextBox1;
         private Label label7;
@@ -60,8 +60,8 @@ namespace TeamMateVSTO.Forms.Standalone
         private Controls.OwnTextBox ownTextBox6;
         private Label label8;
         private Label label9;
-        private Panel condition1Panel;
-        private Panel condition2Panel;
+        private Controls.OwnGroupBox condition1Panel;
+        private Controls.OwnGroupBox condition2Panel;
         private Controls.OwnTextBox ownTextBox7;
         private Controls.OwnComboBox ownComboBox1;
         private Controls.OwnComboBox ownComboBox2;

@@ -84,9 +84,9 @@ namespace Microsoft.Office.Core
 
         public Font2 Font { get; } = new Font2();
 
-        public TextRange2 Characters(int Start = -1, int Length = -1)
+        public TextRange2 Characters
         {
-            return this;
+            get { return this; }
         }
     }
 

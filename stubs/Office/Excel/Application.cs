@@ -237,6 +237,37 @@ namespace Microsoft.Office.Interop.Excel
         public void Undo() { }
         public dynamic Run(object Macro = null, params object[] Args) { return null; }
         public dynamic Evaluate(object Name) { return GetRange(Name, null); }
+
+        // The format that Find and Replace look for when called with SearchFormat true.
+        CellFormat findFormat;
+        public CellFormat FindFormat { get { return findFormat ?? (findFormat = new CellFormat()); } set { findFormat = value; } }
+
+        // No one can answer the box here: it returns False, as Excel does on Cancel.
+        public dynamic InputBox(string Prompt, object Title = null, object Default = null, object Left = null, object Top = null,
+            object HelpFile = null, object HelpContextID = null, object Type = null)
+        {
+            return false;
+        }
+
+        // Rewrites the references of a formula or address from R1C1 to A1 (R1C1 is absolute, R[1]C[1] relative to RelativeTo or A1).
+        public dynamic ConvertFormula(object Formula, XlReferenceStyle FromReferenceStyle, object ToReferenceStyle = null, object ToAbsolute = null, object RelativeTo = null)
+        {
+            string text = Convert.ToString(Formula, CultureInfo.InvariantCulture);
+            if (FromReferenceStyle != XlReferenceStyle.xlR1C1 || (!A1.Missing(ToReferenceStyle) && Convert.ToInt32(ToReferenceStyle) == (int)XlReferenceStyle.xlR1C1)) return text;
+            Range from = RelativeTo as Range;
+            int baseRow = from != null ? from.Row : 1, baseCol = from != null ? from.Column : 1;
+            string[] parts = text.Split('\'');
+            for (int i = 0; i < parts.Length; i += 2)
+                parts[i] = System.Text.RegularExpressions.Regex.Replace(parts[i], @"(?<![A-Za-z0-9_.])R(\[-?\d+\]|\d+)?C(\[-?\d+\]|\d+)?(?![A-Za-z0-9_(])", m =>
+                {
+                    string r = m.Groups[1].Value, c = m.Groups[2].Value;
+                    bool rowAbs = r.Length > 0 && r[0] != '[', colAbs = c.Length > 0 && c[0] != '[';
+                    int row = rowAbs ? int.Parse(r) : baseRow + (r.Length > 0 ? int.Parse(r.Trim('[', ']')) : 0);
+                    int col = colAbs ? int.Parse(c) : baseCol + (c.Length > 0 ? int.Parse(c.Trim('[', ']')) : 0);
+                    return A1.Cell(row, col, rowAbs, colAbs);
+                });
+            return string.Join("'", parts);
+        }
     }
 
     public class Application : _Application
@@ -277,6 +308,12 @@ namespace Microsoft.Office.Interop.Excel
                 }
             }
         }
+    }
+
+    // Application.FindFormat: what a format search matches (MergeCells: cells of merged areas); null means any.
+    public class CellFormat
+    {
+        public dynamic MergeCells { get; set; }
     }
 
     // Application.Range["A1"] on the active sheet.

@@ -18,7 +18,7 @@ namespace Microsoft.Office.Interop.Excel
         internal bool Contains(int r, int c) { return r >= R1 && r <= R2 && c >= C1 && c <= C2; }
     }
 
-    public class Range : IEnumerable
+    public class Range : _Range, IEnumerable
     {
         internal readonly Worksheet sheet;
         internal readonly List<Area> areas;
@@ -312,7 +312,8 @@ namespace Microsoft.Office.Interop.Excel
             {
                 Scope = this, What = Convert.ToString(What, CultureInfo.CurrentCulture),
                 LookIn = A1.Missing(LookIn) ? -4123 : Convert.ToInt32(LookIn), LookAt = A1.Missing(LookAt) ? 2 : Convert.ToInt32(LookAt),
-                ByColumns = !A1.Missing(SearchOrder) && Convert.ToInt32(SearchOrder) == 2, MatchCase = A1.Flag(MatchCase, false)
+                ByColumns = !A1.Missing(SearchOrder) && Convert.ToInt32(SearchOrder) == 2, MatchCase = A1.Flag(MatchCase, false),
+                Merged = A1.Flag(SearchFormat, false) && sheet.Application.FindFormat.MergeCells is bool m && m
             };
             sheet.Application.LastFind = f;
             bool previous = !A1.Missing(SearchDirection) && Convert.ToInt32(SearchDirection) == 2;
@@ -661,6 +662,27 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
+    // range.Range[cell1, cell2]: a class cannot declare a member named like itself, so Range inherits it from here.
+    public abstract class _Range
+    {
+        public RangeRangeAccessor Range { get { return new RangeRangeAccessor((Range)this); } }
+    }
+
+    // range.Range[cell1, cell2]: cells given as ranges span from one to the other; addresses count from the range's first cell.
+    public sealed class RangeRangeAccessor
+    {
+        readonly Range range;
+        internal RangeRangeAccessor(Range range) { this.range = range; }
+        public Range this[object Cell1, object Cell2 = null]
+        {
+            get
+            {
+                Range r = range.sheet.GetRange(Cell1, Cell2);
+                return Cell1 is Range ? r : r.get_Offset(range.Row - 1, range.Column - 1);
+            }
+        }
+    }
+
     // range.Offset[r, c]
     public sealed class OffsetAccessor
     {
@@ -719,6 +741,7 @@ namespace Microsoft.Office.Interop.Excel
         internal string What;
         internal int LookIn, LookAt;
         internal bool ByColumns, MatchCase;
+        internal bool Merged; // a format search for merged cells: the first cell of each merged area met
 
         internal static Regex Pattern(string what, bool whole, bool matchCase)
         {
@@ -741,6 +764,14 @@ namespace Microsoft.Office.Interop.Excel
             Regex rx = Pattern(What ?? "", LookAt == 1, MatchCase);
             var hits = new List<Tuple<int, int>>();
             foreach (Area a in Scope.areas)
+                foreach (Area m in Merged ? sheet.Merged : new List<Area>())
+                {
+                    if (!a.Contains(m.R1, m.C1)) continue;
+                    CellData cell = sheet.GetCell(m.R1, m.C1);
+                    string text = cell == null ? "" : LookIn == -4163 ? CellValues.GetText(cell) : CellValues.GetFormula(cell);
+                    if ((What ?? "").Length == 0 || rx.IsMatch(text)) hits.Add(Tuple.Create(m.R1, m.C1));
+                }
+            foreach (Area a in Merged ? new List<Area>() : Scope.areas)
                 foreach (var kv in sheet.CellsIn(a))
                 {
                     string text = LookIn == -4163 ? CellValues.GetText(kv.Value) : CellValues.GetFormula(kv.Value);

@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
@@ -22,6 +23,172 @@ namespace Microsoft.Office.Interop.Excel
                 Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30 }))
                 if (max == null || d > max) max = d;
             return max ?? 0.0;
+        }
+
+        // COUNT: how many numbers (and dates) the argument holds.
+        public double Count(object Arg1)
+        {
+            if (!(Arg1 is Range) && !(Arg1 is Array) && !A1.Missing(Arg1) && CellValues.AsNumber(Arg1) == null && !(Arg1 is bool))
+            {
+                double d;
+                return Arg1 is string s && double.TryParse(s, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out d) ? 1 : 0;
+            }
+            return List(Arg1).Count;
+        }
+
+        // COUNTA: how many values that are not empty the argument holds.
+        public double CountA(object Arg1)
+        {
+            if (A1.Missing(Arg1)) return 0;
+            double n = 0;
+            if (Arg1 is Range r) { foreach (Area a in r.areas) foreach (var kv in r.sheet.CellsIn(a)) if (kv.Value.HasContent) n++; }
+            else if (Arg1 is Array arr) { foreach (object o in arr) if (o != null) n++; }
+            else n = 1;
+            return n;
+        }
+
+        // COUNTIF: how many cells of the range meet the criteria ("x", 5, ">5", "<>x", "a*", "" for blanks).
+        public double CountIf(Range Arg1, object Arg2)
+        {
+            string crit = Arg2 is string cs ? cs : Convert.ToString(Arg2, System.Globalization.CultureInfo.CurrentCulture);
+            string op = "=";
+            foreach (string o in new[] { ">=", "<=", "<>", ">", "<", "=" })
+                if (Arg2 is string && crit.StartsWith(o)) { op = o; crit = crit.Substring(o.Length); break; }
+            double? num = Arg2 is string ? null : CellValues.AsNumber(Arg2);
+            double parsed;
+            if (num == null && Arg2 is string && double.TryParse(crit, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out parsed)) num = parsed;
+            if (Arg2 is bool bc) crit = bc ? "TRUE" : "FALSE";
+            System.Text.RegularExpressions.Regex like = FindState.Pattern(crit, true, false);
+            Func<object, bool> test = v =>
+            {
+                bool blank = v == null || v is string e && e.Length == 0;
+                if (blank) return crit.Length == 0 ? op == "=" : op == "<>";
+                double? x = CellValues.AsNumber(v);
+                if (x == null && v is string t && num != null && double.TryParse(t, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out parsed)) x = parsed;
+                if (num != null && x != null && !(v is bool))
+                {
+                    int c = x.Value.CompareTo(num.Value);
+                    return op == "=" ? c == 0 : op == "<>" ? c != 0 : op == ">" ? c > 0 : op == "<" ? c < 0 : op == ">=" ? c >= 0 : c <= 0;
+                }
+                string text = v is bool b ? (b ? "TRUE" : "FALSE") : Convert.ToString(v, System.Globalization.CultureInfo.CurrentCulture);
+                if (op == "=") return num == null && like.IsMatch(text);
+                if (op == "<>") return !like.IsMatch(text);
+                if (num != null || x != null) return false;
+                int k = string.Compare(text, crit, StringComparison.CurrentCultureIgnoreCase);
+                return op == ">" ? k > 0 : op == "<" ? k < 0 : op == ">=" ? k >= 0 : k <= 0;
+            };
+            double n = 0;
+            long filled = 0;
+            foreach (Area a in Arg1.areas)
+                foreach (var kv in Arg1.sheet.CellsIn(a))
+                    if (kv.Value.HasContent) { filled++; if (test(kv.Value.Value)) n++; }
+            if (test(null)) n += Arg1.CountLarge - filled;
+            return n;
+        }
+
+        // SUM of the numbers the argument holds.
+        public double Sum(object Arg1) { return List(Arg1).Sum(); }
+
+        // MIN of the numbers the argument holds (0 for none).
+        public double Min(object Arg1) { List<double> x = List(Arg1); return x.Count == 0 ? 0.0 : x.Min(); }
+
+        // AVERAGE: the arithmetic mean (#DIV/0! for none).
+        public double Average(object Arg1) { List<double> x = List(Arg1); Need(x.Count >= 1, "Average"); return x.Average(); }
+
+        // MEDIAN: the middle number, or the mean of the two middle ones.
+        public double Median(object Arg1)
+        {
+            List<double> x = List(Arg1);
+            Need(x.Count >= 1, "Median");
+            x.Sort();
+            int m = x.Count / 2;
+            return x.Count % 2 == 1 ? x[m] : (x[m - 1] + x[m]) / 2;
+        }
+
+        // MODE: the number that occurs most often, the first met on a tie; #N/A when none repeats.
+        public double Mode(object Arg1)
+        {
+            List<double> x = List(Arg1);
+            var counts = new Dictionary<double, int>();
+            foreach (double d in x) { int c; counts.TryGetValue(d, out c); counts[d] = c + 1; }
+            double best = 0; int most = 1;
+            foreach (double d in x) if (counts[d] > most) { most = counts[d]; best = d; }
+            Need(most > 1, "Mode");
+            return best;
+        }
+
+        // STDEV: the sample standard deviation.
+        public double StDev(object Arg1) { return Math.Sqrt(Var(Arg1)); }
+
+        // VAR: the sample variance.
+        public double Var(object Arg1)
+        {
+            List<double> x = List(Arg1);
+            Need(x.Count >= 2, "Var");
+            double mean = x.Average();
+            return x.Sum(d => (d - mean) * (d - mean)) / (x.Count - 1);
+        }
+
+        // KURT: the sample excess kurtosis.
+        public double Kurt(object Arg1)
+        {
+            List<double> x = List(Arg1);
+            double n = x.Count;
+            Need(n >= 4, "Kurt");
+            double mean = x.Average(), s = Math.Sqrt(x.Sum(d => (d - mean) * (d - mean)) / (n - 1));
+            Need(s > 0, "Kurt");
+            double sum4 = x.Sum(d => Math.Pow((d - mean) / s, 4));
+            return n * (n + 1) / ((n - 1) * (n - 2) * (n - 3)) * sum4 - 3 * (n - 1) * (n - 1) / ((n - 2) * (n - 3));
+        }
+
+        // SKEW: the sample skewness.
+        public double Skew(object Arg1)
+        {
+            List<double> x = List(Arg1);
+            double n = x.Count;
+            Need(n >= 3, "Skew");
+            double mean = x.Average(), s = Math.Sqrt(x.Sum(d => (d - mean) * (d - mean)) / (n - 1));
+            Need(s > 0, "Skew");
+            return n / ((n - 1) * (n - 2)) * x.Sum(d => Math.Pow((d - mean) / s, 3));
+        }
+
+        // HYPGEOMDIST: the probability of Arg1 successes in a sample of Arg2 drawn from Arg4 items of which Arg3 are successes.
+        public double HypGeomDist(double Arg1, double Arg2, double Arg3, double Arg4)
+        {
+            double k = Math.Truncate(Arg1), n = Math.Truncate(Arg2), K = Math.Truncate(Arg3), N = Math.Truncate(Arg4);
+            Need(N > 0 && n > 0 && n <= N && K > 0 && K <= N && k >= 0 && k <= Math.Min(n, K) && k >= Math.Max(0, n - N + K), "HypGeomDist");
+            return Math.Exp(LogChoose(K, k) + LogChoose(N - K, n - k) - LogChoose(N, n));
+        }
+
+        // BINOMDIST: the probability of Arg1 successes in Arg2 trials of probability Arg3 (up to Arg1 when Arg4).
+        public double BinomDist(double Arg1, double Arg2, double Arg3, bool Arg4)
+        {
+            double s = Math.Truncate(Arg1), n = Math.Truncate(Arg2), p = Arg3;
+            Need(s >= 0 && s <= n && p >= 0 && p <= 1, "BinomDist");
+            Func<double, double> pmf = k =>
+            {
+                if (p == 0) return k == 0 ? 1 : 0;
+                if (p == 1) return k == n ? 1 : 0;
+                return Math.Exp(LogChoose(n, k) + k * Math.Log(p) + (n - k) * Math.Log(1 - p));
+            };
+            if (!Arg4) return pmf(s);
+            double sum = 0;
+            for (double k = 0; k <= s; k++) sum += pmf(k);
+            return Math.Min(1.0, sum);
+        }
+
+        static double LogChoose(double n, double k)
+        {
+            if (k == 0 || k == n) return 0;
+            return LogGamma(n + 1) - LogGamma(k + 1) - LogGamma(n - k + 1);
+        }
+
+        static List<double> List(object arg) { return new List<double>(Numbers(new[] { arg })); }
+
+        // Excel's #DIV/0!, #N/A and #NUM! reach the caller as a COMException.
+        static void Need(bool ok, string name)
+        {
+            if (!ok) throw new COMException("Unable to get the " + name + " property of the WorksheetFunction class", unchecked((int)0x800A03EC));
         }
 
         // ROUNDUP: away from zero to the given digits.

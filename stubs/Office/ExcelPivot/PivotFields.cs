@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class PivotFields : IEnumerable
+    public class PivotFields : System.Dynamic.DynamicObject, IEnumerable
     {
         private readonly List<PivotField> items_;
 
@@ -27,6 +27,19 @@ namespace Microsoft.Office.Interop.Excel
         {
             var name = Index as string;
             return name != null ? items_.First(f => f.Name == name) : items_[System.Convert.ToInt32(Index) - 1];
+        }
+
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
+        public PivotField this[object Index]
+        {
+            get { return Item(Index); }
+        }
+
+        // fields(i) on a collection read untyped, as Excel's default member answers.
+        public override bool TryInvoke(System.Dynamic.InvokeBinder binder, object[] args, out object result)
+        {
+            result = Item(args[0]);
+            return true;
         }
 
         public IEnumerator GetEnumerator()

@@ -149,19 +149,20 @@ namespace Microsoft.Office.Interop.Excel
             return dataField;
         }
 
-        public dynamic DataFields(object Index = null)
+        // Read as pt.DataFields, pt.DataFields[i] or pt.get_DataFields(i), as Excel's indexed property is.
+        public dynamic DataFields
         {
-            return Select(dataFields_, Index);
+            get { return get_DataFields(); }
         }
 
         public dynamic get_DataFields(object Index = null)
         {
-            return DataFields(Index);
+            return Select(dataFields_, Index);
         }
 
         public dynamic get_RowFields(object Index = null)
         {
-            return RowFields(Index);
+            return Select(FieldsAt(XlPivotFieldOrientation.xlRowField), Index);
         }
 
         // A table made from a range has no MDX query.
@@ -170,14 +171,15 @@ namespace Microsoft.Office.Interop.Excel
             get { return string.Empty; }
         }
 
-        public dynamic RowFields(object Index = null)
+        // Read as pt.RowFields, pt.RowFields[i] or pt.RowFields(i) (the collection answers a call with its item).
+        public dynamic RowFields
         {
-            return Select(FieldsAt(XlPivotFieldOrientation.xlRowField), Index);
+            get { return get_RowFields(); }
         }
 
-        public dynamic ColumnFields(object Index = null)
+        public dynamic ColumnFields
         {
-            return Select(FieldsAt(XlPivotFieldOrientation.xlColumnField), Index);
+            get { return Select(FieldsAt(XlPivotFieldOrientation.xlColumnField), null); }
         }
 
         public dynamic PageFields(object Index = null)

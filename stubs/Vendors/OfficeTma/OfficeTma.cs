@@ -67,6 +67,10 @@ namespace TeamMate.OfficeTma
         {
         }
 
+        public void SetIsTmAnalysis()
+        {
+        }
+
         public UploadResults UploadWorkpaper(string fileName, string title)
         {
             return new UploadResults { ResponseStatus = OfficeTmaResponseStatus.Failure, ErrorType = OfficeTmaResponseErrorType.NotCompatible };

@@ -262,7 +262,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             // The import model must be initialised with the workbook model before SetPreview and
             // before any handler below can fire, because those handlers read from importModel.
-            importModel.Init(base.BaseForm.model_, this);
+            importModel.Init(BaseForm.model_, this);
             importModel.SetPreview(value: true);
             // A new initialisation starts with no preview taken, so later steps that check
             // _isPreviewed cannot act on data from an earlier session.
@@ -317,7 +317,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // The active sheet is read once, at initialisation. If the user later switches sheets
             // in Excel, _activeSheet still points to the sheet that was active when the form
             // opened.
-            _activeSheet = (Excel.Worksheet)base.BaseForm.model_.ExcelApplication.ActiveSheet;
+            _activeSheet = (Excel.Worksheet)BaseForm.model_.ExcelApplication.ActiveSheet;
             // The file type choices are filled from the SourceFileType enum, so adding a value to
             // that enum adds an entry to this combo box.
             TeamMateVSTO.Model.Utils.SetEnumValues(IWFileTypeComboBox_T, typeof(SourceFileType), null);
@@ -341,7 +341,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         private void DefineRulesButton_TOnClick(object sender, EventArgs e)
         {
             DatafileRulesForm rulesForm = new DatafileRulesForm(test);
-            rulesForm.Init(base.BaseForm.model_, false, false, null);
+            rulesForm.Init(BaseForm.model_, false, false, null);
             if (rulesForm.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -350,7 +350,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // The progress display wraps the whole update, and DrawingChanges on the button's
             // parent holds back repainting, so the controls are redrawn once after all the rule
             // changes are made.
-            using (new ProgressFactory(base.BaseForm.model_, false, true))
+            using (new ProgressFactory(BaseForm.model_, false, true))
             {
                 using (new DrawingChanges(DefineRulesButton_T.Parent))
                 {

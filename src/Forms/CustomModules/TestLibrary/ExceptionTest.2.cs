@@ -1,3 +1,4 @@
+using static System.Environment;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;

@@ -126,8 +126,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public override void UpdateAuditLog()
         {
             string comment = string.Empty;
-            AuditLog(labelRep, GetTextValueControl(refComboBox, null, false, false, ""), DelimiterLogEnum.CR, (Form)null);
-            AuditLog(labelOutput, GetTextValueControl(tbAllOnly, null, false, false, ""), DelimiterLogEnum.CR, (Form)null);
+            AuditLog(labelRep, GetTextValueControl(refComboBox, null, false, false, ""), DelimiterLogEnum.CR, null);
+            AuditLog(labelOutput, GetTextValueControl(tbAllOnly, null, false, false, ""), DelimiterLogEnum.CR, null);
             AuditLog(rbSummary, MessagesRes.GapsTest_Output, GetBoolValueControl(rbSummary) ? rbSummary.Text : rbList.Text, DelimiterLogEnum.CR, "");
             AuditLog((Control)null, MessagesRes.GapsTest_FirstRecord, _firstRecord, DelimiterLogEnum.CR, "");
             AuditLog((Control)null, MessagesRes.GapsTest_LastRecord, _lastRecord, DelimiterLogEnum.CR, "");

@@ -65,7 +65,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         // account list. If the map was set but nothing matched, the result is
                         // empty.
                         foreach (var createMapView in _mapList)
-                            _accounts.AddRange(Utils.SplitCsv(createMapView.Account));
+                            _accounts.AddRange(Utils.SplitCsv(createMapView.Account, ",", "\""));
                     }
                 }
 

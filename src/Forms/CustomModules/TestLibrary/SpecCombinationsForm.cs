@@ -14,6 +14,18 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     {
         public static string COMBINATION = "propertyDefinitions";
         public static string USECategory = "UseCategory";
+        public static string MapKey = SpecCombinationsMappingForm.MAP;
+
+        /// <summary>
+        /// Edits the combinations saved on the test; isTest tells whether the form is opened from
+        /// a module being designed.
+        /// </summary>
+        public SpecCombinationsForm(CustomTestItem testItem, bool isTest)
+        {
+            testItem_ = testItem;
+            isTest_ = isTest;
+            InitializeComponent();
+        }
 
         #region Init
 

@@ -1,0 +1,76 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using TeamMateVSTO.Controls;
+
+namespace TeamMateVSTO.Forms.Standalone
+{
+    public partial class ExceptionReportForm
+    {
+        // The controls InitializeComponent creates under their designer names. Those the form's
+        // code reads under a readable name are that field; the rest of a condition's controls
+        // (rows 1 to 3: b9PDBIEIR7, CgJDWyGwdd, MGtDF4gHFS) are gathered in the per-row lists.
+        private Button oDPDo9BBkN { get => doneButton; set => doneButton = value; }
+        private Button gw6D38kQHP { get => cancelButton; set => cancelButton = value; }
+        private Label f4ZDk8tmtt { get => enterDatesLabel; set => enterDatesLabel = value; }
+        private Panel DI0DC6WvDU { get => condition3JoinGroupBox; set => condition3JoinGroupBox = value; }
+        private RadioButton JUvDG65Y2U { get => condition3FirstRadioButton; set => condition3FirstRadioButton = value; }
+        private RadioButton EDKDAV8DbR { get => condition3SecondRadioButton; set => condition3SecondRadioButton = value; }
+        private RadioButton KjyDwUkC5Q { get => condition3DefaultRadioButton; set => condition3DefaultRadioButton = value; }
+        private Panel lXdDPY9KbN;
+        private RadioButton t2ZD7BF6SF;
+        private RadioButton Rp0DSN0uD4 { get => condition2FirstRadioButton; set => condition2FirstRadioButton = value; }
+        private RadioButton ckTDLUCHr3 { get => condition2SecondRadioButton; set => condition2SecondRadioButton = value; }
+        private OwnGroupBox b9PDBIEIR7 { get => condition1Panel; set => condition1Panel = value; }
+        private OwnGroupBox CgJDWyGwdd { get => condition2Panel; set => condition2Panel = value; }
+        private OwnGroupBox MGtDF4gHFS { get => condition3GroupBox; set => condition3GroupBox = value; }
+        private OwnComboBox vOKDvqFon0 { get => action1ComboBox; set => action1ComboBox = value; }
+        private OwnComboBox yywDaahscG { get => action2ComboBox; set => action2ComboBox = value; }
+        private OwnComboBox vFFDtcpq73 { get => action3ComboBox; set => action3ComboBox = value; }
+        private OwnComboBox xV0D4QN4nT { get => column1ComboBox; set => column1ComboBox = value; }
+        private OwnComboBox LmaDTCHwsu { get => column2ComboBox; set => column2ComboBox = value; }
+        private OwnComboBox JPdDcgYPma { get => column3ComboBox; set => column3ComboBox = value; }
+        private OwnSpecificDatesButton LXCDiN7tcb { get => specificDatesButton1; set => specificDatesButton1 = value; }
+        private OwnSpecificDatesButton kODDUiY7QC { get => specificDatesButton2; set => specificDatesButton2 = value; }
+        private OwnSpecificDatesButton csjDdQOuAh { get => specificDatesButton3; set => specificDatesButton3 = value; }
+        private OwnCheckBox Xo3D9l4I2E { get => ownCheckBox1; set => ownCheckBox1 = value; }
+        private OwnTooltipLabel C9gDJOd8fN { get => ownTooltipLabel1; set => ownTooltipLabel1 = value; }
+        private RadioButton HfPDH5xx3F, ImRDIus2Vp, OjuDgHZ9DL, RZSD1YNexU, tp7DEtxLCS, HcjDDAD55G, rgwDnMD5bD, xINDKjeqFx, GXND5Vi3gq;
+        private OwnComboBox DT6DObgM7o, bRmDM6Zgdx, gVDDjqFJ72;
+        private OwnTextBox uWgDfyjMM8, iBTDy7SdhY, DakD6DKxwC, i8QDec7vun, AyQDR9GZlU, KaKDsIogm4, FusDQhDvkE, GL6DrXwdyv, pWwDqfVv9o;
+        private Label U79DprvQQ6, PkBDxGnb7L, OluDYNm0sQ, yBFDme9Jau, DAvDuJL0al, vKkD0gmWpG, xKMDlQyBbk, qUFD8teYnv, RhCDVGJ4Sf;
+
+        // The per-row lists under the names the handlers read them by.
+        private List<OwnTextBox> tlT5XcBjg2 => inputValueFromTextBoxes;
+        private List<OwnTextBox> oSf5zsLavN => inputValueToTextBoxes;
+        private List<OwnTextBox> I4E5bk0Od4 => inputValueTextBoxes;
+        private List<RadioButton> HBe5DpTThw => firstJoinRadioButtons;
+        private List<RadioButton> ap5D2rd8xK => secondJoinRadioButtons;
+        private List<OwnComboBox> wuX55wRGfh => actionComboBoxes;
+        private List<OwnComboBox> ItE5JPuXll => inputColumnComboBoxes;
+        private List<RadioButton> Yd8DZ0AmJU => valueRadioButtons;
+        private List<RadioButton> Jkc5dEY998 => columnRadioButtons;
+        private List<RadioButton> j2k5koce2P => datesRadioButtons;
+        private System.ComponentModel.IContainer Eq2DhjqDEL => components;
+
+        public ExceptionReportForm()
+        {
+            InitializeComponent();
+            // Row 0 is always in force, so it has no join radio buttons.
+            actionComboBoxes = new List<OwnComboBox> { action1ComboBox, action2ComboBox, action3ComboBox };
+            columnComboBoxes = new List<OwnComboBox> { column1ComboBox, column2ComboBox, column3ComboBox };
+            firstJoinRadioButtons = new List<RadioButton> { null, condition2FirstRadioButton, condition3FirstRadioButton };
+            secondJoinRadioButtons = new List<RadioButton> { null, condition2SecondRadioButton, condition3SecondRadioButton };
+            specificDatesButtons = new List<OwnSpecificDatesButton> { specificDatesButton1, specificDatesButton2, specificDatesButton3 };
+            valueRadioButtons = new List<RadioButton> { HfPDH5xx3F, RZSD1YNexU, rgwDnMD5bD };
+            columnRadioButtons = new List<RadioButton> { ImRDIus2Vp, tp7DEtxLCS, xINDKjeqFx };
+            datesRadioButtons = new List<RadioButton> { OjuDgHZ9DL, HcjDDAD55G, GXND5Vi3gq };
+            rangeSeparatorLabels = new List<Label> { U79DprvQQ6, yBFDme9Jau, xKMDlQyBbk };
+            inputColumnComboBoxes = new List<OwnComboBox> { DT6DObgM7o, bRmDM6Zgdx, gVDDjqFJ72 };
+            inputValueTextBoxes = new List<OwnTextBox> { uWgDfyjMM8, i8QDec7vun, FusDQhDvkE };
+            inputValueFromTextBoxes = new List<OwnTextBox> { iBTDy7SdhY, AyQDR9GZlU, GL6DrXwdyv };
+            inputValueToTextBoxes = new List<OwnTextBox> { DakD6DKxwC, KaKDsIogm4, pWwDqfVv9o };
+            bindableComboBoxes = new List<OwnComboBox>(columnComboBoxes);
+            bindableComboBoxes.AddRange(inputColumnComboBoxes);
+        }
+    }
+}
