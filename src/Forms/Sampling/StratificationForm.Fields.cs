@@ -108,6 +108,11 @@ namespace TeamMateVSTO.Forms.Sampling
         private List<string> stratColName = new List<string>();
         private DataGridViewTextBoxColumn sample;
 
+        /// <summary>
+        /// The key a date column is listed under: its caption as it stands.
+        /// </summary>
+        private static string GetDateColumnKey(string columnName) => columnName;
+
         // Grid column names of the text-strata result.
         private const string colFirst = "PopulationValue";
         private const string colSecond = "Strata_Column_1_Value";

@@ -59,11 +59,11 @@ namespace Microsoft.Office.Interop.Excel
             Name = name;
             SourceName = name;
             Caption = name;
-            Subtotals = new object[13];
-            Subtotals[1] = true;
-            for (var i = 2; i < Subtotals.Length; i++)
+            subtotals_ = new object[13];
+            subtotals_[1] = true;
+            for (var i = 2; i < subtotals_.Length; i++)
             {
-                Subtotals[i] = false;
+                subtotals_[i] = false;
             }
         }
 
@@ -103,13 +103,40 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic NumberFormat { get; set; } = "General";
 
-        public object[] Subtotals { get; set; }
+        private readonly object[] subtotals_;
+
+        // Subtotals[i] reads and writes flag i (1 = automatic ... 12); Subtotals[Type.Missing] all twelve at once.
+        public PivotField Subtotals
+        {
+            get { return this; }
+        }
 
         // field[i] reads and writes Subtotals[i].
-        public object this[int Index]
+        public object this[object Index]
         {
-            get { return Subtotals[Index]; }
-            set { Subtotals[Index] = value; }
+            get
+            {
+                if (Index == null || Index is System.Reflection.Missing)
+                {
+                    var all = (object[])System.Array.CreateInstance(typeof(object), new[] { 12 }, new[] { 1 });
+                    System.Array.Copy(subtotals_, 1, all, 1, 12);
+                    return all;
+                }
+                return subtotals_[System.Convert.ToInt32(Index)];
+            }
+            set
+            {
+                if (Index == null || Index is System.Reflection.Missing)
+                {
+                    var flags = (System.Array)value;
+                    for (var i = 0; i < 12 && i < flags.Length; i++)
+                    {
+                        subtotals_[i + 1] = flags.GetValue(flags.GetLowerBound(0) + i);
+                    }
+                    return;
+                }
+                subtotals_[System.Convert.ToInt32(Index)] = value;
+            }
         }
 
         public dynamic ShowDetail { get; set; } = true;
