@@ -25,6 +25,15 @@ namespace TeamMateVSTO.Forms
         // The accessible names the controls had before UpdateError marked them.
         private readonly Dictionary<Control, string> LTuKmnc5WO = new Dictionary<Control, string>();
 
+        // The pivot table version for this Excel, as the pivot helper works it out.
+        protected XlPivotTableVersionList PivotVersion => pivot_.PivotVersion;
+
+        // Cell addresses in A1 style.
+        private static class Excel_RnC
+        {
+            public const string A1 = "A1";
+        }
+
         public BaseForm()
         {
             components = new System.ComponentModel.Container();

@@ -323,7 +323,7 @@ namespace TeamMateVSTO.Forms.Standalone
             }
 
             if (!String.IsNullOrEmpty(bmsg)) ViewsHelper.ShowMessage(bmsg);
-            DialogResult = DialogResult.OK;
+            DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         /// <summary>

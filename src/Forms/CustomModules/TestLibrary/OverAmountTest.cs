@@ -325,7 +325,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 				}
 				// The pivot table's parent worksheet is renamed to the output sheet name so the
 				// lookups below find it by that name.
-				SheetHelper.RenameSheet(pivotTable.Parent, BaseForm.model_, text2, null);
+				BookHelper.SetSheetName(pivotTable.Parent, BaseForm.model_, text2, null);
 			}
 			// The sheet is looked up in the result workbook for activation, but in the destination
 			// data's workbook for the table conversion.

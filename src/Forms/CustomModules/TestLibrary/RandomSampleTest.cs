@@ -266,7 +266,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 if (newPivotTable == null)
                     return;
 
-                BookHelper.SetPasswordForModule(newPivotTable.Parent, BaseForm.model_, resultSheetName, null);
+                BookHelper.SetSheetName(newPivotTable.Parent, BaseForm.model_, resultSheetName, null);
             }
 
             // Run is reached only for report or pivot output, and both paths leave a sheet with

@@ -299,7 +299,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 if (PivotTable_S == null)
                     return;
 
-                SheetHelper.MoveRenameSheetByName(PivotTable_S.Parent, BaseForm.model_, resultSheetName, null);
+                BookHelper.SetSheetName(PivotTable_S.Parent, BaseForm.model_, resultSheetName, null);
             }
 
             // The sheet is looked up by the output sheet label text, the same name the pivot sheet

@@ -391,7 +391,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 // Without a pivot table there is no sheet to rename or activate, so the run stops
                 // here.
                 if (pt == null) return;
-                TeamMateVSTO.Model.SheetHelper.RenameSheet(pt.Parent, BaseForm.model_, outputSheetName, null);
+                TeamMateVSTO.Model.BookHelper.SetSheetName(pt.Parent, BaseForm.model_, outputSheetName, null);
             }
             TeamMateVSTO.Model.SheetHelper.ActivateFirstCell(TeamMateVSTO.Model.BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(LB_Results)));
             ConvertToTable(TeamMateVSTO.Model.BookHelper.GetWorksheetByName(module_.GetDestinationData(test).Workbook, outputSheetName), false, false, true);

@@ -9,8 +9,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     [Serializable]
     public class TransItem
     {
-        public SortedList<string, UnusaulCombinationItem> TransList;
-        public SortedList<int, int> HashList;
+        public SortedList<string, UnusaulCombinationItem> TransList = new SortedList<string, UnusaulCombinationItem>();
+        public SortedList<int, int> HashList = new SortedList<int, int>();
     }
 
     [Serializable]
@@ -24,6 +24,17 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public List<string> Rules;
         public int Count;
         private bool _isSorted;
+
+        /// <summary>
+        /// An empty combination; hashComplex makes its key and hash use each item's complex form.
+        /// </summary>
+        public UnusaulCombinationItem(bool hashComplex)
+        {
+            items = new List<UnusaulItem>();
+            Rules = new List<string>();
+            HashComplex = hashComplex;
+        }
+
         public List<UnusaulItem> Items 
         {
             get 

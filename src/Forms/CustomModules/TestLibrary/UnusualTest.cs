@@ -408,7 +408,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         if (t_Table == null)
           return;
 
-        SheetHelper.RenameSheet(t_Table.Parent, BaseForm.model_, notBlanks, null);
+        BookHelper.SetSheetName(t_Table.Parent, BaseForm.model_, notBlanks, null);
       }
 
       SheetHelper.ActivateFirstCell(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(lblOutputSheet)));

@@ -561,7 +561,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 if (pTable == null)
                     return;
 
-                SheetHelper.RenameSheet(pTable.Parent, BaseForm.model_, sheetName, null);
+                BookHelper.SetSheetName(pTable.Parent, BaseForm.model_, sheetName, null);
             }
 
             // The output sheet is looked up by the output sheet name in both branches, so the
