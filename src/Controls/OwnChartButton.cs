@@ -13,7 +13,7 @@ namespace TeamMateVSTO.Controls
     {
         private AddInModel model;
 
-        private readonly TestControl testControl;
+        private readonly TestControl testControl = new TestControl();
 
         [Browsable(true)]
         [TypeConverter(typeof(Enum))]

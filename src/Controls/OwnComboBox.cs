@@ -28,7 +28,7 @@ namespace TeamMateVSTO.Controls
         private bool needApplyFilter;
         private static readonly object CustomSelectedIndexKey = new object();
         private static readonly object CustomTestSelectedIndexKey = new object();
-        private readonly TestControl testControl;
+        private readonly TestControl testControl = new TestControl();
         private OwnComboBoxValidationType validationType;
         private int selectionChangeDepth;
         private int lastSelectedIndex;
@@ -286,7 +286,7 @@ namespace TeamMateVSTO.Controls
             this.ValueMember = "value";
             // Each enum value must carry a DescriptionAttribute, which becomes the display text.
             // Items are sorted by enum value, not by description.
-            this.DataSource = (object)System.Enum.GetValues(eType).Cast<Enum>().Select<Enum, ab<string, Enum>>(value => new ab<string, Enum>(((DescriptionAttribute)Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(DescriptionAttribute))).Description, value)).OrderBy<ab<string, Enum>, Enum>(item => item.value).ToList<ab<string, Enum>>();
+            this.DataSource = (object)System.Enum.GetValues(eType).Cast<Enum>().Select(value => new { Value = ((DescriptionAttribute)Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(DescriptionAttribute))).Description, value }).OrderBy(item => item.value).ToList();
         }
 
         [TypeConverter(typeof(System.Enum))]

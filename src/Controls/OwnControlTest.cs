@@ -7,7 +7,7 @@ namespace TeamMateVSTO.Controls
 	{
 		private bool m_enableOnForm;
 		private bool m_visibleOnForm;
-		private readonly TestControl _testControl;
+		private readonly TestControl _testControl = new TestControl();
 
 		/// <summary>
 		/// Caption visibility and control type are stored in the settings object, not here. This

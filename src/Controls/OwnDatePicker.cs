@@ -19,7 +19,12 @@ namespace TeamMateVSTO.Controls
         private bool designMode_;
         public bool IsEnableEvent;
 
-        private readonly TestControl testControl;
+        public OwnDatePicker()
+        {
+            InitializeComponent();
+        }
+
+        private readonly TestControl testControl = new TestControl();
         [TypeConverter(typeof(Enum))]
         [DefaultValue(OwnControlTestVisible.True)]
         [Browsable(true)]

@@ -12,7 +12,7 @@ namespace TeamMateVSTO.Controls
     /// </summary>
     public class OwnDateTimePicker : DateTimePicker, IOwnControlTest
     {
-        private readonly TestControl TestControl;
+        private readonly TestControl TestControl = new TestControl();
 
         [Browsable(true)]
         [DefaultValue(OwnControlTestVisible.True)]

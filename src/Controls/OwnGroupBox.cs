@@ -11,7 +11,7 @@ namespace TeamMateVSTO.Controls
 	{
 		private bool enableOnForm;
 		private bool visibleOnForm;
-		private readonly TestControl testControl;
+		private readonly TestControl testControl = new TestControl();
 		private bool testFlag;
 
 		[TypeConverter(typeof(Enum))]

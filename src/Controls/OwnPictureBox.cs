@@ -11,7 +11,7 @@ namespace TeamMateVSTO.Controls
     /// </summary>
     public class OwnPictureBox : PictureBox, IOwnControlTest
     {
-        private readonly TestControl TestControl;
+        private readonly TestControl TestControl = new TestControl();
 
         /// <summary>
         /// Designer attributes keep the default out of generated code and list the property in the

@@ -18,7 +18,7 @@ namespace TeamMateVSTO.Controls
     {
         TeamMateVSTO.Model.AddInModel model_ = null;
 
-        readonly TestControl testControlControl;
+        readonly TestControl testControlControl = new TestControl();
         readonly Forms.DefineSpecificDatesForm dateSpecificForm_;
         string captionText_ = default(String);
 

@@ -20,7 +20,7 @@ namespace TeamMateVSTO.Controls
         private AddInModel model_;
         private bool _enableOnForm;
         private bool _visibleOnForm;
-        private readonly TestControl _testControl;
+        private readonly TestControl _testControl = new TestControl();
         private EventHandler Clicked_;
 
         [Browsable(true), DefaultValue(OwnControlTestVisible.True), TypeConverter(typeof(Enum))]

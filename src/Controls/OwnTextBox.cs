@@ -186,6 +186,11 @@ namespace TeamMateVSTO.Controls
             SetBackColor(customValidation);
         }
 
+        /// <summary>
+        /// False while the box holds text its ValidationType rejects (the invalid colour).
+        /// </summary>
+        public bool IsValid => validationType == OwnTextBoxValidationType.None || GetValidationColor() != OwnColors.InvalidValue;
+
         public new iErrorProvider ParentForm
         {
             get

@@ -18,7 +18,7 @@ namespace TeamMateVSTO.Controls
         private Forms.CustomModules.TestLibrary.TransactionScoringSerialize items_;
         private bool enableOnForm;
         private bool visibleOnForm;
-        private readonly TestControl testControl;
+        private readonly TestControl testControl = new TestControl();
 
         public bool EnableOnForm
         {

@@ -15,7 +15,7 @@ namespace TeamMateVSTO.Controls
 		private AddInModel model;
 		private bool enableOnForm;
 		private bool visibleOnForm;
-		private readonly TestControl testControl;
+		private readonly TestControl testControl = new TestControl();
 		private readonly DefineSpecificCommentsForm defineForm;
 		private string captionDefine;
 		private string captionDefined;

@@ -44,6 +44,20 @@ namespace TeamMateVSTO.Model
         static Object _dicControlLock;
         private Control _control;
 
+        public DrawingChanges(Control control)
+        {
+            _control = control;
+            lock (_dicControlLock)
+            {
+                if (!_dicControls.ContainsKey(_control))
+                {
+                    SendMessage(_control.Handle, WM_SETREDRAW, false, 0);
+                    _control.SuspendLayout();
+                }
+                _dicControls.AddOrUpdate(_control, 1, (c, n) => n + 1);
+            }
+        }
+
         /// <summary>
         /// Sends the message to the native(LOWEST LEVEL) .net window.
         /// </summary>
@@ -118,7 +132,7 @@ namespace TeamMateVSTO.Model
     /// <summary>
     /// Utility class to suppress events.
     /// </summary>
-    public class EventAlluppressor : IDisposable
+    public partial class EventAlluppressor : IDisposable
     {
         /// <summary>
         /// Must be assigned before StopEvens is called. Dispose sets it to null, so an instance

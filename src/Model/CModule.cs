@@ -20,7 +20,7 @@ using System.Windows;
 
 namespace TeamMateVSTO.Model
 {
-    public class CModule : IDisposable, IComparable
+    public partial class CModule : IDisposable, IComparable
     {
         public CModule ()
         {

@@ -7,7 +7,7 @@ namespace TeamMateVSTO.Model {
     /// Caches a worksheet range in blocks of _groupSize rows keyed by block index; changed blocks
     /// are written back as formulas when they are evicted or released.
     /// </summary>
-    public class CellFormulaByRow : IDisposable
+    public partial class CellFormulaByRow : IDisposable
     {
         readonly Microsoft.Office.Interop.Excel.Range rng;
         bool isOneCell;

@@ -14,7 +14,7 @@ namespace TeamMateVSTO.Model
     /// as properties named by the control's base name. The diagram saves it as XML.
     /// </summary>
     [Serializable]
-    public class CustomTestItem
+    public partial class CustomTestItem
     {
         public int TestID;
 

@@ -8,9 +8,16 @@ namespace TeamMateVSTO.Model
         private readonly Application _excelApplication;
         private bool _disposed;
 
+        public ExcelChanges(Application excelApplication_)
+        {
+            _excelApplication = excelApplication_;
+            Disable(excelApplication_);
+            _disposed = true;
+        }
+
         public void Dispose()
         {
-            // Settings are restored only when _disposed is true, and no code shown here sets it.
+            // Settings are restored only when the constructor turned them off.
             if (_disposed)
                 Enable(_excelApplication);
         }

@@ -415,7 +415,7 @@ namespace TeamMateVSTO.Model
                             End = first + length
                         });
                     }
-                    if (fields.textFormat == TextFormatting.AutoDetect)
+                    if (fields.textFormat == TextFormat.Trim)
                     {
                         str = str.Trim();
                     }
@@ -516,7 +516,7 @@ namespace TeamMateVSTO.Model
                     // empty.
                     int next = -1;
 
-                    if (fields.multLineMarker == MultiLineEndEnum.NextMarker)
+                    if (fields.multLineMarker == MultiLineEndEnum.Any)
                     {
                         next = GetNextRowMarker(row, null);
                         // If the marker search lands on this same row, the block runs to the last

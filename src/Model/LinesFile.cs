@@ -37,6 +37,14 @@ namespace TeamMateVSTO.Model
         public int Width = 0;
         private bool m_IsBookOpen;
 
+        public LinesFile(ImportModel model, AddInModel settings)
+        {
+            m_model = model;
+            m_settings = settings;
+            m_preview = model.Preview;
+            m_MAX_ROWS = model.PrevieSizeRows;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetPreview(bool preview_)
         {
@@ -111,9 +119,9 @@ namespace TeamMateVSTO.Model
                 m_IsBookOpen = BookHelper.IsOpened(m_model.SourceFile);
             }
             bool IsReadOnlyRecommended;
-            m_xlWorkBook = BookHelper.GetWorkbook(m_model.SourceFile, open: true, out IsReadOnlyRecommended);
+            m_xlWorkBook = BookHelper.GetWorkbook(m_model.SourceFile, needOpen: true, out IsReadOnlyRecommended);
             m_xlWorkSheet = null;
-            SheetList = BookHelper.GetExistSheets(m_xlWorkBook, force: false);
+            SheetList = BookHelper.GetExistSheets(m_xlWorkBook, includeChart: false);
             foreach (string sheetName in SheetList)
             {
                 if (!sheetName.Equals(m_model.SourceSheetName))
@@ -148,7 +156,7 @@ namespace TeamMateVSTO.Model
                 {
                     return true;
                 }
-                if (m_model.SourceType == SourceFileType.Text || m_model.SourceType == SourceFileType.Delimited || m_model.SourceType == SourceFileType.PDF)
+                if (m_model.SourceType == SourceFileType.Fixed || m_model.SourceType == SourceFileType.Delimited || m_model.SourceType == SourceFileType.PDF)
                 {
                     this.UnLoad();
                     s_pathFile = m_model.SourceFile;
@@ -187,7 +195,7 @@ namespace TeamMateVSTO.Model
                                 sEncoding = "";
                             }
 
-                            String sLayout = (m_model.PdfLayout == PDFLayoutModeEnum.character) ? "--Layout " : "";
+                            String sLayout = (m_model.PdfLayout == PdfLayout.LinePrinter) ? "--Layout " : "";
                             // Formatted with a fixed culture so the tool always receives the same
                             // number format, whatever the user's locale.
                             sLayout = sLayout + ((m_model.PdfCharacterWidth > 0) ?
@@ -244,7 +252,7 @@ namespace TeamMateVSTO.Model
                         // Offsets are taken right after each ReadLine, so the reader position must
                         // match the line boundaries in the file.
                         m_positions.Add(m_fileReader.GetPosition());
-                        if (m_model.SourceType == SourceFileType.Text)
+                        if (m_model.SourceType == SourceFileType.Fixed)
                         {
                             // Tabs are expanded before measuring, so Width matches the padded
                             // lines returned by the indexer.
@@ -257,7 +265,7 @@ namespace TeamMateVSTO.Model
                         {
                             addPositions = false;
                         }
-                        if (m_model.ImportWizard.Cancel(beep: false, force_step: true))
+                        if (m_model.ImportWizard.Cancel(false, true))
                         {
                             return false;
                         }
@@ -382,7 +390,7 @@ namespace TeamMateVSTO.Model
                     line = string.Empty;
                 }
 
-                if (m_model.SourceType == SourceFileType.Text)
+                if (m_model.SourceType == SourceFileType.Fixed)
                 {
                     line = Utils.Tab2Space(line);
                 }
@@ -427,7 +435,7 @@ namespace TeamMateVSTO.Model
     {
         const int MAX_SIZE_VSTO = 2000;
 
-        private Queue<long> cached;
+        private Queue<long> cached = new Queue<long>();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public new bool Add(long row, T value)

@@ -21,7 +21,7 @@ namespace TeamMateVSTO.Model
     }
 
     [Serializable]
-    public class MUSReliability
+    public partial class MUSReliability
     {
         public string Name { get; set; }
         public string Value { get; set; }

@@ -24,5 +24,7 @@ namespace TeamMateVSTO.Model
         public Worksheet Worksheet;
         public Range Range;
         public string sourceAddress { get; set; }
+        public Worksheet XlSheet => Worksheet;
+        public Range CopiedCell => Range;
     }
 }

@@ -10,7 +10,6 @@ using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Properties;
-using OfficeWord = Microsoft.Office.Interop.Word;
 using System.Runtime.CompilerServices;
 using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 using TeamMateVSTO.SuperModules.ViewModels;

@@ -19,6 +19,8 @@ namespace TeamMateVSTO.Model
         public int CountResult;
         public int LastRow;
         public int LastColumn;
+        /// <summary>The sheets the result workbook held before the run (see FrozenSheet).</summary>
+        public List<string> exitSheets;
         /// <summary>Raised by tests whose source data changes.</summary>
         public EventHandler SourceChanged;
 
@@ -32,7 +34,7 @@ namespace TeamMateVSTO.Model
 
         public string GetTextValueControl(Control control)
         {
-            return test.GetText(control, null);
+            return test.GetText(control, (string)null);
         }
 
         /// <summary>The report settings saved with the test, or the test's defaults when none are saved.</summary>

@@ -17,22 +17,22 @@ namespace TeamMateVSTO.Model
         public List<CustomColumn> DateFields => AnyFields.Where(x => x.Type2 == DataTypeTest.Date).ToList();
         /// <summary>Every incoming field.</summary>
         public List<CustomColumn> AllFields => AnyFields.ToList();
+        /// <summary>The fields that hold times.</summary>
+        public List<CustomColumn> TimeFields => AnyFields.Where(x => x.Type2 == DataTypeTest.Time).ToList();
         /// <summary>The fields that hold numbers or dates.</summary>
         public List<CustomColumn> NumberDateFields => AnyFields.Where(x => x.IsForMeasure() || x.Type2 == DataTypeTest.Date).ToList();
 
         /// <summary>
-        /// The control's stored value as the audit log shows it: an enum-bound combo box gives the
-        /// description of its stored value, others their stored text; emptyText when nothing is stored.
-        /// The two flags are passed only as false by the callers.
+        /// The control's stored value as the audit log shows it (or the value stored under
+        /// valueName, when one is given): an enum-bound value gives its enum description, others
+        /// their text. The two flags are passed only as false by the callers.
         /// </summary>
-        public string GetTextValueControl(Control control, Type enumType, bool flag1 = false, bool flag2 = false, string emptyText = "")
+        public string GetTextValueControl(Control control, Type enumType, bool flag1 = false, bool flag2 = false, string valueName = "")
         {
-            string value = test.GetValue(control);
-            if (string.IsNullOrEmpty(value))
-                return emptyText;
+            string value = string.IsNullOrEmpty(valueName) ? test.GetValue(control) : test.GetValue(valueName);
             if (enumType != null)
-                return Utils.GetEnumDescription((Enum)Enum.ToObject(enumType, Utils.ToInt(value)));
-            return GetTextValueControl(control);
+                return string.IsNullOrEmpty(value) ? string.Empty : Utils.GetEnumDescription((Enum)Enum.ToObject(enumType, Utils.ToInt(value)));
+            return string.IsNullOrEmpty(valueName) ? GetTextValueControl(control) : value;
         }
 
         /// <summary>Logs a value under the control's caption.</summary>

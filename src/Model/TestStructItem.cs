@@ -12,6 +12,8 @@ namespace TeamMateVSTO.Model
         public Type type;
         public int testID;
         public bool IsSourse;
+        public int id => testID;
+        public int TestID => testID;
     }
 
 

@@ -179,7 +179,7 @@ namespace TeamMateVSTO.Model
         }
 
 
-        public static string ListToString<T>(List<T> lst, bool CR = false, string delim = "", string leftQ = "", string rightQ = "")
+        public static string ListToString<T>(this List<T> lst, bool CR = false, string delim = "", string leftQ = "", string rightQ = "")
         {
             string retStr = string.Empty;
 

@@ -172,7 +172,7 @@ namespace PaneListView
             TaskPanel taskPanel = (TaskPanel)sender;
             // The module is cloned before Init so running it does not alter the instance held by
             // the library item.
-            CModule module = Utils.Clone2<CModule>(taskPanel.TestLibraryItem.Details.CustomModule);
+            CModule module = Utils.Clone2(taskPanel.TestLibraryItem.Details.CustomModule);
             if (taskPanel.TestLibraryItem.Company == 1)
             {
                 EventLogHelper.CountlyActvity(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(520), dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(524));

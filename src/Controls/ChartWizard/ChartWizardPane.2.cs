@@ -46,7 +46,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                         return false;
                     }
 
-                    tColumns.update(Forms.BaseForm.model_.ExcelApplication.ActiveSheet);
+                    tColumns.UpdateBySheet(Forms.BaseForm.model_.ExcelApplication.ActiveSheet);
                     // The dialog returns the index of the pressed button. Only 0 (Create) goes on;
                     // Cancel or any other result aborts with false.
                     if (CustomButtonsDialogForm.ShowCustomButtonsDialog(MessagesRes.PChart_Please_select_chart,

@@ -37,7 +37,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 if (chartModel.ChartType == ChartTypeEnum.Radar) radarRadioButton.Checked = true;
                 Utils.SetEnumValue(subTypeComboBox, (int)chartModel.SubChartType);
                 // Looked up by function value; when no entry matches, null is passed to the combo.
-                Utils.SetValueCombo(consolidationFunctionComboBox, consolidationFunctions.FirstOrDefault((ConsolidationFunctionData function) => function.Function == chartModel.ConsolidationFun));
+                Utils.SetValueCombo(consolidationFunctionComboBox, consolidationFunctions.FirstOrDefault((ConsolidationFunctionData function) => function.Function == chartModel.YAxisFunc));
                 if (chartModel.GroupedNum) groupedNumRadioButton.Checked = true; else notGroupedNumRadioButton.Checked = true;
                 if (chartModel.GroupedDate) groupedDateRadioButton.Checked = true; else notGroupedDateRadioButton.Checked = true;
                 if (chartModel.GroupedTime) groupedTimeRadioButton.Checked = true; else notGroupedTimeRadioButton.Checked = true;

@@ -56,6 +56,15 @@ namespace TeamMateVSTO.Controls.Panel
             }
         }
 
+        public TaskPanel(TestLibraryItem item, ToolTip toolTip)
+        {
+            this.item = item;
+            toolTip_ = toolTip;
+            InitializeComponent();
+            // Star, Collapse and User changes of the item redraw this row.
+            item.PropertyChanged += ItemOnPropertyChanged;
+        }
+
         #region UserControl Overrides
 
         [MethodImpl(MethodImplOptions.NoInlining)]

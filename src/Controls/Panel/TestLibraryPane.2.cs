@@ -9,6 +9,7 @@ using System.Web.Security;
 using TeamMateVSTO.Model;
 using System.Windows.Interop;
 using Microsoft.Win32.TaskScheduler;
+using Action = System.Action;
 
 #pragma warning disable 1591
 
@@ -85,7 +86,7 @@ namespace TeamMateVSTO.Controls.Panel
             vy1ZqbFMGS3.SetItems(
             testLibrary.TestLibraryItems
             .Where(d =>
-            SearchDetail(d.ID, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.ID) ||
+            SearchDetail(d.ID.ToString(), UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.ID) ||
             SearchDetail(d.Name, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Name) ||
             SearchDetail(d.Result, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Result)||
             SearchDetail(d.Impact, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Impact) ||
@@ -131,8 +132,8 @@ namespace TeamMateVSTO.Controls.Panel
 
             selectedTests.Clear();
             string str_ = (string)ltlZqd0hhrA.SelectedItem;
-            // The category match is an exact, case-sensitive comparison against AuditArea1.
-            selectedTests = testLibrary.TestLibraryItems.Where(x => x.AuditArea1 == str_).ToList();
+            // The category match is an exact, case-sensitive comparison against the item's categories.
+            selectedTests = testLibrary.TestLibraryItems.Where(x => x.Category != null && x.Category.Contains(str_)).ToList();
 
             vy1ZqbFMGS3.SetItems( selectedTests);
         }

@@ -64,7 +64,7 @@ namespace TeamMateVSTO.Controls.Panel
         private void EmptyButton(object sender, EventArgs eventArgs)
         {
             // Insert, mark and remove are enabled only while at least one item is selected.
-            removeSelectedButton.Enabled = markSelectedButton.Enabled = insertSelectedButton.Enabled = testLibrary.TestLibraryItems.Count(x => x.Selected) > 0;
+            removeSelectedButton.Enabled = markSelectedButton.Enabled = insertSelectedButton.Enabled = testLibrary.TestLibraryItems.Count(x => x.IsSelected) > 0;
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
+using Analytics;
 
 #endregion
 
@@ -27,6 +28,14 @@ namespace TeamMateVSTO.Forms.Common
 
         private static ManagementObject osManagementObject_;
         private static ManagementObject prcManagementObject_;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public ErrorForm(IWin32Window parent, AddInModel model)
+        {
+            parent_ = parent;
+            model_ = model;
+            InitializeComponent();
+        }
 
         // This class allows three operations: Show error dialog, create error message and send it 
         // and save this error message to specified file 

@@ -25,6 +25,24 @@ namespace TeamMateVSTO.Forms.Common
         public int LastRow { set; get; }
 
         public int LastColumn { set; get; }
+
+        /// <summary>
+        /// Takes the sheet and its extent, and counts the empty cells of each column (indexes
+        /// 1 to lastColumn).
+        /// </summary>
+        public SheetCheckerData(Microsoft.Office.Interop.Excel.Worksheet sheet, int lastRow, int lastColumn, FunctionsWrap functions, AddInModel model)
+        {
+            Sheet = sheet;
+            LastRow = lastRow;
+            LastColumn = lastColumn;
+            Functions = functions;
+            Model = model;
+            EmptyCellsCountInColumn = new int[lastColumn + 1];
+            for (int column = 1; column <= lastColumn; column++)
+            {
+                EmptyCellsCountInColumn[column] = lastRow - (int)functions.CountA(sheet.Range[sheet.Cells[1, column], sheet.Cells[lastRow, column]]);
+            }
+        }
     }
 
     public abstract class SheetCheckBase

@@ -189,7 +189,7 @@ namespace TeamMateVSTO.Forms.Common
 					}
 					if (!IsCheckEmpty)
 					{
-						if (sheetCheckerForm2.IsEmptySheet(sheet))
+						if (sheetCheckerForm2.isEmptySheet(sheet))
 						{
 							ViewsHelper.ShowMessage(MessagesRes.BaseForm_worksheet_is_empty);
 							return false;

@@ -12,6 +12,13 @@ namespace TeamMateVSTO.Forms.CustomModules
     {
         private ImportModel data;
         public bool isCSV;
+
+        public BatchImportForm(ImportModel model)
+        {
+            InitializeComponent();
+            data = model;
+        }
+
         protected override bool OnInit()
         {
             // Seeds the list with the model's source file, but only when that file exists.

@@ -19,6 +19,13 @@ namespace TeamMateVSTO.Forms.CustomModules
         private System.Windows.Forms.Button exportButton;
         private System.Windows.Forms.DataGridView data;
 
+        public ImportStatisticsForm(ImportModel res, Excel.Worksheet ws)
+        {
+            InitializeComponent();
+            res_ = res;
+            ws_ = ws;
+        }
+
 
         /// <summary>
         /// The form only starts when a worksheet has been set.

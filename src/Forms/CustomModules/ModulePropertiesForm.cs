@@ -12,6 +12,12 @@ namespace TeamMateVSTO.Forms.CustomModules
 	{
 		private CModule module_;
 
+		public ModulePropertiesForm(CModule module)
+		{
+			InitializeComponent();
+			module_ = module;
+		}
+
 		public CModule Module
 		{
 			get { return module_; }

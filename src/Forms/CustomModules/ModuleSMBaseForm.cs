@@ -32,6 +32,17 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         #endregion
 
+        // The forms whose pivot update warning is shown are not known; none is listed.
+        public ModuleSMBaseForm()
+        {
+            pivotWarningFormTypes = new List<Type>();
+        }
+
+        public ModuleSMBaseForm(CModule module) : this()
+        {
+            CMP.module_ = module;
+        }
+
         #region Properties
 
         public bool IsDesignMode

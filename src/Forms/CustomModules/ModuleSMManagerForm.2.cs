@@ -49,9 +49,9 @@ namespace TeamMateVSTO.Forms.CustomModules
           {
             // Imported groups are always treated as user groups, whatever type the file recorded.
             item.GroupModuleType = TestLibraryType.USER;
-            // Groups are matched by ValueString; a group with a name already in use is merged into
+            // Groups are matched by Name; a group with a name already in use is merged into
             // the existing group instead of being added twice.
-            GroupModule existGroupModule = userGroups.lstGroupModule.FirstOrDefault(q => q.ValueString == item.ValueString);
+            GroupModule existGroupModule = userGroups.lstGroupModule.FirstOrDefault(q => q.Name == item.Name);
             if (existGroupModule == null)
             {
               // A new group gets a fresh random id, so ids stored in the file are never kept.
@@ -258,7 +258,7 @@ namespace TeamMateVSTO.Forms.CustomModules
       foreach (GroupModule item in _sectionModules.lstGroupModule)
       {
         item.GroupModuleType = TestLibraryType.USER;
-        GroupModule existGroupModule = sectionModuleWithUser.lstGroupModule.Where(q => q.ValueString == item.ValueString).FirstOrDefault();
+        GroupModule existGroupModule = sectionModuleWithUser.lstGroupModule.Where(q => q.Name == item.Name).FirstOrDefault();
         if (existGroupModule == null)
         {
           item.id = rId.Next();
@@ -320,7 +320,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         return true;
       }
       // Names must be unique across every group, not only user groups.
-      if (M01Zoy53gK4.lstGroupModule.Where(q => q.ValueString == form.ValueString).FirstOrDefault() != null)
+      if (M01Zoy53gK4.lstGroupModule.Where(q => q.Name == form.ValueString).FirstOrDefault() != null)
       {
         ViewsHelper.ShowMessage(MessagesRes.SelectGroupForm_Please_set_unique_name);
         GkiZotW79HU.Focus();

@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 
+using CustomExtensionForTree;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Controls;
@@ -298,7 +299,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 // is told so. Thrown errors show only their raw message.
                 if (!ImportCustomModule(dialog.FileName))
                 {
-                    ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml, Utils.GetDescription(typeof(CCustomModule))));
+                    ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml, Utils.GetDescription(typeof(CModule))));
                 }
             }
             catch (Exception ex)

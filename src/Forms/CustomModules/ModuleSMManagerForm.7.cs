@@ -32,7 +32,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             if (frmGroup.ShowDialog() != DialogResult.OK)
                 return;
 
-            rHCZo6oiCnW = M01Zoy53gK4.lstGroupModule.FirstOrDefault(o => o.groupName == frmGroup.GroupName);
+            rHCZo6oiCnW = M01Zoy53gK4.lstGroupModule.FirstOrDefault(o => o.Name == frmGroup.GroupName);
 
             // Only a group created in the dialog needs a new tree node. Existing groups already
             // have one.

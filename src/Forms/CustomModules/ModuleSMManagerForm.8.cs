@@ -22,6 +22,11 @@ namespace TeamMateVSTO.Forms.CustomModules
             CompanyModuleFileName = "INDIVIDUAL";
         }
 
+        public ModuleSMManagerForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Matches only user-type groups with the same name, so a same-named standard or company
         /// group is never treated as the same group.

@@ -36,6 +36,34 @@ namespace TeamMateVSTO.Forms.CustomModules
         private OwnTooltipLabel ownTooltipLabel1;
         private ImageList imageList;
 
+        // The other parts of this form name the fields above by their scrambled names.
+        private SectionModules2 M01Zoy53gK4 { get => _sectionModules; set => _sectionModules = value; }
+        private SectionModules2 _customModules => _sectionModules;
+        private List<CModule> _stdCustomModules { get => _mdlFavorites; set => _mdlFavorites = value; }
+        private GroupModule rHCZo6oiCnW { get => _mdlFavoritesContainer; set => _mdlFavoritesContainer = value; }
+        private GroupModule _userModulesGroup => _mdlFavoritesContainer;
+        private TreeNode EwEZov94N2a { get => _favoritesContainerNode; set => _favoritesContainerNode = value; }
+        private List<TestLibraryItem> qUFZo4PqV6m => _autoMdlList;
+        private bool OZFZoarKiep => _isAutoOpenMode;
+        private System.ComponentModel.IContainer KLGZoTWH6E5 { get => components; set => components = value; }
+        private TreeView GkiZotW79HU { get => treeView1; set => treeView1 = value; }
+        private TreeView treeView => treeView1;
+        private OwnButton zHUZocPxJeQ { get => ownButton1; set => ownButton1 = value; }
+        private OwnButton iULZosPlZSc { get => ownButton2; set => ownButton2 = value; }
+        private Button PgBZoqJjqVm { get => button1; set => button1 = value; }
+        private Button x91ZoR7RlvR { get => button2; set => button2 = value; }
+        private ToolTip VM7ZorgORAk { get => toolTip1; set => toolTip1 = value; }
+        private Button SHKZomoP0tZ { get => button3; set => button3 = value; }
+        private Button bfTZolnZdu8 { get => button4; set => button4 = value; }
+        private Button bpPZoPx3yb6 { get => button5; set => button5 = value; }
+        private Button QiAZoCHWaIX { get => button6; set => button6 = value; }
+        private Button vKOZofUEQWl { get => button7; set => button7 = value; }
+        private Button s3QZoOFKT7E { get => button8; set => button8 = value; }
+        private Button woqZoMMx82K { get => button9; set => button9 = value; }
+        private Button BlEZoemxgbA { get => button10; set => button10 = value; }
+        private OwnTooltipLabel MU7Zojn0Nlw { get => ownTooltipLabel1; set => ownTooltipLabel1 = value; }
+        private ImageList snOZoQ0rWHH { get => imageList; set => imageList = value; }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

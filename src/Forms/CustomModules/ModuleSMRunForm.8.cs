@@ -192,6 +192,16 @@ namespace TeamMateVSTO.Forms.CustomModules
             }
             base.Dispose(disposing);
         }
+        /// <summary>
+        /// test is 1 for a module of the standard library, whose runs record no statistics.
+        /// </summary>
+        public ModuleSMRunForm(CModule module, int test) : base(module)
+        {
+            InitializeComponent();
+            test_ = test;
+            gyXZNUWKUPl = module != null;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {

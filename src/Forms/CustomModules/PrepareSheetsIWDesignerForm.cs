@@ -29,6 +29,11 @@ namespace TeamMateVSTO.Forms.CustomModules
         private CustomTestItem iWTest;
         private List<CustomColumn> fieldItems;
 
+        public PrepareSheetsIWDesignerForm()
+        {
+            InitializeComponent();
+        }
+
         public void Init(CModule module, CustomTestItem test_)
         {
 

@@ -34,6 +34,11 @@ namespace TeamMateVSTO.Forms.CustomModules
         private Button button1;
         private Panel FilterPanel;
 
+        public PrepareSheetsIWRunForm()
+        {
+            InitializeComponent();
+        }
+
         public void Init(CModule module, CustomTestItem test_)
         {
             this.test = test_;

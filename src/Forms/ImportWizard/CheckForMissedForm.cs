@@ -31,6 +31,12 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private List<Fields> checkList;
         #endregion
 
+        public CheckForMissedForm()
+        {
+            InitializeComponent();
+            ignoreList = new List<Fields>();
+        }
+
         protected override bool OnInit()
         {
             TopMost = true;

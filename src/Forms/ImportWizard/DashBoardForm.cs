@@ -21,6 +21,12 @@ namespace TeamMateVSTO.Forms.ImportWizard
 
         public LayoutDashboard Result { get; set; }
 
+        public DashBoardForm(LayoutDashboard layout)
+        {
+            InitializeComponent();
+            Result = layout;
+        }
+
         private void okButton__Click(object sender, EventArgs e)
         {
             if (HasMissedInput(new List<Control>(), true))

@@ -41,6 +41,11 @@ namespace TeamMateVSTO.Forms.ImportWizard
 
 		private OwnRadioButton radioButtonStandardDelimiter;
 
+		public DelimDefineForm()
+		{
+			InitializeComponent();
+		}
+
 		protected override bool OnInit()
 		{
 			// Only a delimiter that has not been set yet is guessed from the file extension; any

@@ -42,6 +42,12 @@ namespace TeamMateVSTO.Forms.ImportWizard
         ImportModel __model_;
         private Size initSize;
 
+        public EditModelColumnForm(ImportModel model)
+        {
+            InitializeComponent();
+            __model_ = model;
+        }
+
         protected override void OnClosed(EventArgs e)
         {
             __model_.UnLoadSource();

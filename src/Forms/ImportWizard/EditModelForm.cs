@@ -64,6 +64,13 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private OwnButton checkMissedCharButton;
         private OwnButton launchPDFSettingFormButton;
 
+        public EditModelForm(ImportModel model)
+        {
+            InitializeComponent();
+            _model = model;
+            filterBox.TextChanged += FilterTextBoxOnTextChanged;
+        }
+
         private void UpdTextBoxEvent(object sender, IWEditModelEventArgs e)
         {
             _model.LstSelectedLines.Clear();

@@ -87,6 +87,14 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private Panel panel3;
         private Panel panel2;
 
+        public FieldSettingsForm(ImportModel model, int index)
+        {
+            InitializeComponent();
+            this.model = model;
+            this.index = index;
+            additionControls = new List<Control> { markerGroupBox, positionGroupBox, sectionGroupBox, textPanel, dateFormatPanel, numericPanel, lineBreakPanel };
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override bool OnInit()
         {
@@ -95,9 +103,9 @@ namespace TeamMateVSTO.Forms.ImportWizard
             controlsUpdatingCompleted = false;
             // Data sources must be set before Update, which assigns SelectedIndex on these combo
             // boxes.
-            decimalSeparatorComboBox.SetDataSource(typeof(DecimalSeparatorCollection));
-            multiLineEndComboBox.SetDataSource(typeof(MarkerCollection));
-            lineBreakComboBox.SetDataSource(typeof(LineBreakCollection));
+            decimalSeparatorComboBox.SetDataSource(typeof(DecimalSeparatorEnum));
+            multiLineEndComboBox.SetDataSource(typeof(MultiLineEndEnum));
+            lineBreakComboBox.SetDataSource(typeof(LineBreakEnum));
 
             // Text report and PDF sources get every DataType. Delimited and Excel get only Text,
             // DateTime and Numeric, and have no length box because the position is a column
@@ -227,7 +235,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             field.floatMarker = floatingMarkerCheckBox.Checked;
             field.delimiter = delimiterTextBox.Text;
             field.textQualifer = textQualifierTextBox.Text;
-            field.textFormat = trimRadioButton.Checked ? TextFormat.Trim : TextFormat.Pad;
+            field.textFormat = trimRadioButton.Checked ? TextFormat.Trim : TextFormat.Raw;
             field.decimalSeparator = (DecimalSeparatorEnum) decimalSeparatorComboBox.SelectedIndex;
             field.dateFormat = Utils.ULC2DMY(dateFormatTextBox.Text);
 

@@ -5,8 +5,8 @@ using TeamMateVSTO.Model;
 namespace TeamMateVSTO.Forms.ImportWizard
 {
 	/// <summary>
-	/// Event data for an import-wizard edit. No constructor sets Marker or Fields and their setters
-	/// are private, so outside this class both stay null; only Row can be assigned.
+	/// Event data for an import-wizard edit. Marker and Fields are set only by the constructor;
+	/// Row can also be assigned later.
 	/// </summary>
 	public class IWEditModelEventArgs : EventArgs
 	{
@@ -15,6 +15,13 @@ namespace TeamMateVSTO.Forms.ImportWizard
 		private Fields fields;
 
 		private int row;
+
+		public IWEditModelEventArgs(Fields fields, Marker marker, int row)
+		{
+			this.fields = fields;
+			this.marker = marker;
+			this.row = row;
+		}
 
 		public Marker Marker
 		{

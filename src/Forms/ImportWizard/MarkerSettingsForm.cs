@@ -23,18 +23,26 @@ namespace TeamMateVSTO.Forms.ImportWizard
 		private OwnTextBox DefaultWidthTextBox;
 		public int index;
 		public EventHandler ChangeMarker;
+
+		public MarkerSettingsForm(ImportModel importModel, int index)
+		{
+			InitializeComponent();
+			_importModel = importModel;
+			this.index = index;
+		}
+
 		protected override bool OnInit()
 		{
-			if (_importModel.SourceType == SourceFileType.Document || _importModel.SourceType == SourceFileType.PDF)
+			if (_importModel.SourceType == SourceFileType.Fixed || _importModel.SourceType == SourceFileType.PDF)
 			{
 				DefaultWidthLabel.Visible = DefaultWidthTextBox.Visible = false;
 			}
 
 			UpdateForm();
 
-			// Float frequency only applies to Document and PDF sources, the same source types for
+			// Float frequency only applies to Fixed and PDF sources, the same source types for
 			// which the column width is hidden.
-			FloatOftenTextBox.Visible = FloatOftenLabel.Visible = (_importModel.SourceType == SourceFileType.Document || (_importModel.SourceType == SourceFileType.PDF));
+			FloatOftenTextBox.Visible = FloatOftenLabel.Visible = (_importModel.SourceType == SourceFileType.Fixed || (_importModel.SourceType == SourceFileType.PDF));
 
 			return true;
 		}

@@ -33,6 +33,12 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private TeamMateVSTO.Controls.OwnTextBox multiFactorTextBox;
         private System.Windows.Forms.Label kForXLabel;
 
+        public PDFLayoutForm(ImportModel model)
+        {
+            InitializeComponent();
+            model_ = model;
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             Recalculate(false, false);
@@ -138,7 +144,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             model_.PdfTolerance = Utils.ToDouble(kForXTextBox.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
             model_.PdfMultiFactor = Utils.ToDouble(multiFactorTextBox.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
 
-            model_.PdfLayout = switchToLandscapeRadioButton.Checked ? PdfLayout.LayoutLandscape : PdfLayout.LayoutPortrait;
+            model_.PdfLayout = switchToLandscapeRadioButton.Checked ? PdfLayout.LinePrinter : PdfLayout.Table;
 
             model_.PdfPagesScan = Utils.ToDouble(agreedPercentTextBox.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
 

@@ -23,6 +23,15 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private Encoding encoding_;
         private string path_;
 
+        public PreviewCM2Form(string path, string delimiter, string textQualifier, Encoding encoding)
+        {
+            InitializeComponent();
+            path_ = path;
+            delimiter_ = delimiter;
+            textQualifier_ = textQualifier;
+            encoding_ = encoding;
+        }
+
 
         protected override void OnLoad(EventArgs e)
         {

@@ -15,6 +15,12 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private IContainer components = null;
 
         public string AdminPassword => passwordTextBox.AdminPassword;
+
+        public SetPasswordForm()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -61,7 +61,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 return;
             }
 
-            threshold = Utils.GetString(extraction_report_sheet.Range[MessagesRes.Mus_Start_Mus_Table].Value2);
+            threshold = Utils.ToString(extraction_report_sheet.Range[MessagesRes.Mus_Start_Mus_Table].Value2);
 
             // The evaluation proceeds only when the cell at Mus_Start_Mus_Table holds one of the
             // two high-threshold labels. Any other setting, including an empty cell, stops the run

@@ -8,7 +8,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Properties;
-using Countly;
 
 namespace TeamMateVSTO.Forms.Sampling
 {
@@ -187,7 +186,7 @@ namespace TeamMateVSTO.Forms.Sampling
             // configuration invalid; an empty list passes every check.
             if (model_.Settings.Config.MUSSetting.MUSSampleColumns.Any(x => x.SourceType == DataTypeCombo.Formula)
                 || model_.Settings.Config.MUSSetting.MUSSampleColumns.Any(x => string.IsNullOrEmpty(x.Column))
-                || model_.Settings.Config.MUSSetting.MUSSampleColumns.Any(x => x.Value < 0))
+                || model_.Settings.Config.MUSSetting.MUSSampleColumns.Any(x => Utils.ToDouble(x.Value) < 0))
             {
                 ViewsHelper.ShowMessage(MessagesRes.MusForm_CheckConf);
                 return false;

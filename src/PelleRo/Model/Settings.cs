@@ -88,7 +88,7 @@ namespace TeamMateVSTO.Model
             if (HasDateFormat())
             {
                 writer.WriteStartElement("DateFormat");
-                writer.WriteString(dateFormat);
+                writer.WriteString(DateFormat);
                 writer.WriteEndElement();
             }
 

@@ -10,7 +10,7 @@ namespace TeamMateVSTO.Model
     /// </summary>
     [Serializable]
     [SoapType(Namespace = "license.vendor.example")]
-    public class TestLibraryItem : INotifyPropertyChanged, IComparable
+    public partial class TestLibraryItem : INotifyPropertyChanged, IComparable
 	{
         #region INotifyPropertyChanged
 

@@ -142,3 +142,11 @@ public static class EncodedStrings
         return string.Empty;
     }
 }
+
+public static class LocalizationUtils
+{
+    public static string Instance(int id, int key)
+    {
+        return string.Empty;
+    }
+}

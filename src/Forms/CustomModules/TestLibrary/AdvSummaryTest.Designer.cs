@@ -48,9 +48,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 Microsoft.Office.Interop.Excel.PivotTable res = CreatePivotTable("Compare Based on ID", prop, "", null);
                 if (res != null)
                 { 
-                    SheetHelper.CopyTableFormatFromSheetToSheet(res.Parent, model_, resultWorksheetName, null);
-                    SheetHelper.ActivateFirstCell(module_.ResultWorkbook.GetWorksheetByName(test.GetText(ResultWorksheetNameLabel, null)));                    
-                    ConvertToTable(module_.GetDestinationData(test).Workbook.GetWorksheetByName(resultWorksheetName), false, false, true);
+                    BookHelper.SetSheetName(res.Parent, model_, resultWorksheetName, null);
+                    SheetHelper.ActivateFirstCell(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(ResultWorksheetNameLabel, null)));                    
+                    ConvertToTable(BookHelper.GetWorksheetByName(module_.GetDestinationData(test).Workbook, resultWorksheetName), false, false, true);
                 }
             }
         }

@@ -197,5 +197,114 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             if (string.IsNullOrEmpty(SignificanceLevelTextBox_T.Text))
                 SignificanceLevelTextBox_T.Text = global::TeamMateVSTO.Model.Utils.DoubleToString(0.05, global::TeamMateVSTO.Model.Utils.CultureInfo);
         }
+
+        /// <summary>
+        /// Writes the report of one digit test (0 first, 1 second, 2 third digit, 3 first two
+        /// digits) on its own sheet of the result workbook: each digit with its count and share of
+        /// the amounts beside the share Benford's law expects and, with the Z-test, its z-statistic,
+        /// marked red where it passes the critical value of the significance level.
+        /// </summary>
+        private void PerformTest(int amountColumn, int testIndex, AnyValuesCM data)
+        {
+            int firstDigit = testIndex == 0 ? 1 : (testIndex == 3 ? 10 : 0);
+            int lastDigit = testIndex == 3 ? 99 : 9;
+            int[] counts = new int[lastDigit + 1];
+            int observations = 0;
+            for (int row = 1; row <= data.Lenght; row++)
+            {
+                if (row % 1000 == 0 && Cancel()) return;
+                string amount = Utils.ToString(data[row, amountColumn]);
+                string digits = testIndex == 0 ? FormulaBensFirstDigit(amount) : testIndex == 1 ? FormulaBensSecondDigit(amount)
+                    : testIndex == 2 ? FormulaBensThirdDigit(amount) : FormulaBensTwoToOneDigit(amount);
+                int digit;
+                if (int.TryParse(digits, out digit) && digit >= firstDigit && digit <= lastDigit)
+                {
+                    counts[digit]++;
+                    observations++;
+                }
+            }
+            if (Cancel()) return;
+
+            bool zTest = GetBoolValueControl(zTestCheckBox);
+            decimal significance;
+            BaseForm.TryParseDecimal(GetTextValueControl(significanceLevelTextBox), out significance);
+            double zCritical = 0;
+            if (zTest)
+            {
+                // The two-sided critical value: the z whose tail beyond +z and -z is the significance level.
+                double low = 0, high = 10;
+                for (int i = 0; i < 60; i++)
+                {
+                    double middle = (low + high) / 2;
+                    if (2 * (1 - NormalCdf(middle)) > (double)significance) low = middle; else high = middle;
+                }
+                zCritical = (low + high) / 2;
+            }
+
+            var sheet = (Microsoft.Office.Interop.Excel.Worksheet)module_.ResultWorkbook.Worksheets.Add(After: module_.ResultWorkbook.Worksheets[module_.ResultWorkbook.Worksheets.Count]);
+            BookHelper.SetSheetName(sheet, BaseForm.model_, lEwZKBf7PRf[testIndex], progress_);
+            ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[1, 1]).Value2 = columnCaptions_[testIndex];
+            ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[1, 2]).Value2 = Localization.MessagesRes.BenfordsForm_Act_obs;
+            ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[1, 3]).Value2 = Localization.MessagesRes.BenfordsForm_Sample_Occurrence;
+            ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[1, 4]).Value2 = Localization.MessagesRes.BenfordsForm_Benfords_Prediction;
+            if (zTest)
+                ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[1, 5]).Value2 = Localization.MessagesRes.BenfordsForm_z_Score;
+            int sheetRow = 2;
+            for (int digit = firstDigit; digit <= lastDigit; digit++, sheetRow++)
+            {
+                double actual = observations == 0 ? 0 : (double)counts[digit] / observations;
+                double expected = BenfordProportion(testIndex, digit);
+                ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 1]).Value2 = digit;
+                ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 2]).Value2 = counts[digit];
+                ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 3]).Value2 = actual;
+                ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 4]).Value2 = expected;
+                if (zTest && observations > 0)
+                {
+                    double z = Math.Max(0, Math.Abs(actual - expected) - 1.0 / (2 * observations)) / Math.Sqrt(expected * (1 - expected) / observations);
+                    var zCell = (Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 5];
+                    zCell.Value2 = z;
+                    if (z > zCritical)
+                        zCell.Interior.ColorIndex = ColorIndex.Red;
+                }
+            }
+            sheet.Range[sheet.Cells[2, 3], sheet.Cells[sheetRow - 1, 4]].NumberFormat = "0.00%";
+
+            sheetRow++;
+            ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 1]).Value2 = Localization.MessagesRes.BenfordsForm_Number_of_observations;
+            ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 2]).Value2 = observations;
+            if (zTest)
+            {
+                sheetRow++;
+                ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 1]).Value2 = Localization.MessagesRes.BenfordsForm_Significance_level;
+                ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 2]).Value2 = (double)significance;
+                sheetRow++;
+                ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 1]).Value2 = Localization.MessagesRes.BenfordsForm_z_Significance;
+                ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[sheetRow, 2]).Value2 = zCritical;
+            }
+        }
+
+        /// <summary>
+        /// The share of amounts Benford's law expects for a digit: log10(1 + 1/d) for a first digit
+        /// or first two digits, and for a second (third) digit the sum of that over every first
+        /// digit (first two digits) it can follow.
+        /// </summary>
+        private static double BenfordProportion(int testIndex, int digit)
+        {
+            if (testIndex == 0 || testIndex == 3)
+                return Math.Log10(1 + 1.0 / digit);
+            double proportion = 0;
+            for (int leading = testIndex == 1 ? 1 : 10; leading <= (testIndex == 1 ? 9 : 99); leading++)
+                proportion += Math.Log10(1 + 1.0 / (10 * leading + digit));
+            return proportion;
+        }
+
+        /// <summary>The standard normal distribution function (Abramowitz and Stegun 7.1.26, error below 1.5e-7).</summary>
+        private static double NormalCdf(double z)
+        {
+            double x = Math.Abs(z) / Math.Sqrt(2);
+            double t = 1 / (1 + 0.3275911 * x);
+            double erf = 1 - t * (0.254829592 + t * (-0.284496736 + t * (1.421413741 + t * (-1.453152027 + t * 1.061405429)))) * Math.Exp(-x * x);
+            return z < 0 ? (1 - erf) / 2 : (1 + erf) / 2;
+        }
     }
 }

@@ -284,7 +284,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
             this.PivotTableOwnButton.BackColor = System.Drawing.SystemColors.Control;
             this.PivotTableOwnButton.CustomBackColor = System.Drawing.SystemColors.Control;
             this.PivotTableOwnButton.EnableOnForm = false;
-            this.PivotTableOwnButton.Image = Resources.PivotTable;
+            this.PivotTableOwnButton.Image = Properties.Resources.PivotTable;
             this.PivotTableOwnButton.Location = new System.Drawing.Point(111, 15);
             this.PivotTableOwnButton.Name = "PivotTableOwnButton";
             this.PivotTableOwnButton.Size = new System.Drawing.Size(32, 32);

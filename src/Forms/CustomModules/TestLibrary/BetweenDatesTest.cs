@@ -201,7 +201,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                 // The pivot sheet is renamed to the result sheet name so the shared code below can
                 // find it by that name, the same as a report sheet.
-                SheetHelper.RenameSheet(pivotTable.Parent, BaseForm.model_, reportName, null);
+                BookHelper.SetSheetName(pivotTable.Parent, BaseForm.model_, reportName, null);
             }
 
             if (Cancel())

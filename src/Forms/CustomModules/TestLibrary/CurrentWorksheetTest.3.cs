@@ -209,7 +209,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     DelimiterLogEnum.CR, null);
                 AuditLog(dliZE5HLfQ6, GetTextValueControl(vwCZEODTJRN, null, false, false, ""),
                     DelimiterLogEnum.CR, null);
-                AuditLog(EqFZE9Xwo2s, GetTextValueControl(hu2ZEXierVY, typeof(InputType), false, false, ""),
+                AuditLog(EqFZE9Xwo2s, GetTextValueControl(hu2ZEXierVY, typeof(SourceFileType), false, false, ""),
                     DelimiterLogEnum.CR, null);
 
                 // Input type 2 logs its own stored value; any other type logs the encoding name

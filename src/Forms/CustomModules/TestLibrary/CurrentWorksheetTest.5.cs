@@ -20,7 +20,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // The result sheet is deleted only when the destination is a workbook and the test
             // does not include the table; Reset runs in every case.
             SourceSM sourceData = module_.GetDestinationData(test);
-            if (sourceData != null && sourceData.TypeSource == WorkbookTypeEnum.Workbook && !test.IsIncludeTable)
+            if (sourceData != null && sourceData.TypeSource == TypeSourceEnum.Excel && !test.IsIncludeTable)
             {
                 Worksheet sheet = BookHelper.GetWorksheetByName(module_.ResultWorkbook, sourceData.SheetName);
                 if (sheet != null)
@@ -222,7 +222,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                                 {
                                     package[col.ColumnIndex] = null;
                                 }
-                                else if (WorkbookTypeEnum.Workbook != module_.GetDestinationData(test).TypeSource)
+                                else if (TypeSourceEnum.Excel != module_.GetDestinationData(test).TypeSource)
                                 {
                                     package[col.ColumnIndex] = randomTime;
                                 }

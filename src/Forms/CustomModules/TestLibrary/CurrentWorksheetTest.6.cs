@@ -348,7 +348,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     progress_.SetStep(MessagesRes.QuickVisualizerForm_Step_GettingColumnTypes, this);
 
                     DelimitedSetting setting = GetDelimitedSetting(); 
-                    Encoding encoding = setting.Encoding.GetEncoding();
+                    Encoding encoding = Utils.GetEncoding(setting.Encoding);
                     string filenameCsv = test.GetValue(ut0ZErBxRQA);
                     if (File.Exists(filenameCsv))
                     {
@@ -369,7 +369,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                                 {
                                     Array.Resize(ref dataCSV, row);
                                 }
-                                dataCSV[row - 1] = str.SplitCsv(delimiter, textQualifier);
+                                dataCSV[row - 1] = Utils.SplitCsv(str, delimiter, textQualifier);
                                 // Reading stops after AddInModel.MaxRows + 1 lines (header plus
                                 // MaxRows rows), so type detection only samples that many rows.
                                 if (row > AddInModel.MaxRows) break;

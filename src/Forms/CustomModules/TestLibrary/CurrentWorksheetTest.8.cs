@@ -51,7 +51,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 module_.GetDestinationData(test).SetWorksheet(ws);
             }
 
-            module_.GetDestinationData(test).TypeSource = module_.processingMethodIsExcel ? TypeSourceEnum.Excel : TypeSourceEnum.SQLite;
+            module_.GetDestinationData(test).TypeSource = module_.processingMethodIsExcel ? TypeSourceEnum.Excel : TypeSourceEnum.Database;
             module_.GetDestinationData(test).TableName = test.GetTableName();
 
             // Excel destinations start from zero rows because a fresh worksheet was just added.
@@ -252,7 +252,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
         private void ReadImportWizardValues()
         {
-            Func<Object[], int> putIch = new Func<Object[], int>(kww);
+            Func<Object[], int> putIch = new Func<Object[], int>(enqueueRows);
 
             // A null result from RunParse sets the flag under the lock; after saving, the row
             // counts are then stored as zero and a message is shown.

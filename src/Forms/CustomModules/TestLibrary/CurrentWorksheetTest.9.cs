@@ -5,6 +5,7 @@ using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.SuperModules.ViewModels;
+using SQLite = TeamMateVSTO.SuperModules.ViewModels.SQLite;
 
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {

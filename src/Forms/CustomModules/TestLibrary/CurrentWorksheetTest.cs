@@ -100,6 +100,56 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         private OwnComboBox comboBox1;
         private OwnLabel label5;
         private OwnButton button7;
+        private HiddenWorkbook AGXZExi2NUN { get => _hiddenWorkbook; set => _hiddenWorkbook = value; }
+        private BindingList<string> ITVZEYH9Kr4 => _worksheetNames;
+        private List<string> O2GZIChYFwR => _sheets;
+        private object NHYZEEHOKvX => _pendingLock;
+        private ref Queue<object[]> yPNZEIhgwfW => ref _pendingItems;
+        private static EventWaitHandle iKDZE1dHr5f { get => _waitHandle; set => _waitHandle = value; }
+        private Dictionary<DelimiterEnum, string> I1WZIOcnIi6 => _delimiters;
+        private Dictionary<TextQuatiferEnum, string> OTnZIMQMee0 => _textQualifiers;
+        private List<CustomColumn> R8EZEnEgPMd { get => _customColumns; set => _customColumns = value; }
+        private AnyValuesCM wLIZEHy9fkk { get => _anyValues; set => _anyValues = value; }
+        private Excel.Worksheet Ge7ZE060vei => _activeSheet;
+        private IContainer XfOZESYkoqj => components;
+        private string l9NZEVU2kbK { get => _sheetName; set => _sheetName = value; }
+        private string uomZELTBWFy { get => _dataFileName; set => _dataFileName = value; }
+        private bool TmSZEu42dLD { get => _isPreviewed; set => _isPreviewed = value; }
+        private bool sQnZIlQXXG1 { get => _isRefreshing; set => _isRefreshing = value; }
+        private bool ibEZE3m5MdJ;
+        private bool m9YZEoL6X31;
+        private bool he3ZE81jcFV;
+        /// <summary>False once a query refresh of the source failed.</summary>
+        private bool report = true;
+        private bool frXZIPL11gy => report;
+        /// <summary>Raised when a preview has counted the source's records.</summary>
+        public EventHandler UpdateDBProperty;
+        private string dLjZIf2fbUp;
+        private string w4nZEhj6FyX;
+        private OwnRadioButton rFyZEWWQLc9 => WorkbookOtherRadioButton_T;
+        private OwnRadioButton atqZE4OxrEN => WorksheetOtherRadioButton_T;
+        private OwnRadioButton WE4ZEAL5yLT => currentWorkbookRadioButton;
+        private OwnRadioButton InOZE78Yd84 => excelRadioButton;
+        private OwnRadioButton ki2ZECCuRdF => importWizardRadioButton;
+        private OwnTextBox VdKZEpgLgRV => WorkbookFileTextBox_T;
+        private OwnTextBox ut0ZErBxRQA => FilenameTextBox_T;
+        private OwnTextBox vwCZEODTJRN => iwDataFileTextBox;
+        private OwnTextBox NWcZEdMSEeS => iwTemplateFileTextBox;
+        private OwnComboBox lHtZETwaybu => WorksheetComboBox_T;
+        private OwnComboBox Y2aZEJ2IXwF => iwSheetComboBox;
+        private OwnComboBox hu2ZEXierVY => IWFileTypeComboBox_T;
+        private OwnButton qBwZEMIpR67 => IWFileSetButton_T;
+        private OwnButton Et4ZEeqNQhZ => IWPreviewButton_T;
+        private Panel HteZE60kfE5 => worksheetPanel;
+        private Panel RBJZEPILkfj => panel3;
+        private Panel areZEfLxJHU => importWizardPanel;
+        private Panel U6KZEgpJY4g => importWizardPanel;
+        private OwnLabel xS6ZEitnkBr;
+        private OwnLabel dliZE5HLfQ6;
+        private OwnLabel EqFZE9Xwo2s;
+        private OwnLabel lWkZEbstYBP;
+        /// <summary>The columns the source passes on, which the import fills.</summary>
+        private List<CustomColumn> GetActiveOutputColumns2 => GetActiveOutputColumns(-1, true, false);
 
         public OwnButton IWDataFileButton_T
         {
@@ -298,8 +348,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             importWizardRadioButton.CustomCheckedChanged += CsvRadioButtonTOnCheckedChanged;
             excelRadioButton.CustomCheckedChanged += CsvRadioButtonTOnCheckedChanged;
             iwSheetComboBox.SelectedIndexChanged += SheetComboBox_SelectedIndexChanged;
-            iwDataFileTextBox.CustomValidation += IwDataFileTextBoxOnCustomValidation;
-            iwTemplateFileTextBox.CustomValidation += IwTemplateFileTextBoxOnCustomValidation;
+            iwDataFileTextBox.CustomValidation += sourcefile_changed;
+            iwTemplateFileTextBox.CustomValidation += togglepdf;
             PrepareButton_T.Click += PrepareButtonTOnClick;
             DefineRulesButton_T.Click += DefineRulesButton_TOnClick;
             WorkbookOtherRadioButton_T.CustomCheckedChanged += WorkbookOtherRadioButtonTOnCheckedChanged;
@@ -312,7 +362,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             SelectButton_T.Click += SelectButtonTOnClick;
             PreviewButton_T.Click += PreviewButtonTOnClick;
             FileSettingsButton_T.Click += FileSettingsButtonTOnClick;
-            FilenameTextBox_T.CustomValidation += FilenameTextBoxTOnCustomValidation;
+            FilenameTextBox_T.CustomValidation += clearandtogglecsv;
 
             // The active sheet is read once, at initialisation. If the user later switches sheets
             // in Excel, _activeSheet still points to the sheet that was active when the form
@@ -330,7 +380,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // In design mode the flag is false, so the rules are not enforced while the test is
             // being built. At run time the flag is true and the stored rules are applied
             // read-only.
-            ApplyRules(flag: !module_.IsDesignMode, apply_rules: true, readonly_mode: true);
+            ApplyRules(updateValue: !module_.IsDesignMode, applyWorkbook: true, applyWorksheet: true);
             return true;
         }
 
@@ -354,7 +404,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             {
                 using (new DrawingChanges(DefineRulesButton_T.Parent))
                 {
-                    ApplyRules(flag: true, apply_rules: true, readonly_mode: true);
+                    ApplyRules(updateValue: true, applyWorkbook: true, applyWorksheet: true);
                     UpdateForm();
                 }
             }

@@ -33,7 +33,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             }
             module_.GetDestinationData(test).TypeSource = module_.processingMethodIsExcel
                 ? TypeSourceEnum.Excel
-                : TypeSourceEnum.AccessSQLite;
+                : TypeSourceEnum.Database;
 
             module_.GetDestinationData(test).TableName = test.GetTableName();
 

@@ -893,7 +893,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             LayoutButton.AccessibleName = "LayoutButton";
             LayoutButton.BackgroundImageLayout = ImageLayout.Center;
             LayoutButton.EnableOnForm = false;
-            LayoutButton.Image = Resources.DashboardLayout;
+            LayoutButton.Image = Properties.Resources.DashboardLayout;
             LayoutButton.Location = new System.Drawing.Point(757, 18);
             LayoutButton.Name = "LayoutButtonT";
             LayoutButton.Size = new System.Drawing.Size(54, 48);

@@ -327,8 +327,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 {
                     return;
                 }
-                // The filter panel goes on the sheet that holds the pivot table.
-                SheetHelper.CreateFilterPanel(pTable.Parent, BaseForm.model_, outEx, null);
+                // The sheet that holds the pivot table takes the output sheet name.
+                BookHelper.SetSheetName(pTable.Parent, BaseForm.model_, outEx, null);
             }
 
             // The first cell of the output sheet is activated after either output has been built.

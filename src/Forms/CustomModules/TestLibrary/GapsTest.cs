@@ -41,7 +41,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 if (module_.GetSourceData(test) == null)
                     return;
 
-                if (runTimeMode && String.IsNullOrEmpty(gapsMaskTextBox_T.Text) && module_.GetSourceData(test).TypeSource == TypeSource.Excel)
+                if (runTimeMode && String.IsNullOrEmpty(gapsMaskTextBox_T.Text) && module_.GetSourceData(test).TypeSource == SuperModules.Model.TypeSourceEnum.Excel)
                 {
                     Worksheet ws = activeSourceSheet;
                     var temp = new SortedList<string, string>();

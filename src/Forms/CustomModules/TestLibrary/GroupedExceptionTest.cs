@@ -92,7 +92,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 			BindCombobox(GroupFieldComboBox_T, AnyFields, true);
 			BindCombobox(AmountFieldComboBox_T, NumberFields, true);
 			if (IsInit) return true;
-			Utils.SetEnumValues(actionComboBox_T, typeof(ActionComparisonExtraction), null);
+			Utils.SetEnumValues(actionComboBox_T, typeof(functionShortEnum), null);
 			actionComboBox_T.SelectedIndex = 0;
 			actionComboBox_T.IsContainPivotTableProperty = true;
 			this.UpdateActionsCriteria();
@@ -261,7 +261,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 				// If no pivot table is created, the method stops here, so no rename, activation or
 				// table conversion happens.
 				if (pivotTable == null) return;
-				BookHelper.RenameWorksheet(pivotTable.Parent, BaseForm.model_, outputSheetName, null);
+				BookHelper.SetSheetName(pivotTable.Parent, BaseForm.model_, outputSheetName, null);
 			}
 
 			SheetHelper.ActivateFirstCell(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(outputSheetLabel_T)));

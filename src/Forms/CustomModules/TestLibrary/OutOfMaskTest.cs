@@ -173,7 +173,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public override void UpdateAuditLog()
         {
             AuditLog(labelFilterOn, GetTextValueControl(comboBoxFilterOn), DelimiterLogEnum.CR, null);
-            AuditLog(radioButtonExtractMode, string.Empty, GetBoolValueControl(radioButtonExtractMode) ? test.GetText(radioButtonExtractMode, this) : test.GetText(radioButtonOutOfMaskMode, this), DelimiterLogEnum.CR, "");
+            AuditLog(radioButtonExtractMode, string.Empty, GetBoolValueControl(radioButtonExtractMode) ? test.GetText(radioButtonExtractMode, GetDefaultText(radioButtonExtractMode)) : test.GetText(radioButtonOutOfMaskMode, GetDefaultText(radioButtonOutOfMaskMode)), DelimiterLogEnum.CR, "");
 
             // The mask is logged only in out-of-mask mode, because extract mode does not use it.
             if (!GetBoolValueControl(radioButtonExtractMode))
@@ -487,11 +487,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             {
                 PivotTableProperty pivotTableProperty = GetPivotTableProperty(false);
                 Excel.PivotTable pt = CreatePivotTable(Localize.Translate(MessagesRes.OutOfMaskTest_PT_Positive), pivotTableProperty, "", null);
-                // When no pivot table was created, the method returns before the event handler,
+                // When no pivot table was created, the method returns before the sheet renaming,
                 // the sheet activation and the table conversion run.
                 if (pt == null) { return; }
 
-                OnPivotTableCreatedEventHandler(pt.Parent, model_, destinationTable, null);
+                BookHelper.SetSheetName(pt.Parent, model_, destinationTable, null);
             }
 
             if (Cancel(false, true)) { return; }

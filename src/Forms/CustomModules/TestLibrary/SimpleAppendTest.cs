@@ -381,7 +381,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     public override void FinishRun()
     {
       // The result sheet is removed when the output is not kept as a table.
-      if (module_.GetDestinationData(test).TypeSource == TypeSourceSM.None && !test.IsIncludeTable)
+      if (module_.GetDestinationData(test).TypeSource == TypeSourceEnum.Excel && !test.IsIncludeTable)
       {
         SourceSM sourceSM = module_.GetDestinationData(test);
         if (sourceSM != null)

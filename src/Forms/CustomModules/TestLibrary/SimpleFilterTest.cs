@@ -50,7 +50,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             string localAuditLogMessage;
 
             localAuditLogMessage = string.Format("Return {0} in table {1} {2}", GetTextValueControl(M1ComboBox), GetTextValueControl(M1TextBox), test.GetText(M2Label));
-            AuditLog(M1Label, test.GetText(M1Label, this), localAuditLogMessage, DelimiterLogEnum.CR, "");
+            AuditLog(M1Label, test.GetText(M1Label, GetDefaultText(M1Label)), localAuditLogMessage, DelimiterLogEnum.CR, "");
             // The audit log stops at the first operator set to "Don't Use", so it lists only the
             // conditions that take part in the filter.
             if (dont2)
@@ -334,9 +334,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             SourceSM info;
             Excel.Worksheet ws;
-            // The result sheet is removed only for external sources whose table is not kept in the
+            // The result sheet is removed only for worksheet destinations whose table is not kept in the
             // output.
-            if (module_.GetDestinationData(test).TypeSource != SourceType.External)
+            if (module_.GetDestinationData(test).TypeSource != TypeSourceEnum.Excel)
             {
                 return;
             }

@@ -478,9 +478,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
         public override void FinishRun()
         {
-            // The destination sheet is deleted only for a Present destination that is not kept as
+            // The destination sheet is deleted only for a worksheet destination that is not kept as
             // an included table.
-            if (module_.GetDestinationData(test).TypeSource != TeamMateVSTO.Model.DestinationTypeSource.Present)
+            if (module_.GetDestinationData(test).TypeSource != TypeSourceEnum.Excel)
                 return;
 
             if (test.IsIncludeTable)

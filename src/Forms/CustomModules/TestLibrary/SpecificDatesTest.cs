@@ -147,7 +147,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void UpdateForm()
         {
-            SelectDatesButton_T.CaptionDatesDefined = test.GetText(datesDefinedCaptionLabel, this);
+            SelectDatesButton_T.CaptionDatesDefined = test.GetText(datesDefinedCaptionLabel, GetDefaultText(datesDefinedCaptionLabel));
             SelectDatesButton_T.Update();
         }
 

@@ -8,6 +8,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
   {
     public int Count;
     public double Amount;
+    public double Sum { get => Amount; set => Amount = value; }
     /// <summary>
     /// NoInlining keeps this empty constructor as a separate method call.
     /// </summary>

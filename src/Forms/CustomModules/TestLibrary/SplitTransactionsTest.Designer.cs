@@ -373,7 +373,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 			this.pivotTableButton.BackColor = System.Drawing.SystemColors.Control;
 			this.pivotTableButton.CustomBackColor = System.Drawing.SystemColors.Control;
 			this.pivotTableButton.EnableOnForm = false;
-			this.pivotTableButton.Image = global::TeamMateVSTO.Forms.CustomModules.TestLibrary.Resources.PivotTable;
+			this.pivotTableButton.Image = global::TeamMateVSTO.Properties.Resources.PivotTable;
 			this.pivotTableButton.Location = new System.Drawing.Point(111, 19);
 			this.pivotTableButton.Name = "pivotTableButton";
 			this.pivotTableButton.Size = new System.Drawing.Size(32, 32);

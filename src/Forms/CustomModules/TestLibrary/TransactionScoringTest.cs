@@ -129,7 +129,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                     Type formType = parent.Frm.GetType();
 
-                    if (formType == typeof(CompareValuesTest) || formType == typeof(DuplicatesTest) ||
+                    if (formType == typeof(CompareValuesTest) || formType == typeof(DuplicateTest) ||
                         formType == typeof(GapsTest) || formType == typeof(KeywordsTest))
                     {
                         string valueMatch;

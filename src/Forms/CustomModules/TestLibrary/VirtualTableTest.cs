@@ -34,7 +34,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 // parent's source unchanged.
                 node.Test.DestinationData = (SourceSM)sourceData.Clone();
 
-                if (sourceData.TypeSource == TypeSource.Excel)
+                if (sourceData.TypeSource == TypeSourceEnum.Excel)
                 {
                     List<string> columnNames = node.Frm.GetActiveOutputColumnsWithouRecordID(-1, false).Select(column => column.ColumnName).ToList();
                     // Only the active output columns, without the record ID, are copied to a new
@@ -79,7 +79,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// </summary>
         public override void FinishRun()
         {
-            if (module_.GetDestinationData(test).TypeSource != TypeSource.Excel) return;
+            if (module_.GetDestinationData(test).TypeSource != TypeSourceEnum.Excel) return;
             // The temporary sheet is kept when the test includes the table in its output.
             if (test.IsIncludeTable) return;
 

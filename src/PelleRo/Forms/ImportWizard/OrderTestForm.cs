@@ -20,6 +20,14 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private BindingList<WorsheetOrderItem> _items;
         private BindingSource _bindingSource;
 
+        public OrderTestForm(CModule module, SMDiagram diagram)
+        {
+            InitializeComponent();
+            Module = module;
+            _diagram = diagram;
+            _bindingSource = new BindingSource();
+        }
+
         protected override bool OnInit()
         {
             orderRadio.Checked = Module.IsCustomWorksheetOrder;

@@ -801,7 +801,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void FinishRun()
 		{
-			if (module_.GetDestinationData(test).TypeSource != TestSourceEnum.Worksheet || test.IsIncludeTable)
+			if (module_.GetDestinationData(test).TypeSource != TypeSourceEnum.Excel || test.IsIncludeTable)
 			{
 				return;
 			}
@@ -1260,6 +1260,19 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 			((ISupportInitialize)rightMatch3PictureBox).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
+		}
+
+		/// <summary>
+		/// Writes a column header: its text, a comment when one is given, in bold when asked.
+		/// </summary>
+		private void WriteHeaderCell(Excel.Range cell, string text, string comment, bool bold)
+		{
+			cell.Value2 = text;
+			if (!string.IsNullOrEmpty(comment))
+			{
+				cell.AddComment(comment);
+			}
+			cell.Font.Bold = bold;
 		}
 	}
 }

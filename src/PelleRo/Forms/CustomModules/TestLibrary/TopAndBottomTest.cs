@@ -680,7 +680,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     return;
                 }
 
-                Function.CallByType(finPT.Parent, BaseForm.model_, sheetName, null);
+                BookHelper.SetSheetName(finPT.Parent, BaseForm.model_, sheetName, null);
             }
 
             // Both output paths end by selecting the first cell of the output sheet and converting

@@ -1,0 +1,27 @@
+using System.Runtime.CompilerServices;
+using TeamMateVSTO.Model;
+using Range = Microsoft.Office.Interop.Excel.Range;
+
+namespace TeamMateVSTO.Forms
+{
+    public partial class BaseForm
+    {
+        /// <summary>
+        /// The number a cell holds, given the cell or its value; text that is no number gives 0.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double GetCellDoubleValue(object cell)
+        {
+            return Utils.ToDouble(cell is Range range ? range.Value2 : cell);
+        }
+
+        /// <summary>
+        /// The text a cell holds, given the cell or its value; an empty cell gives an empty string.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetCellValue(object cell)
+        {
+            return Utils.ToString(cell is Range range ? range.Value2 : cell);
+        }
+    }
+}

@@ -1,0 +1,65 @@
+namespace TeamMateVSTO.Forms.Sampling
+{
+    using System.Windows.Forms;
+    using TeamMateVSTO.Controls;
+
+    /// <summary>
+    /// The members that the form's other parts read under a second name, and the ones whose
+    /// declaration is lost.
+    /// </summary>
+    public partial class MusForm
+    {
+        private int aNYqMgs8sr;
+        private OwnComboBox s0pqb0LiIf => comboBox_column_;
+        private double foPqDJInev;
+        private int s8hqeF9jIa;
+        private double i9Pqg4SXeT;
+        private double VWFqdtX5Dl;
+        private TextBox puSR8Bhvt0;
+        private TextBox UZyRH2us25;
+        private TextBox zM2RI8GRjb;
+        private TextBox EqjRSxxlS4;
+        private TextBox rY3RBftUfT;
+        private TextBox UaCREN6CnL;
+        private double samplingInterval_ { get => samplingInterval; set => samplingInterval = value; }
+        private CheckBox HighThresholdModCheck;
+        private TextBox MModEdit;
+        private ComboBox ReliabilityCombo;
+        private int sampleNumber_;
+        private int rows_;
+        private string valuesSampled_;
+        private OwnTextBox SeedEdit => textBoxSeed;
+        private Label SamplingMethodLabel;
+        private TextBox LowerT;
+        private TextBox UpperT;
+        private string fieldSampled_;
+        private double populationValue_;
+        private double confidenceLevel_;
+        private double lowerThresholdValue_;
+        private double upperThresholdValue_;
+        private double maxExpectedError_;
+        private double approximateSampleSize_;
+        private TextBox BtEdit;
+        private TextBox ysER1P5r5U;
+        private TextBox LJjRnZN1Lb;
+        private ComboBox KSaRWgZ6sa;
+        private TextBox masRLpvYbE;
+        private double Fqbq9jrl1n;
+        private double oVVqiG7sNe;
+        private double jl1qkGvqMv;
+        private double xlEqUocVoi;
+        private string UxSqOtNlJs;
+        private CheckBox ruqR2AaTiN;
+        private double wE7q5G64NF;
+        private string XpHqf5q2Sf;
+        private CheckBox mFBRZxLcoq;
+        private CheckBox Wf0RNwAKXf;
+        private double kXVqjwTXbf;
+        private double g9sqQop9mO;
+        private TextBox gYvRyeXJfP;
+        private TextBox JMeR7XGB5y;
+        private CheckBox U0SRFhw2Lk;
+        private CheckBox cfrRKNIS90;
+        private System.ComponentModel.IContainer S6cqXA43UX => components;
+    }
+}
