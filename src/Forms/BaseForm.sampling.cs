@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 using TeamMateVSTO.Model;
 using Range = Microsoft.Office.Interop.Excel.Range;
 
@@ -22,6 +24,18 @@ namespace TeamMateVSTO.Forms
         public static string GetCellValue(object cell)
         {
             return Utils.ToString(cell is Range range ? range.Value2 : cell);
+        }
+
+        /// <summary>
+        /// True when a visible, enabled input of the form, other than the skipped ones, is marked
+        /// invalid; with showMessage the user is told so.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected bool HasMissedInput(List<Control> skippedControls, bool showMessage)
+        {
+            if (showMessage)
+                return CheckMissedInput(skippedControls);
+            return FindMissedInput(this, skippedControls ?? new List<Control>()) != null;
         }
     }
 }

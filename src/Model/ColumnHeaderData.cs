@@ -5,7 +5,7 @@ namespace TeamMateVSTO.Model
     /// <summary>
     /// Describes a coumn header.
     /// </summary>
-    public class ColumnHeaderData
+    public partial class ColumnHeaderData
     {
         /// <summary>
         /// Value stored within a header cell.

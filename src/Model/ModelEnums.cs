@@ -181,7 +181,9 @@ namespace TeamMateVSTO.Model
     /// </summary>
     public enum DecimalSeparatorEnum
     {
+        [Description(".")]
         Dot = 0,
+        [Description(",")]
         Comma = 1,
     }
 

@@ -47,7 +47,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
             ClientSize = new Size(Columns * SwatchSize + 2, (Colors.Length + Columns - 1) / Columns * SwatchSize + 2);
             for (int i = 0; i < Colors.Length; i++)
             {
-                var swatch = new Panel
+                var swatch = new System.Windows.Forms.Panel
                 {
                     BackColor = Colors[i],
                     BorderStyle = BorderStyle.FixedSingle,

@@ -11,7 +11,7 @@ namespace TeamMateVSTO.Forms.CustomModules
     /// <summary>
     /// Dialog that picks the text encoding stored on the current test item under config.Encoding.
     /// </summary>
-    public class ImportWizardSettingForm : BaseForm
+    public partial class ImportWizardSettingForm : BaseForm
     {
         private CustomTestItem _currentItem;
         private IContainer components = null;

@@ -290,7 +290,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             }
 
             // Nodes whose form is not in gcList record nothing.
-            if (gcList.FirstOrDefault(o => o.Frm == node.Frm) == null)
+            if (gcList.FirstOrDefault(o => o.frm == node.Frm) == null)
                 return;
 
             node.Frm.UpdateSegmentCountlyLog();

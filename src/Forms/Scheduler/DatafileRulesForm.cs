@@ -22,6 +22,12 @@ namespace TeamMateVSTO.Forms.Scheduler
         public bool IsRefreshQuery { get => Utils.ToBoolean(itemData.GetValue(nameof(IsRefreshQuery))); }
         private CustomTestItem itemData;
 
+        public DatafileRulesForm(CustomTestItem test)
+        {
+            InitializeComponent();
+            itemData = test;
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);

@@ -3,7 +3,7 @@ namespace TeamMateVSTO.Forms.Scheduler
     partial class SchedulerLogForm
     {
         private System.Windows.Forms.BindingSource taskBindingSource;
-        private System.Windows.Forms.IContainer components = null;
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Clean up any resources being used.

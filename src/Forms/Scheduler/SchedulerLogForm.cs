@@ -14,6 +14,11 @@ namespace TeamMateVSTO.Forms.Scheduler
             InitializeComponent();
         }
 
+        public SchedulerLogForm(SchedulerTask task) : this()
+        {
+            this.task = task;
+        }
+
         private void listView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Column 4 is the File link column, counted from zero in the Designer's AddRange

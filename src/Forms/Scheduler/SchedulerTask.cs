@@ -32,6 +32,15 @@ namespace TeamMateVSTO.Forms.Scheduler
 
         public bool SendNotify { get; set; }
 
+        /// <summary>
+        /// Which outcomes of a run are written to the scheduler's log (NotificationPreferencesForm).
+        /// </summary>
+        public bool NotificationException { get; set; }
+
+        public bool NotificationSuccess { get; set; }
+
+        public bool NotificationFail { get; set; }
+
         public TriggerType TrigerType { get; set; }
 
         public RecuringType RecuringType { get; set; }

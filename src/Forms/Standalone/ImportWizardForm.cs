@@ -18,7 +18,7 @@ namespace TeamMateVSTO.Forms.Standalone
 	using Excel = Microsoft.Office.Interop.Excel;
 	using TeamMateVSTO.Localization;
 
-	public class ImportWizardForm : BaseForm
+	public partial class ImportWizardForm : BaseForm
 	{
 		private const string ProgressSeparator = " / ";
 		private const string TextValuePrefix = "'";

@@ -11,6 +11,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {    
     public class AdvSummaryTest : TestForm
     {    
+        public AdvSummaryTest()
+        {
+            InitializeComponent();
+        }
+
         private RadioButton PivotRadioButton;
         private IContainer components = null;
         private OwnLabel ResultWorksheetNameLabel;

@@ -16,6 +16,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
 
     public partial class BetweenDatesTest
     {
+        public BetweenDatesTest()
+        {
+            InitializeComponent();
+        }
+
         public TeamMateVSTO.Controls.OwnComboBox DateFieldComboBox_T { get; set; }
         public TeamMateVSTO.Controls.OwnDatePicker StartDatePicker_T { get; set; }
         public TeamMateVSTO.Controls.OwnDatePicker EndDatePicker_T { get; set; }

@@ -17,6 +17,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
     public class ColumnStatisticsTest : TestForm
     {
+        public ColumnStatisticsTest()
+        {
+            InitializeComponent();
+        }
+
         private Microsoft.Office.Interop.Excel.Worksheet OutputWs;
         double CountResultRow_T = 0.0d;
         private IContainer components = null;

@@ -5,6 +5,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public partial class CurrentWorksheetTest : TestForm
     {
+        public CurrentWorksheetTest()
+        {
+            InitializeComponent();
+        }
+
         #region Windows Form Designer generated code
 
         private void InitializeComponent()

@@ -15,6 +15,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
     public class DashboardTest : TestForm
     {
+        public DashboardTest()
+        {
+            InitializeComponent();
+        }
+
         private readonly List<OwnComboBox> OwnComboboxes;
         private bool supressEvents = false;
         public EventHandler SheetVisualizeTestChanged;

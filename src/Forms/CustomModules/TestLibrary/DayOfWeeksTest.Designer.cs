@@ -11,6 +11,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     partial class DayOfWeeksTest
     {
+        public DayOfWeeksTest()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         ///  Required designer variable.
         /// </summary>

@@ -2,6 +2,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     partial class FormatChartForm
     {
+        public FormatChartForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Required designer variable.
         /// </summary>

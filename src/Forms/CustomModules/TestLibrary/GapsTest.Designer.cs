@@ -1,5 +1,10 @@
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
 	partial class GapsTest {
+		public GapsTest()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>

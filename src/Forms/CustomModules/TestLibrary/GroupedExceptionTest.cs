@@ -21,6 +21,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 	/// </summary>
 	public class GroupedExceptionTest : TestForm
 	{
+		public GroupedExceptionTest()
+		{
+			InitializeComponent();
+		}
+
 		public OwnComboBox GroupFieldComboBox_T { get; set; }
 		public OwnComboBox actionComboBox_T { get; set; }
 		public OwnComboBox actionCriteriaComboBox_T { get; set; }

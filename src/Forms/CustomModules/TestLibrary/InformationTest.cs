@@ -11,6 +11,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     #region Form
     public class InformationTest : TestForm
     {
+        public InformationTest()
+        {
+            InitializeComponent();
+        }
+
         #region Procedure
         /// <summary>
         /// Writes only the information text, with an empty second argument and a CR delimiter;

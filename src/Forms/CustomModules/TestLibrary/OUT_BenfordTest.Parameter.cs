@@ -5,6 +5,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public partial class BenfordTest : TestForm
     {
+        public BenfordTest()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Designer layout; Tag values group controls, FieldN/SheetN link hidden labels to outputs.
         /// </summary>

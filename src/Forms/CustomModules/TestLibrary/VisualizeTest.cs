@@ -116,111 +116,111 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// </summary>
         private System.ComponentModel.IContainer components;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox1;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureDate;
 
-        private TeamMateVSTO.Controls.OwnComboBox ownComboBox1;
+        private TeamMateVSTO.Controls.OwnComboBox comboDate;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel1;
+        private TeamMateVSTO.Controls.OwnLabel labelDate;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel2;
+        private TeamMateVSTO.Controls.OwnLabel labelOutputSheet;
 
-        private TeamMateVSTO.Controls.OwnRadioButton ownRadioButton1;
+        private TeamMateVSTO.Controls.OwnRadioButton radioUpperRight;
 
-        private TeamMateVSTO.Controls.OwnRadioButton ownRadioButton2;
+        private TeamMateVSTO.Controls.OwnRadioButton radioUpperLeft;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox2;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureDateOption;
 
-        private TeamMateVSTO.Controls.OwnComboBox ownComboBox2;
+        private TeamMateVSTO.Controls.OwnComboBox comboDateOption;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox3;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureSamplingOption;
 
-        private TeamMateVSTO.Controls.OwnComboBox ownComboBox3;
+        private TeamMateVSTO.Controls.OwnComboBox comboSamplingOption;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox4;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureSampling;
 
-        private TeamMateVSTO.Controls.OwnComboBox ownComboBox4;
+        private TeamMateVSTO.Controls.OwnComboBox comboSampling;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel3;
+        private TeamMateVSTO.Controls.OwnLabel labelSampling;
 
-        private TeamMateVSTO.Controls.OwnRadioButton ownRadioButton3;
+        private TeamMateVSTO.Controls.OwnRadioButton radioLowerRight;
 
-        private TeamMateVSTO.Controls.OwnRadioButton ownRadioButton4;
+        private TeamMateVSTO.Controls.OwnRadioButton radioLowerLeft;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox5;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureRadios;
 
-        private TeamMateVSTO.Controls.OwnTextBox ownTextBox1;
+        private TeamMateVSTO.Controls.OwnTextBox textValue;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel4;
+        private TeamMateVSTO.Controls.OwnLabel labelPeriod;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel5;
+        private TeamMateVSTO.Controls.OwnLabel labelUpper1;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel6;
+        private TeamMateVSTO.Controls.OwnLabel labelLower3;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox6;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureUpperRight;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox7;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureLowerRight;
 
-        private TeamMateVSTO.Controls.OwnCheckBox ownCheckBox1;
+        private TeamMateVSTO.Controls.OwnCheckBox checkUpper1;
 
-        private TeamMateVSTO.Controls.OwnCheckBox ownCheckBox2;
+        private TeamMateVSTO.Controls.OwnCheckBox checkLower1;
 
-        private TeamMateVSTO.Controls.OwnCheckBox ownCheckBox3;
+        private TeamMateVSTO.Controls.OwnCheckBox checkUpper3;
 
-        private TeamMateVSTO.Controls.OwnCheckBox ownCheckBox4;
+        private TeamMateVSTO.Controls.OwnCheckBox checkLower3;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel7;
+        private TeamMateVSTO.Controls.OwnLabel labelLower2;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel8;
+        private TeamMateVSTO.Controls.OwnLabel labelUpper2;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox8;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureUpperLeft2;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox9;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureUpperMiddle1;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox10;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureUpperMiddle2;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox11;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureUpperLeft1;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel9;
+        private TeamMateVSTO.Controls.OwnLabel labelLower1;
 
-        private TeamMateVSTO.Controls.OwnDateTimePicker ownDateTimePicker1;
+        private TeamMateVSTO.Controls.OwnDateTimePicker timeLower;
 
-        private TeamMateVSTO.Controls.OwnLabel ownLabel10;
+        private TeamMateVSTO.Controls.OwnLabel labelUpper3;
 
-        private TeamMateVSTO.Controls.OwnDateTimePicker ownDateTimePicker2;
+        private TeamMateVSTO.Controls.OwnDateTimePicker timeUpper;
 
-        private TeamMateVSTO.Controls.OwnCheckBox ownCheckBox5;
+        private TeamMateVSTO.Controls.OwnCheckBox checkUpper4;
 
-        private TeamMateVSTO.Controls.OwnCheckBox ownCheckBox6;
+        private TeamMateVSTO.Controls.OwnCheckBox checkLower2;
 
-        private TeamMateVSTO.Controls.OwnCheckBox ownCheckBox7;
+        private TeamMateVSTO.Controls.OwnCheckBox checkUpper2;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox12;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureLowerMiddle1;
 
-        private TeamMateVSTO.Controls.OwnPictureBox ownPictureBox13;
+        private TeamMateVSTO.Controls.OwnPictureBox pictureLowerMiddle2;
 
-        private OwnDatePicker ownDatePicker1;
+        private OwnDatePicker dateUpper;
 
-        private OwnDatePicker ownDatePicker2;
+        private OwnDatePicker dateLower;
 
-        private OwnTextBox ownTextBox2;
+        private OwnTextBox textLower;
 
-        private OwnTextBox ownTextBox3;
+        private OwnTextBox textUpper;
 
         private OwnChartButton ownChartButton1;
 
-        private OwnPictureBox ownPictureBox14;
+        private OwnPictureBox pictureChart;
 
-        private OwnPictureBox ownPictureBox15;
+        private OwnPictureBox pictureLowerLeft;
 
-        private OwnComboBox ownComboBox5;
+        private OwnComboBox comboFieldOption;
 
-        private OwnComboBox ownComboBox6;
+        private OwnComboBox comboField;
 
-        private OwnPictureBox ownPictureBox16;
+        private OwnPictureBox pictureFieldOption;
 
-        private OwnPictureBox ownPictureBox17;
+        private OwnPictureBox pictureField;
 
-        private OwnLabel ownLabel11;
+        private OwnLabel labelField;
 
         /// <summary>
         /// Radio buttons in WinForms exclude each other only within one parent container, so the
@@ -228,7 +228,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// </summary>
         private Panel panel1;
 
-        private OwnRadioButton ownRadioButton5;
+        private OwnRadioButton radioHidden;
 
         /// <summary>
         /// Every _T property below passes straight through to its field. A setter only swaps the
@@ -485,14 +485,14 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// These fields are declared after the properties. Declaration order inside a C# class does
         /// not affect behaviour.
         /// </summary>
-        private OwnLabel ownLabel13;
+        private OwnLabel labelResults;
 
-        private OwnTextBox ownTextBox4;
+        private OwnTextBox textResultName;
 
-        private OwnPictureBox ownPictureBox18;
+        private OwnPictureBox pictureResults;
 
-        private OwnComboBox ownComboBox7;
+        private OwnComboBox comboResults;
 
-        private OwnLabel ownLabel12;
+        private OwnLabel labelResultName;
     }
 }

@@ -9,7 +9,7 @@ using TeamMateVSTO.Controls;
 namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
 {
 
-    public class ReplaceWildcardsForm : BaseForm
+    public partial class ReplaceWildcardsForm : BaseForm
     {
         private readonly Dictionary<string, string> dicReplace;
 
