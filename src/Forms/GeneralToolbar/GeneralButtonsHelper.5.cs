@@ -8,7 +8,6 @@ using RO = System.Runtime.InteropServices;
 using Office = Microsoft.Office.Core;
 using System.Data.SQLite;
 using Microsoft.Win32;
-using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 
 namespace TeamMateVSTO.Forms.GeneralToolbar

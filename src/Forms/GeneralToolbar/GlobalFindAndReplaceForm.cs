@@ -8,11 +8,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Dialog;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using FolderBrowserDialog = TeamMateVSTO.Dialog.FolderBrowserDialog;
+using FolderBrowserDialog = System.Windows.Forms.FolderBrowserDialog;
 
 #endregion Using Directives
 

@@ -18,6 +18,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class MusTestForm : BaseForm
     {
+        public MusTestForm()
+        {
+            InitializeComponent();
+        }
+
         private string SampleFieldName;
         public double sampleSize_;
         public double sampleInterval_;

@@ -52,7 +52,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
         public override void UpdateAuditLog() {
             AuditLog(zaHZ6WmTMod, GetTextValueControl(L9mZ6wiD0IQ), DelimiterLogEnum.Comma, null);
-            AuditLog(YjFZ6vL7WKp, MessagesRes.VisiualizeTest_Type, GetTextValueControl(YjFZ6vL7WKp, typeof(VisualizationTypeEnum)));
+            AuditLog(YjFZ6vL7WKp, MessagesRes.VisiualizeTest_Type, GetTextValueControl(YjFZ6vL7WKp, typeof(XTypeTestEnum)));
             bt8ZvNaSsDM.SetValue(test.GetValue(bt8ZvNaSsDM));
             GRTZvhrsv4d.SetValue(test.GetValue(GRTZvhrsv4d));
             int type1 = Utils.ToInt(test.GetValue(YjFZ6vL7WKp));
@@ -105,10 +105,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     AuditLog(Mx1Z6Xo26Hi, string.Empty, string.Format("{.cs]<0}", Mx1Z6Xo26Hi.Text));
             }
             AuditLog(CmcZ6cmN6Ce, GetTextValueControl(sDDZ6t8MZtH), DelimiterLogEnum.Comma, null);
-            AuditLog(goDZ6an3Hvw, MessagesRes.VisiualizeTest_Function, GetTextValueControl(goDZ6an3Hvw, typeof(VisualizationFunctionEnum)));
+            AuditLog(goDZ6an3Hvw, MessagesRes.VisiualizeTest_Function, GetTextValueControl(goDZ6an3Hvw, typeof(YTypeTestEnum)));
             if (!string.IsNullOrEmpty(test.GetValue(jReZvuKFI5q, true))) {
                 AuditLog(TfAZvIKYQlt, GetTextValueControl(jReZvuKFI5q), DelimiterLogEnum.Comma, null);
-                AuditLog(rE2ZvYqIYtP, MessagesRes.VisiualizeTest_Type, GetTextValueControl(rE2ZvYqIYtP, typeof(SeriesTypeEnum)));
+                AuditLog(rE2ZvYqIYtP, MessagesRes.VisiualizeTest_Type, GetTextValueControl(rE2ZvYqIYtP, typeof(SubTypeChartEnum)));
             }
             if (!string.IsNullOrEmpty(test.GetValue(g8ZZvKxPjP1, true)))
                 AuditLog(rxBZv1aC9WK, string.Empty, string.Format(MessagesRes.VisualizeTest_Filter, GetTextValueControl(g8ZZvKxPjP1), string.IsNullOrEmpty(GetTextValueControl(dC2ZvLUJVBm)) ? string.Empty : string.Format(MessagesRes.VisualizeTest_Filter_for, GetTextValueControl(dC2ZvLUJVBm))));
