@@ -358,7 +358,7 @@ namespace TeamMateVSTO.Forms.Common
                 chkbxCheckTM.Checked = settings.CheckTMIntegration > 0;
                 chkbxCheckDC.Checked = settings.CheckDataConnectIntegration > 0;
                 txtCheckInterval.Text = enabledWeeks ? settings.CheckUpdateInterval.ToString() : string.Empty;
-                SheetChecksListBox.Items.AddRange(SheetChecker.SheetCheckerForm.GetSheetChecks().ToArray());
+                SheetChecksListBox.Items.AddRange(SheetCheckerForm.GetSheetChecks().ToArray());
                 SheetChecksListBox.Visible = false;
                 // A full disable wins over a list of disabled tests; the test list appears only
                 // when some tests are disabled.

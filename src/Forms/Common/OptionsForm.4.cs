@@ -152,7 +152,7 @@ namespace TeamMateVSTO.Forms.Common
                 {
                     // The encoding flag is set per file and checked per item, so every group name
                     // and word in a Base64 file is decoded before the list is added.
-                    if (lstg.IntputFormatText == InputFormatText.Base64)
+                    if (lstg.IntputFormatText == FormatText.Base64)
                     {
                         item.GroupName = Utils.Base64ToString(item.GroupName);
                         for (int wordIndex = 0; wordIndex < item.LstWords.Count(); wordIndex++)

@@ -5,6 +5,18 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 	/// </summary>
 	public class FindData
 	{
+		public FindData(WorkbookData workbookData, string bookName, string sheetName, Microsoft.Office.Interop.Excel.Range cell, string filePath, string cellValue)
+		{
+			WorkbookData = workbookData;
+			BookName = bookName;
+			SheetName = sheetName;
+			CellLocator = cell.get_Address(false, false, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing);
+			ColumnIndex = cell.Column;
+			RowIndex = cell.Row;
+			FilePath = filePath;
+			CellValue = cellValue;
+		}
+
 		public WorkbookData WorkbookData
 		{
 			get;

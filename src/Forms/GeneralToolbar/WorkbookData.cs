@@ -7,6 +7,27 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 	{
 		private readonly Microsoft.Office.Interop.Excel.Application _excelApplication;
 
+		/// <summary>
+		/// A workbook that is already open: there is no application to open or close it with, so
+		/// Begin and EndWorkWithWorkbook leave it as it is.
+		/// </summary>
+		public WorkbookData(Workbook workbook)
+		{
+			Workbook = workbook;
+			FilePath = workbook.FullName;
+			FileName = workbook.Name;
+		}
+
+		/// <summary>
+		/// A file that BeginWorkWithWorkbook opens in the application and EndWorkWithWorkbook closes.
+		/// </summary>
+		public WorkbookData(Microsoft.Office.Interop.Excel.Application excelApplication, string filePath, string fileName)
+		{
+			_excelApplication = excelApplication;
+			FilePath = filePath;
+			FileName = fileName;
+		}
+
 		public string FilePath
 		{
 			get;
