@@ -9,6 +9,12 @@ using System.Windows.Forms;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Forms.Scheduler;
+using TeamMateVSTO.Forms.Standalone;
+using TeamMateVSTO.Forms.Sampling;
+using TeamMateVSTO.Forms.GeneralToolbar;
+using TeamMateVSTO.Forms.Engagement;
+using TeamMateVSTO.Forms.CustomModules;
+using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 
 namespace TeamMateVSTO.Model
 {
@@ -384,102 +390,102 @@ namespace TeamMateVSTO.Model
                 map.Add(typeof(ProjectDetailsForm), AnalyticsActivity.ProjectDetails);
                 map.Add(typeof(TopAndBottomForm), AnalyticsActivity.TopAndBottom);
                 map.Add(typeof(RandomSampleForm), AnalyticsActivity.RandomSample);
-                map.Add(typeof(StratifyForm), AnalyticsActivity.Stratify);
-                map.Add(typeof(SystematicSamplingForm), AnalyticsActivity.SystematicSample);
+                map.Add(typeof(StratificationForm), AnalyticsActivity.Stratify);
+                map.Add(typeof(SystematicSampleForm), AnalyticsActivity.SystematicSample);
                 map.Add(typeof(AgingForm), AnalyticsActivity.Aging);
                 map.Add(typeof(AnalyticalReviewForm), AnalyticsActivity.AnalyticalReview);
-                map.Add(typeof(AppendSheetForm), AnalyticsActivity.AppendSheets);
-                map.Add(typeof(BenfordsTestingForm), AnalyticsActivity.BenfordsTesting);
+                map.Add(typeof(AppendSheetsForm), AnalyticsActivity.AppendSheets);
+                map.Add(typeof(BenfordsForm), AnalyticsActivity.BenfordsTesting);
                 map.Add(typeof(DuplicatesForm), AnalyticsActivity.Duplicates);
                 map.Add(typeof(ExceptionReportForm), AnalyticsActivity.ExceptionReport);
-                map.Add(typeof(JoinForm), AnalyticsActivity.Join2Sheets);
+                map.Add(typeof(Join2SheetsForm), AnalyticsActivity.Join2Sheets);
                 map.Add(typeof(GapsForm), AnalyticsActivity.Gaps);
                 map.Add(typeof(HighlightChangesForm), AnalyticsActivity.HighlightChanges);
-                map.Add(typeof(NumberCheckerForm), AnalyticsActivity.NumberChecker);
-                map.Add(typeof(OutliersForm), AnalyticsActivity.Outliers);
+                map.Add(typeof(ExcelAddInText.Forms.Standalone.NumberCheckerForm), AnalyticsActivity.NumberChecker);
+                map.Add(typeof(OutlierForm), AnalyticsActivity.Outliers);
                 map.Add(typeof(OutOfMaskForm), AnalyticsActivity.OutOfMask);
-                map.Add(typeof(InformationForm), AnalyticsActivity.QuickSummary); 
+                map.Add(typeof(QuickSummaryForm), AnalyticsActivity.QuickSummary); 
                 map.Add(typeof(NumberAnalysisForm), AnalyticsActivity.NumberAnalysis);
-                map.Add(typeof(SequentialForm), AnalyticsActivity.SequentialInvoices);
-                map.Add(typeof(LedgerSplitForm), AnalyticsActivity.LedgerSplit);
+                map.Add(typeof(SequentialinvoicesForm), AnalyticsActivity.SequentialInvoices);
+                map.Add(typeof(SplitForm), AnalyticsActivity.LedgerSplit);
                 map.Add(typeof(ColumnStatisticsForm), AnalyticsActivity.ColumnStatistics);
-                map.Add(typeof(WordsAndPhrasesForm), AnalyticsActivity.WordsAndPhrases);
-                map.Add(typeof(AdvancedInformationForm), AnalyticsActivity.AdvancedSummary);
+                map.Add(typeof(SpecificCommentsForm), AnalyticsActivity.WordsAndPhrases);
+                map.Add(typeof(AdvancedSummaryForm), AnalyticsActivity.AdvancedSummary);
                 map.Add(typeof(QuickVisualizerForm), AnalyticsActivity.QuickVisualizer);
                 map.Add(typeof(ImportWizardForm), AnalyticsActivity.ImportWizard);
-                map.Add(typeof(AnalyticsOptionsForm), AnalyticsActivity.AnalyticsHelp);
-                map.Add(typeof(RegressionAnalysisForm), AnalyticsActivity.RegressionAnalysis);
-                map.Add(typeof(CustomModuleEditForm), AnalyticsActivity.CustomModuleModify);
-                map.Add(typeof(CustomModuleRunForm), AnalyticsActivity.CustomModuleRun);
-                map.Add(typeof(MonetaryUnitSampleForm), AnalyticsActivity.MonetaryUnitSample);
+                map.Add(typeof(OptionsForm), AnalyticsActivity.AnalyticsHelp);
+                map.Add(typeof(LinearRegressionForm), AnalyticsActivity.RegressionAnalysis);
+                map.Add(typeof(ModuleSMManagerForm), AnalyticsActivity.CustomModuleModify);
+                map.Add(typeof(ModuleSMRunForm), AnalyticsActivity.CustomModuleRun);
+                map.Add(typeof(MusForm), AnalyticsActivity.MonetaryUnitSample);
                 map.Add(typeof(MusEvaluationForm), AnalyticsActivity.MusEvaluation);
                 map.Add(typeof(SheetIndexForm), AnalyticsActivity.SheetIndex);
-                map.Add(typeof(HeatmatrixForm), AnalyticsActivity.HeatMatrix);
-                map.Add(typeof(LeadSchedulesForm), AnalyticsActivity.LeadSchedules);
-                map.Add(typeof(AttributeResultForm), AnalyticsActivity.Formula);
-                map.Add(typeof(AttributesSampleForm), AnalyticsActivity.AttributesSample);
+                map.Add(typeof(HeatMapForm), AnalyticsActivity.HeatMatrix);
+                map.Add(typeof(LeadSchedulerForm), AnalyticsActivity.LeadSchedules);
+                map.Add(typeof(SampleEvaluationForm), AnalyticsActivity.Formula);
+                map.Add(typeof(SampleEstimationForm), AnalyticsActivity.AttributesSample);
 
                 map.Add(typeof(THAgingForm), AnalyticsActivity.AgingTest);
-                map.Add(typeof(THBenfordTestForm), AnalyticsActivity.BenfordTest);
-                map.Add(typeof(THBetweenDatesForm), AnalyticsActivity.BetweenDatesTest);
-                map.Add(typeof(THBetweenTimesForm), AnalyticsActivity.BetweenTimesTest);
-                map.Add(typeof(THColumnStatisticsForm), AnalyticsActivity.ColumnStatisticsTest);
+                map.Add(typeof(BenfordTest), AnalyticsActivity.BenfordTest);
+                map.Add(typeof(BetweenDatesTest), AnalyticsActivity.BetweenDatesTest);
+                map.Add(typeof(BetweenTimesTest), AnalyticsActivity.BetweenTimesTest);
+                map.Add(typeof(ColumnStatisticsTest), AnalyticsActivity.ColumnStatisticsTest);
                 map.Add(typeof(THCrossTabulateForm), AnalyticsActivity.CrossTabulateTest);
                 map.Add(typeof(THCustomFormulaForm), AnalyticsActivity.CustomFormulaTest);
-                map.Add(typeof(THDayOfWeekForm), AnalyticsActivity.DayOfWeekTest);
-                map.Add(typeof(THDuplicateForm), AnalyticsActivity.DuplicateTest);
-                map.Add(typeof(THExceptionForm), AnalyticsActivity.ExceptionTest);
-                map.Add(typeof(THSpeCombForm), AnalyticsActivity.SpecCombination);
-                map.Add(typeof(THGapsForm), AnalyticsActivity.GapsTest);
-                map.Add(typeof(THGroupedExceptionForm), AnalyticsActivity.GroupedExceptionTest);
-                map.Add(typeof(THInformationForm), AnalyticsActivity.InformationTest);
+                map.Add(typeof(DayOfWeeksTest), AnalyticsActivity.DayOfWeekTest);
+                map.Add(typeof(DuplicateTest), AnalyticsActivity.DuplicateTest);
+                map.Add(typeof(ExceptionTest), AnalyticsActivity.ExceptionTest);
+                map.Add(typeof(SpecCombinationsTest), AnalyticsActivity.SpecCombination);
+                map.Add(typeof(GapsTest), AnalyticsActivity.GapsTest);
+                map.Add(typeof(GroupedExceptionTest), AnalyticsActivity.GroupedExceptionTest);
+                map.Add(typeof(InformationTest), AnalyticsActivity.InformationTest);
                 map.Add(typeof(THNegativeZeroPositiveForm), AnalyticsActivity.NegativeZeroPositiveTest);
                 map.Add(typeof(THOutliersForm), AnalyticsActivity.OutliersTest);
-                map.Add(typeof(THOutOfMaskForm), AnalyticsActivity.OutOfMaskTest);
-                map.Add(typeof(THOverAmountForm), AnalyticsActivity.OverAmountTest);
-                map.Add(typeof(THMusSampleFormTest), AnalyticsActivity.MUSTest);
-                map.Add(typeof(THRandomSampleForm), AnalyticsActivity.RandomSampleTest);
-                map.Add(typeof(THRoundedForm), AnalyticsActivity.RoundedTest);
-                map.Add(typeof(THRevCalForm), AnalyticsActivity.DepreciationTest);
-                map.Add(typeof(THSpecificDatesForm), AnalyticsActivity.SpecificDatesTest);
-                map.Add(typeof(THSplitTransactionsForm), AnalyticsActivity.SplitTransactionsTest);
-                map.Add(typeof(THSummarizeForm), AnalyticsActivity.SummarizeTest);
-                map.Add(typeof(THTopAndBottomForm), AnalyticsActivity.TopAndBottomTest);
-                map.Add(typeof(THTransScoringForm), AnalyticsActivity.TransactionScoringTest);
-                map.Add(typeof(THVisualizeForm), AnalyticsActivity.VisualizeTest);
+                map.Add(typeof(OutOfMaskTest), AnalyticsActivity.OutOfMaskTest);
+                map.Add(typeof(OverAmountTest), AnalyticsActivity.OverAmountTest);
+                map.Add(typeof(MUSTest), AnalyticsActivity.MUSTest);
+                map.Add(typeof(RandomSampleTest), AnalyticsActivity.RandomSampleTest);
+                map.Add(typeof(RoundedTest), AnalyticsActivity.RoundedTest);
+                map.Add(typeof(SLDepreciationTest), AnalyticsActivity.DepreciationTest);
+                map.Add(typeof(SpecificDatesTest), AnalyticsActivity.SpecificDatesTest);
+                map.Add(typeof(SplitTransactionsTest), AnalyticsActivity.SplitTransactionsTest);
+                map.Add(typeof(SummarizeTest), AnalyticsActivity.SummarizeTest);
+                map.Add(typeof(TopAndBottomTest), AnalyticsActivity.TopAndBottomTest);
+                map.Add(typeof(TransactionScoringTest), AnalyticsActivity.TransactionScoringTest);
+                map.Add(typeof(VisualizeTest), AnalyticsActivity.VisualizeTest);
                 map.Add(typeof(THWordsPhrasesForm), AnalyticsActivity.WordsPhrasesTest);
                 map.Add(typeof(THDataManipulationForm), AnalyticsActivity.DataManipulationTest);
-                map.Add(typeof(THNormalizeForm), AnalyticsActivity.NormalizeTest);
-                map.Add(typeof(THDashboardForm), AnalyticsActivity.DashboardTest);
+                map.Add(typeof(NormalizeTest), AnalyticsActivity.NormalizeTest);
+                map.Add(typeof(DashboardTest), AnalyticsActivity.DashboardTest);
 
                 // Testing form
-                map.Add(typeof(WorksheetTestingForm), AnalyticsActivity.WorksheetDataSource);
-                map.Add(typeof(THAppendForm), AnalyticsActivity.SimpleAppendTest);
-                map.Add(typeof(THAdvSummaryForm), AnalyticsActivity.AdvSummaryTest);
-                map.Add(typeof(SimpleFilterForm), AnalyticsActivity.SimpleFilterTest);
-                map.Add(typeof(THJoinForm), AnalyticsActivity.SimpleJoinTest);
-                map.Add(typeof(THSimpleGroupForm), AnalyticsActivity.SimpleGroupTest);
-                map.Add(typeof(THUnusualForm), AnalyticsActivity.UnusualTest);
+                map.Add(typeof(CurrentWorksheetTest), AnalyticsActivity.WorksheetDataSource);
+                map.Add(typeof(SimpleAppendTest), AnalyticsActivity.SimpleAppendTest);
+                map.Add(typeof(AdvSummaryTest), AnalyticsActivity.AdvSummaryTest);
+                map.Add(typeof(SimpleFilterTest), AnalyticsActivity.SimpleFilterTest);
+                map.Add(typeof(SimpleJoinTest), AnalyticsActivity.SimpleJoinTest);
+                map.Add(typeof(SimpleGroupTest), AnalyticsActivity.SimpleGroupTest);
+                map.Add(typeof(UnusualTest), AnalyticsActivity.UnusualTest);
 
                 #region " Normalize "
                 map.Add(typeof(AdvancedCharacterRemovalForm), AnalyticsActivity.AdvancedCharacterRemoval);
                 #endregion
 
                 #region " Join Tables "
-                map.Add(typeof(NormalizeFieldsForm), AnalyticsActivity.NormalizeFields);
-                map.Add(typeof(ConcatenateColumnsForm), AnalyticsActivity.CombineTextToColumn);
+                map.Add(typeof(NormalizationForm), AnalyticsActivity.NormalizeFields);
+                map.Add(typeof(CombineForm), AnalyticsActivity.CombineTextToColumn);
                 map.Add(typeof(DebitAndCreditColumnsForm), AnalyticsActivity.DebitAndCreditColumns);
                 #endregion
 
                 #region " Clean Excel "
                 map.Add(typeof(FillCellsForm), AnalyticsActivity.FillCells);
-                map.Add(typeof(HeaderAndFooterForm), AnalyticsActivity.HeaderAndFooter);
+                map.Add(typeof(HeaderFooterForm), AnalyticsActivity.HeaderAndFooter);
                 map.Add(typeof(GlobalFindAndReplaceForm), AnalyticsActivity.GlobalFindAndReplace);
                 #endregion
 
                 map.Add(typeof(FixDatesForm), AnalyticsActivity.FixDates);
                 map.Add(typeof(AddDateColumnForm), AnalyticsActivity.AddDateColumn);
-                map.Add(typeof(DelimitedColumnsForm), AnalyticsActivity.SplitTextToColumns);
+                map.Add(typeof(SplitTextColumnForm), AnalyticsActivity.SplitTextToColumns);
                 map.Add(typeof(ConvertBlankForm), AnalyticsActivity.ConvertBlank);
 
                 // Kept in its own try block, so that failing to query or delete the event source,

@@ -9,7 +9,7 @@ namespace TeamMateVSTO.Model
         /// sourceTest is given, from that step's data. fieldID is the ID of the column the table is
         /// about; the layout's fields already name it.
         /// </summary>
-        public Microsoft.Office.Interop.Excel.PivotTable CreatePivotTable(string sheetName, PivotTableProperty property, string fieldID, CustomTestItem sourceTest = null)
+        public Microsoft.Office.Interop.Excel.PivotTable CreatePivotTable(string sheetName, PivotTableProperty property, string fieldID = "", CustomTestItem sourceTest = null)
         {
             CustomTestItem current = test;
             if (sourceTest != null)

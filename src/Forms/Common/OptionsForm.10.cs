@@ -271,7 +271,7 @@ namespace TeamMateVSTO.Forms.Common
 
         private void codeLabel__Click_1(object sender, EventArgs e)
         {
-            QuickBookReportTypeEnum.JournalReport.GetEnumDescription();
+            Utils.GetEnumDescription(QuickBookReportTypeEnum.JournalReport);
             SchedulerHelper.Log("cli" + DateTime.Now.ToString());
         }
     }

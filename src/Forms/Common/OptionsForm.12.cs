@@ -5,6 +5,7 @@ using System.ComponentModel;
 
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.Common;
 using Microsoft.Office.Interop.Excel;
 using System.Data.SQLite;
@@ -115,7 +116,7 @@ namespace TeamMateVSTO.Forms.Common
                 return;
             }
 
-            var bindingList = ((SortableBindingList<DateData>)Ta1TuRmO70.DataSource);
+            var bindingList = ((OwnSortableBindingList<DateData>)Ta1TuRmO70.DataSource);
             string valueString = u0LTAJwku9.Text;
 
             bindingList.Add(new DateData { Name = vFcTGLb75r.Text, Value = valueString });
@@ -131,7 +132,7 @@ namespace TeamMateVSTO.Forms.Common
             // The field is cleared first, so a missing or unreadable file leaves it null rather
             // than holding the previous mapping.
             GPq63UsY5i = null;
-            string pathFill = Utils.GetCulturePath(model_.Settings.UICulture, ResourcesLinks.UCTMappingXmlFile);
+            string pathFill = Utils.GetCulturePath(model_.Settings.UICulture, FILE_TMA_MAPPING_GROUPS);
             bool parseResult;
 
             // A missing file returns false without a message. Only a file that fails to parse
@@ -162,7 +163,7 @@ namespace TeamMateVSTO.Forms.Common
         public bool OpenCompanyMapping()
         {
             JCr6oxgvY2 = null;
-            string pathFill = Utils.GetCulturePath(model_.Settings.UICulture, ResourcesLinks.CRMappingXmlFile);
+            string pathFill = Utils.GetCulturePath(model_.Settings.UICulture, FILE_CO_MAPPING_GROUPS);
             bool parseResult;
 
             if (File.Exists(pathFill))

@@ -10,6 +10,7 @@ using System.Xml.Serialization;
 using Microsoft.Office.Interop.Excel;
 
 using Microsoft.Win32;
+using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 
 using TeamMateVSTO.Model;
 using TeamMateVSTO.Forms;

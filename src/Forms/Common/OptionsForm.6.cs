@@ -184,7 +184,7 @@ namespace TeamMateVSTO.Forms.Common
 				ViewsHelper.ShowMessage(MessagesRes.OptionForm_FindIsBlank);
 				return;
 			}
-			((SortableBindingList<DateData>)MAr4gPc2PF.DataSource).Add(new DateData
+			((OwnSortableBindingList<DateData>)MAr4gPc2PF.DataSource).Add(new DateData
 			{
 				Name = cVe4YQDLpO.Text,
 				Value = ya44VYFuOQ.Text

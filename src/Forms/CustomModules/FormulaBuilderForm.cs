@@ -13,7 +13,7 @@ using TeamMateVSTO.Properties;
 
 namespace TeamMateVSTO.Forms.CustomModules
 {
-	public class FormulaBuilderForm : BaseForm
+	public partial class FormulaBuilderForm : BaseForm
 	{
 		/// <summary>
 		/// The template row controls are cloned before LoadForm runs because AddInputs positions

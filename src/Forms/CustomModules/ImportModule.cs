@@ -12,6 +12,7 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows;
+using SQLite = TeamMateVSTO.SuperModules.ViewModels.SQLite;
 
 namespace TeamMateVSTO.Forms.CustomModules
 {

@@ -7,6 +7,7 @@ using TeamMateVSTO.Forms.Scheduler;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.SuperModules.Model;
 using TeamMateVSTO.SuperModules.ViewModels;
+using SQLite = TeamMateVSTO.SuperModules.ViewModels.SQLite;
 
 namespace TeamMateVSTO.Forms.CustomModules
 {

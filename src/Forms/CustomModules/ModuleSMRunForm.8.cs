@@ -16,6 +16,7 @@ using TeamMateVSTO.Properties;
 using TeamMateVSTO.SuperModules;
 using TeamMateVSTO.SuperModules.Model;
 using TeamMateVSTO.SuperModules.ViewModels;
+using SQLite = TeamMateVSTO.SuperModules.ViewModels.SQLite;
 
 namespace TeamMateVSTO.Forms.CustomModules
 {

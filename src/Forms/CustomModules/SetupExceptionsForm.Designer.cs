@@ -55,7 +55,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             numberTransactionsTextBox.Name = "P8JZZ9IrW1N.";
             numberTransactionsTextBox.Type = Model.DataType.Numeric;
             numberTransactionsTextBox.UseErrorProvider = true;
-            numberTransactionsTextBox.ValidationType = Controls.OwnTextBoxValidationType.IntPositiveRequiredAndZero;
+            numberTransactionsTextBox.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.IntPositiveRequiredAndZero;
             numberTransactionsTextBox.VisibleOnForm = true;
             // 
             // pagesRadioButton

@@ -35,6 +35,14 @@ namespace TeamMateVSTO.Forms.CustomModules
 
 		private Button okButton;
 
+		public TestCaptionForm(CustomTestItem customTestItem, CModule customModule)
+		{
+			InitializeComponent();
+			myTextBoxesList = new List<OwnTextBox>();
+			CustomTestItem = customTestItem;
+			myCustomModule = customModule;
+		}
+
 		protected override bool OnInit()
 		{
 			string prfx;

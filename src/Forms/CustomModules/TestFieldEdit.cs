@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools.Ribbon;
 using Microsoft.Win32.TaskScheduler;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools.Ribbon;
 using System.Windows.Forms;
 using Microsoft.Office.Tools.Excel;
 using Microsoft.Office.Interop.Excel;
@@ -83,7 +82,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                         // If every line was filtered out, the unfiltered comment is used as the
                         // name.
                         if (lines.Count>0)
-                            comment = lines.ListToString(false, Environment.NewLine);
+                            comment = Model.Utils.ListToString(lines, false, Environment.NewLine);
 
                         // ShowDetail has made the new detail sheet active, so ActiveSheet is the
                         // sheet being renamed.

@@ -11,6 +11,18 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
     public partial class GeneralButtonsHelper : BaseForm
     {
         private bool needUpdateSheets;
+        // Read by TrySortColumn; nothing sets it, so the handler is refreshed on every sort.
+        private object sort1;
+
+        /// <summary>
+        /// Subscribes the double-click handler to Excel once: it is taken off first, so calling
+        /// this again (as the options form does) does not add it twice.
+        /// </summary>
+        public void RefreshHandleOnSheetBeforeDoubleClick()
+        {
+            excelApplication_.SheetBeforeDoubleClick -= OnSheetBeforeDoubleClick;
+            excelApplication_.SheetBeforeDoubleClick += OnSheetBeforeDoubleClick;
+        }
 
         protected override bool OnInit()
         {

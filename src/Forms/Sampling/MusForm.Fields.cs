@@ -12,7 +12,7 @@ namespace TeamMateVSTO.Forms.Sampling
         private int aNYqMgs8sr;
         private OwnComboBox s0pqb0LiIf => comboBox_column_;
         private double foPqDJInev;
-        private int s8hqeF9jIa;
+        private int s8hqeF9jIa => realWPColumn;
         private double i9Pqg4SXeT;
         private double VWFqdtX5Dl;
         private TextBox puSR8Bhvt0;

@@ -81,17 +81,17 @@ namespace TeamMateVSTO.Forms.Sampling
         private string sixthColumnName_;
         private decimal T8NRv3R4q1;
         private decimal b6wR6j0O1q;
-        private decimal? minValue;
-        private decimal? maxValue;
+        private decimal? minValue => T8NRv3R4q1;
+        private decimal? maxValue => b6wR6j0O1q;
 
         // State flags.
         private bool maFRg1l5im;
         private bool BupR54RXvu;
         private bool Kw2RXZTQR1;
         private bool paPRb8BLNx;
-        private bool textColumn;
-        private bool dateColumn;
-        private bool isTextStratification_;
+        private bool textColumn { get => maFRg1l5im; set => maFRg1l5im = value; }
+        private bool dateColumn => BupR54RXvu;
+        private bool isTextStratification_ => maFRg1l5im;
         private bool includeUpperBound_;
         private bool _showNote;
 
@@ -105,7 +105,7 @@ namespace TeamMateVSTO.Forms.Sampling
         private List<double> PJgRkK8gJC = new List<double>();
         private List<string> textColumnsNames_ = new List<string>();
         private List<string> hLiRdDoRbs = new List<string>();
-        private List<string> stratColName = new List<string>();
+        private List<string> stratColName => hLiRdDoRbs;
         private DataGridViewTextBoxColumn sample;
 
         /// <summary>

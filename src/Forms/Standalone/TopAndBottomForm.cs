@@ -19,6 +19,12 @@ namespace TeamMateVSTO.Forms.Standalone
         private const string CommentSeparator = "\n";
         private const string RecordsFormat = "\n{0}: {1}";
 
+        // The count the top and bottom boxes propose (a positive whole number, as they require).
+        private static class Strings
+        {
+            public const string MessageAllRecord = "10";
+        }
+
         /// <summary>
         /// Fills the column lists from the active sheet and runs the change handlers once. This
         /// makes the colours and enabled states match the designer defaults before the user touches

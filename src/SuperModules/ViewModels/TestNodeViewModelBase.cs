@@ -18,7 +18,7 @@ using TeamMateVSTO.SuperModules.ViewModels.SQLite;
 namespace TeamMateVSTO.SuperModules.ViewModels
 {
     [Serializable]
-    public class TestNodeViewModelBase : NodeViewModelBase
+    public partial class TestNodeViewModelBase : NodeViewModelBase
     {
         public TestNodeViewModelBase()
         {

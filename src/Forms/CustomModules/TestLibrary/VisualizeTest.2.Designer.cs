@@ -1,6 +1,5 @@
 namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
-    using Microsoft.Office.Tools.Ribbon;
     using Model;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -166,8 +166,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             List<List<CustomColumn>> listColCol = new List<List<CustomColumn>>();
             // Each box gets its own copy so removals for one box do not change the other's list.
-            listColCol.Add(AnyFields.Clone());
-            listColCol.Add(AnyFields.Clone());
+            listColCol.Add(Utils.Clone(AnyFields));
+            listColCol.Add(Utils.Clone(AnyFields));
 
             List<string> listOfSel = new List<string>();
             foreach (OwnComboBox cb in listOfCb)

@@ -143,7 +143,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
 
                 if (!isValid)
                 {
-                    ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml, Model.Utils.GetDescription(typeof(EditCustomModuleForm))));
+                    ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml, Model.Utils.GetDescription(typeof(CModule))));
                     return null;
                 }
             }

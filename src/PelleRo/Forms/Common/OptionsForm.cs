@@ -315,7 +315,7 @@ namespace TeamMateVSTO.Forms.Common
             
             if (!ok)
             {
-                ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml, Utils.GetDescription(typeof(Comment))));
+                ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml, Utils.GetDescription(typeof(ListPropertyComments))));
                 return false;
             }
 
@@ -341,7 +341,7 @@ namespace TeamMateVSTO.Forms.Common
             
             if (!ok)
             {
-                ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml, Utils.GetDescription(typeof(Comment))));
+                ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml, Utils.GetDescription(typeof(ListPropertyComments))));
                 return false;
             }
 
