@@ -11,7 +11,7 @@ namespace TeamMateVSTO.Controls
     /// Link label that pops up TooltipText on mouse hover or the Space key; Escape, focus or
     /// leaving closes it.
     /// </summary>
-    class OwnTooltipLabel : LinkLabel
+    partial class OwnTooltipLabel : LinkLabel
     {
         [Bindable(true)]
         [Browsable(true)]

@@ -98,6 +98,7 @@ namespace TeamMateVSTO.Forms
                     {
                         ChangeLanguage(model_.Settings.UICulture);
                     }
+                    PreInit?.Invoke(this, EventArgs.Empty);
                     InitControl();
                     initResult = this.OnInit();
                     if (initResult)

@@ -206,7 +206,7 @@ namespace TeamMateVSTO.Forms
                     // Type 8 makes Application.InputBox return a Range, or the Boolean False on
                     // Cancel, which the "as" cast turns into null. The prior choice is passed back
                     // as an A1 address so the box opens on it.
-                    result = excelApplication_.InputBox(prompt, MessagesRes.BaseForm_Select, result != null ? result[Type.Missing, Type.Missing, XlReferenceStyle.xlA1, Type.Missing, Type.Missing] : "", Type.Missing, Type.Missing, Type.Missing, Type.Missing, 8) as Microsoft.Office.Interop.Excel.Range;
+                    result = excelApplication_.InputBox(prompt, MessagesRes.BaseForm_Select, result != null ? result.Address[Type.Missing, Type.Missing, XlReferenceStyle.xlA1, Type.Missing, Type.Missing] : "", Type.Missing, Type.Missing, Type.Missing, Type.Missing, 8) as Microsoft.Office.Interop.Excel.Range;
                 } while (result != null && (selectSingleCell && result.Count != 1));
             }
             catch (Exception ex)

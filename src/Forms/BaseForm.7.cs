@@ -8,9 +8,7 @@ namespace TeamMateVSTO.Forms
     using Office = Microsoft.Office.Core;
     using Model;
     using Telerik.Windows.Controls;
-    using Telerik.WinControls;
     using Excel = Microsoft.Office.Interop.Excel;
-    using Telerik.Windows.Controls.Navigation;
     using Exception = System.Exception;
     using System.Dynamic;
 

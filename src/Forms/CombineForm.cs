@@ -42,7 +42,7 @@ namespace TeamMateVSTO.Forms
         {
             InitializeComponent();
 
-            if (Localizator.IsRtl)
+            if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
             {
                 nameTb.EnableOnForm = true;
                 delimeterTextBox.EnableOnForm = true;
@@ -116,7 +116,7 @@ namespace TeamMateVSTO.Forms
             SetStep(MessagesRes.ProgressForm_Finalising, true);
 
             // The usage record lists each item by FullName in the order used for joining.
-            UsageStatistics.Count(BaseForm.model_.ExcelApplication.ActiveSheet, ToolbarsRes.CombineForm_Text, string.Format(MessagesRes.CombineForm_details, Utils.ListToString(selectedValues.Select(x => x.FullName).ToList(), true, "", "", "")));
+            AddToolComment(BaseForm.model_.ExcelApplication.ActiveSheet, ToolbarsRes.CombineForm_Text, string.Format(MessagesRes.CombineForm_details, Utils.ListToString(selectedValues.Select(x => x.FullName).ToList(), true, "", "", "")));
             DialogResult = DialogResult.OK;
         }
 

@@ -8,6 +8,9 @@ namespace TeamMateVSTO.Forms
     /// </summary>
     class CombineKey
     {
+        // How a delimiter key is shown: the delimiter text in quotes.
+        private const string STR_CustomName_SheetColumn = "\"{0}\"";
+
         public int Column
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,7 +52,7 @@ namespace TeamMateVSTO.Forms
                 }
                 // Delimited columns wrap Name in the localized format text; a null Name formats as
                 // empty rather than throwing.
-                return string.Format(TeamMateCore.Utils.Localize.STR_CustomName_SheetColumn, this.Name);
+                return string.Format(STR_CustomName_SheetColumn, this.Name);
             }
         }
 

@@ -7,6 +7,7 @@ using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
+using TypeColor = TeamMateVSTO.Model.TypeColorEnum;
 
 namespace TeamMateVSTO.Forms
 {

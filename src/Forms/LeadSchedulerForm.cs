@@ -165,7 +165,7 @@ namespace TeamMateVSTO.Forms
 
             // The default symbol comes from the form's culture and is set before UpdateControls so
             // the rounding captions show it.
-            symbolOwnTextBox_.Text = CultureInfo.NumberFormat.CurrencySymbol;
+            symbolOwnTextBox_.Text = Utils.CultureInfo.NumberFormat.CurrencySymbol;
 
             UpdateControls();
 

@@ -111,7 +111,7 @@ namespace TeamMateVSTO.Forms
                         int leftRow = SheetHelper.GetLastRowIndex(worksheet1) + 1;
                         // Only the first expansion copies row 1, so the merged sheet has a single
                         // header row.
-                        SheetHelper.CopyRange(ActiveSheet.Range[ActiveSheet.Cells[1, 1], ActiveSheet.Cells[rowIndex, columIndex]], (Range) worksheet1.Cells[leftRow, 1]);
+                        BookHelper.CopyRange(ActiveSheet.Range[ActiveSheet.Cells[1, 1], ActiveSheet.Cells[rowIndex, columIndex]], (Range) worksheet1.Cells[leftRow, 1]);
                         // The detail sheet is only temporary, so it is deleted once its rows are
                         // copied.
                         ActiveSheet.Delete();
@@ -121,7 +121,7 @@ namespace TeamMateVSTO.Forms
                         int leftRow = SheetHelper.GetLastRowIndex(worksheet1) + 1;
                         // Later expansions start at row 2 and append below, skipping their
                         // repeated header.
-                        SheetHelper.CopyRange(ActiveSheet.Range[ActiveSheet.Cells[2, 1], ActiveSheet.Cells[rowIndex, columIndex]], (Range) worksheet1.Cells[leftRow, 1]);
+                        BookHelper.CopyRange(ActiveSheet.Range[ActiveSheet.Cells[2, 1], ActiveSheet.Cells[rowIndex, columIndex]], (Range) worksheet1.Cells[leftRow, 1]);
                         ActiveSheet.Delete();
                     }
                 }

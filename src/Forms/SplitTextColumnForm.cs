@@ -286,7 +286,7 @@ namespace TeamMateVSTO.Forms
                     enterLengthLabel_.Text, enterLengthTextBox_.Text);
             }
 
-            LogHelper.LogOperation(model_.ExcelApplication.ActiveSheet, ToolbarsRes.SplitTextColumnForm_Text,
+            AddToolComment(model_.ExcelApplication.ActiveSheet, ToolbarsRes.SplitTextColumnForm_Text,
                 string.Format(MessagesRes.ManipulateTextHelper_SplitTextColumnForm, delimitersText, outputText));
         }
 

@@ -8,7 +8,7 @@ using TeamMateVSTO.SuperModules.Model;
 
 namespace TeamMateVSTO.Model
 {
-    public class AnyValuesCM : IDisposable
+    public partial class AnyValuesCM : IDisposable
     {
         private static Dictionary<string, DataValues> DataValuesArrayThreadSafe;
         private static Dictionary<string, Thread> ThreadsList;

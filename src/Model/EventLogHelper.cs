@@ -18,7 +18,7 @@ using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 
 namespace TeamMateVSTO.Model
 {
-    public class EventLogHelper
+    public partial class EventLogHelper
     {
         #region Constants
         private const string EVENT_LOG_SOURCE_NAME = "DAA ";
@@ -386,7 +386,6 @@ namespace TeamMateVSTO.Model
                 // Dictionary.Add throws on a duplicate key. The outer catch then swallows the
                 // error, and every form added after that point stays unmapped and reports Another.
                 // Each form type may appear only once.
-                map.Add(typeof(AppendFilesForm), AnalyticsActivity.AnalyticsAddIn);
                 map.Add(typeof(ProjectDetailsForm), AnalyticsActivity.ProjectDetails);
                 map.Add(typeof(TopAndBottomForm), AnalyticsActivity.TopAndBottom);
                 map.Add(typeof(RandomSampleForm), AnalyticsActivity.RandomSample);
@@ -425,13 +424,10 @@ namespace TeamMateVSTO.Model
                 map.Add(typeof(SampleEvaluationForm), AnalyticsActivity.Formula);
                 map.Add(typeof(SampleEstimationForm), AnalyticsActivity.AttributesSample);
 
-                map.Add(typeof(THAgingForm), AnalyticsActivity.AgingTest);
                 map.Add(typeof(BenfordTest), AnalyticsActivity.BenfordTest);
                 map.Add(typeof(BetweenDatesTest), AnalyticsActivity.BetweenDatesTest);
                 map.Add(typeof(BetweenTimesTest), AnalyticsActivity.BetweenTimesTest);
                 map.Add(typeof(ColumnStatisticsTest), AnalyticsActivity.ColumnStatisticsTest);
-                map.Add(typeof(THCrossTabulateForm), AnalyticsActivity.CrossTabulateTest);
-                map.Add(typeof(THCustomFormulaForm), AnalyticsActivity.CustomFormulaTest);
                 map.Add(typeof(DayOfWeeksTest), AnalyticsActivity.DayOfWeekTest);
                 map.Add(typeof(DuplicateTest), AnalyticsActivity.DuplicateTest);
                 map.Add(typeof(ExceptionTest), AnalyticsActivity.ExceptionTest);
@@ -439,8 +435,6 @@ namespace TeamMateVSTO.Model
                 map.Add(typeof(GapsTest), AnalyticsActivity.GapsTest);
                 map.Add(typeof(GroupedExceptionTest), AnalyticsActivity.GroupedExceptionTest);
                 map.Add(typeof(InformationTest), AnalyticsActivity.InformationTest);
-                map.Add(typeof(THNegativeZeroPositiveForm), AnalyticsActivity.NegativeZeroPositiveTest);
-                map.Add(typeof(THOutliersForm), AnalyticsActivity.OutliersTest);
                 map.Add(typeof(OutOfMaskTest), AnalyticsActivity.OutOfMaskTest);
                 map.Add(typeof(OverAmountTest), AnalyticsActivity.OverAmountTest);
                 map.Add(typeof(MUSTest), AnalyticsActivity.MUSTest);
@@ -453,8 +447,6 @@ namespace TeamMateVSTO.Model
                 map.Add(typeof(TopAndBottomTest), AnalyticsActivity.TopAndBottomTest);
                 map.Add(typeof(TransactionScoringTest), AnalyticsActivity.TransactionScoringTest);
                 map.Add(typeof(VisualizeTest), AnalyticsActivity.VisualizeTest);
-                map.Add(typeof(THWordsPhrasesForm), AnalyticsActivity.WordsPhrasesTest);
-                map.Add(typeof(THDataManipulationForm), AnalyticsActivity.DataManipulationTest);
                 map.Add(typeof(NormalizeTest), AnalyticsActivity.NormalizeTest);
                 map.Add(typeof(DashboardTest), AnalyticsActivity.DashboardTest);
 
@@ -486,7 +478,6 @@ namespace TeamMateVSTO.Model
                 map.Add(typeof(FixDatesForm), AnalyticsActivity.FixDates);
                 map.Add(typeof(AddDateColumnForm), AnalyticsActivity.AddDateColumn);
                 map.Add(typeof(SplitTextColumnForm), AnalyticsActivity.SplitTextToColumns);
-                map.Add(typeof(ConvertBlankForm), AnalyticsActivity.ConvertBlank);
 
                 // Kept in its own try block, so that failing to query or delete the event source,
                 // which usually needs administrative rights, does not skip the rest of Init.

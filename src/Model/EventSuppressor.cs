@@ -10,7 +10,7 @@ namespace TeamMateVSTO.Model
     /// control's event list when it is created and put back when it is disposed, so changes made
     /// by code in between raise no events.
     /// </summary>
-    public class EventSuppressor : IDisposable
+    public partial class EventSuppressor : IDisposable
     {
         private static readonly PropertyInfo eventsProperty =
             typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic);

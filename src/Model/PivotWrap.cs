@@ -5,7 +5,7 @@ using TeamMateVSTO.Localization;
 
 namespace TeamMateVSTO.Model
 {
-    public class PivotWrap
+    public partial class PivotWrap
     {
         private readonly Application _application;
 

@@ -18,7 +18,7 @@ using DataFormats = System.Windows.DataFormats;
 
 namespace TeamMateVSTO.Model
 {
-    public static class SheetHelper
+    public static partial class SheetHelper
     {
         #region ReplaceFormula
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -22,6 +22,16 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         #endregion ControlBaseForm-derived on-demand form members and initializers
 
+        /// <summary>
+        /// The module's run form and designer both open it; what differed between the two is not
+        /// known, so isDesignMode changes nothing here.
+        /// </summary>
+        public DatabaseSettingForm(bool isDesignMode)
+        {
+            InitializeComponent();
+            ownTextBoxList = new List<Controls.OwnTextBox>();
+        }
+
         #region ControlBaseForm-derived on-demand showModal methods
 
         /// <summary>

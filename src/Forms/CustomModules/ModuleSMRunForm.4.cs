@@ -29,7 +29,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             // the very end, so an early return from a cancel check leaves it registered.
             OleMessageFilter.Register();
             SchedulerHelper.SetCodeError(CodeErrorEnum.NoError);
-            if (Cancel(cancelFlag: false, force: true))
+            if (Cancel(false, true))
             {
                 return;
             }
@@ -66,7 +66,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             bitmap.Save(A6SZNg0NAtE);
             windowDiagram.Close();
             windowDiagram = null;
-            if (Cancel(cancelFlag: false, force: true))
+            if (Cancel(false, true))
             {
                 return;
             }
@@ -86,7 +86,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             {
                 ((Worksheet)module_.ResultWorkbook.Worksheets[2]).Delete();
             }
-            ProgressFactory.ShowOnWorkbook(module_.ResultWorkbook.Worksheets[1], BaseForm.model_, MessagesRes.SM_Sheet_Summary, progress_);
+            BookHelper.SetSheetName(module_.ResultWorkbook.Worksheets[1], BaseForm.model_, MessagesRes.SM_Sheet_Summary, progress_);
 
             // Only nodes still marked ToBeDone, ordered by step number; the same list and order
             // drive both the preparing loop and the running loop.
@@ -183,7 +183,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
             foreach (GroupControls groupControls in gcList)
             {
-                Control.ControlCollection controls = groupControls.Controls;
+                List<Control> controls = groupControls.Controls;
                 foreach (Control item in controls)
                 {
                     if (item is OwnComboBox)

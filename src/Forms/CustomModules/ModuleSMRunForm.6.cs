@@ -95,7 +95,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 // Sources are validated in diagram order, skipping import nodes and inactive
                 // tests. The first checked source that fails validation stops the run and keeps
                 // the dialog open.
-                var sources = module_.dataDiagram.NodeViews.Where(z => !(z is ImportNodeViewModel) && !z.Test.Inactive).OrderBy(z => z.NodeIndex).ToList();
+                var sources = module_.dataDiagram.NodeViews.Where(z => !(z is ImportNodeViewModel) && !z.Test.Inactive).OrderBy(z => z.OrderNode).ToList();
 
                 foreach (var source in sources)
                 {

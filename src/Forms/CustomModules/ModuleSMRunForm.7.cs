@@ -34,7 +34,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             }
             else
             {
-                maxCount = model_.Settings.LargeFileCellsOver.ToLong();
+                maxCount = Utils.ToLong(model_.Settings.LargeFileCellsOver);
             }
 
             var listOptimalTest = new List<string>();

@@ -107,7 +107,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             SetStep(string.Format(MessagesRes.ModuleSMRun_Preparing, nodeC.NameNode), true);
             CustomTestItem test = nodeC.Test;
             module_.GetDestinationData(test).Workbook = module_.ResultWorkbook;
-            module_.GetDestinationData(test).TypeSource = module_.processingMethodIsExcel ? TypeSourceEnum.Excel : TypeSourceEnum.Grid;
+            module_.GetDestinationData(test).TypeSource = module_.processingMethodIsExcel ? TypeSourceEnum.Excel : TypeSourceEnum.Database;
             module_.GetDestinationData(test).TableName = test.GetTableName("");
             var columns = nodeC.Frm.GetActiveOutputColumnsWithouRecordID(-1, false);
             // LastCol is the number of active output columns without the record ID, e.g. 5 columns
@@ -118,7 +118,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             using (var cellEnum = new AnyValuesCM(module_.GetDestinationData(test), module_.IsFirstSource, true, 0))
             {
                 module_.IsFirstSource = false;
-                cellEnum.Init(columns);
+                cellEnum.Init(columns, 0);
                 nodeC.Frm.UpdateFields(test, false);
                 nodeC.Frm.CreateCredentials();
             }

@@ -141,7 +141,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 			}
 
 			// The history entry is written for the current selection even when no box was checked.
-			History.SetUndoCursor(model_.ExcelApplication.ActiveSheet, ToolbarsRes.AdvancedCharacterRemoval_Text, String.Format(MessagesRes.ManipulateTextHelper_Range_AdvancedRemove, ((Range)model_.ExcelApplication.Selection).get_AddressLocal(), removedCharacters));
+			ChangeLogHelper.LogChange(model_.ExcelApplication.ActiveSheet, ToolbarsRes.AdvancedCharacterRemoval_Text, String.Format(MessagesRes.ManipulateTextHelper_Range_AdvancedRemove, ((Range)model_.ExcelApplication.Selection).get_AddressLocal(), removedCharacters));
 			if (model_.UseAddinUndo)
 			{
 				model_.EndCompoundDo();
@@ -240,7 +240,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 		/// Every code that passes the predicate has its checkbox flipped, not set. Pressing a quick
 		/// button twice therefore restores the earlier state.
 		/// </summary>
-		private void InverseSelection(TeamMateVSTO.Model.Func<Char, Boolean> isInverse)
+		private void InverseSelection(Func<Char, Boolean> isInverse)
 		{
 			foreach (KeyValuePair<int, CheckBox> charIndex in _charactersGroupCheckBoxMap)
 			{

@@ -57,7 +57,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
             AddInModel.ResetSearch(range.Worksheet);
           }
 
-          EventLogHelper.LogActivity(model_.ExcelApplication.ActiveSheet, Localization.ToolbarsRes.FormulastoValues_Text, string.Format(Localization.MessagesRes.ManipulateTextHelper_Range, lastRange.AddressLocal));
+          ChangeLogHelper.LogChange(model_.ExcelApplication.ActiveSheet, Localization.ToolbarsRes.FormulastoValues_Text, string.Format(Localization.MessagesRes.ManipulateTextHelper_Range, lastRange.AddressLocal));
 
           if (model_.UseAddinUndo)
             model_.EndCompoundDo();

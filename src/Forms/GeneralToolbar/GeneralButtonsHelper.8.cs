@@ -53,7 +53,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 					dest = (Worksheet) excelApplication_.ActiveWorkbook.Worksheets.Add();
 					if (questionForm.DialogResult == DialogResult.Yes)
 					{
-						BookHelper.CopyRange(myCells, dest.Cells[1], params2: false);
+						BookHelper.CopyRange(myCells, dest.Cells[1], onlyValues: false);
 					}
 					else
 					{
@@ -216,7 +216,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 					}
 				}
 
-				PluginLogger.LogEvent(model_.ExcelApplication.ActiveSheet, ToolbarsRes.ReversePolarity_Text, string.Format(MessagesRes.ManipulateTextHelper_Range,
+				ChangeLogHelper.LogChange(model_.ExcelApplication.ActiveSheet, ToolbarsRes.ReversePolarity_Text, string.Format(MessagesRes.ManipulateTextHelper_Range,
 					((Range) model_.ExcelApplication.Selection).get_AddressLocal(Type.Missing, Type.Missing, XlReferenceStyle.xlA1)));
 
 				excelApplication_.ScreenUpdating = true;

@@ -106,7 +106,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 			}
 			if (addPageNumberChk.Checked)
 			{
-				SheetHelper.AddFooter(ActiveSheet, BaseForm.model_, showSheetName: false, addPageNumber: false);
+				SheetHelper.AddFooter(ActiveSheet, BaseForm.model_, false, false);
 			}
 			SheetHelper.ActivateFirstCell(ActiveSheet);
 			DialogResult = DialogResult.OK;
@@ -195,7 +195,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 			this.dtClEndDate.CustomFormat = "";
 			this.dtClEndDate.EnableOnForm = true;
 			this.dtClEndDate.Name = "dtClEndDate";
-			this.dtClEndDate.SelectedWildCard = TeamMateVSTO.Model.WildCard.None;
+			this.dtClEndDate.SelectedWildCard = 0;
 			this.dtClEndDate.Value = new DateTime(0L);
 			this.dtClEndDate.VisibleOnForm = true;
 			// 
@@ -329,7 +329,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 			this.dtClDatePrepared.CustomFormat = "";
 			this.dtClDatePrepared.EnableOnForm = true;
 			this.dtClDatePrepared.Name = "dtClDatePrepared";
-			this.dtClDatePrepared.SelectedWildCard = TeamMateVSTO.Model.WildCard.None;
+			this.dtClDatePrepared.SelectedWildCard = 0;
 			this.dtClDatePrepared.Value = new DateTime(0L);
 			this.dtClDatePrepared.VisibleOnForm = true;
 			// 

@@ -242,7 +242,7 @@ namespace TeamMateVSTO.Forms.Standalone
           break;
         }
       }
-      HistoryHelper.AddRecord(BaseForm.model_.ExcelApplication.ActiveSheet, TeamMateVSTO.Localization.ToolbarsRes.AddDateColumn_Text, str1);
+      BaseForm.AddToolComment(BaseForm.model_.ExcelApplication.ActiveSheet, TeamMateVSTO.Localization.ToolbarsRes.AddDateColumn_Text, str1);
       DialogResult = DialogResult.OK;
     }
 

@@ -67,7 +67,7 @@ namespace TeamMateVSTO.Forms.Standalone
                         }
                     }
                     // Constants.xlManual automatically sorts date format as old style date and not fy format. Changing that.
-                    BaseForm.GetWorksheet(sheetNames_[0])["A2"].NumberFormat = "M/d/yyyy h:mm:ss AM/PM";
+                    BaseForm.GetWorksheet(sheetNames_[0]).Range["A2"].NumberFormat = "M/d/yyyy h:mm:ss AM/PM";
                 }
                 else if (sT6eIcuqK6 == MessagesRes.AgingType_Months_old)
                 {

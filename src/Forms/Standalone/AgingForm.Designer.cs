@@ -382,11 +382,8 @@ namespace TeamMateVSTO.Forms.Standalone
             // 
             // refDatePicker
             // 
-            this.refDatePicker.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.refDatePicker.FormattingEnabled = true;
             resources.ApplyResources(this.refDatePicker, "refDatePicker");
             this.refDatePicker.Name = "refDatePicker";
-            this.refDatePicker.ValueMember = "";
             // 
             // todayRadioButton
             // 

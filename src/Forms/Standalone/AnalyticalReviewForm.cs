@@ -70,7 +70,7 @@ namespace TeamMateVSTO.Forms.Standalone
             // Example: 150 and 100 give a difference of 50 and a ratio of 0.5.
             ratioRange.FormulaR1C1 = string.Format("=IF(RC{0}=0,0,RC{1}/RC{0})", foldingColumnIndex, differenceColumnIndex);
             SheetHelper.ReplaceFormulaByValues(ratioRange);
-            Utils.SetNumberFormat(ratioRange, DesiredStrings.NumberFormat);
+            Utils.SetNumberFormat(ratioRange, Model.Constants.Strings.NofDecimal);
             SetStep(MessagesRes.ProgressForm_Finalising);
             string title = MessagesRes.AnalyticalReviewForm_Analytical_Review;
             string comment = string.Format(MessagesRes.AnalyticalReviewForm_Details, accountComboBox.SelectedItem, foldingComboBox.SelectedItem);

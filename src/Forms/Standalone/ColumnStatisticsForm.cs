@@ -83,6 +83,19 @@ namespace TeamMateVSTO.Forms.Standalone
 				selectedStatisticsFunctions.ToList();
 		}
 
+		// The ribbon's form: no preset functions, so the saved choices apply.
+		public ColumnStatisticsForm()
+		{
+			InitializeComponent();
+			selectedStatisticsFunctions_ = new List<string>();
+		}
+
+		// A header or label cell of the analysis sheet.
+		private static void SetValue(object cell, object value)
+		{
+			SetCellValue(cell, value);
+		}
+
 		/// <summary>
 		/// Dispose before clear all
 		/// </summary>
@@ -562,7 +575,7 @@ namespace TeamMateVSTO.Forms.Standalone
 			foreach (Range cell in
 				SheetHelper.GetColumnRange(ActiveSheet))
 			{
-				if (!Model.Utils.Contains(cell.Text))
+				if (!columnsCheckedListBox.Items.Contains(cell.Text))
 				{
 					columnsCheckedListBox.Items.Add(Utils.GetValue(cell));
 					columnsCheckedListBox.SetItemChecked(columnsCheckedListBox.Items.Count - 1,

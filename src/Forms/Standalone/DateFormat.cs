@@ -8,6 +8,15 @@ namespace TeamMateVSTO.Forms.Standalone
 	{
 		public string Mask { get; set; }
 		public abstract string Format(DateTime date);
+
+		protected BaseDateFormat()
+		{
+		}
+
+		protected BaseDateFormat(string mask)
+		{
+			Mask = mask;
+		}
 	}
 	
 	internal class DateFormatDelimiter : BaseDateFormat
@@ -30,6 +39,12 @@ namespace TeamMateVSTO.Forms.Standalone
 
 		public DateFormatToString(string mask, string frameworkMask) : this(mask, frameworkMask, false) {
 			
+		}
+
+		public DateFormatToString(string mask, string frameworkMask, bool trimLeadingZero) : base(mask)
+		{
+			FrameworkMask = frameworkMask;
+			this.trimLeadingZero = trimLeadingZero;
 		}
 
 		public override string Format(DateTime date)

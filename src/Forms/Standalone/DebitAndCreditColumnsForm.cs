@@ -105,7 +105,7 @@ namespace TeamMateVSTO.Forms.Standalone
                     // checked.
                     if (chkPlaceDebitAndCreditsSeparatedByA.Checked)
                         seperatedBy = ", " + chkPlaceDebitAndCreditsSeparatedByA.Text;
-                    HistoryHelper.AddHistory(model_.ExcelApplication.ActiveSheet, ToolbarsRes.DebitandCreditColumns_Text, string.Format(MessagesRes.ManipulateTextHelper_DebitAdCreditSplit, cboAmountColumn.Text, seperatedBy));
+                    AddToolComment(model_.ExcelApplication.ActiveSheet, ToolbarsRes.DebitandCreditColumns_Text, string.Format(MessagesRes.ManipulateTextHelper_DebitAdCreditSplit, cboAmountColumn.Text, seperatedBy));
                 }
                 else
                 {
@@ -123,7 +123,7 @@ namespace TeamMateVSTO.Forms.Standalone
                     SheetHelper.ReplaceFormulaByValues(resultTargetColumn);
                     resultTargetColumn.NumberFormat = "#,##0.00";
 
-                    HistoryHelper.AddHistory(model_.ExcelApplication.ActiveSheet, ToolbarsRes.DebitandCreditColumns_Text, string.Format(MessagesRes.ManipulateTextHelper_DebitAdCreditCombine, cboDebitColumn.Text, cboCreditColumn.Text));
+                    AddToolComment(model_.ExcelApplication.ActiveSheet, ToolbarsRes.DebitandCreditColumns_Text, string.Format(MessagesRes.ManipulateTextHelper_DebitAdCreditCombine, cboDebitColumn.Text, cboCreditColumn.Text));
                 }
             }
             catch (Exception exception)

@@ -10,6 +10,15 @@ namespace TeamMateVSTO.Forms.Standalone
         public string Suffix { get; set; }
         public string StringPart { get; set; }
 
+        public GapsCellValue(long number, string fullValue, string prefex, string suffix, string stringPart)
+        {
+            Number = number;
+            FullValue = fullValue;
+            Prefex = prefex;
+            Suffix = suffix;
+            StringPart = stringPart;
+        }
+
         public int CompareTo(object obj)
         {
             GapsCellValue y = (GapsCellValue)obj;

@@ -92,7 +92,7 @@ namespace TeamMateVSTO.Forms.Standalone
             // the right of the copied first sheet. So each block has its own rows and its own
             // columns. For example, with a first sheet of 10 rows by 5 columns and a second of 8
             // rows by 4 columns, the pasted block fills F11:I17.
-            SheetHelper.CopyRangeValues(secondSheet.Range[secondSheet.Cells[2, 1], secondSheet.Cells[secondLastRow, secondLastColumn]], (Range)sheet.Cells[firstLastRow + 1, firstLastColumn + 1]);
+            BookHelper.CopyRange(secondSheet.Range[secondSheet.Cells[2, 1], secondSheet.Cells[secondLastRow, secondLastColumn]], (Range)sheet.Cells[firstLastRow + 1, firstLastColumn + 1]);
             UpdateDupColumnHeaders(sheet);
             if (Cancel(false, true))
             {

@@ -243,7 +243,7 @@ namespace TeamMateVSTO.Forms.Standalone
             {
                 return;
             }
-            RangeUtils.ConvertToValues(originalRows);
+            SheetHelper.ReplaceFormulaByValues(originalRows);
             if (Cancel(false, true))
             {
                 return;

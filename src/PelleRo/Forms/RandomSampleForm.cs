@@ -532,7 +532,7 @@ namespace TeamMateVSTO.Forms
             if (Cancel(false, true)) return;
             ((Range)currentSheet.Cells[1, lastColumn + 1]).AutoFilter(lastColumn + 1, string.Format("", ""),
                 XlAutoFilterOperator.xlAnd, Type.Missing, Type.Missing);
-            SheetHelper.CopyRange(currentSheet.get_Range(currentSheet.Cells[1, 1], currentSheet.Cells[lastLine, lastColumn]),
+            BookHelper.CopyRange(currentSheet.get_Range(currentSheet.Cells[1, 1], currentSheet.Cells[lastLine, lastColumn]),
                 (Range)resultSheet.Cells[1, 1]);
             SetStep(MessagesRes.ProgressForm_Finalising, true);
             if (Cancel(false, true)) return;

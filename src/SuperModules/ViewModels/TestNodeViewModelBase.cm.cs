@@ -1,4 +1,5 @@
 using System.Xml.Serialization;
+using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.SuperModules.ViewModels
 {
@@ -29,5 +30,11 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         /// </summary>
         [XmlIgnore]
         public bool Deleted { get; set; }
+
+        /// <summary>
+        /// The kind of step (data source, preparation or analysis), as its test form says.
+        /// </summary>
+        [XmlIgnore]
+        public TypeTestEnum CategoryTest => Frm.TypeTest;
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Media;
+using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.SuperModules.ViewModels
@@ -36,12 +37,12 @@ namespace TeamMateVSTO.SuperModules.ViewModels
 
                         // LibraryTest_ is a static field initializer, so it is built before the
                         // static constructor body runs. Nothing in it depends on GroupTestElements
-                        // or TestElements. The first seven entries set IsSourse = true: the data
+                        // or TestElements. The first six entries set IsSourse = true: the data
                         // source, the join-like forms and Append. Every later entry leaves it at
                         // its default. Several entries share one GroupName, so a caption alone
                         // does not identify a single form.
                         GroupName = Localization.MessagesRes.TestForm_Data_source,
-                        type = typeof(frmDATATest),
+                        type = typeof(CurrentWorksheetTest),
                         testID = 40,
                         IsSourse = true
 
@@ -51,7 +52,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Join,
-                        type = typeof(frmJoinTest),
+                        type = typeof(SimpleJoinTest),
                         testID = 42,
                         IsSourse = true
 
@@ -61,7 +62,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Append,
-                        type = typeof(frmAppndTest),
+                        type = typeof(SimpleAppendTest),
                         testID = 51,
                         IsSourse = true
 
@@ -71,27 +72,20 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_AdvSummary,
-                        type = typeof(frmAdvSummaryTest),
+                        type = typeof(AdvSummaryTest),
                         testID = 52,
 
                 },  new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Join,
-                        type = typeof(frmStratJoinTest),
-                        testID = 45,
-                        IsSourse = true
-
-                }, new TestStructItem(){
-
-                        GroupName = Localization.MessagesRes.TestForm_Join,
-                        type = typeof(frmArJoinTest),
+                        type = typeof(SimpleGroupTest),
                         testID = 50,
                         IsSourse = true
 
                 }, new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Join,
-                        type = typeof(frmFilterTest),
+                        type = typeof(SimpleFilterTest),
                         testID = 43,
                         IsSourse = true
 
@@ -99,19 +93,12 @@ namespace TeamMateVSTO.SuperModules.ViewModels
 
 
 
-                new TestStructItem(){
-
-                        GroupName = Localization.MessagesRes.TestForm_Data_preparation,
-                        type = typeof(frmMANIPULATE_FIELDS_Test),
-                        testID = 27
-
-                },
 
 
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Data_preparation,
-                        type = typeof(frmQUEEZE_Test),
+                        type = typeof(NormalizeTest),
                         testID = 28
 
                 },
@@ -120,25 +107,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Summarize,
-                        type = typeof(frmCROSSTABULATE_Test),
-                        testID = 8
-
-                },
-
-
-                new TestStructItem(){
-
-                        GroupName = Localization.MessagesRes.TestForm_Summarize,
-                        type = typeof(frmSummarizeTest),
-                        testID = 2
-
-                },
-
-
-                new TestStructItem(){
-
-                        GroupName = Localization.MessagesRes.TestForm_Summarize,
-                        type = typeof(frmVISUALIZE_Test),
+                        type = typeof(DashboardTest),
                         testID = 29
 
                 },
@@ -147,7 +116,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Summarize,
-                        type = typeof(frmDASHBOARD_Test),
+                        type = typeof(SummarizeTest),
                         testID = 1
 
                 },
@@ -156,13 +125,13 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Summarize,
-                        type = typeof(frmBURSTS_and_GAPS_Test),
+                        type = typeof(VisualizeTest),
                         testID = 10
 
                 }, new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Numeric_Analysis,
-                        type = typeof(frmTOP_AND_BOTTOM_Test),
+                        type = typeof(BenfordTest),
                         testID = 22
 
                 },
@@ -171,39 +140,21 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Numeric_Analysis,
-                        type = typeof(frmBENFORD_ANALYSIS_Test),
-                        testID =3
-
-                },
-
-
-                new TestStructItem(){
-
-                        GroupName = Localization.MessagesRes.TestForm_Numeric_Analysis,
-                        type = typeof(frmSUMMARIZE_NEGATIVE_ZERO_POSITIVE_Test),
-                        testID = 20
-
-                },
-
-
-                new TestStructItem(){
-
-                        GroupName = Localization.MessagesRes.TestForm_Numeric_Analysis,
-                        type = typeof(frmOUTLIERS_Test),
+                        type = typeof(OverAmountTest),
                         testID = 19
 
                 },
                                     new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Combinations,
-                        type = typeof(frmUnusualTest),
+                        type = typeof(UnusualTest),
                         testID = (int)TestType.UnusualTest
 
                 },
                     new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Combinations,
-                        type = typeof(frmСombinationsTests),
+                        type = typeof(SpecCombinationsTest),
                         testID = (int)TestType.SpecComb
 
                 },
@@ -211,7 +162,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                     new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_MUS,
-                        type = typeof(frmMUS),
+                        type = typeof(MUSTest),
                         testID = 30
 
                 },
@@ -220,7 +171,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Numeric_Analysis,
-                        type = typeof(frmROUNDING_Test),
+                        type = typeof(RoundedTest),
                         testID = 12
 
                 },
@@ -228,7 +179,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmBETWEEN_Test),
+                        type = typeof(BetweenDatesTest),
                         testID = 0
 
                 },
@@ -237,17 +188,8 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmDataSlice_Test),
+                        type = typeof(BetweenTimesTest),
                         testID = 11
-
-                },
-
-
-                  new TestStructItem(){
-
-                        GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmWORD_AND_PHRASES_Test),
-                        testID = 15
 
                 },
 
@@ -255,7 +197,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmTransactionToAccounts_Test),
+                        type = typeof(DayOfWeeksTest),
                         testID = 6
 
                 },
@@ -264,7 +206,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmTRANSACTION_SCORING_Test),
+                        type = typeof(DuplicateTest),
                         testID = 7
 
                 },
@@ -273,7 +215,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmEXTRACT_SPECIFIC_DATES_Test),
+                        type = typeof(ExceptionTest),
                         testID = 5
 
                 },
@@ -282,7 +224,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmBETWEEN_DATES_Test),
+                        type = typeof(GapsTest),
                         testID = 17
 
                 },
@@ -291,7 +233,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmBETWEEN_TIMES_Test),
+                        type = typeof(GroupedExceptionTest),
                         testID = 18
 
                 },
@@ -300,7 +242,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmDAY_OF_WEEK_Test),
+                        type = typeof(OutOfMaskTest),
                         testID = 26
 
                 },
@@ -309,7 +251,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmDUPLICATES_Test),
+                        type = typeof(SpecificDatesTest),
                         testID = 9
 
                 },
@@ -318,7 +260,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(frmCRITERIA_MATCH_Test),
+                        type = typeof(SplitTransactionsTest),
                         testID = 25
 
                 },
@@ -327,7 +269,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Extract,
-                        type = typeof(ArithmeticOperation),
+                        type = typeof(TopAndBottomTest),
                         testID = 21
 
                 },
@@ -336,23 +278,15 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Calculate,
-                        type = typeof(frmCOLUMN_STATISTICS_Test),
+                        type = typeof(ColumnStatisticsTest),
                         testID = 14
 
                 },
 
-
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Calculate,
-                        type = typeof(frmFORMULA_Test),
-                        testID = 4
-                },
-
-                new TestStructItem(){
-
-                        GroupName = Localization.MessagesRes.TestForm_Calculate,
-                        type = typeof(frmSPECIFIC_DATES_Test),
+                        type = typeof(SLDepreciationTest),
                         testID = 23
 
                 },
@@ -360,7 +294,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Other,
-                        type = typeof(frmTESTINFO_Test),
+                        type = typeof(InformationTest),
                         testID = 13
 
                 },
@@ -368,7 +302,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Other,
-                        type = typeof(frmJOURNAL_ENTRIES_Test),
+                        type = typeof(RandomSampleTest),
                         testID = 16
 
                 },
@@ -376,14 +310,14 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 new TestStructItem(){
 
                         GroupName = Localization.MessagesRes.TestForm_Other,
-                        type = typeof(frmINCORRECT_MASK_Test),
+                        type = typeof(TransactionScoringTest),
                         testID = 24
 
                 }
         };
 
         /// <summary>
-        /// Looks up a step by DescID. DescIDs are not contiguous; the list jumps from 3 to 5 and
+        /// Looks up a step by DescID. DescIDs are not contiguous; the list jumps from 3 to 6 and
         /// from 43 to 51, among other gaps. Any id missing from TestElements returns null, so
         /// callers must handle a null result.
         /// </summary>
@@ -443,83 +377,76 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             // flagged IsInputUnless) allows up to 50. Every step has exactly one output.
             TestElements = new List<DescriptionTestElement>();
             // Only the data file step has no input, so it is the only block here that can start a
-            // chain. It also has no BlockImagePath, unlike every step from DescID 5 on.
-            TestElements.Add(new DescriptionTestElement { DescID = 1, GroupID = 1, ImagePath = "/TeamMateVSTO;component/Images/tests/100_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Data_File, CountInputLink = 0, CountOutputLink = 1, TestFormType = typeof(frmDATATest) });
-            // ODBC and Master File both open frmDataBaseTest. The form type alone cannot tell
+            // chain. It also has no BlockImagePath, unlike every step from DescID 6 on.
+            TestElements.Add(new DescriptionTestElement { DescID = 1, GroupID = 1, ImagePath = "/TeamMateVSTO;component/Images/tests/100_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Data_File, CountInputLink = 0, CountOutputLink = 1, TestFormType = typeof(CurrentWorksheetTest) });
+            // ODBC and Master File both open VirtualTableTest. The form type alone cannot tell
             // these two apart; DescID can. Their captions are literal strings rather than
             // localized resources, so they read the same in every language.
-            TestElements.Add(new DescriptionTestElement { DescID = 2, GroupID = 1, ImagePath = "/TeamMateVSTO;component/Images/tests/101_1.png", Header = "ODBC", CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmDataBaseTest) });
-            TestElements.Add(new DescriptionTestElement { DescID = 3, GroupID = 1, ImagePath = "/TeamMateVSTO;component/Images/tests/102_1.png", Header = "Master File", CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmDataBaseTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 2, GroupID = 1, ImagePath = "/TeamMateVSTO;component/Images/tests/101_1.png", Header = "ODBC", CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(VirtualTableTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 3, GroupID = 1, ImagePath = "/TeamMateVSTO;component/Images/tests/102_1.png", Header = "Master File", CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(VirtualTableTest) });
 
             // From this step on, every element sets both ImagePath and BlockImagePath.
             // BlockImagePath follows the pattern of the icon name with an extra "_1" suffix, for
-            // example 200_1.png and 200_1_1.png.
-            TestElements.Add(new DescriptionTestElement { DescID = 5, GroupID = 2, ImagePath = "/TeamMateVSTO;component/Images/tests/200_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/200_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Manipulate_Field, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmMANIPULATE_FIELDS_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 6, GroupID = 2, ImagePath = "/TeamMateVSTO;component/Images/tests/201_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/201_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Normalize, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmQUEEZE_Test) });
+            // example 201_1.png and 201_1_1.png.
+            TestElements.Add(new DescriptionTestElement { DescID = 6, GroupID = 2, ImagePath = "/TeamMateVSTO;component/Images/tests/201_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/201_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Normalize, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(NormalizeTest) });
 
 
-            // DescIDs in group 6 (12 to 14) are listed before group 3. The order of Add calls
+            // DescIDs in group 6 (12 and 14) are listed before group 3. The order of Add calls
             // therefore does not follow GroupID or DescID, and lookups by id do not depend on it.
-            TestElements.Add(new DescriptionTestElement { DescID = 12, GroupID = 6, ImagePath = "/TeamMateVSTO;component/Images/tests/300_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/300_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Column_Statistics, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmCOLUMN_STATISTICS_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 13, GroupID = 6, ImagePath = "/TeamMateVSTO;component/Images/tests/301_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/301_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Formula, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmFORMULA_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 14, GroupID = 6, ImagePath = "/TeamMateVSTO;component/Images/tests/302_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/302_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Depreciation, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmSPECIFIC_DATES_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 16, GroupID = 3, ImagePath = "/TeamMateVSTO;component/Images/tests/303_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/303_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Aging, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmCROSSTABULATE_Test) });
+            TestElements.Add(new DescriptionTestElement { DescID = 12, GroupID = 6, ImagePath = "/TeamMateVSTO;component/Images/tests/300_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/300_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Column_Statistics, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(ColumnStatisticsTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 14, GroupID = 6, ImagePath = "/TeamMateVSTO;component/Images/tests/302_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/302_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Depreciation, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(SLDepreciationTest) });
 
-            // The list order is not sorted by DescID. In group 5, DescIDs 21, 7, 8, 9 and 10 are
+            // The list order is not sorted by DescID. In group 5, DescIDs 21, 7, 8 and 9 are
             // added after 22 to 28. Code that needs the steps ordered must sort them itself rather
             // than rely on index.
-            TestElements.Add(new DescriptionTestElement { DescID = 17, GroupID = 3, ImagePath = "/TeamMateVSTO;component/Images/tests/304_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/304_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Cross_Tabulate, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmSummarizeTest) });
-            TestElements.Add(new DescriptionTestElement { DescID = 18, GroupID = 3, ImagePath = "/TeamMateVSTO;component/Images/tests/305_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/305_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Dashboard, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmVISUALIZE_Test) });
+            TestElements.Add(new DescriptionTestElement { DescID = 18, GroupID = 3, ImagePath = "/TeamMateVSTO;component/Images/tests/305_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/305_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Dashboard, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(DashboardTest) });
 
-            TestElements.Add(new DescriptionTestElement { DescID = 19, GroupID = 3, ImagePath = "/TeamMateVSTO;component/Images/tests/306_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/306_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Summarize, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmDASHBOARD_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 20, GroupID = 3, ImagePath = "/TeamMateVSTO;component/Images/tests/307_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/307_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Visualize, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmBURSTS_and_GAPS_Test) });
+            TestElements.Add(new DescriptionTestElement { DescID = 19, GroupID = 3, ImagePath = "/TeamMateVSTO;component/Images/tests/306_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/306_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Summarize, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(SummarizeTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 20, GroupID = 3, ImagePath = "/TeamMateVSTO;component/Images/tests/307_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/307_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Visualize, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(VisualizeTest) });
 
             // Group 7 entries are spread across the list: DescIDs 52, 54 and 90 here, 35 to 43
             // later, and 51 at the end. Filtering by GroupID gathers them back into one group.
-            TestElements.Add(new DescriptionTestElement { DescID = 52, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/609_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/609_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_AdvSummary, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmAdvSummaryTest) });
-            TestElements.Add(new DescriptionTestElement { DescID = 54, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/601_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/601_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_UnusualTest, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmUnusualTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 52, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/609_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/609_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_AdvSummary, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(AdvSummaryTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 54, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/601_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/601_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_UnusualTest, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(UnusualTest) });
             // DescID 90 is the highest id used. The ids are sparse, so the value of an id says
             // nothing about a step's position or about how many steps exist.
-            TestElements.Add(new DescriptionTestElement { DescID = 90, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/602_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/602_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_SpecComb, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmСombinationsTests) });
+            TestElements.Add(new DescriptionTestElement { DescID = 90, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/602_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/602_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_SpecComb, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(SpecCombinationsTest) });
 
-            TestElements.Add(new DescriptionTestElement { DescID = 22, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/403_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/403_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Between_Dates, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmBETWEEN_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 23, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/412_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/412_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Between_Times, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmDataSlice_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 24, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/406_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/406_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Day_of_Week, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmTransactionToAccounts_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 25, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/407_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/407_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Duplicates, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmTRANSACTION_SCORING_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 26, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/408_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/408_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Criteria_Match, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmEXTRACT_SPECIFIC_DATES_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 27, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/409_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/409_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Gaps, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmBETWEEN_DATES_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 28, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/410_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/410_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Grouped_Criteria_Match, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmBETWEEN_TIMES_Test) });
-            // The entries for DescIDs 21, 7, 8, 9 and 10 come after 28 in the list. A step's place
+            TestElements.Add(new DescriptionTestElement { DescID = 22, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/403_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/403_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Between_Dates, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(BetweenDatesTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 23, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/412_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/412_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Between_Times, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(BetweenTimesTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 24, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/406_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/406_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Day_of_Week, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(DayOfWeeksTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 25, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/407_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/407_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Duplicates, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(DuplicateTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 26, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/408_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/408_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Criteria_Match, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(ExceptionTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 27, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/409_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/409_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Gaps, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(GapsTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 28, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/410_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/410_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Grouped_Criteria_Match, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(GroupedExceptionTest) });
+            // The entries for DescIDs 21, 7, 8 and 9 come after 28 in the list. A step's place
             // in the list does not follow its number.
-            TestElements.Add(new DescriptionTestElement { DescID = 21, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/404_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/404_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Incorrect_Mask, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmDAY_OF_WEEK_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 7, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/411_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/411_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Specific_Dates, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmDUPLICATES_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 8, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/405_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/405_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Split_Transactions, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmCRITERIA_MATCH_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 9, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/400_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/400_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Top_and_Bottom, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(ArithmeticOperation) });
-            TestElements.Add(new DescriptionTestElement { DescID = 10, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/401_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/401_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Word_and_Phrases, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmWORD_AND_PHRASES_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 11, GroupID = 4, ImagePath = "/TeamMateVSTO;component/Images/tests/402_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/402_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Benford_Analysis, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmTOP_AND_BOTTOM_Test) });
+            TestElements.Add(new DescriptionTestElement { DescID = 21, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/404_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/404_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Incorrect_Mask, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(OutOfMaskTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 7, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/411_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/411_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Specific_Dates, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(SpecificDatesTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 8, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/405_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/405_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Split_Transactions, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(SplitTransactionsTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 9, GroupID = 5, ImagePath = "/TeamMateVSTO;component/Images/tests/400_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/400_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Top_and_Bottom, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(TopAndBottomTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 11, GroupID = 4, ImagePath = "/TeamMateVSTO;component/Images/tests/402_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/402_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Benford_Analysis, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(BenfordTest) });
 
-            TestElements.Add(new DescriptionTestElement { DescID = 29, GroupID = 4, ImagePath = "/TeamMateVSTO;component/Images/tests/500_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/500_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Negative_Zero_Positive, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmBENFORD_ANALYSIS_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 30, GroupID = 4, ImagePath = "/TeamMateVSTO;component/Images/tests/501_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/501_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Outliers, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmSUMMARIZE_NEGATIVE_ZERO_POSITIVE_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 31, GroupID = 4, ImagePath = "/TeamMateVSTO;component/Images/tests/502_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/502_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Over_Amount, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmOUTLIERS_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 32, GroupID = 4, ImagePath = "/TeamMateVSTO;component/Images/tests/503_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/503_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Rounding, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmROUNDING_Test) });
+            TestElements.Add(new DescriptionTestElement { DescID = 31, GroupID = 4, ImagePath = "/TeamMateVSTO;component/Images/tests/502_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/502_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Over_Amount, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(OverAmountTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 32, GroupID = 4, ImagePath = "/TeamMateVSTO;component/Images/tests/503_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/503_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Rounding, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(RoundedTest) });
 
 
-            TestElements.Add(new DescriptionTestElement { DescID = 35, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/607_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/607_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Information, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmTESTINFO_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 38, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/699_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/699_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Random_Sample, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmJOURNAL_ENTRIES_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 39, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/605_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/605_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Transaction_Scoring, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmINCORRECT_MASK_Test) });
-            TestElements.Add(new DescriptionTestElement { DescID = 40, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/606_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/606_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Join, CountInputLink = 2, CountOutputLink = 1, TestFormType = typeof(frmJoinTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 35, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/607_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/607_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Information, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(InformationTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 38, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/699_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/699_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Random_Sample, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(RandomSampleTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 39, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/605_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/605_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Transaction_Scoring, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(TransactionScoringTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 40, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/606_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/606_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Join, CountInputLink = 2, CountOutputLink = 1, TestFormType = typeof(SimpleJoinTest) });
             // This is the only step whose icon lives outside the Images/tests folder. Moving
             // shared images would affect it separately from the others.
-            TestElements.Add(new DescriptionTestElement { DescID = 41, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/Criteria.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/608_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Filter, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmFilterTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 41, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/Criteria.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/608_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Filter, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(SimpleFilterTest) });
             // DescID 42 reuses the icon pair of DescID 19 (306_1.png and 306_1_1.png). Changing
             // those image files changes both blocks.
-            TestElements.Add(new DescriptionTestElement { DescID = 42, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/306_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/306_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Group, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmArJoinTest) });
+            TestElements.Add(new DescriptionTestElement { DescID = 42, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/306_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/306_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Group, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(SimpleGroupTest) });
             // DescID 43 is the last element with a fixed single input. The entry added after it is
             // the only one with IsInputUnless set and a CountInputLink of 50.
-            TestElements.Add(new DescriptionTestElement { DescID = 43, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/604_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/604_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Monetary_Unit_Sample, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(frmMUS) });
+            TestElements.Add(new DescriptionTestElement { DescID = 43, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/604_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/604_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Monetary_Unit_Sample, CountInputLink = 1, CountOutputLink = 1, TestFormType = typeof(MUSTest) });
 
 //Append
-            TestElements.Add(new DescriptionTestElement { IsInputUnless = true, DescID = 51, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/603_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/603_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Append, CountInputLink = 50, CountOutputLink = 1, TestFormType = typeof(frmAppndTest) });
+            TestElements.Add(new DescriptionTestElement { IsInputUnless = true, DescID = 51, GroupID = 7, ImagePath = "/TeamMateVSTO;component/Images/tests/603_1.png", BlockImagePath = "/TeamMateVSTO;component/Images/tests/603_1_1.png", Header = Localization.MessagesRes.ToolbarTestLibrary_Append, CountInputLink = 50, CountOutputLink = 1, TestFormType = typeof(SimpleAppendTest) });
         }
     }
 }

@@ -150,3 +150,27 @@ public static class LocalizationUtils
         return string.Empty;
     }
 }
+
+public static class BResource
+{
+    public static string XloZ4fEaF
+    {
+        get { return string.Empty; }
+    }
+}
+
+public static class ax
+{
+    public static string bymXTZ8YuiC
+    {
+        get { return string.Empty; }
+    }
+}
+
+public static class NStringResources
+{
+    public static string W9Kv53PagA
+    {
+        get { return string.Empty; }
+    }
+}

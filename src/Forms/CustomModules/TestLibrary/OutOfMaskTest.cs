@@ -23,6 +23,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     /// </summary>
     public class OutOfMaskTest : TestForm
     {
+        public OutOfMaskTest()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// The mask symbols are read from resources once per type and are shared by GetMask and the
         /// validation.

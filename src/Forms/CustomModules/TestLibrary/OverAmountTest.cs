@@ -15,6 +15,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
 	public class OverAmountTest : TestForm
 	{
+		public OverAmountTest()
+		{
+			InitializeComponent();
+		}
+
 		private OwnComboBox amountFieldComboBoxT;
 
 		private OwnTextBox amountTextBoxT;

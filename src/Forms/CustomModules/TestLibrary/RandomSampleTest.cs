@@ -16,6 +16,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     /// </summary>
     public class RandomSampleTest : TestForm
     {
+        public RandomSampleTest()
+        {
+            InitializeComponent();
+        }
+
         #region Test Invokes: GetTransactionScore, OnInit, UpdateForm, UpdateAuditLog, PrepareRun, GetDefaultPivotTable, GetDefaultReportProperty, Run
 
 

@@ -20,6 +20,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     /// </summary>
     public class RoundedTest : TestForm
     {
+        public RoundedTest()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Designer radio buttons here use AutoCheck = false, so the click handlers below keep one
         /// button checked per group by hand.

@@ -15,6 +15,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class SLDepreciationTest : TestForm
     {
+        public SLDepreciationTest()
+        {
+            InitializeComponent();
+        }
+
         private OwnComboBox m_PurchaseCostComboBox;
         private OwnComboBox m_DepreciationComboBox;
         private OwnComboBox m_PurchaseDateComboBox;

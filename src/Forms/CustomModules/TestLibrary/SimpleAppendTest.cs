@@ -15,6 +15,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
   public class SimpleAppendTest : TestForm
   {
+    public SimpleAppendTest()
+    {
+      InitializeComponent();
+    }
+
     private bool notValid = false;
     private bool isSuccess;
     private System.ComponentModel.IContainer components;

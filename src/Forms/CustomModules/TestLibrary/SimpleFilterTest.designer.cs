@@ -7,6 +7,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
     partial class SimpleFilterTest
     {
+        public SimpleFilterTest()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Required designer variable.
         /// </summary>

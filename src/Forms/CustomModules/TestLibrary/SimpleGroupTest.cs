@@ -18,6 +18,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public partial class SimpleGroupTest : TestForm
     {
+        public SimpleGroupTest()
+        {
+            InitializeComponent();
+        }
+
         readonly List<OwnComboBox> lstColComboBoxes = new List<OwnComboBox>();
         readonly List<OwnComboBox> lstFuncComboBoxes = new List<OwnComboBox>();
         bool isEventsAttached = false;

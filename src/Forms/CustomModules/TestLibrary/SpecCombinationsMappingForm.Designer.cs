@@ -2,6 +2,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     partial class SpecCombinationsMappingForm
     {
+        public SpecCombinationsMappingForm()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button extractButton_;
         private System.Windows.Forms.Button cancelButton_;

@@ -18,6 +18,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class SpecCombinationsTest : TestForm
     {
+        public SpecCombinationsTest()
+        {
+            InitializeComponent();
+        }
+
         private SortedList<string, bool> MapValues = new SortedList<string, bool>();
         private List<SpecCombination> AllCombinations;
         private bool ConsiderCategory = false;

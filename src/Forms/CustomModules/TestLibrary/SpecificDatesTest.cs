@@ -15,6 +15,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class SpecificDatesTest : TestForm
     {
+        public SpecificDatesTest()
+        {
+            InitializeComponent();
+        }
+
         private OwnComboBox _DateFieldComboBox_T;
 
         private OwnSpecificDatesButton _SelectDatesButton_T;

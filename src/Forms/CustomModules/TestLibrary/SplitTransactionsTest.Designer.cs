@@ -2,6 +2,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
 	partial class SplitTransactionsTest
 	{
+		public SplitTransactionsTest()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>

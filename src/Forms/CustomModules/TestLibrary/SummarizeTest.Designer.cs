@@ -19,6 +19,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     /// </summary>    
     public class SummarizeTest : TestForm
     {
+        public SummarizeTest()
+        {
+            InitializeComponent();
+        }
+
         private readonly List<OwnComboBox> comboBoxInCombosTable = new List<OwnComboBox>();
         private readonly List<OwnComboBox> funcComboInCombosTable = new List<OwnComboBox>();
         private bool isLock;

@@ -15,6 +15,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class TransactionScoringTest : TestForm
     {
+        public TransactionScoringTest()
+        {
+            InitializeComponent();
+        }
+
         public static string LogException = "LogException";
 
         public OwnTransactionButton TButton_T { get; set; }

@@ -24,6 +24,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
   /// </summary>
   public class UnusualTest : TestForm
   {
+    public UnusualTest()
+    {
+      InitializeComponent();
+    }
+
     private SortedList<string, bool> uniqueValuesList = new SortedList<string, bool>();
     private bool moreResultsFound = false;
     private System.ComponentModel.IContainer components = null;

@@ -10,6 +10,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class UnusualTestForm : BaseForm
     {
+        public UnusualTestForm()
+        {
+            InitializeComponent();
+        }
+
         public static string ThresholdTextBox;
         public static string UnusualCombination;
         private CustomTestItem _test;

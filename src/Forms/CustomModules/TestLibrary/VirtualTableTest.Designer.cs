@@ -2,6 +2,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     partial class VirtualTableTest
     {
+        public VirtualTableTest()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Required designer variable.
         /// </summary>

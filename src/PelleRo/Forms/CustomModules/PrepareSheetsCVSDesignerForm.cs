@@ -13,6 +13,11 @@ namespace TeamMateVSTO.Forms.CustomModules;
 
 public partial class PrepareSheetsCVSDesignerForm : BaseForm, IPrepareSheetsForm, IForm
 {
+	public PrepareSheetsCVSDesignerForm()
+	{
+		InitializeComponent();
+	}
+
 	/// <summary>
 	/// Controls of the designer's single row, taken from a second form instance; every visible row
 	/// is cloned from these.

@@ -288,7 +288,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                 }
             }
 
-            LogHelper.AddToLog(BaseForm.model_.ExcelApplication.ActiveSheet, ToolbarsRes.Normalisation_Text,
+            ChangeLogHelper.LogChange(BaseForm.model_.ExcelApplication.ActiveSheet, ToolbarsRes.Normalisation_Text,
                 string.Format(MessagesRes.ManipulateTextHelper_Normalize, columnComboBox.Text, forMessage));
 
             //all is fine get out of here

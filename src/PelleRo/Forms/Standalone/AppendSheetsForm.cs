@@ -233,7 +233,7 @@ namespace TeamMateVSTO.Forms.Standalone
                 {
                     // With a source column, the data shifts one column right to start in column B.
                     // Column A is then filled for exactly the rows counted for this sheet.
-                    if (!RangeHelper.CopyRange(copyRange, destSheet.Cells[curRow + 1, 2]))
+                    if (!BookHelper.CopyRange(copyRange, destSheet.Cells[curRow + 1, 2]))
                     {
                         ViewsHelper.ShowMessage(MessagesRes.AppendSheetsForm_RunTooManyRows);
                         return;
@@ -249,7 +249,7 @@ namespace TeamMateVSTO.Forms.Standalone
                 }
                 else
                 {
-                    RangeHelper.CopyRange(copyRange, destSheet.Cells[curRow + 1, 1]);
+                    BookHelper.CopyRange(copyRange, destSheet.Cells[curRow + 1, 1]);
                 }
                 lines.Add(item.FullName);
                 curRow += rows;
@@ -575,6 +575,12 @@ namespace TeamMateVSTO.Forms.Standalone
         {
             private Excel.Workbook workbook_;
             private Excel.Worksheet worksheet_;
+
+            public SheetInfo(Excel.Workbook workbook, Excel.Worksheet worksheet = null)
+            {
+                workbook_ = workbook;
+                worksheet_ = worksheet;
+            }
 
             private Excel.Workbook Workbook
             {

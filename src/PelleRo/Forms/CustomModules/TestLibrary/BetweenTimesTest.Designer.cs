@@ -7,6 +7,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     partial class BetweenTimesTest
     {
+        public BetweenTimesTest()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Required designer variable.
         /// </summary>

@@ -16,6 +16,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class DuplicateTest : TestForm
     {
+        public DuplicateTest()
+        {
+            InitializeComponent();
+        }
+
         #region [Fields]
 
         private System.ComponentModel.IContainer components;

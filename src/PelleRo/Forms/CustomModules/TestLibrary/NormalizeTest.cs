@@ -15,6 +15,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class NormalizeTest : TestForm
     {
+        public NormalizeTest()
+        {
+            InitializeComponent();
+        }
+
         private OwnComboBox fieldComboBoxT;
         private CheckBox removeSymbolCheckBoxT;
         private CheckBox convertCheckBoxT;

@@ -20,6 +20,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 	/// </summary>
 	public class SimpleJoinTest : TestForm 
 	{
+		public SimpleJoinTest()
+		{
+			InitializeComponent();
+		}
+
 		private OwnComboBox m11ComboBox;
 
 		public OwnComboBox M11ComboBox_T

@@ -14,6 +14,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     /// </summary>
     public class TopAndBottomTest : TestForm
     {
+        public TopAndBottomTest()
+        {
+            InitializeComponent();
+        }
+
         #region Fields
 
         #region Private

@@ -1,0 +1,13 @@
+using TeamMateVSTO.Model;
+
+namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
+{
+    /// <summary>
+    /// The test that scores rows by a quantitative assessment. This program's test library offers
+    /// no form of this kind, so the class holds nothing; transaction scoring names its type to tell
+    /// its results apart.
+    /// </summary>
+    public class ScoreQuantitativeAssessmentTest : TestForm
+    {
+    }
+}

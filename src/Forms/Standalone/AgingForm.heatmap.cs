@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+
+namespace TeamMateVSTO.Forms.Standalone
+{
+    /// <summary>
+    /// The form's start and the other names its code uses for the designer's controls and fields.
+    /// </summary>
+    public partial class AgingForm : BaseForm
+    {
+        public AgingForm()
+        {
+            InitializeComponent();
+            // The designer has no choice for these two kinds of aging: they follow the bands'
+            // choices in the same panel.
+            radioYearsOld_ = new RadioButton { Name = "radioYearsOld_", Text = MessagesRes.AgingType_Years_old, Location = new Point(8, 193), Size = new Size(240, 24) };
+            radioMonthsOld_ = new RadioButton { Name = "radioMonthsOld_", Text = MessagesRes.AgingType_Months_old, Location = new Point(8, 223), Size = new Size(240, 24) };
+            bandsPanel.Controls.Add(radioYearsOld_);
+            bandsPanel.Controls.Add(radioMonthsOld_);
+        }
+
+        private RadioButton radioYearsOld_;
+        private RadioButton radioMonthsOld_;
+        // The kind of aging chosen, as its caption (MessagesRes.AgingType_*).
+        private string agingType_;
+
+        /// <summary>
+        /// Registers the group-by combos and their sort-order choice before OnInit fills them.
+        /// </summary>
+        private void OnPreInit(object sender, EventArgs e)
+        {
+            groupColumnCombos_ = new List<OwnComboBox> { groupByCol1ComboBox };
+            groupColumnDescendingRadioButtons_ = new List<RadioButton> { descending1RadioButton };
+        }
+
+        /// <summary>
+        /// Fills a group-by combo with every column after a "not used" entry at index 0.
+        /// </summary>
+        private void InitGroupColumnComboBox(OwnComboBox box)
+        {
+            BindingComboBox(box, DataTypeCombo.Any, null, true);
+        }
+
+        private OwnComboBox comboAmountColumn_ => qtyAndAmtFieldCombo;
+        private OwnComboBox comboSourceDataTotalBy_ => dateToUseCombo;
+        private OwnDatePicker ComboBoxAsOfValue => refDatePicker;
+        private OwnComboBox ComboBoxAsOfSelection => refDateCombo;
+        private RadioButton RadioButtonDateColumn => refDateColumnRadioButton;
+        private RadioButton radioStandard_ => standardBandsRadioButton;
+        private RadioButton radioMonth_ => defaultBandsRadioButton;
+        private RadioButton radioCustom_ => customBandValuesRadioButton;
+        private int customBandsCount_ => lastBandIndex;
+        private GroupBox panelCustomBands_ => groupBox1;
+        private OwnComboBox comboCustomUnit_ => agingPeriodCombo;
+        private int iLastRow_ => lastRowIndex_;
+        private int iColumns_ => lastColumnIndex_;
+        private RadioButton radioPivotOnly_ => outputOption1RadioButton;
+        private CheckBox checkBoxCharts_ => outputOptionCheckBox;
+        private OwnCheckBox checkBoxDeleteTempSheet_ => refDateCheckBox;
+
+        // AgingForm.3.cs
+        private int Jbae1gn7Ui => lastRowIndex_;
+        private string sT6eIcuqK6 => agingType_;
+        private OwnDatePicker SFSeghBX4D => refDatePicker;
+        private OwnComboBox kjUek2SXN3 => refDateCombo;
+        private RadioButton VMyeUt1piw => refDateColumnRadioButton;
+        private CheckBox gvBej9RKwr => outputOptionCheckBox;
+        private RadioButton myTeen0CwZ => outputOption2RadioButton;
+        private OwnComboBox TujeLIaXBE => qtyAndAmtFieldCombo;
+    }
+}
