@@ -2,7 +2,7 @@ using System;
 
 namespace TeamMateVSTO.Model
 {
-    public class CustomMutex : IDisposable
+    public partial class CustomMutex : IDisposable
     {
         System.Threading.Mutex _mutexHelper;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

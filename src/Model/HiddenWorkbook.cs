@@ -16,7 +16,7 @@ using XlUnderlineStyle = Microsoft.Office.Interop.Excel.XlUnderlineStyle;
 
 namespace TeamMateVSTO.Model
 {
-    public class HiddenWorkbook : IDisposable
+    public partial class HiddenWorkbook : IDisposable
     {
         public static string PropertyWorkbookText_;
         private static bool _isExcelPrepared = false;

@@ -118,6 +118,9 @@ namespace TeamMateVSTO.Model
         TMA = 1,
         USER = 2,
         COMPANY = 3,
+        STANDARD = 4,
+        SHARED = 5,
+        APPROVED = 6,
     }
 
     public enum TypeTestEnum

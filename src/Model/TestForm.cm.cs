@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace TeamMateVSTO.Model
@@ -8,6 +9,9 @@ namespace TeamMateVSTO.Model
         /// Whether the module form shows this step's group; null until it has been set.
         /// </summary>
         public bool? IsVisibleTest;
+
+        /// <summary>The sheets the step's last run added (set by RunTest).</summary>
+        public List<string> CreatedSheets = new List<string>();
 
         /// <summary>The audit log text the step built on its last run.</summary>
         public string AuditLogResult => auditLog_;

@@ -14,8 +14,8 @@ namespace TeamMateVSTO.Model
         private string auditLog_ = string.Empty;
 
         /// <summary>The column lists bound to each combo box, by combo box.</summary>
-        private readonly Dictionary<OwnComboBox, BindingList<CustomColumn>> bindSource = new Dictionary<OwnComboBox, BindingList<CustomColumn>>();
-        private readonly Dictionary<OwnComboBox, BindingList<CustomColumn>> bindSourceOutpupSheets = new Dictionary<OwnComboBox, BindingList<CustomColumn>>();
+        internal readonly Dictionary<OwnComboBox, BindingList<CustomColumn>> bindSource = new Dictionary<OwnComboBox, BindingList<CustomColumn>>();
+        internal readonly Dictionary<OwnComboBox, BindingList<CustomColumn>> bindSourceOutpupSheets = new Dictionary<OwnComboBox, BindingList<CustomColumn>>();
 
         /// <summary>The test's controls as ModuleSMBaseForm moves them into its group boxes.</summary>
         public List<Control> Controls2 = new List<Control>();

@@ -18,7 +18,7 @@ using TeamMateVSTO.SuperModules.ViewModels;
 
 namespace TeamMateVSTO.SuperModules
 {
-    public class SuperModuleForm : ModuleSMBaseForm
+    public partial class SuperModuleForm : ModuleSMBaseForm
     {
         private SMDiagram diagram_;
         private Workbook sheets_;

@@ -10,6 +10,12 @@ namespace TeamMateVSTO.Forms.CustomModules
         Model.CModule module;
         List<Control> controls;
 
+        public SetupExceptionsForm(Model.CModule module)
+        {
+            InitializeComponent();
+            this.module = module;
+        }
+
         private void UpdateForm()
         {
             numberTransactionsTextBox.Enabled = exceptionRadioButton.Checked;

@@ -36,6 +36,11 @@ namespace TeamMateVSTO.Forms.Standalone
         {
             groupColumnCombos_ = new List<OwnComboBox> { groupByCol1ComboBox };
             groupColumnDescendingRadioButtons_ = new List<RadioButton> { descending1RadioButton };
+            // The first band always exists: the band handlers find it in groupBox1 under the
+            // band name with its index.
+            lastBandIndex = 1;
+            bandValuesTextBox1.Name = template_ + lastBandIndex.ToString();
+            groupBox1.Controls.Add(bandValuesTextBox1);
         }
 
         /// <summary>

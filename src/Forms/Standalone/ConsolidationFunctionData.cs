@@ -8,6 +8,13 @@ namespace TeamMateVSTO.Forms.Standalone
     {
         public XlConsolidationFunction @Function { get; set; }
         public string Description { get; set; }
+        public XlConsolidationFunction xlConsolidationFunction => Function;
+
+        public ConsolidationFunctionData(XlConsolidationFunction function, string description)
+        {
+            Function = function;
+            Description = description;
+        }
 
         public override string ToString()
         {

@@ -134,6 +134,31 @@ namespace TeamMateVSTO.Forms.Standalone
                 start += lengths[i];
             return wholeText.Substring(start, lengths[formatIndex]);
         }
+
+        /// <summary>
+        /// Values of a numeric part: each number from first to last, written with at least
+        /// digits digits, mapped to the number (or to what map makes of it).
+        /// </summary>
+        protected static Dictionary<string, int> NumberValues(int first, int last, int digits, Func<int, int> map = null)
+        {
+            var values = new Dictionary<string, int>();
+            for (int i = first; i <= last; i++)
+                values[i.ToString(new string('0', digits))] = map == null ? i : map(i);
+            return values;
+        }
+
+        /// <summary>
+        /// Values of a named part: each non-empty name of the current culture mapped to its
+        /// position plus one.
+        /// </summary>
+        protected static Dictionary<string, int> NameValues(string[] names)
+        {
+            var values = new Dictionary<string, int>();
+            for (int i = 0; i < names.Length; i++)
+                if (!string.IsNullOrEmpty(names[i]))
+                    values[names[i]] = i + 1;
+            return values;
+        }
     }
 
     internal class FixDateFormatDayNumber : FixDateFormat
@@ -145,6 +170,15 @@ namespace TeamMateVSTO.Forms.Standalone
             {
                 return FixDateFormatType.Day;
             }
+        }
+
+        // "d" (1 to 31) when short, else "dd" (01 to 31).
+        public FixDateFormatDayNumber(bool isShort)
+        {
+            Mask = isShort ? "d" : "dd";
+            minLenght = isShort ? 1 : 2;
+            maxLenght = 2;
+            Values = NumberValues(1, 31, minLenght);
         }
     }
 
@@ -160,6 +194,14 @@ namespace TeamMateVSTO.Forms.Standalone
         }
 
         private readonly string dayFormat;
+
+        // The day name: "ddd" (abbreviated) when short, else "dddd".
+        public FixDateFormatDayOfWeek(bool isShort)
+        {
+            Mask = dayFormat = isShort ? "ddd" : "dddd";
+            var format = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
+            Values = NameValues(isShort ? format.AbbreviatedDayNames : format.DayNames);
+        }
         /// <summary>
         /// Accepts the split only when the parsed date, formatted with dayFormat, gives back
         /// exactly the text read for this part.
@@ -183,6 +225,21 @@ namespace TeamMateVSTO.Forms.Standalone
                 return FixDateFormatType.Months;
             }
         }
+
+        // "MMMM" month name, "MMM" abbreviated name, "MM" 01 to 12, "M" 1 to 12.
+        public FixDateFormatMonth(int width)
+        {
+            Mask = new string('M', width);
+            var format = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
+            minLenght = width;
+            maxLenght = 2;
+            if (width == 4)
+                Values = NameValues(format.MonthNames);
+            else if (width == 3)
+                Values = NameValues(format.AbbreviatedMonthNames);
+            else
+                Values = NumberValues(1, 12, width);
+        }
     }
 
     internal class FixDateFormatYear : FixDateFormat
@@ -195,6 +252,16 @@ namespace TeamMateVSTO.Forms.Standalone
                 return FixDateFormatType.Year;
             }
         }
+
+        // "yyyy" (1900 to 2099) or "yy" (00 to 99, read as the calendar's four-digit year).
+        public FixDateFormatYear(int width)
+        {
+            Mask = new string('y', width);
+            minLenght = maxLenght = width;
+            Values = width == 4
+                ? NumberValues(1900, 2099, 4)
+                : NumberValues(0, 99, 2, System.Globalization.CultureInfo.CurrentCulture.Calendar.ToFourDigitYear);
+        }
     }
 
     internal class FixDateFormatDelimiter : FixDateFormat
@@ -202,6 +269,12 @@ namespace TeamMateVSTO.Forms.Standalone
         [CompilerGenerated]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string delimiters;
+
+        public FixDateFormatDelimiter(string delimiters)
+        {
+            Mask = this.delimiters = delimiters;
+            Values = new Dictionary<string, int>();
+        }
         public string Delimiters
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -27,6 +27,16 @@ namespace TeamMateVSTO.Forms.Standalone
         [CompilerGenerated]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int dayFormatIndex;
+
+        /// <summary>
+        /// A pattern with no parts yet and none of the year, month and day found (-1).
+        /// </summary>
+        public FullFixDateFormat(string mask)
+        {
+            this.mask = mask;
+            formats = new List<FixDateFormat>();
+            yearFormatIndex = monthFormatIndex = dayFormatIndex = -1;
+        }
         public string Mask
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

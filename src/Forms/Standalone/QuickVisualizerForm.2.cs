@@ -30,7 +30,7 @@ namespace TeamMateVSTO.Forms.Standalone
                         // The source covers the worksheet from its first cell to the last used row
                         // and column, written in R1C1 and then converted to the local reference
                         // style.
-                        string pivotRange = Utils.ConvertR1C1toInternational(workingSheet_.Name + "!" + StandardConstants.RowCol + lastRow + RP.Colon + StandardConstants.RowCol + lastCol);
+                        string pivotRange = Utils.ConvertR1C1toInternational(workingSheet_.Name + "!R1C1:R" + lastRow + "C" + lastCol);
 
                         _Worksheet pivotSheet = BookHelper.GetWorksheetByName(model_, (sheetNames_[0]));
                         if (pivotSheet != null)

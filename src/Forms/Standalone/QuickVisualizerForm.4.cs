@@ -239,10 +239,10 @@ namespace TeamMateVSTO.Forms.Standalone
                 visualizer.Period[0] = false;
                 visualizer.Period[1] = false;
                 visualizer.Period[2] = false;
-                visualizer.Period[3] = this.checkBoxSetGroupingMonth.Checked;
-                visualizer.Period[4] = this.checkBoxSetGroupingQuarter.Checked;
-                visualizer.Period[5] = this.checkBoxSetGroupingYear.Checked;
-                visualizer.Period[6] = this.checkBoxSetGroupingDays.Checked;
+                visualizer.Period[4] = this.checkBoxSetGroupingMonth.Checked;
+                visualizer.Period[5] = this.checkBoxSetGroupingQuarter.Checked;
+                visualizer.Period[6] = this.checkBoxSetGroupingYear.Checked;
+                visualizer.Period[3] = this.checkBoxSetGroupingDays.Checked;
 
                 if (!String.IsNullOrEmpty(dateTimePickerGroupingStart.ValueString))
                   visualizer.Start = dateTimePickerGroupingStart.Value;

@@ -4,7 +4,7 @@ using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.SuperModules.Model
 {
-    public class SourceSM : ICloneable
+    public partial class SourceSM : ICloneable
     {
         private string _workbookName;
         private string _tableName;

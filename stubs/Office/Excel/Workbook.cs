@@ -36,6 +36,8 @@ namespace Microsoft.Office.Interop.Excel
         public Sheets Worksheets { get { return new Sheets(Me); } }
         public dynamic ActiveSheet { get { return Active; } }
         public Names Names { get { return names ?? (names = new Names(Me)); } }
+        Styles styles;
+        public Styles Styles { get { return styles ?? (styles = new Styles()); } }
         TableStyles tableStyles;
         public TableStyles TableStyles { get { return tableStyles ?? (tableStyles = new TableStyles()); } }
         public Windows Windows { get { return windows ?? (windows = new Windows(App, Me)); } }

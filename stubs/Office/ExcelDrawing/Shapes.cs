@@ -157,6 +157,22 @@ namespace Microsoft.Office.Interop.Excel
             return NewShape("TextBox", Left, Top, Width, Height, 0f, 0f);
         }
 
+        // Width or Height -1 keeps the picture's own size (in points); the picture is not drawn.
+        public Shape AddPicture(string Filename, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top, float Width, float Height)
+        {
+            if (Width < 0 || Height < 0)
+            {
+                using (var image = System.Drawing.Image.FromFile(Filename))
+                {
+                    if (Width < 0) Width = image.Width * 72f / image.HorizontalResolution;
+                    if (Height < 0) Height = image.Height * 72f / image.VerticalResolution;
+                }
+            }
+            var shape = NewShape("Picture", Left, Top, Width, Height, 0f, 0f);
+            shape.Type = 13;
+            return shape;
+        }
+
         public ShapeRange Range
         {
             get { return new ShapeRange(items_); }

@@ -82,7 +82,7 @@ namespace TeamMateVSTO.Forms.Standalone
 			// Create a new sheet for the results
 			Workbook destinationBook = columnModule_.GetDestinationData(SourceNode.Test).Workbook;
 			resSheet = (Worksheet)destinationBook.Worksheets.Add(After: destinationBook.Worksheets[destinationBook.Worksheets.Count]); //Creation of worksheet
-			resSheet.SetSheetName(model_, string.Concat(columnModule_.GetDestinationData(SourceNode.Test).SheetName, MessagesRes.GeneralButtonsHelper_StatisticsSheetPrefix, MessagesRes.GeneralButtonsHelper_StatisticsSheetPrefix), progress_);
+			BookHelper.SetSheetName(resSheet, model_, string.Concat(columnModule_.GetDestinationData(SourceNode.Test).SheetName, MessagesRes.GeneralButtonsHelper_StatisticsSheetPrefix, MessagesRes.GeneralButtonsHelper_StatisticsSheetPrefix), progress_);
 			if (Cancel(false, true)) return;
 
 			CheckedListBox.CheckedIndexCollection checkedIndices = columnsCheckedListBox.CheckedIndices;

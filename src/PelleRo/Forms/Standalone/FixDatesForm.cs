@@ -66,6 +66,10 @@ namespace TeamMateVSTO.Forms.Standalone
 
     private System.ComponentModel.IContainer components;
 
+    public FixDatesForm() {
+      InitializeComponent();
+    }
+
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override bool OnInit() {
