@@ -174,3 +174,21 @@ public static class NStringResources
         get { return string.Empty; }
     }
 }
+
+// Named by src/Model/Utils.5.cs through `using TeamMateVSTO.MagicLibrary;`: numbered strings, none decoded.
+namespace TeamMateVSTO.MagicLibrary
+{
+    public static class MagicLib
+    {
+        public static string GetMagic060() { return string.Empty; }
+        public static string GetMagic061() { return string.Empty; }
+        public static string GetMagic068() { return string.Empty; }
+        public static string GetMagic069() { return string.Empty; }
+        public static string GetMagic070() { return string.Empty; }
+
+        public static class ExcelDate
+        {
+            public static string GetMagic071() { return string.Empty; }
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Localization;
+
+namespace TeamMateVSTO.Model
+{
+    public static partial class Utils
+    {
+        // Registry path of the installed ODBC drivers (HKLM\SOFTWARE\ODBC\ODBCINST.INI\ODBC Drivers)
+        // and the name the 64-bit Excel 12 ODBC driver is registered under.
+        private const string ODBC_POJECT_REGISTRY = "SOFTWARE";
+        private const string ODBC_SUB_REGISTRY = "ODBC";
+        private const string ODBC_OPTION_REGISTRY = "ODBCINST.INI";
+        private const string ODBC_DRIVERS_REGISTRY = "ODBC Drivers";
+        private const string ODBC_EXCEL_12_DRIVER_64 = "Microsoft Excel Driver (*.xls, *.xlsx, *.xlsm, *.xlsb)";
+
+        // The cached values whose uses name them by these names.
+        private static CultureInfo U0p8ORr9TR { get => culture; set => culture = value; }
+        private static CultureInfo WyP8M40Clc { get => cultureUS; set => cultureUS = value; }
+        private static double? xQL899jruf { get => lcDouble; set => lcDouble = value; }
+        private static bool? Qgv8JvVRVD { get => lcBool; set => lcBool = value; }
+        private static List<OwnTextBoxValidationType> Ek68bW7fwl => ValidationTypes;
+        private static byte[] CdTH3c3sp9 => keyBytes;
+        private static byte[] m2FHhFyPv3 => ivBytes;
+        // The symbols of a digit and of any other character in a value's mask, as the gaps test writes them.
+        private static string CXiH2Vyn7g => MessagesRes.GapsForm_Mask_N;
+        private static string DgM8zJ8Jby => MessagesRes.GapsForm_Mask_C;
+        // The date-mask letters and their upper/lower-case form, loaded once from the resources.
+        private static string W578igkWqs;
+        private static string kEe8kjKBNy;
+        // The localized day names, loaded once from the resources.
+        private static string Yuv8QnGu11;
+        private static string OZD8dOCCkh;
+        private static string ycx8UR0lfj;
+        private static string L4g8gnJTkV;
+        private static string A3F8jjWl8F;
+        private static string ujt85bCvo8;
+        private static string BVg8DN0ohr;
+
+        static Utils()
+        {
+            ukCulture = CultureInfo.CreateSpecificCulture("en-GB");
+            usCulture = CultureInfo.CreateSpecificCulture("en-US");
+            random = new System.Random();
+            // The text boxes whose numbers StringInternationalToValueControl writes in the current culture.
+            ValidationTypes = new List<OwnTextBoxValidationType>
+            {
+                OwnTextBoxValidationType.NumericRequired,
+                OwnTextBoxValidationType.NumericNotRequired,
+                OwnTextBoxValidationType.NumericPositiveRequired,
+                OwnTextBoxValidationType.NumericPositiveNotRequired,
+                OwnTextBoxValidationType.NumericPositiveRequiredAndZero
+            };
+        }
+
+        /// <summary>What GetCurrentCultureInfo and CultureInfo read on their worker thread.</summary>
+        private class State
+        {
+            public CultureInfo Result;
+        }
+
+        /// <summary>Worker of GetCurrentCultureInfo: puts the new thread's culture into the State it is given.</summary>
+        private static void CurrentInvariantCulture(object state)
+        {
+            ((State)state).Result = Thread.CurrentThread.CurrentCulture;
+        }
+    }
+}
