@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Windows.Interop;
 using System.Windows.Controls.Primitives;
 using System.Reflection;
-using Microsoft.Vbe.Interop;
 using System.Drawing.Imaging;
 using System.Text;
 using System.Linq;

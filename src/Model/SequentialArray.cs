@@ -38,6 +38,22 @@ namespace TeamMateVSTO.Model
         private ResetEnumarator<T> MEnum;
         private IEnumerator<T> MEnumRandom;
 
+        /// <summary>
+        /// Serves the count values of the column field from the enumerator, in order or, with
+        /// isRandomRead, from a cache built on the first read.
+        /// </summary>
+        public SequentialArray(ResetEnumarator<T> enumValues, int count, CustomColumn field, bool isRandomRead)
+        {
+            MEnum = enumValues;
+            ValuesNumber = count;
+            MCol = field;
+            RandomAccess = isRandomRead;
+            NValue = -1;
+            Values = new SortedList<T, int>();
+            if (IsCalcField)
+                cache_HValues = new int[count];
+        }
+
         public void SetReadingMethod(bool isRand)
         {
             RandomAccess = isRand;

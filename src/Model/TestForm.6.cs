@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools.Ribbon;
 using TeamMate;
 using TeamMateVSTO.Forms;
 

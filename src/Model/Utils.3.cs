@@ -197,6 +197,8 @@ namespace TeamMateVSTO.Model
                 regexPattern = string.Format("{0}(?=(?:[^{1}]*{1}[^{1}]*{1})*(?![^{1}]*{1}))", Regex.Escape(delimiter.ToString()), Regex.Escape(qualifier.ToString()));
 
                 var returnValue = Regex.Split(text, regexPattern);
+                // Takes the qualifier off both ends of a field and turns a doubled qualifier inside it into one.
+                string StripQualifier(string x) => x.Length >= 2 * qualifier.Length && x.StartsWith(qualifier) && x.EndsWith(qualifier) ? x.Substring(qualifier.Length, x.Length - 2 * qualifier.Length).Replace(qualifier + qualifier, qualifier) : x;
 
                 if (stripQualifierFromResult)
                 {

@@ -55,6 +55,13 @@ namespace TeamMateVSTO.Model
             };
         }
 
+        /// <summary>The array with its length changed to size: the values it keeps stay in place, new places take the default.</summary>
+        public static T[] ResizeArray<T>(T[] array, int size)
+        {
+            System.Array.Resize(ref array, size);
+            return array;
+        }
+
         /// <summary>What GetCurrentCultureInfo and CultureInfo read on their worker thread.</summary>
         private class State
         {

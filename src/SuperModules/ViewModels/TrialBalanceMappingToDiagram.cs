@@ -1,4 +1,3 @@
-using Microsoft.Office.Tools.Ribbon;
 using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Diagrams;

@@ -16,10 +16,8 @@ using TeamMateVSTO.SuperModules.Model;
 using TeamMateVSTO.Localization;
 using Office = Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Vbe.Interop;
 
 using OfficeTma = TeamMate.OfficeTma;
-using Microsoft.Office.Tools.Ribbon;
 
 #endregion
 
