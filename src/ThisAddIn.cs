@@ -289,7 +289,7 @@ namespace TeamMateVSTO
             }
             catch (Exception _e)
             {
-                EventLogHelper.LogException(_e);
+                EventLogHelper.LogException(_e, string.Empty);
             }
             finally
             {
@@ -672,7 +672,7 @@ namespace TeamMateVSTO
                         break;
                     case "SheetCheckerForm":
                         EventLogHelper.LogActivity(EventLogHelper.AnalyticsActivity.SheetChecker, true);
-                        SheetCheckerForm.ValidateSheet(model_);
+                        SheetCheckerForm.ValidateSheet(model_, true);
                         break;
                     case "TeamMateAnalytics_4_34":
                         model_.ManipulateTextHelper.Run(model_.ManipulateTextHelper.ConvertToProperCase);

@@ -75,7 +75,7 @@ namespace TeamMateVSTO.Controls
 
         public event EventHandler Clicked;
 
-        private FormatChartForm chartForm;
+        private FormatChartForm chartForm = new FormatChartForm();
         public FormatChartSerialize FormatChart { get { return chartForm.fcs; } }
 
         public string Seriazable()

@@ -281,6 +281,11 @@ namespace TeamMateVSTO.Forms
         /// Método necesario para admitir el Diseñador.
         /// No se puede modificar el contenido del método con el editor de código.
         /// </summary>
+        public DefineAgingBandsForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DefineAgingBandsForm));

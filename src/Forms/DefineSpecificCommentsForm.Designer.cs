@@ -20,6 +20,11 @@ namespace TeamMateVSTO.Forms
         private Button okButton;
         private Button saveListButton;
         
+        public DefineSpecificCommentsForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DefineSpecificCommentsForm));

@@ -217,6 +217,11 @@ namespace TeamMateVSTO.Forms
             base.Dispose(disposing);
         }
 
+        public DefineSpecificDatesForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DefineSpecificDatesForm));

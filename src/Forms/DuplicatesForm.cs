@@ -610,6 +610,11 @@ namespace TeamMateVSTO.Forms {
 
 		#region Windows Forms Designer generated code
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DuplicatesForm()
+		{
+			InitializeComponent();
+		}
+
 		private void InitializeComponent() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DuplicatesForm));
 			this.comboBox_column_1_ = new TeamMateVSTO.Controls.OwnComboBox();

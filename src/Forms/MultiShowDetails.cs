@@ -11,7 +11,7 @@ using Style = Microsoft.Office.Interop.Excel.Style;
 namespace TeamMateVSTO.Forms
 {
    
-    internal class MultiShowDetails : BaseForm
+    internal partial class MultiShowDetails : BaseForm
     {
         private readonly bool MultiShow;
 

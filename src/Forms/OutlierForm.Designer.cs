@@ -13,6 +13,11 @@ namespace TeamMateVSTO.Forms
 			base.Dispose(disposing);
 		}
 
+		public OutlierForm()
+		{
+			InitializeComponent();
+		}
+
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OutlierForm));

@@ -431,6 +431,11 @@ namespace TeamMateVSTO.Forms
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>
+        public QuickSummaryForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QuickSummaryForm));

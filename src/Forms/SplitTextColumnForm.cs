@@ -494,6 +494,11 @@ namespace TeamMateVSTO.Forms
 
         #region Designer
 
+        public SplitTextColumnForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SplitTextColumnForm));

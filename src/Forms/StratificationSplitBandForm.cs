@@ -35,6 +35,11 @@ namespace TeamMateVSTO.Forms
             base.Dispose(disposing);
         }
 
+        public StratificationSplitBandForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(StratificationSplitBandForm));

@@ -4,7 +4,7 @@ namespace TeamMateVSTO.Model
     /// The values of one column, whatever their type, read and written by row index; missing
     /// values read as DBNull.
     /// </summary>
-    public interface IFileValues
+    public interface IFileValues : System.IDisposable
     {
         object this[int key] { get; set; }
         int Count { get; }

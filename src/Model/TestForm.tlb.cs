@@ -35,10 +35,13 @@ namespace TeamMateVSTO.Model
             return string.IsNullOrEmpty(valueName) ? GetTextValueControl(control) : value;
         }
 
-        /// <summary>Logs a value under the control's caption.</summary>
-        public void AuditLog(Control controlLog, string valueLog, DelimiterLogEnum dlEnu = DelimiterLogEnum.CR, string prefix = "")
+        /// <summary>
+        /// Logs a value under the control's caption; when a form is given, a control without a stored
+        /// caption is named by that form's default text for it.
+        /// </summary>
+        public void AuditLog(Control controlLog, string valueLog, DelimiterLogEnum dlEnu = DelimiterLogEnum.CR, TestForm form = null)
         {
-            AuditLog(controlLog, controlLog == null ? string.Empty : test.GetText(controlLog), valueLog, dlEnu, prefix ?? string.Empty);
+            AuditLog(controlLog, controlLog == null ? string.Empty : test.GetText(controlLog, form?.GetDefaultText(controlLog)), valueLog, dlEnu);
         }
 
         /// <summary>

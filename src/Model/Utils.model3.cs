@@ -62,10 +62,24 @@ namespace TeamMateVSTO.Model
             return array;
         }
 
-        /// <summary>What GetCurrentCultureInfo and CultureInfo read on their worker thread.</summary>
-        private class State
+        /// <summary>
+        /// The 2-D array with rows x cols places and the lower bounds of the original: the values it keeps stay
+        /// in place, new places are null.
+        /// </summary>
+        public static T[,] ResizeArray<T>(T[,] array, int rows, int cols)
         {
-            public CultureInfo Result;
+            int rowBase = array.GetLowerBound(0), colBase = array.GetLowerBound(1);
+            T[,] resized = (T[,])System.Array.CreateInstance(typeof(T), new[] { rows, cols }, new[] { rowBase, colBase });
+            for (int i = 0; i < System.Math.Min(rows, array.GetLength(0)); i++)
+                for (int j = 0; j < System.Math.Min(cols, array.GetLength(1)); j++)
+                    resized[rowBase + i, colBase + j] = array[rowBase + i, colBase + j];
+            return resized;
+        }
+
+        /// <summary>The index of the last used row of the sheet.</summary>
+        public static int GetLastRow(Microsoft.Office.Interop.Excel._Worksheet sheet)
+        {
+            return SheetHelper.GetLastRowIndex(sheet);
         }
 
         /// <summary>Worker of GetCurrentCultureInfo: puts the new thread's culture into the State it is given.</summary>
@@ -73,5 +87,11 @@ namespace TeamMateVSTO.Model
         {
             ((State)state).Result = Thread.CurrentThread.CurrentCulture;
         }
+    }
+
+    /// <summary>What GetCurrentCultureInfo and Utils.CultureInfo read on their worker thread.</summary>
+    internal class State
+    {
+        public CultureInfo Result;
     }
 }

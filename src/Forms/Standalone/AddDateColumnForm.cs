@@ -274,6 +274,11 @@ namespace TeamMateVSTO.Forms.Standalone
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
+    public AddDateColumnForm()
+    {
+        InitializeComponent();
+    }
+
     private void InitializeComponent()
     {
       ComponentResourceManager resources = new ComponentResourceManager(typeof (AddDateColumnForm));

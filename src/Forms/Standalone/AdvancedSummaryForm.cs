@@ -726,6 +726,11 @@ namespace TeamMateVSTO.Forms.Standalone
 
         #region
 
+        public AdvancedSummaryForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources =

@@ -93,6 +93,11 @@ namespace TeamMateVSTO.Forms.Standalone
 
         #region Designer
 
+        public AnalyticalReviewForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AnalyticalReviewForm));

@@ -153,6 +153,11 @@ namespace TeamMateVSTO.Forms.Standalone
 
         #region Windows Form Designer generated code
 
+        public DebitAndCreditColumnsForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(DebitAndCreditColumnsForm));

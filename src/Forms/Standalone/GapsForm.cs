@@ -549,6 +549,11 @@ namespace TeamMateVSTO.Forms.Standalone
             base.Dispose(disposing);
         }
 
+        public GapsForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(GapsForm));

@@ -263,6 +263,11 @@ namespace TeamMateVSTO.Forms.Standalone
             base.Dispose(disposing);
         }
 
+        public OutOfMaskForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(OutOfMaskForm));

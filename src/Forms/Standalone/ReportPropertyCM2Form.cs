@@ -266,6 +266,11 @@ namespace TeamMateVSTO.Forms.Standalone
             base.Dispose(disposing);
         }
 
+        public ReportPropertyCM2Form()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(ReportPropertyCM2Form));

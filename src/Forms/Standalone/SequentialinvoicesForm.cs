@@ -553,6 +553,11 @@ namespace TeamMateVSTO.Forms.Standalone
 			base.Dispose( disposing );
 		}
 
+		public SequentialinvoicesForm()
+		{
+			InitializeComponent();
+		}
+
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SequentialinvoicesForm));

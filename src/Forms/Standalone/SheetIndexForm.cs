@@ -102,6 +102,11 @@ namespace TeamMateVSTO.Forms.Standalone
             base.Dispose(disposing);
         }
 
+        public SheetIndexForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SheetIndexForm));

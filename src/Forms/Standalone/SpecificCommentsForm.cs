@@ -461,6 +461,11 @@ namespace TeamMateVSTO.Forms.Standalone
             base.Dispose(disposing);
         }
 
+        public SpecificCommentsForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SpecificCommentsForm));

@@ -192,6 +192,11 @@ namespace TeamMateVSTO.Forms.Standalone
             base.Dispose(disposing);
         }
         
+        public StatisticsTreeFieldsForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.components = new Container();

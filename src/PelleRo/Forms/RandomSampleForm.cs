@@ -19,6 +19,11 @@ namespace TeamMateVSTO.Forms
         Worksheet sourceSheet;
         Workbook sourceWorkbook;
 
+        public RandomSampleForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RandomSampleForm));

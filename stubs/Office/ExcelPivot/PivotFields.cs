@@ -118,7 +118,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 if (Index == null || Index is System.Reflection.Missing)
                 {
-                    var all = (object[])System.Array.CreateInstance(typeof(object), new[] { 12 }, new[] { 1 });
+                    var all = System.Array.CreateInstance(typeof(object), new[] { 12 }, new[] { 1 });
                     System.Array.Copy(subtotals_, 1, all, 1, 12);
                     return all;
                 }

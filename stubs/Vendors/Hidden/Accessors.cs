@@ -192,3 +192,18 @@ namespace TeamMateVSTO.MagicLibrary
         }
     }
 }
+
+// Named by src/Analytics/AddinError.cs as Analytics.AnalyzerCodegenBridge.__Methods: decodes nothing.
+namespace Analytics
+{
+    public static class AnalyzerCodegenBridge
+    {
+        public static class __Methods
+        {
+            public static string HlXZRyMja(int id)
+            {
+                return string.Empty;
+            }
+        }
+    }
+}

@@ -24,6 +24,17 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 		public GroupedExceptionTest()
 		{
 			InitializeComponent();
+			GroupFieldComboBox_T = groupByComboBox_T;
+			actionComboBox_T = functionComboBox_T;
+			actionCriteriaComboBox_T = criteriaComboBox_T;
+			inputValue1TextBox_T = valueTextBox_T;
+			inputValueFrom1TextBox_T = fromValueTextBox_T;
+			inputValueTo1TextBox_T = toValueTextBox_T;
+			AmountFieldComboBox_T = amountComboBox_T;
+			PivotRadioButton_T = pivotOutputRadioButton_T;
+			NoneRadioButton_T = ignoreOutputRadioButton_T;
+			ReportRadioButton_T = reportOutputRadioButton_T;
+			And1Label_T = andLabel_T;
 		}
 
 		public OwnComboBox GroupFieldComboBox_T { get; set; }

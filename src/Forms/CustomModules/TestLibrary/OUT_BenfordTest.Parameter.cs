@@ -8,6 +8,29 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public BenfordTest()
         {
             InitializeComponent();
+            // The code reads the controls by the names below; the designer created them under others.
+            // Tab order gives the digit boxes (first, second, third, first two), Tag FieldN/SheetN
+            // the caption labels of each digit test.
+            sourceLabel = lblOutputSheet;
+            AmountFieldComboBox_T = sourceComboBox = cmbOutputSheet;
+            pictureBox1 = pbOutputSheet;
+            st1RadioButton_T = firstDigitCheckBox = chbxFirstTwoDigits;
+            st2RadioButton_T = secondDigitCheckBox = chbxAnalyzeDigits;
+            st3RadioButton_T = thirdDigitCheckBox = chbxExcessBelowZero;
+            st1st2RadioButton_T = firstTwoDigitsCheckBox = chbxExcessAboveZero;
+            pictureBox2 = pbPopulationAssumption;
+            ZTestRadioButton_T = zTestCheckBox = chbxUseDigitAssumption;
+            SignificanceLevelTextBox_T = significanceLevelTextBox = txtDigitAssumption;
+            SignificanceLevel_T = significanceLevelLabel = lblDigitAssumption;
+            pictureBox3 = pbDigitAssumption;
+            TbSZKrmLXhU = txtDigitAssumptionLabel;
+            ApIZK5VVadU = lblPopulation;
+            o7OZKD6rgOn = txtPopulationAssumptionLabel;
+            QWiZKgJejDh = lblPopulationAssumption;
+            wG4ZKmQm6YE = lblDigitAssumptionLabel;
+            TpWZKdkSwd1 = lblTestOuputValueAssumption;
+            lhVZKUpilAM = txtTestOuputValueAssumptionLabel;
+            BJoZKiq2j0I = lblPopulationAssumption2010;
         }
 
         /// <summary>

@@ -432,6 +432,11 @@ namespace TeamMateVSTO.Forms.Standalone
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
+        public AppendSheetsForm()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AppendSheetsForm));
