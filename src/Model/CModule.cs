@@ -13,6 +13,7 @@ using TeamMateVSTO.Forms.CustomModules;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.CustomModules.TestLibrary;
+using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.SuperModules.ViewModels.SQLite;
 using TeamMateVSTO.Controls;
 using Telerik.Windows.Controls.Diagrams.Extensions.ViewModels;
@@ -925,7 +926,7 @@ namespace TeamMateVSTO.Model
                     {
                         if (ctrl is IOwnControlTest t && t.TestTypeControl == OwnControlTestType.OutputSheet)
                         {
-                            var testText = node.Test.GetText(ctrl, (System.Windows.Forms.Form)null);
+                            var testText = node.Test.GetText(ctrl, null);
 
                             var enableItem = !Utils.ToBoolean(node.Test.GetValue(config.IsHiddenSheet)) && !lockedWorkSheet.Contains(testText) && node.Test.IsChecked;
 

@@ -34,7 +34,7 @@ namespace TeamMateVSTO.Model
         /// </summary>
         public static void SetWorkpaper(Excel.Workbook SourceWorkbook, Excel.Workbook AddedWorkBook)
         {
-            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == false)
+            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == 0)
             {
                 return;
             }
@@ -70,7 +70,7 @@ namespace TeamMateVSTO.Model
         /// </summary>
         public static void SetupWorksheetState(Excel.Workbook workbook, string connectionString, bool isNewWorksheet)
         {
-            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == false)
+            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == 0)
             {
                 return;
             }
@@ -195,7 +195,7 @@ namespace TeamMateVSTO.Model
             {
                 return false;
             }
-            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == false)
+            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == 0)
             {
                 return false;
             }
@@ -213,7 +213,7 @@ namespace TeamMateVSTO.Model
             {
                 return false;
             }
-            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == false)
+            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == 0)
             {
                 return false;
             }
@@ -318,7 +318,7 @@ namespace TeamMateVSTO.Model
 
             if (input.Length >= 255) // max length of file name
             {
-                textBox.BackColor = Forms.Common.OwnColors.InvalidValue;
+                textBox.BackColor = OwnColors.InvalidValue;
                 return;
             }
 
@@ -326,7 +326,7 @@ namespace TeamMateVSTO.Model
             {
                 if (input.Contains(IllegalChars[i]))
                 {
-                    textBox.BackColor = Forms.Common.OwnColors.InvalidValue;
+                    textBox.BackColor = OwnColors.InvalidValue;
                     return;
                 }
             }
@@ -334,7 +334,7 @@ namespace TeamMateVSTO.Model
             // Rejects the title if Utils.CheckCommandInjection changes it in any way.
             if (Utils.CheckCommandInjection(input).Equals(input) == false)
             {
-                textBox.BackColor = Forms.Common.OwnColors.InvalidValue;
+                textBox.BackColor = OwnColors.InvalidValue;
                 return;
             }
         }
@@ -378,7 +378,7 @@ namespace TeamMateVSTO.Model
         /// </summary>
         public static void SetIsTmAnalysis(Excel.Workbook workbook)
         {
-            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == false)
+            if (TeamMateVSTO.Forms.BaseForm.model_.Settings.CheckTMIntegration == 0)
             {
                 return;
             }

@@ -44,6 +44,21 @@ namespace TeamMateVSTO.Forms.Standalone
         public LinearRegressionForm()
         {
             InitializeComponent();
+            // The fields OnInit reads are the designer's controls: the dependent column, the
+            // first independent column (moved by the optional rows) and the two optional ones.
+            outputInputYRangeComboBox_ = EpaCJkEfy8;
+            releateDataComboBox_ = QFECg8DV1k;
+            releateDataLabel_ = x0fCd43aum;
+            independedColumn3ComboBox_ = spWC9LGAs3;
+            independedColumn3Label_ = CJwf2BmkIX;
+            inputMultiXRangeComboBox_ = BouCkyuE5m;
+            inputMultiXRangeLabel_ = cNufZqAbNh;
+            // The two options the designer does not create, beside the others of the options
+            // panel.
+            confidenceLevelCheckBox_ = new CheckBox { Name = "confidenceLevelCheckBox", Text = "Confidence level", Location = new System.Drawing.Point(200, 35), Size = new System.Drawing.Size(170, 20) };
+            residualPlotCheckBox_ = new CheckBox { Name = "residualPlotCheckBox", Text = "Residuals", Location = new System.Drawing.Point(200, 58), Size = new System.Drawing.Size(170, 20) };
+            FqAfhRM3rG.Controls.Add(confidenceLevelCheckBox_);
+            FqAfhRM3rG.Controls.Add(residualPlotCheckBox_);
         }
     }
 }

@@ -8,6 +8,68 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public CurrentWorksheetTest()
         {
             InitializeComponent();
+            // The code reads the controls by the names below; the designer created them under others.
+            // Source: Excel, CSV file, import wizard; Excel shows the workbook panel (current or other
+            // workbook) and the worksheet panel (current or other sheet); the CSV panel (file, browse,
+            // settings, preview) and the import wizard panel (data file, template, type, sheet) lie
+            // where the workbook panel lies.
+            excelRadioButton = sourceOption1;
+            CSVRadioButton_T = csvFileRadioButton = sourceOption2;
+            importWizardRadioButton = sourceOption3;
+            currentWorkbookRadioButton = rangeOption1;
+            WorkbookOtherRadioButton_T = rangeOption2;
+            WorkbookFileTextBox_T = rangeText;
+            SelectWorkbookButton_T = rangeBtn;
+            worksheetPanel = outputPanel;
+            WorksheetCurrentRadioButton_T = currentWorksheetRadioButton = outputOption1;
+            WorksheetOtherRadioButton_T = outputOption2;
+            WorksheetComboBox_T = outputCombo;
+            panel3 = columnsPanel;
+            label1 = columnsLabel;
+            FilenameTextBox_T = columnsText;
+            SelectButton_T = columnsBtn;
+            FileSettingsButton_T = columnsSettingsBtn;
+            PreviewButton_T = columnsPreviewBtn;
+            importWizardPanel = comparePanel;
+            dliZE5HLfQ6 = firstLabel;
+            iwDataFileTextBox = firstText;
+            IWDataFileButton_T = firstBtn;
+            xS6ZEitnkBr = secondLabel;
+            iwTemplateFileTextBox = secondText;
+            IWTemplateFileButton_T = secondBtn;
+            EqFZE9Xwo2s = firstComboLabel;
+            IWFileTypeComboBox_T = firstCombo;
+            lWkZEbstYBP = secondComboLabel;
+            iwSheetComboBox = secondCombo;
+            IWFileSetButton_T = settingsBtn;
+            IWPreviewButton_T = previewBtn;
+            PrepareButton_T = mainActionBtn;
+            DefineRulesButton_T = auxActionBtn;
+
+            importModel = new ImportModel();
+            lstExt = new System.Collections.Generic.Dictionary<string, SourceFileType>
+            {
+                { ".txt", SourceFileType.Fixed },
+                { ".prn", SourceFileType.Fixed },
+                { ".csv", SourceFileType.Delimited },
+                { ".xls", SourceFileType.Excel },
+                { ".xlsx", SourceFileType.Excel },
+                { ".xlsm", SourceFileType.Excel },
+                { ".xlsb", SourceFileType.Excel },
+                { ".pdf", SourceFileType.PDF }
+            };
+            _delimiters = new System.Collections.Generic.Dictionary<DelimiterEnum, string>
+            {
+                { DelimiterEnum.Comma, "," }, { DelimiterEnum.Tab, "\t" }, { DelimiterEnum.Semicolon, ";" }, { DelimiterEnum.Space, " " }
+            };
+            _textQualifiers = new System.Collections.Generic.Dictionary<TextQuatiferEnum, string>
+            {
+                { TextQuatiferEnum.DoubleQ, "\"" }, { TextQuatiferEnum.OneQ, "'" }, { TextQuatiferEnum.None, "" }
+            };
+            _sheets = new System.Collections.Generic.List<string>();
+            _worksheetNames = new System.ComponentModel.BindingList<string>();
+            _pendingItems = new System.Collections.Generic.Queue<object[]>();
+            _pendingLock = new object();
         }
 
         #region Windows Form Designer generated code

@@ -9,15 +9,15 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             InitializeComponent();
             // The code reads the controls by the names below; the designer created them under others.
-            // Tab order gives the digit boxes (first, second, third, first two), Tag FieldN/SheetN
-            // the caption labels of each digit test.
+            // The first-two-digits box is named so; the other digit boxes (first, second, third) follow
+            // in tab order. Tag FieldN/SheetN orders the caption labels of the digit tests.
             sourceLabel = lblOutputSheet;
             AmountFieldComboBox_T = sourceComboBox = cmbOutputSheet;
             pictureBox1 = pbOutputSheet;
-            st1RadioButton_T = firstDigitCheckBox = chbxFirstTwoDigits;
-            st2RadioButton_T = secondDigitCheckBox = chbxAnalyzeDigits;
-            st3RadioButton_T = thirdDigitCheckBox = chbxExcessBelowZero;
-            st1st2RadioButton_T = firstTwoDigitsCheckBox = chbxExcessAboveZero;
+            st1RadioButton_T = firstDigitCheckBox = chbxAnalyzeDigits;
+            st2RadioButton_T = secondDigitCheckBox = chbxExcessBelowZero;
+            st3RadioButton_T = thirdDigitCheckBox = chbxExcessAboveZero;
+            st1st2RadioButton_T = firstTwoDigitsCheckBox = chbxFirstTwoDigits;
             pictureBox2 = pbPopulationAssumption;
             ZTestRadioButton_T = zTestCheckBox = chbxUseDigitAssumption;
             SignificanceLevelTextBox_T = significanceLevelTextBox = txtDigitAssumption;

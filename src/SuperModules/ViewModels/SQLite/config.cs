@@ -22,6 +22,11 @@ namespace TeamMateVSTO.SuperModules.ViewModels.SQLite
     public static string TestName;
     public static string DELIMSET;
     public static string CountRows;
+    // Keys of the test properties that mark a test's output as a pivot table, as sorted by its warning
+    // condition, and as a hidden sheet.
+    public static string IsPivotTable = "IsPivotTable";
+    public static string IsSortCondition = "IsSortCondition";
+    public static string IsHiddenSheet = "IsHiddenSheet";
 
     public config()
       {
