@@ -139,7 +139,7 @@ namespace TeamMateVSTO.Model
                 {
                     IOwnControlTest control_ = (IOwnControlTest)control;
                     // Only calculated fields whose caption is hidden become output columns.
-                    if (control_.TestTypeControl == OwnControlTestType.CalculatedField && control_.TestVisibleCaption == TopicVisibleCaption.No)
+                    if (control_.TestTypeControl == OwnControlTestType.CalculatedField && control_.TestVisibleCaption == OwnControlTestVisible.False)
                     {
                         string text = test.GetText(control.Name);
                         var col = new CustomColumn

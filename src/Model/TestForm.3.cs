@@ -22,6 +22,7 @@ using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.SuperModules;
 using TeamMateVSTO.SuperModules.ViewModels;
+using SQLite = TeamMateVSTO.SuperModules.ViewModels.SQLite;
 
 namespace TeamMateVSTO.Model
 {

@@ -8,6 +8,7 @@ using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.SuperModules.Model;
 using TeamMateVSTO.SuperModules.ViewModels;
+using SQLite = TeamMateVSTO.SuperModules.ViewModels.SQLite;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Model {

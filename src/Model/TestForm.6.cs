@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMate;
 using TeamMateVSTO.Forms;
+using TeamMateVSTO.SuperModules.Model;
 
 namespace TeamMateVSTO.Model
 {
@@ -19,7 +20,7 @@ namespace TeamMateVSTO.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void ExtractSheet2Ex(string pivotSheetName, string newSheetName, string toolName, bool onlyGetsCount, List<KeyValuePair<string, string>> fields, Predicate<Range> isNeededRange, string columnChar)
         {
-            if (module_.GetDestinationData(test).TypeSource == SourceType.Sheet2)
+            if (module_.GetDestinationData(test).TypeSource == TypeSourceEnum.Excel)
             {
                 if (string.IsNullOrEmpty(newSheetName))
                     newSheetName = pivotSheetName;

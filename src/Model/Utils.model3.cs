@@ -76,6 +76,18 @@ namespace TeamMateVSTO.Model
             return resized;
         }
 
+        /// <summary>The items joined by delimiter, with prefix before them and finalDelimiter after them.</summary>
+        public static string ListToString<T>(List<T> lst, string delimiter, string finalDelimiter, string prefix)
+        {
+            return prefix + string.Join(delimiter, lst) + finalDelimiter;
+        }
+
+        /// <summary>The text with each single quote doubled, for a value put between quotes in SQL text.</summary>
+        public static string SqlEscape(string value)
+        {
+            return value == null ? string.Empty : value.Replace("'", "''");
+        }
+
         /// <summary>The index of the last used row of the sheet.</summary>
         public static int GetLastRow(Microsoft.Office.Interop.Excel._Worksheet sheet)
         {

@@ -166,6 +166,14 @@ namespace TeamMateVSTO.Forms.Common
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		/// <summary>
+		/// The tools work on worksheets: a chart sheet is refused; no sheet at all (forms that need no workbook) is allowed.
+		/// </summary>
+		public static bool IsSheetAllowed(dynamic sheet)
+		{
+			return sheet == null || sheet is Worksheet;
+		}
+
 		public static bool ValidateSheet(AddInModel model, bool checkAll, dynamic sheet = null, bool IsCheckEmpty = true, bool showInitMsg = false)
 		{
 			try
