@@ -16,7 +16,7 @@ namespace TeamMateVSTO.Model
         internal Dictionary<Workbook, CustomTaskPane> Panes = new Dictionary<Workbook, CustomTaskPane>();
 
         /// <summary>Creates the helpers the model hands out once the licence is in force.</summary>
-        private void InitAddInModel()
+        internal void InitAddInModel()
         {
             History = new UndoHistory<Range>(ExcelApplication);
             ManipulateTextHelper = new ManipulateTextHelper(this);

@@ -44,7 +44,7 @@ namespace TeamMateVSTO.Model
             // skipped, so the pasted block may be smaller.
             targetRange = targetSheet.Range[targetSheet.Cells[1, 1], targetSheet.Cells[lastRowIndex, lastColumnIndex]];
 
-            CopyRange(sourceRange, targetRange, formulasOnly: true, pasteFormatsAndStyle: true);
+            CopyRange(sourceRange, targetRange, onlyValues: false);
 
             targetSheet.Activate();
             // Naming happens after the sheet is added, so a rejected name leaves the new sheet in

@@ -35,7 +35,7 @@ namespace TeamMateVSTO.Model
         /// <summary>
         /// Maps the range; each column is read (Value2, or Value when getValue2 is false) on its first use.
         /// </summary>
-        public CellValuesByColumn(Range range, bool saveNumericStrings, bool initializeAllProps, bool getValue2)
+        public CellValuesByColumn(Range range, bool saveNumericStrings, bool setNumberFormat_, bool getValue2)
         {
             myWorksheetRange = range;
             mSaveNumericStrings = saveNumericStrings;

@@ -92,8 +92,9 @@ namespace TeamMateVSTO.Model
                 }
 
 
-                // Only a small range whose value array holds more than one cell sets this flag.
-                if (vArray.Length > 1)
+                // Only a range of one cell sets this flag, so its single value is written back
+                // instead of an array.
+                if (vArray.Length == 1)
                     isSingleArray = true;
             }
 

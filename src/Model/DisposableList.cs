@@ -5,7 +5,7 @@ namespace TeamMateVSTO.Model
 {
     public class DisposableList : System.IDisposable
     {
-        public List<Control> Controls;
+        public List<Control> Controls = new List<Control>();
 
         private void ReleaseUnmanagedResources()
         {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Localization;
+using TeamMateVSTO.Security;
 
 namespace TeamMateVSTO.Model
 {

@@ -18,6 +18,11 @@ namespace TeamMateVSTO.Model
         public string MUSBPPCaption { get; set; }
 
         public List<MUSReliability> MUSSampleColumns { get; set; }
+
+        /// <summary>
+        /// No MUS policy: no captions and no sample columns, so the sampling forms keep their own defaults.
+        /// </summary>
+        public static MUSSetting NO_ACTION => new MUSSetting { MUSSampleColumns = new List<MUSReliability>() };
     }
 
     [Serializable]

@@ -31,7 +31,7 @@ namespace TeamMateVSTO.Model
 			{
 				using (ProgressFactory progressFactory = new ProgressFactory(BaseForm.model_, throwed: false, showProgress: true))
 				{
-					progressFactory.SetStep(MessagesRes.TestLibraryPane_UpdateChart, progressFactory.caller, waitfinish: true);
+					progressFactory.SetStep(MessagesRes.TestLibraryPane_UpdateChart, progressFactory.caller, true);
 					ResetFields(XlPivotFieldOrientation.xlRowField, Utils.ToString(XAxisName));
 					PivotTable.ManualUpdate = true;
 					if (XAxisName == null)

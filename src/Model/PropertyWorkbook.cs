@@ -79,6 +79,21 @@ namespace TeamMateVSTO.Model
 
         #endregion
 
+        public PropertyWorkbook()
+        {
+        }
+
+        /// <summary>
+        /// A new cache entry of a workbook, with no sheets or columns read yet; isAlreadyOpened tells
+        /// whether the workbook was open before the add-in opened it.
+        /// </summary>
+        public PropertyWorkbook(bool isAlreadyOpened)
+        {
+            _isAlreadyOpened = isAlreadyOpened;
+            _sheets = new List<string>();
+            _sheetColumns = new Dictionary<string, List<CustomColumn>>();
+        }
+
         #region Public methods
 
         /// <summary>

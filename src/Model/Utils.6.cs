@@ -138,7 +138,7 @@ namespace TeamMateVSTO.Model
 		/// The cast truncates toward zero, so "3.9" gives 3 and "-3.9" gives -3; unparseable input
 		/// gives 0.
 		/// </summary>
-		public static int ToInt(object obj) => (int)ToDouble(obj, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands);
+		public static int ToInt(this object obj) => (int)ToDouble(obj, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands);
 
 		public static int CountLetterOrDigit(string s) //ищет буквы и цифры в строке
 		{

@@ -233,7 +233,7 @@ namespace TeamMateVSTO.Model
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool IsNumeric(object v)
+		public static bool IsNumeric(this object v)
 		{
 			// Only int, double and decimal count as numeric. float, long and other numeric types
 			// return false.

@@ -39,6 +39,9 @@ namespace TeamMateVSTO.Model
         private static string ujt85bCvo8;
         private static string BVg8DN0ohr;
 
+        /// <summary>Whether the quick statistics are on; QuickStats.RefreshStatsState sets it from the settings.</summary>
+        public static bool DesignTime { get; set; }
+
         static Utils()
         {
             ukCulture = CultureInfo.CreateSpecificCulture("en-GB");

@@ -17,7 +17,7 @@ using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.Forms.Common
 {
-    public class AboutForm : BaseForm
+    public partial class AboutForm : BaseForm
     {
         // stores caption and message information in different contexts
         private readonly Dictionary<RunTypes, AboutTabInfo> tabInfo_;

@@ -13,7 +13,7 @@ using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.Forms.Common {
-	public class DemoTutorialForm : BaseForm
+	public partial class DemoTutorialForm : BaseForm
 	{
 		private SortedList<int, string> images;
 		private int currentIndex = 0;

@@ -11,7 +11,7 @@ namespace TeamMateVSTO.Forms.Engagement
 	/// Edits a working copy of the engagement list and the active engagement; the model changes
 	/// only when OK is clicked, so Cancel discards every change.
 	/// </summary>
-	public class ProjectSelectForm : BaseForm
+	public partial class ProjectSelectForm : BaseForm
 	{
 		readonly List<IEngagementData> mEngagementsListCopy;
 		IEngagementData mActiveEngagementCopy;

@@ -10,7 +10,7 @@ using Range = Microsoft.Office.Interop.Excel.Range;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {
-	public class AdvancedCharacterRemovalForm : BaseForm
+	public partial class AdvancedCharacterRemovalForm : BaseForm
 	{
 		protected override bool OnInit()
 		{

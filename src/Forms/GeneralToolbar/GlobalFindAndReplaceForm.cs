@@ -17,7 +17,7 @@ using FolderBrowserDialog = System.Windows.Forms.FolderBrowserDialog;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {
-    public class GlobalFindAndReplaceForm : BaseForm
+    public partial class GlobalFindAndReplaceForm : BaseForm
     {
         #region Private Fields
 

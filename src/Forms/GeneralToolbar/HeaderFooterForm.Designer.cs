@@ -6,7 +6,7 @@ using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {
-    public class HeaderFooterForm : BaseForm
+    public partial class HeaderFooterForm : BaseForm
     {
         /// <summary>
         /// Required designer variable.

@@ -18,8 +18,8 @@ namespace TeamMateVSTO.Forms.Sampling
         private TextBox puSR8Bhvt0;
         private TextBox UZyRH2us25;
         private TextBox zM2RI8GRjb;
-        private TextBox EqjRSxxlS4;
-        private TextBox rY3RBftUfT;
+        private TextBox EqjRSxxlS4 => textBoxSampleSize;
+        private TextBox rY3RBftUfT => textBoxSamplingInterval;
         private TextBox UaCREN6CnL;
         private double samplingInterval_ { get => samplingInterval; set => samplingInterval = value; }
         private CheckBox HighThresholdModCheck;
@@ -40,26 +40,26 @@ namespace TeamMateVSTO.Forms.Sampling
         private double maxExpectedError_;
         private double approximateSampleSize_;
         private TextBox BtEdit;
-        private TextBox ysER1P5r5U;
-        private TextBox LJjRnZN1Lb;
+        private TextBox ysER1P5r5U => textBoxTolerableError;
+        private TextBox LJjRnZN1Lb => textBoxExpectedError;
         private ComboBox KSaRWgZ6sa;
-        private TextBox masRLpvYbE;
+        private TextBox masRLpvYbE => textBoxTolerableWrittenOffAmount;
         private double Fqbq9jrl1n;
         private double oVVqiG7sNe;
         private double jl1qkGvqMv;
         private double xlEqUocVoi;
         private string UxSqOtNlJs;
-        private CheckBox ruqR2AaTiN;
+        private RadioButton ruqR2AaTiN;
         private double wE7q5G64NF;
         private string XpHqf5q2Sf;
-        private CheckBox mFBRZxLcoq;
-        private CheckBox Wf0RNwAKXf;
+        private RadioButton mFBRZxLcoq;
+        private RadioButton Wf0RNwAKXf;
         private double kXVqjwTXbf;
         private double g9sqQop9mO;
         private TextBox gYvRyeXJfP;
-        private TextBox JMeR7XGB5y;
+        private TextBox JMeR7XGB5y => textBoxSeed;
         private CheckBox U0SRFhw2Lk;
-        private CheckBox cfrRKNIS90;
+        private CheckBox cfrRKNIS90 => checkBoxBPP_;
         private System.ComponentModel.IContainer S6cqXA43UX => components;
     }
 }

@@ -9,7 +9,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms.Sampling
 {
-	public class SampleEstimationForm: BaseForm
+	public partial class SampleEstimationForm: BaseForm
 	{
 		#region Fields 
 		private Excel.Worksheet ws = null;

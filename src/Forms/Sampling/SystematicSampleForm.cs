@@ -12,7 +12,7 @@ namespace TeamMateVSTO.Forms.Sampling
     /// <summary>
     /// Systematic sample form.
     /// </summary>
-    public class SystematicSampleForm : BaseForm
+    public partial class SystematicSampleForm : BaseForm
     {
         #region == Controls ==
 

@@ -13,7 +13,7 @@ using TeamMateVSTO.Model;
 
 namespace TeamMateVSTO.Forms.Scheduler
 {
-    public class SchedulerForm : BaseForm
+    public partial class SchedulerForm : BaseForm
     {
         private OwnSortableBindingList<SchedulerTask> _tasks;
         private TaskService _taskService;

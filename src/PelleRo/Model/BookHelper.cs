@@ -12,9 +12,9 @@ namespace TeamMateVSTO.Model
 
             (Worksheet sourceSheet, int filterColumnIndex, List<string> filter)
         {
-            int rowCount = sourceSheet.GetLastRowIndex();
+            int rowCount = SheetHelper.GetLastRowIndex(sourceSheet);
 
-            int columnCount = sourceSheet.GetLastColumnIndex();
+            int columnCount = SheetHelper.GetLastColumnIndex(sourceSheet);
             
             Workbook book = sourceSheet.Parent;
 
@@ -25,10 +25,10 @@ namespace TeamMateVSTO.Model
             int j = 1;
 
             using (var sourceArray = new CellValuesByRow(
-                sourceSheet.Range[sourceSheet.Cells[1, 1], sourceSheet.Cells[rowCount, columnCount]].Value))
+                sourceSheet.Range[sourceSheet.Cells[1, 1], sourceSheet.Cells[rowCount, columnCount]]))
 
             using (var destArray = new CellValuesByRow(newSheet
-                .Range[newSheet.Cells[1, 1], newSheet.Cells[1, columnCount]].Value))
+                .Range[newSheet.Cells[1, 1], newSheet.Cells[1, columnCount]]))
             {
                 for (int i = 1; i <= rowCount; i++)
                 {

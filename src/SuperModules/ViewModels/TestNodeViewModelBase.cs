@@ -222,7 +222,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 {
                     return string.Format("{0}/Source/Icon/Icons_Experimental.png@", '%');
                 }
-                if(Frm is SummarizeTest || Frm is CrossTabulateTest)
+                if(Frm is SummarizeTest)
                 {
                     return string.Format("{0}/Source/Icon/Icons_Experimental.pngB", '%');
                 }

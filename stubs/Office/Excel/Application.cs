@@ -20,6 +20,7 @@ namespace Microsoft.Office.Interop.Excel
     public delegate void AppEvents_SheetChangeEventHandler(object Sh, Range Target);
     public delegate void AppEvents_SheetSelectionChangeEventHandler(object Sh, Range Target);
     public delegate void AppEvents_SheetBeforeDoubleClickEventHandler(object Sh, Range Target, ref bool Cancel);
+    public delegate void AppEvents_SheetBeforeRightClickEventHandler(object Sh, Range Target, ref bool Cancel);
     public delegate void AppEvents_WindowActivateEventHandler(Workbook Wb, Window Wn);
     public delegate void AppEvents_WindowDeactivateEventHandler(Workbook Wb, Window Wn);
 
@@ -49,6 +50,7 @@ namespace Microsoft.Office.Interop.Excel
         public event AppEvents_SheetChangeEventHandler SheetChange;
         public event AppEvents_SheetSelectionChangeEventHandler SheetSelectionChange;
         public event AppEvents_SheetBeforeDoubleClickEventHandler SheetBeforeDoubleClick; // a user's double-click: no one clicks the stand-in's grid
+        public event AppEvents_SheetBeforeRightClickEventHandler SheetBeforeRightClick; // a user's right-click: no one clicks the stand-in's grid
         public event AppEvents_WindowActivateEventHandler WindowActivate;
         public event AppEvents_WindowDeactivateEventHandler WindowDeactivate;
 

@@ -11,7 +11,7 @@ using Constants = TeamMateVSTO.Model.Constants;
 
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {
-    public class NormalizationForm : BaseForm
+    public partial class NormalizationForm : BaseForm
     {
         private int totalRows;
         private int totalColumns;

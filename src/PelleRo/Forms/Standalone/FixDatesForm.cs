@@ -137,8 +137,8 @@ namespace TeamMateVSTO.Forms.Standalone
       // currentFormat is static, so this also replaces the format the open dialog previews with.
       currentFormat = ParseMask (Utils.ULC2DMY( mask));
 
-      using (var previousValues = new CellValuesByColumn (resultRange, setNumberFormat_: true)) {
-        using (var values = new CellValuesByColumn (sourceRange, setNumberFormat_: true)) {
+      using (var previousValues = new CellValuesByColumn (resultRange)) {
+        using (var values = new CellValuesByColumn (sourceRange)) {
           // Value i sits on sheet row i + 1 because both ranges start at row 2, below the caption
           // row. Cells that parse to no date keep whatever the result range already held.
           for (int i = 1; i <= values.Length; i++) {
@@ -358,7 +358,7 @@ namespace TeamMateVSTO.Forms.Standalone
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string TrySuggestMask(Excel.Range sourceRange_) {
-      using (CellValuesByColumn valuesFromField = new CellValuesByColumn(sourceRange_, setNumberFormat_: true))
+      using (CellValuesByColumn valuesFromField = new CellValuesByColumn(sourceRange_))
       {
         var unices = new Dictionary<string, string>();
         var approvedformats = new List<FullFixDateFormat>();

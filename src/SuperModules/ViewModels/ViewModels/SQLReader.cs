@@ -110,7 +110,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
 
         public void UpdateData(Dictionary<int, ColumnValues> dicColumns)
         {
-            using (var p = new Forms.Common.ProgressFactory(Forms.BaseForm.model_, showDetailsCancel: true))
+            using (var p = new Forms.Common.ProgressFactory(Forms.BaseForm.model_, showProgress: true))
             {
                 try
                 {
@@ -172,7 +172,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
 
                         if (i % 23500 == 0)
                         {
-                            p.SetStep(string.Format(desc, i, Forms.Common.ProgressFactory.AdditionalDescription));
+                            p.SetStep(string.Format(desc, i, Forms.Common.ProgressFactory.AdditionalDescription), p.caller);
                             if (p.CancelToken)
                             {
                                 return;

@@ -1,0 +1,393 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using TeamMateVSTO.Controls;
+using TeamMateVSTO.Model;
+
+namespace TeamMateVSTO.Forms.Common
+{
+    /// <summary>
+    /// The form's start and controls, which the first commit lacks. Each control the other parts
+    /// use is created once; where the parts read one control under two names (the older readable
+    /// name and the newer one), both fields get the same control. The layout is plain: one tab page
+    /// per subject, the controls flowing left to right and top to bottom. The lists of dates,
+    /// comments, normalisation, mapping and formulas each have user, company and shared (TMA)
+    /// pages, told apart by their Tag as UpdateControl reads it.
+    /// </summary>
+    public partial class OptionsForm
+    {
+        private readonly Dictionary<Control, Point> flow_ = new Dictionary<Control, Point>();
+
+        public OptionsForm()
+        {
+            listOfEngagement = new List<IEngagementData>();
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Places the control at its parent's next free spot (a new row when the row is full or
+        /// when asked) and adds it there.
+        /// </summary>
+        private T Flow<T>(Control parent, T control, int width, int height, string text = null, bool newRow = false) where T : Control
+        {
+            Point at;
+            if (!flow_.TryGetValue(parent, out at))
+            {
+                at = new Point(6, parent is GroupBox ? 18 : 6);
+            }
+            int rowHeight = at.Y >> 16;
+            int y = at.Y & 0xFFFF;
+            if (newRow || (at.X > 6 && at.X + width > parent.Width - 6))
+            {
+                at.X = 6;
+                y += rowHeight + 6;
+                rowHeight = 0;
+            }
+            control.Location = new Point(at.X, y);
+            control.Size = new Size(width, height);
+            if (text != null)
+            {
+                control.Text = text;
+            }
+            parent.Controls.Add(control);
+            flow_[parent] = new Point(at.X + width + 6, (Math.Max(rowHeight, height) << 16) | y);
+            return control;
+        }
+
+        private TabPage Page(TabControl tabControl, string text, string tag = null)
+        {
+            return Page(tabControl, new TabPage(), text, tag);
+        }
+
+        private TabPage Page(TabControl tabControl, TabPage page, string text, string tag = null)
+        {
+            page.Text = text;
+            page.Tag = tag;
+            page.Size = new Size(tabControl.Width - 8, tabControl.Height - 26);
+            tabControl.TabPages.Add(page);
+            return page;
+        }
+
+        private static T Fill<T>(Control parent, T control) where T : Control
+        {
+            control.Dock = DockStyle.Fill;
+            parent.Controls.Add(control);
+            return control;
+        }
+
+        private Button AddButton(Control parent, string text, EventHandler click, Control field = null)
+        {
+            Button button = field as Button ?? new Button();
+            Flow(parent, button, 120, 25, text);
+            button.Click += click;
+            return button;
+        }
+
+        /// <summary>
+        /// The user, company and shared pages of one list, each holding its grid.
+        /// </summary>
+        private TabControl ListTabs(Control parent, TabControl tabs, TabPage user, DataGridView userGrid, TabPage company, DataGridView companyGrid, TabPage tma, DataGridView tmaGrid)
+        {
+            Flow(parent, tabs, 370, 250);
+            Fill(Page(tabs, user, "User", "USER"), userGrid);
+            Fill(Page(tabs, company, "Company", "COMPANY"), companyGrid);
+            Fill(Page(tabs, tma, "TMA", "TMA"), tmaGrid);
+            foreach (DataGridView grid in new[] { userGrid, companyGrid, tmaGrid })
+            {
+                grid.AllowUserToAddRows = false;
+                grid.AutoGenerateColumns = false;
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "GroupName", HeaderText = "Name", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            }
+            return tabs;
+        }
+
+        private static DataGridView Detail(DataGridView grid, string property, string header)
+        {
+            grid.AllowUserToAddRows = false;
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = header, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            return grid;
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            SuspendLayout();
+            ClientSize = new Size(820, 580);
+
+            var mainTabControl = new TabControl { Location = new Point(8, 8), Size = new Size(804, 526) };
+            Controls.Add(mainTabControl);
+
+            #region General
+            var generalPage = Page(mainTabControl, "General");
+            Flow(generalPage, new Label(), 150, 20, "Language");
+            cultureListBox = Flow(generalPage, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 200, 21);
+            dateFormatLabel = Flow(generalPage, new Label(), 240, 20, "Date format", true);
+            dateFormatTextBox = Flow(generalPage, new TextBox(), 200, 20);
+            Flow(generalPage, new Label(), 240, 20, "Number format", true);
+            numberFormatTextBox = Flow(generalPage, new TextBox(), 200, 20);
+            Flow(generalPage, new Label(), 240, 20, "Currency format", true);
+            currencyFormatTextBox = Flow(generalPage, new TextBox(), 200, 20);
+            Flow(generalPage, new Label(), 240, 20, "Limit rows", true);
+            cap1000000 = Flow(generalPage, new OwnTextBox(), 200, 20);
+            Flow(generalPage, new Label(), 240, 20, "Report limit rows", true);
+            cap5000 = Flow(generalPage, new OwnTextBox(), 200, 20);
+            Flow(generalPage, new Label(), 240, 20, "Default database folder", true);
+            defaultDatabaseFolderTextBox = vNraf0FD7R = Flow(generalPage, new TextBox(), 300, 20);
+            AddButton(generalPage, "Browse...", button1_Click);
+
+            var largeFileGroupBox = Flow(generalPage, new GroupBox(), 380, 110, "Large files", true);
+            customPercentRadioButton = Flow(largeFileGroupBox, new RadioButton(), 170, 22, "Custom percent");
+            customPercentResultTextBox = D79a5MWvRp = Flow(largeFileGroupBox, new TextBox(), 100, 20);
+            customPercentResultTextBox.TextChanged += largeFileCellsTextBox_TextChanged;
+            overMaxRadioButton = Flow(largeFileGroupBox, new RadioButton(), 170, 22, "Over max", true);
+            neverRadioButton = Flow(largeFileGroupBox, new RadioButton(), 170, 22, "Never");
+            loDajjUmIm = Flow(largeFileGroupBox, new CheckBox(), 250, 22, "Check cells over", true);
+            loDajjUmIm.CheckedChanged += largeFileEnabledOverRadioButton_CheckedChanged;
+
+            useAddinUndoGroupBox = Flow(generalPage, new GroupBox(), 380, 110, "Use add-in undo");
+            chkAddinUndo = WiP4EaTKNM = Flow(useAddinUndoGroupBox, new CheckBox(), 250, 22, "Add-in undo");
+            chkAddinUndo.CheckedChanged += chkAddinUndo_CheckedChanged;
+
+            renameShowDetailsReportCheckBox = Flow(generalPage, new CheckBox(), 250, 22, "Rename show details report", true);
+            sortColumnsCheckBox = Flow(generalPage, new CheckBox(), 250, 22, "Sort columns");
+            screenshotCheckBox = Flow(generalPage, new CheckBox(), 250, 22, "Screenshot");
+            chkForceDb = Flow(generalPage, new CheckBox(), 250, 22, "Force database");
+            defineColumns = Flow(generalPage, new CheckBox(), 250, 22, "Define columns");
+            showQuickStatsCheckBox = Flow(generalPage, new CheckBox(), 250, 22, "Show quick stats");
+            chkCustomExcelTables = Flow(generalPage, new CheckBox(), 250, 22, "Custom Excel tables");
+            chkTableOptions = Flow(generalPage, new CheckBox(), 250, 22, "Table options");
+            chkUseValidation = Flow(generalPage, new CheckBox(), 250, 22, "Use validation");
+            #endregion
+
+            #region Header
+            var headerPage = Page(mainTabControl, "Header");
+            useCompanyName = Flow(headerPage, new RadioButton(), 200, 22, "Use company name");
+            useCompanyName.CheckedChanged += OnUseCompanyNameRadioButtonCheckedChanged;
+            headerTextBox = Flow(headerPage, new TextBox(), 300, 20);
+            useWatemark = Flow(headerPage, new RadioButton(), 200, 22, "Use watermark", true);
+            headerImageTextBox = Flow(headerPage, new TextBox(), 300, 20);
+            AddButton(headerPage, "Browse...", OnBrowseImageFileButtonClick);
+            Flow(headerPage, new Label(), 200, 20, "Preparer name", true);
+            preparerNameTextBox = Flow(headerPage, new TextBox(), 300, 20);
+            #endregion
+
+            #region Dates
+            var datesPage = Page(mainTabControl, "Dates");
+            bindingSourceDateConfig = alb6VSkW6v = new BindingSource(components);
+            bindingSourceDatesCompany = VFh6Y9aulc = new BindingSource(components);
+            bindingSourceDatesTC = uDS6uPeDT1 = new BindingSource(components);
+            tabControl = Rtl4kkrpEw = settingsTopRadTabStrip = new TabControl();
+            ListTabs(datesPage, settingsTopRadTabStrip,
+                tabSettings = SiA49dcJST = new TabPage(), groupDatesGridView_ = w1lvqSlMZg = userConfigDataGrid = new OwnDataGridView(),
+                radTabStripPartCompanyDatesSettings = new TabPage(), bvB4bJjIb7 = dataGridViewDatesCompany = new OwnDataGridView(),
+                radTabStripPartTCDatesSettings = new TabPage(), nxGa27Nukq = dataGridViewDatesTC = new OwnDataGridView());
+            settingsTopRadTabStrip.SelectedIndexChanged += tabControlDates_SelectedIndexChanged;
+            settingsTopRadTabStrip.TabIndexChanged += tabControlDates_TabIndexChanged;
+            dgv_column = jpkvRhFkiy = Flow(datesPage, Detail(new OwnDataGridView(), "Name", "Date"), 370, 250);
+            columnDate = new DataGridView();
+            Flow(datesPage, new Label(), 80, 20, "Name", true);
+            dateNameTextBox_ = Flow(datesPage, new TextBox(), 150, 20);
+            Flow(datesPage, new Label(), 80, 20, "Dates");
+            dateValuesTextBox_ = Flow(datesPage, new TextBox(), 250, 20);
+            rB9vtwDn6V = AddButton(datesPage, "New list", newListbutton_Click);
+            vK44yCmqrf = AddButton(datesPage, "Import", ImportButton_Click);
+            PSSvxlMaZe = AddButton(datesPage, "Add date", OnAddDateButtonClick);
+            CSlvo81NGJ = AddButton(datesPage, "Import from range", importDateFromRangebutton__Click);
+            KMI4nmOgS7 = AddButton(datesPage, "Remove list", RemoveButton_Click);
+            WwevhHqqbU = AddButton(datesPage, "Export", ExportButton_Click);
+            muFv3c02vh = AddButton(datesPage, "Rename", renameDateButton__Click);
+            AddButton(datesPage, "Remove date", OnRemoveDateButtonClick);
+            AddButton(datesPage, "Duplicate", duplicateDateListButton_Click);
+            #endregion
+
+            #region Comments
+            var commentsPage = Page(mainTabControl, "Comments");
+            bindingSourceCommentConfig = w5i673Vq1M = new BindingSource(components);
+            bindingSourceCommentsCompany = GkS6AWIY4Q = new BindingSource(components);
+            bindingSourceCommentsTC = IS96GKnavx = new BindingSource(components);
+            iMXa3aCIV8 = commentTopRadTabStrip = new TabControl();
+            ListTabs(commentsPage, commentTopRadTabStrip,
+                JKsaov0kkp = new TabPage(), commentsConfigDataGridView = hSoaxViIbk = new OwnDataGridView(),
+                radTabStripPartCompanyWordsSettings = new TabPage(), dataGridViewCommentsCompany = g8NaYgaQ4I = new OwnDataGridView(),
+                radTabStripPartTCWordsSettings = new TabPage(), dataGridViewCommentsTC = rEDaHftwjx = new OwnDataGridView());
+            commentTopRadTabStrip.SelectedIndexChanged += tabUserComapnyTMAComments_SelectedIndexChanged;
+            wordsDataGridView_ = standardWordsListBox_ = JBi4dVJTXZ = Flow(commentsPage, new OwnDataGridView { AllowUserToAddRows = false }, 370, 250);
+            JBi4dVJTXZ.CellFormatting += wordsListBox__CellFormatting;
+            commentLabelColumn = new DataGridView();
+            Flow(commentsPage, new Label(), 80, 20, "Word", true);
+            wordTextBox_ = Flow(commentsPage, new TextBox(), 250, 20);
+            wordTextBox_.Leave += OnWordTextBoxLeave;
+            LTrvCf9yuh = AddButton(commentsPage, "New list", addNewListbutton_Click);
+            tkd4pbMjqS = AddButton(commentsPage, "Import", ImportListbutton_Click);
+            qXjvH91Dsp = AddButton(commentsPage, "Remove list", RemoveSelListbutton_Click);
+            pWfvljEA0a = AddButton(commentsPage, "Add word", OnAddWordButtonClick);
+            YGDv8OjggA = AddButton(commentsPage, "Remove word", OnRemoveWordButtonClick);
+            XEJvYRRlif = AddButton(commentsPage, "Export", exportSelListButton_Click);
+            J3xvuMvrj3 = AddButton(commentsPage, "Rename", renameWordButton__Click);
+            AddButton(commentsPage, "Clear all", OnClearAllButtonClick);
+            AddButton(commentsPage, "Import from range", importRangeButton_Click);
+            AddButton(commentsPage, "Duplicate", duplicateWordButton__Click);
+            #endregion
+
+            #region Normalisation
+            var normalisationPage = Page(mainTabControl, "Normalisation");
+            bindingSource2 = bNQ61NZkiN = new BindingSource(components);
+            bindingSourceNormalisationCompany = X3M6Kvivdq = new BindingSource(components);
+            bindingSourceNormalisationTC = JCj6nnIjEt = new BindingSource(components);
+            p9ha11oD3y = normalizationTopRadTabStrip = new TabControl();
+            ListTabs(normalisationPage, normalizationTopRadTabStrip,
+                udLaK1BMW7 = new TabPage(), normalisationGridView = MGIan51LGs = new OwnDataGridView(),
+                normalisationCompanyRadTabStripPart = new TabPage(), dataGridViewNormalisationCompany = avUa7ZKM4y = new OwnDataGridView(),
+                normalisationTCRadTabStripPart = new TabPage(), dataGridViewNormalisationTC = DM3aGQ4IWi = new OwnDataGridView());
+            normalizationTopRadTabStrip.SelectedIndexChanged += tabUCTNormalize_SelectedIndexChanged;
+            normaliseListRulesDataGridView_ = MAr4gPc2PF = Flow(normalisationPage, Detail(Detail(new OwnDataGridView(), "Name", "Find"), "Value", "Replace"), 370, 250);
+            MAr4gPc2PF.DataSourceChanged += NormaliseListRulesDataGridView__DataSourceChanged;
+            mappingGridView = new DataGridView();
+            Flow(normalisationPage, new Label(), 80, 20, "Find", true);
+            cVe4YQDLpO = Flow(normalisationPage, new TextBox(), 150, 20);
+            Flow(normalisationPage, new Label(), 80, 20, "Replace");
+            ya44VYFuOQ = Flow(normalisationPage, new TextBox(), 150, 20);
+            EDU4hFCRqW = AddButton(normalisationPage, "New list", NormaliseCreateListButton__Click);
+            ewl463cveM = AddButton(normalisationPage, "Import", NormaliseImportButton__Click);
+            i9E4xlVq7u = AddButton(normalisationPage, "Remove list", NormaliseRemoveListButton__Click);
+            gDh4Hc0dia = AddButton(normalisationPage, "Export", NormaliseExportListButton__Click);
+            FXP40kXZfv = AddButton(normalisationPage, "Rename", renameNormButton__Click);
+            AddButton(normalisationPage, "Add rule", NormaliseAddRuleButton__Click);
+            AddButton(normalisationPage, "Remove rule", NormaliseRemoveRuleButton__Click);
+            AddButton(normalisationPage, "Import from range", importFromRangeNormalisationButton__Click);
+            AddButton(normalisationPage, "Add standard", NormaliseAddStandardButton__Click);
+            AddButton(normalisationPage, "Duplicate", btnDuplicateNormalize_Click);
+            #endregion
+
+            #region Mapping
+            var mappingPage = Page(mainTabControl, "Mapping");
+            bindingSource3 = dZZ6LhVVQi = new BindingSource(components);
+            bindingSourceMappingCompany = ull6SespON = new BindingSource(components);
+            bindingSourceMappingTC = MZC6BLZucX = new BindingSource(components);
+            m5GT2avcKI = mappingTopRadTabStrip = new TabControl();
+            ListTabs(mappingPage, mappingTopRadTabStrip,
+                FAkTZEPgvp = new TabPage(), normalisationGridView1 = hBOTNqU47y = new OwnDataGridView(),
+                mappingCompanyRadTabStripPart = new TabPage(), dataGridViewMappingCompany = tJOTo5dRUF = new OwnDataGridView(),
+                mappingTCRadTabStripPart = new TabPage(), dataGridViewMappingTC = qmyTVglYKJ = new OwnDataGridView());
+            mappingTopRadTabStrip.SelectedIndexChanged += tabUCTMapping_SelectedIndexChanged_1;
+            Ta1TuRmO70 = Flow(mappingPage, Detail(Detail(new OwnDataGridView(), "Name", "From"), "Value", "To"), 370, 250);
+            mappingGridView1 = new DataGridView();
+            Flow(mappingPage, new Label(), 80, 20, "From", true);
+            vFcTGLb75r = Flow(mappingPage, new TextBox(), 150, 20);
+            Flow(mappingPage, new Label(), 80, 20, "To");
+            u0LTAJwku9 = Flow(mappingPage, new TextBox(), 150, 20);
+            M6ATnTbDNv = AddButton(mappingPage, "New list", MappingCreateListButton__Click);
+            A6aTE8FEH2 = AddButton(mappingPage, "Import", MappingImportButton__Click);
+            KU7TB5sOju = AddButton(mappingPage, "Remove list", MappingRemoveListButton__Click);
+            bqXT12RyjV = AddButton(mappingPage, "Export", MappingExportListButton__Click);
+            wHnT77MGT4 = AddButton(mappingPage, "Rename", renameMappingButton__Click);
+            AddButton(mappingPage, "Add rule", MappingAddRuleButton__Click);
+            AddButton(mappingPage, "Remove rule", MappingRemoveRuleButton__Click);
+            AddButton(mappingPage, "Import from range", importFromRangeMappingButton__Click);
+            AddButton(mappingPage, "Duplicate", btnDuplicateMapping_Click);
+            #endregion
+
+            #region Formulas
+            var formulasPage = Page(mainTabControl, "Formulas");
+            bindingSourceFormulasItems = new BindingSource(components);
+            bindingSourceFormulasCompaniesExportList = new BindingSource(components);
+            bindingSourceFormulasExportList = new BindingSource(components);
+            tabControl_ = SfdaF4suJW = formulasPageView1 = new TabControl();
+            Flow(formulasPage, formulasPageView1, 760, 300);
+            formulaGridView_ = fDxapgHMtO = gvFormulas = Fill(Page(formulasPageView1, formulaPage_ = dl0ay8jB9I = new TabPage(), "User", "USER"), new OwnDataGridView());
+            standardFormulaGridView_ = QXPaaEhQKN = gvFormulasCompanies = Fill(Page(formulasPageView1, radPageViewPartCompanyFormulasConfigurations = new TabPage(), "Company", "COMPANY"), new OwnDataGridView());
+            tmaFormulaGridView_ = jWjasrns18 = gvFormulasExportList = Fill(Page(formulasPageView1, radPageViewPartFormulasConfigurations = new TabPage(), "TMA", "TMA"), new OwnDataGridView());
+            foreach (DataGridView grid in new[] { gvFormulas, gvFormulasCompanies, gvFormulasExportList })
+            {
+                Detail(Detail(grid, "Name", "Name"), "Formula", "Formula");
+            }
+            formulasPageView1.SelectedIndexChanged += tabFormulaControl_SelectedIndexChanged;
+            gvFormulas.SelectionChanged += formulaGridView__SelectionChanged;
+            gvFormulas.CellContentClick += formulaGridView__CellContentClick;
+            EQt4RsDOtM = AddButton(formulasPage, "Add", addFormulaButton__Click);
+            yUq4rg0IWx = AddButton(formulasPage, "Import", importFormulaButton__Click);
+            modifyFormulaButton_ = AddButton(formulasPage, "Modify", modifyFormulaButton_Click);
+            AddButton(formulasPage, "Remove", removeFormulaButton__Click);
+            AddButton(formulasPage, "Export", exportFormulaButton__Click);
+            AddButton(formulasPage, "Add standard", addStdFormulaButton__Click);
+            AddButton(formulasPage, "Duplicate", duplicateFormulaButton__Click);
+            #endregion
+
+            #region Test library
+            var testsPage = Page(mainTabControl, "Test library");
+            bindingSourceTestsLibrary = new BindingSource(components);
+            dataGridViewTestsLibrary = WN74D5N2il = Flow(testsPage, Detail(new OwnDataGridView(), "Name", "Test"), 760, 300);
+            chkDefaultTMA = Flow(testsPage, new CheckBox(), 180, 22, "Search TMA", true);
+            chkDefaultTMA.CheckedChanged += testLibarySearchTMACheckBox__CheckedChanged;
+            chkDefaultUser = Flow(testsPage, new CheckBox(), 180, 22, "Search user");
+            chkDefaultUser.CheckedChanged += testLibarySearchUserCheckBox__CheckedChanged;
+            chkDefaultCompany = Flow(testsPage, new CheckBox(), 180, 22, "Search company");
+            chkDefaultCompany.CheckedChanged += testLibarySearchCompanyCheckBox__CheckedChanged;
+            Flow(testsPage, new Label(), 1, 1, null, true);
+            AddButton(testsPage, "Add test", addTestbutton__Click);
+            AddButton(testsPage, "Modify test", modifyTestButton__Click);
+            AddButton(testsPage, "Remove test", remoeTestButton__Click);
+            AddButton(testsPage, "Import tests", importTestButton__Click);
+            AddButton(testsPage, "Export tests", importButton__Click);
+            #endregion
+
+            #region Engagements
+            var engagementsPage = Page(mainTabControl, "Engagements");
+            engagementsBindingSource = new BindingSource(components);
+            dataGridViewCurentEngagements = Q7E4ftFQxc = Flow(engagementsPage, Detail(new OwnDataGridView(), "Name", "Engagement"), 760, 300);
+            dataGridViewCurentEngagements.AllowUserToAddRows = false;
+            Flow(engagementsPage, new Label(), 150, 20, "Active engagement", true);
+            activeEngagement = Flow(engagementsPage, new Label(), 400, 20);
+            Flow(engagementsPage, new Label(), 1, 1, null, true);
+            AddButton(engagementsPage, "Add", addButton__Click);
+            AddButton(engagementsPage, "Modify", modifyButton__Click);
+            AddButton(engagementsPage, "Remove", removeButton__Click);
+            AddButton(engagementsPage, "Select engagement", selectEngagementButton__Click);
+            AddButton(engagementsPage, "Deselect engagement", deselectEngagementButton__Click);
+            #endregion
+
+            #region Updates and sheet checks
+            var updatesPage = Page(mainTabControl, "Updates");
+            checkUpdatesGroupBox = Flow(updatesPage, new GroupBox(), 760, 110, "Check updates");
+            chkbxCheckWeeksEnableCheckBox = Flow(checkUpdatesGroupBox, new CheckBox(), 250, 22, "Check every (days)");
+            chkbxCheckWeeksEnableCheckBox.CheckedChanged += OnCheckForUpdatesCheckBoxCheckedChanged;
+            txtCheckInterval = Flow(checkUpdatesGroupBox, new TextBox(), 80, 20);
+            txtCheckInterval.TextChanged += OnAutoUpdateDaysTextBoxTextChanged;
+            AddButton(checkUpdatesGroupBox, "Check for updates", OnCheckForUpdatesButtonClick);
+            chkbxCheckTM = Flow(checkUpdatesGroupBox, new CheckBox(), 250, 22, "Check TM integration", true);
+            chkbxCheckDC = Flow(checkUpdatesGroupBox, new CheckBox(), 250, 22, "Check Data Connect integration");
+            var sheetCheckerGroupBox = Flow(updatesPage, new GroupBox(), 760, 280, "Sheet checker", true);
+            EnableSheetCheckerRadioButton = Flow(sheetCheckerGroupBox, new RadioButton(), 220, 22, "Enable sheet checker");
+            DisableSheetCheckerRadioButton = Flow(sheetCheckerGroupBox, new RadioButton(), 220, 22, "Disable sheet checker");
+            EnableSheetTestsRadioButton = Flow(sheetCheckerGroupBox, new RadioButton(), 220, 22, "Disable specific tests");
+            EnableSheetTestsRadioButton.CheckedChanged += OnSheetCheckDisableSpecificRadioButtonCheckedChanged;
+            SheetChecksListBox = Flow(sheetCheckerGroupBox, new CheckedListBox { CheckOnClick = true }, 740, 220, null, true);
+            #endregion
+
+            globalImageList = new ImageList(components);
+            for (int i = 0; i < 3; i++)
+            {
+                globalImageList.Images.Add(new Bitmap(16, 16));
+            }
+
+            var okButton = new Button { Text = "OK", Location = new Point(656, 545), Size = new Size(75, 25) };
+            okButton.Click += OnOkButtonClick;
+            var cancelButton = new Button { Text = "Cancel", Location = new Point(737, 545), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
+            cancelButton.Click += cancelButton__Click;
+            Controls.Add(okButton);
+            Controls.Add(cancelButton);
+            AcceptButton = okButton;
+            CancelButton = cancelButton;
+
+            AutoScaleMode = AutoScaleMode.Font;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            Name = "OptionsForm";
+            Text = "Options";
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using TeamMateVSTO.Model;
+
+namespace TeamMateVSTO.Forms.Engagement
+{
+	/// <summary>
+	/// The form's start: the constructor the first commit lacks.
+	/// </summary>
+	public partial class ProjectSelectForm
+	{
+		public ProjectSelectForm()
+		{
+			InitializeComponent();
+			mEngagementsListCopy = new List<IEngagementData>();
+		}
+	}
+}

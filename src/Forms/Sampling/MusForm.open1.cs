@@ -1,0 +1,152 @@
+using System.Drawing;
+using System.Windows.Forms;
+using TeamMateVSTO.Controls;
+
+namespace TeamMateVSTO.Forms.Sampling
+{
+    /// <summary>
+    /// The form's start and its controls, whose designer code the first commit lacks: each control
+    /// the code uses, in two plain columns of a caption and its input.
+    /// </summary>
+    public partial class MusForm
+    {
+        public MusForm()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            label_column = new Label();
+            comboBox_column_ = new OwnComboBox();
+            comboBox_bookvalues_ = new OwnComboBox();
+            textBox_bookValue = new OwnTextBox();
+            textBox_populationValue_ = new OwnTextBox();
+            ruqR2AaTiN = new RadioButton();
+            mFBRZxLcoq = new RadioButton();
+            Wf0RNwAKXf = new RadioButton();
+            puSR8Bhvt0 = new TextBox();
+            UZyRH2us25 = new TextBox();
+            zM2RI8GRjb = new TextBox();
+            label_reliabilityLevel = new Label();
+            panel1 = new Panel();
+            r95_ = new RadioButton();
+            r90_ = new RadioButton();
+            r85_ = new RadioButton();
+            KSaRWgZ6sa = new ComboBox();
+            UaCREN6CnL = new TextBox();
+            label_mAterialError = new Label();
+            textBoxTolerableError = new OwnTextBox();
+            label_expectedError = new Label();
+            textBoxExpectedError = new OwnTextBox();
+            textBoxExpectedWrittenOffAmount2 = new OwnTextBox();
+            checkBoxBPP_ = new CheckBox();
+            textBoxTolerableWrittenOffAmount = new OwnTextBox();
+            button_calculate = new Button();
+            label_sampleSize = new Label();
+            textBoxSampleSize = new OwnTextBox();
+            label_interval = new Label();
+            textBoxSamplingInterval = new OwnTextBox();
+            U0SRFhw2Lk = new CheckBox();
+            gYvRyeXJfP = new TextBox();
+            label_seed = new Label();
+            textBoxSeed = new OwnTextBox();
+            HighThresholdModCheck = new CheckBox();
+            MModEdit = new TextBox();
+            SamplingMethodLabel = new Label();
+            BtEdit = new TextBox();
+            LowerT = new TextBox();
+            UpperT = new TextBox();
+            ReliabilityCombo = new ComboBox();
+            button_apply = new Button();
+            SuspendLayout();
+
+            // First column: the sampled column, its values and totals, reliability and errors.
+            Place(this, label_column, 12, 0, 150, "Column");
+            Place(this, comboBox_column_, 167, 0, 130);
+            Place(this, comboBox_bookvalues_, 167, 1, 130);
+            Place(this, textBox_bookValue, 167, 2, 130);
+            Place(this, textBox_populationValue_, 167, 3, 130);
+            Place(this, ruqR2AaTiN, 12, 4, 150, "Positive");
+            Place(this, puSR8Bhvt0, 167, 4, 130);
+            Place(this, mFBRZxLcoq, 12, 5, 150, "Negative");
+            Place(this, UZyRH2us25, 167, 5, 130);
+            Place(this, Wf0RNwAKXf, 12, 6, 150, "Absolute");
+            Place(this, zM2RI8GRjb, 167, 6, 130);
+            ruqR2AaTiN.Checked = true;
+            Place(this, label_reliabilityLevel, 12, 7, 150, "Reliability level");
+            Place(this, panel1, 167, 7, 180);
+            panel1.Top -= 2;
+            Place(panel1, r95_, 0, 0, 58, "95 %");
+            Place(panel1, r90_, 60, 0, 58, "90 %");
+            Place(panel1, r85_, 120, 0, 58, "85 %");
+            Place(this, KSaRWgZ6sa, 12, 8, 150);
+            Place(this, UaCREN6CnL, 167, 8, 130);
+            Place(this, label_mAterialError, 12, 9, 150, "Material error");
+            Place(this, textBoxTolerableError, 167, 9, 130);
+            Place(this, label_expectedError, 12, 10, 150, "Expected error");
+            Place(this, textBoxExpectedError, 167, 10, 130);
+            Place(this, textBoxExpectedWrittenOffAmount2, 167, 11, 130);
+
+            // Second column: the calculation, its results, the seed and the extraction.
+            Place(this, checkBoxBPP_, 360, 0, 150, "BPP");
+            Place(this, textBoxTolerableWrittenOffAmount, 515, 0, 130);
+            Place(this, button_calculate, 360, 1, 150, "Calculate");
+            Place(this, label_sampleSize, 360, 2, 150, "Sample size");
+            Place(this, textBoxSampleSize, 515, 2, 130);
+            Place(this, label_interval, 360, 3, 150, "Interval");
+            Place(this, textBoxSamplingInterval, 515, 3, 130);
+            Place(this, U0SRFhw2Lk, 360, 4, 150);
+            Place(this, gYvRyeXJfP, 515, 4, 130);
+            Place(this, label_seed, 360, 5, 150, "Seed");
+            Place(this, textBoxSeed, 515, 5, 130);
+            Place(this, HighThresholdModCheck, 360, 6, 150, "High threshold mod");
+            Place(this, MModEdit, 515, 6, 130);
+            Place(this, SamplingMethodLabel, 360, 7, 150, "Sampling method");
+            Place(this, BtEdit, 515, 7, 130);
+            Place(this, LowerT, 360, 8, 150);
+            Place(this, UpperT, 515, 8, 130);
+            // Nothing fills this list, and the run reads its selection only while it is shown.
+            Place(this, ReliabilityCombo, 360, 9, 150);
+            ReliabilityCombo.Visible = false;
+            Place(this, button_apply, 360, 11, 150, "Apply");
+
+            comboBox_column_.SelectedIndexChanged += OnSampleComboBoxSelectedIndexChanged;
+            ruqR2AaTiN.CheckedChanged += OnPosRadioButtonCheckedChanged;
+            mFBRZxLcoq.CheckedChanged += OnNegRadioButtonCheckedChanged;
+            Wf0RNwAKXf.CheckedChanged += OnAbsRadioButtonCheckedChanged;
+            KSaRWgZ6sa.SelectedIndexChanged += confLevelComboBox__SelectedIndexChanged;
+            UaCREN6CnL.Leave += OnConfLevelTextBoxLeave;
+            textBoxTolerableError.Leave += OnTolerableTextBoxLeave;
+            textBoxExpectedError.Leave += OnExpectedTextBoxLeave;
+            textBoxTolerableWrittenOffAmount.Leave += OnBppTextBoxLeave;
+            checkBoxBPP_.CheckedChanged += bbpCheckBox__CheckedChanged;
+            U0SRFhw2Lk.CheckedChanged += bbpCheckBox__CheckedChanged;
+            button_calculate.Click += OnEstimateButtonClick;
+            textBoxSeed.TextChanged += OnStartSeedTextBoxTextChanged;
+            button_apply.Click += OnExtractButtonClick;
+            Load += MusForm_Load;
+
+            ClientSize = new Size(660, 360);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            Text = "Mus";
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        /// <summary>
+        /// Adds the control to its parent at the given left and row (28 pixels a row).
+        /// </summary>
+        private static void Place(Control parent, Control control, int left, int row, int width, string text = null)
+        {
+            control.Location = new Point(left, 12 + row * 28);
+            control.Size = new Size(width, control is Panel ? 24 : control.Height);
+            if (parent is Panel)
+                control.Top = 0;
+            if (text != null)
+                control.Text = text;
+            parent.Controls.Add(control);
+        }
+    }
+}

@@ -1,0 +1,270 @@
+namespace TeamMateVSTO.Forms.Sampling
+{
+    using Controls;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// The form's start and its controls, whose designer code the first commit lacks: each control
+    /// the code uses, its groups stacked in their boxes and the boxes flowing in columns.
+    /// </summary>
+    public partial class StratificationForm
+    {
+        public StratificationForm()
+        {
+            InitializeComponent();
+            dateColumnNames = new List<string>();
+            diagnosticTexts = new List<string>();
+            editableColumnNames = new[] { lowerLimitGridColumn.Name, upperLimitGridColumn.Name };
+            bandValuesTable = new DataTable();
+            mainAmounts = new List<double>();
+            minimalAmounts = new List<double>();
+            textBandsTable_ = new DataTable();
+            emtrC038yI = new DataTable();
+            emtrC038yI.Columns.Add();
+            emtrC038yI.Columns.Add();
+            comboBoxes_ = new List<ComboBox> { stratifyColumnComboBox, groupColumnComboBox1, groupColumnComboBox2, groupColumnComboBox3, groupColumnComboBox4, groupColumnComboBox5 };
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoScroll = true };
+            var intervalPanel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown };
+
+            // The band table: number, bounds, then the figures the band code reads by position
+            // (count at 3, amount at 4, percent at 5, minimum at 6, sample at 7).
+            bandsDataSet = new DataSet();
+            bandsDataTable = new DataTable("Bands");
+            bandNumberColumn = new DataColumn("Band", typeof(int));
+            lowerLimitColumn = new DataColumn("LowerLimit");
+            upperLimitColumn = new DataColumn("UpperLimit");
+            summaryCountColumn = new DataColumn("Count");
+            summaryAmountColumn = new DataColumn("Amount");
+            summaryPercentColumn = new DataColumn("Percent");
+            summaryMinimumColumn = new DataColumn("Minimum");
+            summarySampleColumn = new DataColumn("Sample");
+            bandsDataTable.Columns.AddRange(new[] { bandNumberColumn, lowerLimitColumn, upperLimitColumn, summaryCountColumn, summaryAmountColumn, summaryPercentColumn, summaryMinimumColumn, summarySampleColumn });
+            bandsDataSet.Tables.Add(bandsDataTable);
+            bandsDataTable.RowChanged += OnDataTableRowChanged;
+
+            stratifyColumnLabel = new Label { Text = "Stratify column" };
+            stratifyColumnComboBox = new OwnComboBox();
+            amountColumnLabel = new Label { Text = "Amount column" };
+            amountColumnComboBox = new OwnComboBox();
+            bandSettingPanel = new Panel();
+            bandCountRadioButton = new RadioButton { Text = "Band count", Checked = true };
+            bandSizeRadioButton = new RadioButton { Text = "Band size" };
+            manualBandsRadioButton = new RadioButton { Text = "Manual bands" };
+            bandCountLabel = new Label { Text = "Band count" };
+            bandCountTextBox = new OwnTextBox();
+            bandSizeLabel = new Label { Text = "Band size" };
+            bandSizeTextBox = new OwnTextBox();
+            bandSizeUnitLabel = new Label { Text = "Band size unit" };
+            bandWidthTextBox = new OwnTextBox();
+            calculateButton = new Button { Text = "Calculate" };
+            settingsGroupBox = new OwnGroupBox { Text = "Settings" };
+            Stack(bandSettingPanel, 200, bandCountRadioButton, bandSizeRadioButton, manualBandsRadioButton);
+            Stack(settingsGroupBox, 220, stratifyColumnLabel, stratifyColumnComboBox, amountColumnLabel, amountColumnComboBox, bandSettingPanel,
+                  bandCountLabel, bandCountTextBox, bandSizeLabel, bandSizeTextBox, bandSizeUnitLabel, bandWidthTextBox, calculateButton);
+
+            randomStartLabel = new Label { Text = "Random start" };
+            randomStartTextBox = new OwnTextBox();
+            randomNumberOptionLabel = new Label { Text = "Random number option" };
+            randomNumberOptionComboBox = new OwnComboBox();
+            seedLabel = new Label { Text = "Seed" };
+            seedTextBox = new OwnTextBox();
+            bandDatePicker = new OwnDatePicker();
+            replacementOptionComboBox = new OwnComboBox();
+            bandCriteriaComboBox = new OwnComboBox();
+            hundredPercentCheckBox = new OwnCheckBox { Text = "Hundred percent" };
+            randomStartGroupBox = new GroupBox { Text = "Random start" };
+            Stack(randomStartGroupBox, 220, randomStartLabel, randomStartTextBox, randomNumberOptionLabel, randomNumberOptionComboBox, seedLabel, seedTextBox,
+                  bandDatePicker, replacementOptionComboBox, bandCriteriaComboBox, hundredPercentCheckBox);
+
+            groupByLabel = new Label { Text = "Group by" };
+            splitSampleAcrossGroupsCheckBox = new OwnCheckBox { Text = "Split sample across groups" };
+            equalSampleGroupCheckBox = new OwnCheckBox { Text = "Equal sample group" };
+            groupColumnsPanel = new Panel();
+            groupColumnComboBox1 = new OwnComboBox();
+            groupColumnComboBox2 = new OwnComboBox();
+            groupColumnComboBox3 = new OwnComboBox();
+            groupColumnComboBox4 = new OwnComboBox();
+            groupColumnComboBox5 = new OwnComboBox();
+            amountRadioButton = new RadioButton { Text = "Amount" };
+            countRadioButton = new RadioButton { Text = "Count" };
+            groupingGroupBox = new OwnGroupBox { Text = "Grouping" };
+            Stack(groupColumnsPanel, 200, groupColumnComboBox1, groupColumnComboBox2, groupColumnComboBox3, groupColumnComboBox4, groupColumnComboBox5);
+            Stack(groupingGroupBox, 220, groupByLabel, splitSampleAcrossGroupsCheckBox, equalSampleGroupCheckBox, groupColumnsPanel, amountRadioButton, countRadioButton);
+
+            sortOrderPanel = new Panel();
+            sortOrderLabel = new Label { Text = "Sort order" };
+            ascendingRadioButton = new RadioButton { Text = "Ascending" };
+            descendingRadioButton = new RadioButton { Text = "Descending" };
+            Stack(sortOrderPanel, 220, sortOrderLabel, ascendingRadioButton, descendingRadioButton);
+
+            // The sample, interval and output settings whose captions are lost.
+            BLjrTf8Et6 = new Panel();
+            ArMrxh4n1P = new Panel();
+            I2trmF6uC0 = new Panel();
+            NWTrSUhxxR = new Panel();
+            cahm1x5R4y = new Panel();
+            LUArcVVHIH = new OwnTextBox();
+            Af2rBDhMU7 = new OwnTextBox();
+            yLir7BSWe4 = new OwnTextBox();
+            FLEmhmt1jl = new OwnTextBox();
+            JYHra75y09 = new OwnTextBox();
+            Y35rrxJM0N = new OwnTextBox();
+            tTRrqeL8VW = new OwnTextBox();
+            octmVlBtH5 = new OwnComboBox();
+            BfWmZ7GQ0k = new OwnComboBox();
+            Ujhm2gJyJJ = new OwnComboBox();
+            WwNm0pFBT5 = new Label();
+            DDPrb1iOep = new Label();
+            a93r4Lv9NK = new Label();
+            togmN87wro = new Label();
+            E5Smx4MqBb = new Label();
+            ohUm8Vnywd = new Label();
+            EsRmHFsrxu = new RadioButton();
+            hI1moLZ6Mj = new OwnCheckBox();
+            urRrgYHmli = new OwnCheckBox();
+            LpOmIPSk8B = new OwnCheckBox();
+            XAomEWUkdb = new OwnCheckBox();
+            ydateNumComboBox = new OwnComboBox();
+            XcomboBox2 = new OwnComboBox();
+            XcomboBox3 = new OwnComboBox();
+            yDateIntcomboBox2 = new OwnComboBox();
+            yDateIntcomboBox3 = new OwnComboBox();
+            YearcomboBox4 = new OwnComboBox();
+            stratTypeComboBox = new OwnComboBox();
+            sampleSizeTypeComboBox = new OwnComboBox();
+            LB_IntervalCount = new Label { Text = "Interval count" };
+            textbox1stColStrat = new OwnTextBox();
+            startTextBox = new OwnTextBox();
+            binWidth = new OwnTextBox();
+            dateStepTextBox = new OwnTextBox();
+            stepTextBox = new OwnTextBox();
+            intervalsTextBox = new OwnTextBox();
+            startDatePicker = new DateTimePicker();
+            rb_fixedMonth = new RadioButton { Text = "Fixed month" };
+            rb_fixedWidth = new RadioButton { Text = "Fixed width" };
+            rb_intervals = new RadioButton { Text = "Intervals" };
+            createSampleCheckBox = new OwnCheckBox { Text = "Create sample" };
+            createPivotCheckBox = new OwnCheckBox { Text = "Create pivot" };
+            keepDataSheetCheckBox = new OwnCheckBox { Text = "Keep data sheet" };
+            firstSampleOptionCheckBox = new OwnCheckBox { Text = "First sample option" };
+            secondSampleOptionCheckBox = new OwnCheckBox { Text = "Second sample option" };
+            thirdSampleOptionCheckBox = new OwnCheckBox { Text = "Third sample option" };
+            Stack(intervalPanel, 220, rb_fixedMonth, rb_fixedWidth, rb_intervals);
+
+            // The band grid with its menu, and the summary grid.
+            gridContextMenuStrip = new ContextMenuStrip(components);
+            insertRowMenuItem = new ToolStripMenuItem("Insert row");
+            deleteRowMenuItem = new ToolStripMenuItem("Delete row");
+            gridContextMenuStrip.Items.AddRange(new ToolStripItem[] { insertRowMenuItem, deleteRowMenuItem });
+            lowerLimitGridColumn = new DataGridViewTextBoxColumn { Name = "lowerLimitGridColumn", HeaderText = "Lower limit", DataPropertyName = lowerLimitColumn.ColumnName };
+            upperLimitGridColumn = new DataGridViewTextBoxColumn { Name = "upperLimitGridColumn", HeaderText = "Upper limit", DataPropertyName = upperLimitColumn.ColumnName };
+            sample = new DataGridViewTextBoxColumn { Name = "sample", HeaderText = "Sample", DataPropertyName = summarySampleColumn.ColumnName };
+            bandsDataGridView = new DataGridView { Size = new Size(440, 220) };
+            bandsDataGridView.Columns.AddRange(lowerLimitGridColumn, upperLimitGridColumn, sample);
+            bandsDataGridView.DataSource = bandsDataSet;
+            bandsDataGridView.DataMember = bandsDataTable.TableName;
+            bandsDataGridView.ContextMenuStrip = gridContextMenuStrip;
+            gridPanel = new Panel();
+            clearBandsButton = new Button { Text = "Clear bands" };
+            bandsPanel = new Panel();
+            Stack(gridPanel, 440, bandsDataGridView);
+            Stack(bandsPanel, 440, gridPanel, clearBandsButton);
+            summaryDataTable = new DataTable("Summary");
+            summaryBandColumn = summaryDataTable.Columns.Add("Band");
+            bandSummaryDataGridView = new DataGridView { Size = new Size(440, 140), DataSource = summaryDataTable };
+            summaryPanel = new Panel();
+            Stack(summaryPanel, 440, bandSummaryDataGridView);
+
+            outputNameLabel = new Label { Text = "Output name" };
+            outputNameTextBox = new OwnTextBox();
+            browseButton = new Button { Text = "Browse" };
+            outputGroupBox = new GroupBox { Text = "Output" };
+            Stack(outputGroupBox, 220, outputNameLabel, outputNameTextBox, browseButton);
+            stratifyButton = new Button { Text = "Stratify" };
+            cancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+
+            SuspendLayout();
+            flow.Controls.AddRange(new Control[]
+            {
+                settingsGroupBox, randomStartGroupBox, groupingGroupBox, sortOrderPanel,
+                BLjrTf8Et6, ArMrxh4n1P, I2trmF6uC0, NWTrSUhxxR, cahm1x5R4y,
+                LUArcVVHIH, Af2rBDhMU7, yLir7BSWe4, FLEmhmt1jl, JYHra75y09, Y35rrxJM0N, tTRrqeL8VW,
+                octmVlBtH5, BfWmZ7GQ0k, Ujhm2gJyJJ, WwNm0pFBT5, DDPrb1iOep, a93r4Lv9NK, togmN87wro, E5Smx4MqBb, ohUm8Vnywd,
+                EsRmHFsrxu, hI1moLZ6Mj, urRrgYHmli, LpOmIPSk8B, XAomEWUkdb,
+                ydateNumComboBox, XcomboBox2, XcomboBox3, yDateIntcomboBox2, yDateIntcomboBox3, YearcomboBox4, stratTypeComboBox, sampleSizeTypeComboBox,
+                LB_IntervalCount, textbox1stColStrat, startTextBox, binWidth, dateStepTextBox, stepTextBox, intervalsTextBox, startDatePicker, intervalPanel,
+                createSampleCheckBox, createPivotCheckBox, keepDataSheetCheckBox, firstSampleOptionCheckBox, secondSampleOptionCheckBox, thirdSampleOptionCheckBox,
+                bandsPanel, summaryPanel, outputGroupBox, stratifyButton, cancelButton
+            });
+            foreach (Control control in flow.Controls)
+                if (!(control is Panel || control is GroupBox))
+                    control.Size = new Size(220, control.Height);
+            foreach (Control control in new Control[] { BLjrTf8Et6, ArMrxh4n1P, I2trmF6uC0, NWTrSUhxxR, cahm1x5R4y })
+                control.Size = new Size(220, 4);
+
+            stratifyColumnComboBox.SelectedIndexChanged += OnStratifyColumnComboBoxSelectedIndexChanged;
+            groupColumnComboBox1.SelectedIndexChanged += OnStratifyColumn1ComboBoxSelectedIndexChanged;
+            groupColumnComboBox2.SelectedIndexChanged += OnStratifyColumn2ComboBoxSelectedIndexChanged;
+            groupColumnComboBox3.SelectedIndexChanged += OnStratifyColumn3ComboBoxSelectedIndexChanged;
+            groupColumnComboBox4.SelectedIndexChanged += OnStratifyColumn4ComboBoxSelectedIndexChanged;
+            groupColumnComboBox5.SelectedIndexChanged += OnStratifyColumn5ComboBoxSelectedIndexChanged;
+            bandCountRadioButton.CheckedChanged += OnBandSettingRadioButtonCheckedChanged;
+            bandSizeRadioButton.CheckedChanged += OnBandSettingRadioButtonCheckedChanged;
+            manualBandsRadioButton.CheckedChanged += OnBandSettingRadioButtonCheckedChanged;
+            bandSizeTextBox.TextChanged += bandSizeTextBox__TextChanged;
+            splitSampleAcrossGroupsCheckBox.CheckedChanged += splitSampleAcrossGroups__CheckedChanged;
+            equalSampleGroupCheckBox.CheckedChanged += OnExtractSampleCheckBoxCheckedChanged;
+            EsRmHFsrxu.CheckedChanged += customizedSampleRdb__CheckedChanged;
+            Ujhm2gJyJJ.SelectedIndexChanged += NumberPercCombo__CheckedChanged;
+            calculateButton.Click += CalcBandButton__Click;
+            clearBandsButton.Click += OnClearBandsButtonClick;
+            stratifyButton.Click += OnReportButtonClick;
+            insertRowMenuItem.Click += OnInsertBandToolStripMenuItemClick;
+            deleteRowMenuItem.Click += OnRemoveBandToolStripMenuItemClick;
+            gridContextMenuStrip.Opening += contextMenuStrip__Opening;
+            bandsDataGridView.CellFormatting += gridView__CellFormatting_;
+            bandsDataGridView.CellEndEdit += gridView__CellEndEdit;
+            bandsDataGridView.CellValidating += gridView__CellValidating;
+            bandsDataGridView.CellValidated += gridView__CellValidated;
+            bandsDataGridView.CellValueChanged += OnGridViewCellValueChanged;
+            bandsDataGridView.CellContextMenuStripNeeded += OnGridViewCellContextMenuStripNeeded;
+            bandsDataGridView.DataError += OnGridViewDataError;
+            bandsDataGridView.KeyDown += gridView__KeyDown;
+            bandsDataGridView.MouseDown += gridView__MouseDown;
+            bandSummaryDataGridView.CellFormatting += gridViewStat__CellFormatting;
+            FormClosing += StratificationForm_FormClosing;
+            HelpButtonClicked += StratificationForm_HelpButtonClicked;
+
+            Controls.Add(flow);
+            CancelButton = cancelButton;
+            ClientSize = new Size(940, 640);
+            Text = "Stratification";
+            ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Puts the controls one below the other inside the parent, as wide as it, and makes the
+        /// parent as tall as they are.
+        /// </summary>
+        private static void Stack(Control parent, int width, params Control[] controls)
+        {
+            int top = parent is GroupBox ? 18 : 0;
+            foreach (Control control in controls)
+            {
+                control.Location = new Point(parent is GroupBox ? 6 : 0, top);
+                control.Size = new Size(width - (parent is GroupBox ? 12 : 0), control.Height);
+                parent.Controls.Add(control);
+                top += control.Height + 4;
+            }
+            parent.Size = new Size(width, top + (parent is GroupBox ? 6 : 0));
+        }
+    }
+}
