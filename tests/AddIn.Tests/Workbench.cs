@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Model;
+using Application = Microsoft.Office.Interop.Excel.Application;
 
 namespace AddIn.Tests
 {
@@ -10,28 +14,81 @@ namespace AddIn.Tests
     /// Excel's stand-in with one workbook opened from CSV text, and the add-in's model created on it as the
     /// start-up does. Tests begin behind the licence check: the model is marked licensed as InitExcelApp
     /// leaves it after a valid licence, and set up as the first ribbon click does (InitWB).
+    /// A modal dialog the code opens (a message box, a question) is read into Dialogs and answered with
+    /// Answer, so that no test waits for a person.
     /// </summary>
     internal sealed class Workbench : IDisposable
     {
         private readonly string file_;
+        private readonly Timer watch_;
         public Application App { get; }
         public AddInModel Model { get; }
         public Worksheet Sheet => (Worksheet)App.ActiveSheet;
+        public List<string> Dialogs { get; } = new List<string>();
+        public DialogResult Answer { get; set; } = DialogResult.Cancel;
 
-        public Workbench(string csv)
+        public Workbench(string csv, bool licensed = true)
         {
+            watch_ = new Timer { Interval = 100 };
+            watch_.Tick += (s, e) => AnswerDialogs();
+            watch_.Start();
             file_ = Path.Combine(Path.GetTempPath(), "addin-test-" + Guid.NewGuid().ToString("N") + ".csv");
             File.WriteAllText(file_, csv);
             App = new Application();
             App.Workbooks.Open(file_);
             Model = new AddInModel(App);
             BaseForm.model_ = Model;
-            Model.isLicenceVersion = true;
+            Model.isLicenceVersion = licensed;
             Model.InitWB();
+        }
+
+        public Range Range(string address) => (Range)Sheet.Range[address];
+
+        /// <summary>The values of a sheet's used range, row by row, as the cells show them.</summary>
+        public static List<string[]> Rows(Worksheet sheet)
+        {
+            Range used = sheet.UsedRange;
+            var rows = new List<string[]>();
+            for (int r = 1; r <= used.Rows.Count; r++)
+            {
+                rows.Add(Enumerable.Range(1, used.Columns.Count).Select(c => (string)((Range)used.Cells[r, c]).Text).ToArray());
+            }
+            return rows;
+        }
+
+        private void AnswerDialogs()
+        {
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Modal)
+                {
+                    continue;
+                }
+                // A message box draws its text itself: it is read from the box's own field.
+                var message = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form);
+                Dialogs.Add(form.Text + ": " + message + string.Join(" ", Texts(form)));
+                form.DialogResult = Answer;
+            }
+        }
+
+        private static IEnumerable<string> Texts(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (!string.IsNullOrEmpty(child.Text))
+                {
+                    yield return child.Text;
+                }
+                foreach (var text in Texts(child))
+                {
+                    yield return text;
+                }
+            }
         }
 
         public void Dispose()
         {
+            watch_.Dispose();
             File.Delete(file_);
         }
     }
