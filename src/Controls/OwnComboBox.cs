@@ -31,7 +31,7 @@ namespace TeamMateVSTO.Controls
         private readonly TestControl testControl = new TestControl();
         private OwnComboBoxValidationType validationType;
         private int selectionChangeDepth;
-        private int lastSelectedIndex;
+        private int lastSelectedIndex = -1;
         private Color customBackColor;
         public string AccessibleNameOrig;
         public string AccessibleNameFirst;

@@ -12,6 +12,14 @@ namespace TeamMateVSTO.Controls
         private bool initialized;
         private readonly LinkLabel hideLabel;
 
+        // The show/hide link at the panel's top, which collapses and expands the panel.
+        public OwnHidePanel()
+        {
+            hideLabel = new LinkLabel { AutoSize = true };
+            hideLabel.LinkClicked += LabelOnLinkClicked;
+            Controls.Add(hideLabel);
+        }
+
         [System.ComponentModel.Browsable(true)]
         public event EventHandler<EventArgs> ClickHideButton;
 

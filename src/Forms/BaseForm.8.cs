@@ -43,7 +43,7 @@ namespace TeamMateVSTO.Forms
             {
                 foreach (Range cell in SheetHelper.GetColumnRange(sheet))
                 {
-                    Debug.WriteLine(MessagesRes.QuickVisualizerForm_Step_GettingColumnTypes, cell.Value);
+                    Debug.WriteLine(MessagesRes.QuickVisualizerForm_Step_GettingColumnTypes, (object)cell.Value);
 
                     cb.Items.Add(cell.Value2);
                 }

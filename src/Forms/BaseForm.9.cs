@@ -45,7 +45,7 @@ namespace TeamMateVSTO.Forms
 
             foreach (Range column in range.Cells)
             {
-                System.Diagnostics.Debug.WriteLine(MessagesRes.QuickVisualizerForm_Step_GettingColumnTypes, column.Value);
+                ProgressInfo.SetInfo(InfoType.Step, MessagesRes.QuickVisualizerForm_Step_GettingColumnTypes, column.Value);
 
                 // Checks data rows from row 2 to the last used row, leaving out the header cell.
                 fRow = sheet.Range[sheet.Cells[2, column.Column], sheet.Cells[lastRow, column.Column]];

@@ -69,16 +69,16 @@ namespace TeamMateVSTO.Forms {
         public ProgressFactory Progress => progress_;
 
         protected string helpTopic_;
-        protected List<string> sheetNames_;
+        protected List<string> sheetNames_ = new List<string>();
         protected List<string> columnCaptions_;
         protected bool alreadyInit_;
         protected bool needSetReferenceStyle_;
         protected XlReferenceStyle XlReferenceStyle_;
         private static bool cancelToken_;
-        public Dictionary<Worksheet, List<string>> NumericColumnsDic;
-        public Dictionary<Worksheet, List<string>> TimeColumnsDic;
-        public Dictionary<Worksheet, List<string>> DateColumnsDic;
-        public Dictionary<Worksheet, List<string>> AnyColumnsDic;
+        public Dictionary<Worksheet, List<string>> NumericColumnsDic = new Dictionary<Worksheet, List<string>>();
+        public Dictionary<Worksheet, List<string>> TimeColumnsDic = new Dictionary<Worksheet, List<string>>();
+        public Dictionary<Worksheet, List<string>> DateColumnsDic = new Dictionary<Worksheet, List<string>>();
+        public Dictionary<Worksheet, List<string>> AnyColumnsDic = new Dictionary<Worksheet, List<string>>();
         protected bool executeSucces;
         protected bool useCountlyLog;
 

@@ -14,10 +14,12 @@ namespace TeamMateVSTO.Forms
     public partial class BaseForm
     {
         // Form types that skip the checks of Init: the open-workbook and sheet checks, the
-        // sheet-allowed check and the sheet validation. None is known to skip them.
-        private static readonly List<Type> L4YK4l7KHI = new List<Type>();
-        private static readonly List<Type> XEyKaj3nwA = new List<Type>();
-        private static readonly List<Type> EUHKv3PAkO = new List<Type>();
+        // sheet-allowed check and the sheet validation. The sheet checker is the validation
+        // itself, so it skips it. The about box reads the licence file in OnInit, also at start-up with
+        // no workbook open: it needs no sheet, and a refused sheet would leave the licence unread.
+        private static readonly List<Type> L4YK4l7KHI = new List<Type> { typeof(AboutForm) };
+        private static readonly List<Type> XEyKaj3nwA = new List<Type> { typeof(AboutForm) };
+        private static readonly List<Type> EUHKv3PAkO = new List<Type> { typeof(SheetCheckerForm), typeof(AboutForm) };
 
         // The window that had the focus when Init began.
         private IntPtr Ql5KpiGWtw { get => highlightedWin; set => highlightedWin = value; }
@@ -47,11 +49,12 @@ namespace TeamMateVSTO.Forms
         {
         }
 
-        // The user32 calls of Init and ShowInputBox, declared in BaseForm.cs.
+        // The user32 calls of Init and ShowInputBox, declared in BaseForm.cs. Where the host has no
+        // user32 (Mono off Windows) there is no window to focus: no focus is read and none is set.
         private static class UnsafeNativeMethods
         {
-            public static IntPtr GetFocus() => BaseForm.GetFocus();
-            public static bool SetForegroundWindow(IntPtr hwnd) => BaseForm.SetForegroundWindow(hwnd);
+            public static IntPtr GetFocus() { try { return BaseForm.GetFocus(); } catch (EntryPointNotFoundException) { return IntPtr.Zero; } catch (DllNotFoundException) { return IntPtr.Zero; } }
+            public static bool SetForegroundWindow(IntPtr hwnd) { try { return BaseForm.SetForegroundWindow(hwnd); } catch (EntryPointNotFoundException) { return false; } catch (DllNotFoundException) { return false; } }
         }
 
         /// <summary>

@@ -613,6 +613,8 @@ namespace TeamMateVSTO.Forms {
 		public DuplicatesForm()
 		{
 			InitializeComponent();
+			// The key-column combos in their order on the form (tags 1 to 6).
+			comboboxes_ = new List<OwnComboBox> { comboBox_column_1_, comboBox_column_2_, comboBox_column_3_, comboBox_column_4_, comboBox_column_5_, comboBox_column_6_ };
 		}
 
 		private void InitializeComponent() {

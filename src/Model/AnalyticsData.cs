@@ -177,7 +177,7 @@ namespace TeamMateVSTO.Model
     /// <summary>
     /// Changes some of the native .net messages.
     /// </summary>
-    public class NativeWindowsChanges : IDisposable
+    public partial class NativeWindowsChanges : IDisposable
     {
         /// <summary>
         /// Native.NET object.

@@ -28,7 +28,8 @@ namespace TeamMateVSTO.Model
             // The address takes the last column index, so for 5 columns it becomes "DI5".
             string customFormat = $"DI{columnsCount}";
 
-            sheet.Range["03m", System.Type.Missing].EntireRow.Font.Bold = true;
+            // The header row is bold.
+            sheet.Range["A1", System.Type.Missing].EntireRow.Font.Bold = true;
             sheet.Range[customFormat, System.Type.Missing].NumberFormat = "#,##0_);(#,##0)";
             sheet.Range[customFormat, System.Type.Missing].Font.ColorIndex = XlColorIndex.xlColorIndexAutomatic;
 

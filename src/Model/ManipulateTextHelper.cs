@@ -344,16 +344,16 @@ namespace TeamMateVSTO.Model
 
         public void ConvertDateTimeToDate()
         {
-            ConvertValues(MessagesRes.ManipulateTextHelper_Range, value => value is DateTime ? (object)((DateTime)value).Date : value);
+            ConvertValues(MessagesRes.ManipulateTextHelper_Range, value => value is double ? (object)Math.Floor((double)value) : value);
         }
 
         public void ConvertDateTimeToTime()
         {
-            ConvertValues(MessagesRes.ManipulateTextHelper_Range, value => value is DateTime ? (object)((DateTime)value).TimeOfDay.TotalDays : value);
+            ConvertValues(MessagesRes.ManipulateTextHelper_Range, value => value is double ? (object)((double)value - Math.Floor((double)value)) : value);
         }
 
         /// <summary>
-        /// Like ForEachCell, on the typed values of the cells.
+        /// Like ForEachCell, on the values of the cells as Value2 gives them (numbers, dates as serial numbers).
         /// </summary>
         private void ConvertValues(string toolName, Func<object, object> convert)
         {

@@ -60,7 +60,8 @@ namespace AddIn.Tests
         {
             foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!form.Modal)
+                // The progress bar is shown modally on its own thread and closes itself when the job ends.
+                if (!form.Modal || form is TeamMateVSTO.Forms.Common.ProgressForm)
                 {
                     continue;
                 }

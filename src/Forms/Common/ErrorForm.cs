@@ -158,7 +158,7 @@ namespace TeamMateVSTO.Forms.Common
                 // "    Addin.dll! 100663297+0x1a" for offset 26, which stays readable without
                 // debug symbols.
                 stringBuilder.AppendLine(string.Format("    {0}! {1}+0x{2:x}",
-                                                       currentMethod.Module.Name, currentMethod.MetadataToken,
+                                                       currentMethod?.Module.Name, currentMethod?.MetadataToken,
                                                        stackFrame.GetILOffset()));
             }
             return stringBuilder.ToString();

@@ -116,9 +116,9 @@ namespace TeamMateVSTO.Forms.Common
             {
                 for (int column = 1; column <= data.LastColumn; column++)
                 {
-                    // A cell counts as text when its Value2 converts to a non-empty string, so
-                    // numbers and dates count too; only blank cells count as not text.
-                    bool isText = Convert.ToString(((Microsoft.Office.Interop.Excel.Range)data.Sheet.Cells[row, column]).Value2) != string.Empty;
+                    // A cell counts as text when its Value2 is a string: numbers, dates and blank
+                    // cells do not.
+                    bool isText = ((Microsoft.Office.Interop.Excel.Range)data.Sheet.Cells[row, column]).Value2 is string;
 
                     if (row == 1)
                     {

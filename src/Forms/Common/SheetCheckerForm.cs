@@ -37,6 +37,12 @@ namespace TeamMateVSTO.Forms.Common
 		private CheckedListBox errorListBox;
 		private Button fixAllButton;
 
+		public SheetCheckerForm()
+		{
+			InitializeComponent();
+			sheetChecks = GetSheetChecks();
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static List<SheetCheckBase> GetSheetChecks()
 		{

@@ -16,7 +16,7 @@ namespace TeamMateVSTO.Forms.Standalone
 {
 	public class SequentialinvoicesForm : BaseForm
     {
-        public Dictionary<string, List<CellInfo>> DicCells_;
+        public Dictionary<string, List<CellInfo>> DicCells_ = new Dictionary<string, List<CellInfo>>();
         private readonly string RECORD = "#";
         private readonly string MASK = "@";
 

@@ -22,6 +22,7 @@ namespace TeamMateVSTO.Forms
         public RandomSampleForm()
         {
             InitializeComponent();
+            sheetNames_.Add(MessagesRes.RandomSampleForm_SheetName);
         }
 
         private void InitializeComponent()

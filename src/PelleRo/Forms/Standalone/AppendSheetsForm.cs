@@ -435,6 +435,7 @@ namespace TeamMateVSTO.Forms.Standalone
         public AppendSheetsForm()
         {
             InitializeComponent();
+            sheetNames_.Add(MessagesRes.AppendSheetsForm_Sheet_Appended);
         }
 
         private void InitializeComponent()
