@@ -41,9 +41,9 @@ namespace TeamMateVSTO.Forms
 				// A quoted sheet name starts after the opening quote and ends before the closing
 				// quote. For 'My Data'!A1:C9 the quote is at index 0 and "!" is at index 9, which
 				// gives the characters at 1..7, "My Data".
-				if (num2 > 0)
+				if (num2 >= 0)
 				{
-					sheetName = text3.Substring(num2 + 1, num - num2 - 1);
+					sheetName = text3.Substring(num2 + 1, num - num2 - 2);
 				}
 				else
 				{

@@ -1,3 +1,5 @@
+using System;
+
 namespace TeamMateVSTO.Model
 {
     public partial class AddInModel
@@ -9,6 +11,11 @@ namespace TeamMateVSTO.Model
         internal AddInModel(Microsoft.Office.Interop.Excel.Application application)
         {
             ExcelApplication = application;
+            // The host's R1C1 letters, which the pivot sources and links are converted with.
+            R_Cult = Convert.ToString(application.International[Microsoft.Office.Interop.Excel.XlApplicationInternational.xlUpperCaseRowLetter]);
+            C_Cult = Convert.ToString(application.International[Microsoft.Office.Interop.Excel.XlApplicationInternational.xlUpperCaseColumnLetter]);
+            LB = "[";
+            RB = "]";
             ReadSettings();
             LoadSettings();
         }

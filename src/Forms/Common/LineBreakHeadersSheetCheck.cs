@@ -14,7 +14,7 @@ namespace TeamMateVSTO.Forms.Common
 
             for (int i = 1; i <= data.LastColumn; i++)
             {
-                string val = (string)data.Sheet.Cells[1, i].Value2;
+                string val = data.Sheet.Cells[1, i].Value2 as string;
                 if (!string.IsNullOrEmpty(val) && val.Contains('\n'))
                 {
                     return false;
@@ -31,7 +31,7 @@ namespace TeamMateVSTO.Forms.Common
             // IsValid passes after Fix.
             foreach (Microsoft.Office.Interop.Excel.Range cell in data.Sheet.Range[data.Sheet.Cells[1, 1], data.Sheet.Cells[1, data.LastColumn]].Cells)
             {
-                string s = cell.Value2;
+                string s = cell.Value2 as string;
                 if (!string.IsNullOrEmpty(s) && s.Contains('\n'))
                 {
                     // Each break becomes one space, so "Total\nCost" becomes "Total Cost".

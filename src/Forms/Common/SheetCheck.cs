@@ -51,6 +51,12 @@ namespace TeamMateVSTO.Forms.Common
 
         public bool CanAutoFix { get; protected set; }
 
+        protected SheetCheckBase()
+        {
+            // A check that has a fix of its own can fix the sheet for the user.
+            CanAutoFix = GetType().GetMethod("Fix").DeclaringType != typeof(SheetCheckBase);
+        }
+
         public abstract bool IsValid(SheetCheckerData data);
 
         public virtual void Fix(SheetCheckerData data)

@@ -52,6 +52,7 @@ namespace TeamMateVSTO.Forms.Sampling
         {
             try
             {
+                sheetNames_.Add(MessagesRes.SystematicSampleForm_Sheet);
                 // Each handler runs once so the colours, the period label and the enabled state
                 // match the designer defaults before the form is shown.
                 OnItemPeriodTextBoxTextChanged(null, null);

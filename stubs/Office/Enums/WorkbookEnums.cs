@@ -5,7 +5,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlReferenceStyle { xlA1 = 1, xlR1C1 = -4150 }
 
-    public enum XlApplicationInternational { xlUpperCaseRowLetter = 6, xlUpperCaseColumnLetter = 7 }
+    public enum XlApplicationInternational { xlUpperCaseRowLetter = 6, xlUpperCaseColumnLetter = 7, xlLeftBracket = 10, xlRightBracket = 11 }
 
     public enum XlFileFormat
     {

@@ -296,6 +296,8 @@ namespace Microsoft.Office.Interop.Excel
                     case 5: return CultureInfo.CurrentCulture.TextInfo.ListSeparator;
                     case 6: return "R";
                     case 7: return "C";
+                    case 10: return "[";
+                    case 11: return "]";
                     case 17: return df.DateSeparator;
                     case 18: return df.TimeSeparator;
                     case 19: return "y";

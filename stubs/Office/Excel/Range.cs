@@ -369,6 +369,18 @@ namespace Microsoft.Office.Interop.Excel
                 bool left = mode == 2 || (a.R1 == 1 && a.R2 == A1.MaxRows) || (!A1.Missing(Shift) && Convert.ToInt32(Shift) == (int)XlDeleteShiftDirection.xlShiftToLeft);
                 if (mode == 1 || (a.C1 == 1 && a.C2 == A1.MaxColumns)) left = false;
                 if (left) sheet.ShiftColumns(a.R1, a.R2, a.C1, -a.Cols);
+                else if (sheet.Filter != null && sheet.Filter.FilterMode && (mode == 1 || (a.C1 == 1 && a.C2 == A1.MaxColumns)))
+                {
+                    // Under an AutoFilter whole rows go only where they show, as in Excel: the rows it hides stay.
+                    Area f = sheet.Filter.Area;
+                    for (int r = a.R2; r >= a.R1; r--)
+                    {
+                        if (sheet.HiddenRows.Contains(r) && f.Contains(r, f.C1)) continue;
+                        int end = r;
+                        while (r > a.R1 && !(sheet.HiddenRows.Contains(r - 1) && f.Contains(r - 1, f.C1))) r--;
+                        sheet.ShiftRows(a.C1, a.C2, r, r - end - 1);
+                    }
+                }
                 else sheet.ShiftRows(a.C1, a.C2, a.R1, -a.Rows);
             }
             return true;

@@ -39,6 +39,14 @@ namespace Microsoft.Office.Interop.Excel
 
         public PivotCache Create(XlPivotTableSourceType SourceType, object SourceData = null, object Version = null)
         {
+            // A text source is read now (without a sheet: on the active sheet); one cell stands for its current region, as in Excel.
+            var text = SourceData as string;
+            if (SourceType == XlPivotTableSourceType.xlDatabase && !string.IsNullOrEmpty(text))
+            {
+                var place = PivotSource.Parse(Parent, text);
+                Range range = place.Sheet.Range[place.Sheet.Cells[place.R1, place.C1], place.Sheet.Cells[place.R2, place.C2]];
+                SourceData = place.R1 == place.R2 && place.C1 == place.C2 ? range.CurrentRegion : range;
+            }
             var cache = new PivotCache(Parent, SourceType, SourceData, Version);
             items_.Add(cache);
             return cache;

@@ -185,6 +185,12 @@ namespace Microsoft.Office.Interop.Excel
             return true;
         }
 
+        // AutoSort(order, field) called late-bound (Type.InvokeMember) with the order as an XlSortOrder or Constants value.
+        public dynamic AutoSort(object Order, string Field)
+        {
+            return AutoSort(System.Convert.ToInt32(Order), Field);
+        }
+
         // Index left out: all items; else the item at that 1-based position or with that name.
         public dynamic PivotItems(object Index = null)
         {
