@@ -461,13 +461,13 @@ namespace TeamMateVSTO.Model
                     }
                     if (fields.decimalSeparator == DecimalSeparatorEnum.Dot)
                     {
-                        sep = "";
+                        sep = ".";
                         groupSeparator = ",";
                     }
                     else
                     {
                         sep = ",";
-                        groupSeparator = "";
+                        groupSeparator = ".";
                     }
 
                     str = str.Replace(groupSeparator, string.Empty);
@@ -485,12 +485,12 @@ namespace TeamMateVSTO.Model
                     str = new string(str.Where(ch => char.IsDigit(ch) || ch == sep[0] || ch == '-').ToArray());
                     str = str.Replace(sep, Utils.CultureInfo.NumberFormat.NumberDecimalSeparator);
 
-                    if (str.EndsWith(""))
+                    if (str.EndsWith("-"))
                     {
-                        str = "" + str.Substring(0, str.Length - 1);
+                        str = "-" + str.Substring(0, str.Length - 1);
                         sign = 1;
                     }
-                    if (str.StartsWith(""))
+                    if (str.StartsWith("-"))
                     {
                         sign = 1;
                     }
@@ -613,9 +613,9 @@ namespace TeamMateVSTO.Model
                             else if (fields.LineBreak_ == LineBreakEnum.Comma)
                                 str = str + "," + _str;
                             else if (fields.LineBreak_ == LineBreakEnum.CommaSpace)
-                                str = str + "" + _str;
+                                str = str + ", " + _str;
                             else if (fields.LineBreak_ == LineBreakEnum.Space)
-                                str = str + "" + _str;
+                                str = str + " " + _str;
                             else
                                 str += _str;
                         }

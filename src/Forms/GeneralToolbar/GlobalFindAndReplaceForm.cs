@@ -23,9 +23,9 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 
         private GlobalFindAndReplaceResultForm globalFindAndReplaceResultForm;
         /// <summary>
-        /// Index order is tied to lookInComboBox_: 0 is values, 1 is comments, 2 is formulas.
+        /// Index order is tied to lookInComboBox_: 0 is formulas (the only look-in that replaces), 1 is values, 2 is comments.
         /// </summary>
-        private readonly XlFindLookIn[] searchTypes = { XlFindLookIn.xlValues, XlFindLookIn.xlComments, XlFindLookIn.xlFormulas };
+        private readonly XlFindLookIn[] searchTypes = { XlFindLookIn.xlFormulas, XlFindLookIn.xlValues, XlFindLookIn.xlComments };
 
         private IContainer components;
         private System.Windows.Forms.GroupBox searchInGroupBox_;

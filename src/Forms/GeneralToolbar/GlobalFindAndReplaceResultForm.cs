@@ -66,6 +66,11 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 
         private Button nextFileButton;
 
+        public GlobalFindAndReplaceResultForm()
+        {
+            InitializeComponent();
+        }
+
 
         /// <summary>
         /// Must be called before ShowData and before any replace, since Replace reads the stored

@@ -17,9 +17,9 @@ namespace TeamMateVSTO.Forms.Scheduler
     public class Scheduler
     {
         /// <summary>
-        /// Starts null until assigned.
+        /// Starts empty; a saved scheduler file replaces it.
         /// </summary>
-        private System.ComponentModel.BindingList<SchedulerTask> tasks;
+        private System.ComponentModel.BindingList<SchedulerTask> tasks = new System.ComponentModel.BindingList<SchedulerTask>();
 
         public System.ComponentModel.BindingList<SchedulerTask> Tasks
         {

@@ -1,0 +1,191 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Excel;
+using TeamMateVSTO.Forms.Standalone;
+using TeamMateVSTO.Model;
+using Xunit;
+
+namespace AddIn.Tests
+{
+    public class ImportWizardTests
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static T Control<T>(ImportWizardForm form, string name) => (T)typeof(ImportWizardForm).GetField(name, Private).GetValue(form);
+
+        /// <summary>The wizard as OnToolClick opens it, with the source chosen as the open-source button leaves it.</summary>
+        private static ImportWizardForm OpenWizard(Workbench bench, string source, SourceFileType type)
+        {
+            var form = new ImportWizardForm();
+            Assert.True(form.Init(bench.Model, true, true), string.Join("\n", bench.Dialogs));
+            Control<TextBox>(form, "sourceTextBox_").Text = source;
+            Control<ComboBox>(form, "sourceTypeComboBox_").SelectedIndex = (int)type;
+            form.importModel.Init(bench.Model, form);
+            return form;
+        }
+
+        private static string WriteSource(string extension, string text)
+        {
+            var file = Path.Combine(Path.GetTempPath(), "addin-import-" + Guid.NewGuid().ToString("N") + extension);
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        /// <summary>The fixed-width template as the wizard's editor builds it: a record marker on the three-digit id.</summary>
+        private static Marker RecordMarker(ImportModel model)
+        {
+            var marker = model.AddMarker(0);
+            marker.Filter = "###";
+            marker.markerType = MarkerType.Record;
+            return marker;
+        }
+
+        // The sheet import itself (ImportToExcel, RunParse) formats its progress text from resource strings whose
+        // keys are hidden, so it stops there; these tests follow the parse as far as it gets.
+        [Fact]
+        public void FixedWidthMarkerFindsTheRecordLinesAndReadsTheirFields()
+        {
+            var report = WriteSource(".txt", "SALES REPORT\nID  NAME      AMOUNT\n001 Alpha        100\n002 Beta      200.50\nEND OF REPORT\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var model = OpenWizard(bench, report, SourceFileType.Fixed).importModel;
+                    var marker = RecordMarker(model);
+                    var name = model.AddFields(marker, 0, 4, 9);
+                    var amount = model.AddFields(marker, 0, 13, 7);
+                    amount.dataType = DataType.Numeric;
+
+                    model.ReadMarkerRows(false);
+
+                    Assert.Equal(new[] { 3, 4 }, model.MarkerRowsDicByRow[marker.No]);
+                    Assert.Equal(2, model.CountParsedRows);
+                    Assert.Equal("Alpha", model.GetFirstElement(name));
+                    Assert.Equal("100", model.GetFirstElement(amount));
+                }
+                finally
+                {
+                    File.Delete(report);
+                }
+            }
+        }
+
+        [Fact]
+        public void AmountsInBracketsOrWithATrailingMinusReadAsNegative()
+        {
+            var report = WriteSource(".txt", "001 (12.50)  7.25-\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var model = OpenWizard(bench, report, SourceFileType.Fixed).importModel;
+                    var marker = RecordMarker(model);
+                    var brackets = model.AddFields(marker, 0, 4, 7);
+                    var trailing = model.AddFields(marker, 0, 13, 5);
+                    brackets.dataType = trailing.dataType = DataType.Numeric;
+                    brackets.decimalSeparator = trailing.decimalSeparator = DecimalSeparatorEnum.Dot;
+
+                    model.ReadMarkerRows(false);
+
+                    Assert.Equal(-12.5, Utils.ToDouble(model.GetFirstElement(brackets)));
+                    Assert.Equal(-7.25, Utils.ToDouble(model.GetFirstElement(trailing)));
+                }
+                finally
+                {
+                    File.Delete(report);
+                }
+            }
+        }
+
+        [Fact]
+        public void AnExcludeMarkerDropsItsLinesFromTheRecords()
+        {
+            var report = WriteSource(".txt", "001 Alpha\n999 Total\n002 Beta\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var model = OpenWizard(bench, report, SourceFileType.Fixed).importModel;
+                    var marker = RecordMarker(model);
+                    model.AddFields(marker, 0, 4, 5);
+                    var exclude = model.AddMarker(0);
+                    exclude.Filter = "999";
+                    exclude.markerType = MarkerType.Exclude;
+
+                    model.ReadMarkerRows(false);
+
+                    Assert.Equal(new[] { 1, 3 }, model.MarkerRowsDicByRow[marker.No]);
+                    Assert.Equal(2, model.CountParsedRows);
+                }
+                finally
+                {
+                    File.Delete(report);
+                }
+            }
+        }
+
+        [Fact]
+        public void CsvSourceIsSplitOnItsDelimiterKeepingQuotedCommas()
+        {
+            var csv = WriteSource(".csv", "Name,City,Amount\nAlpha,\"Paris, FR\",10\nBeta,Rome,20\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var model = OpenWizard(bench, csv, SourceFileType.Delimited).importModel;
+                    // As the delimiter dialog and the column editor leave it.
+                    model.Delimiter = DelimiterEnum.Comma.ToString();
+                    model.SetTextQualifer(TextQuatiferEnum.DoubleQ.ToString());
+                    model.RowField = 1;
+
+                    var table = (System.Data.DataTable)model.ReadSource();
+
+                    Assert.Equal(new[] { "[1] Name", "[2] City", "[3] Amount" }, table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName.TrimEnd()));
+                    Assert.Equal(3, table.Rows.Count);
+                    Assert.Equal(new object[] { "Alpha", "Paris, FR", "10" }, table.Rows[1].ItemArray);
+                }
+                finally
+                {
+                    File.Delete(csv);
+                }
+            }
+        }
+
+        [Fact]
+        public void TemplateSavedByTheWizardOpensWithTheSameMarkersAndFields()
+        {
+            var report = WriteSource(".txt", "001 Alpha\n");
+            var template = Path.ChangeExtension(report, ".xml");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var form = OpenWizard(bench, report, SourceFileType.Fixed);
+                    var marker = RecordMarker(form.importModel);
+                    form.importModel.AddFields(marker, 0, 4, 5).Name = "Name";
+                    Control<TextBox>(form, "fileNameTextBox_").Text = template;
+                    Control<TextBox>(form, "descriptionTextBox_").Text = "Monthly sales";
+
+                    typeof(ImportWizardForm).GetMethod("SaveButton__Click", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                    var opened = new ImportModel();
+                    Assert.True(opened.OpenIWModel(template));
+                    Assert.Equal("Monthly sales", opened.Description);
+                    Assert.Equal(report, opened.SourceFile);
+                    Assert.Equal(SourceFileType.Fixed, opened.SourceType);
+                    Assert.Equal("###", opened.MarkerList.Single().Filter);
+                    var field = opened.FieldList.Single();
+                    Assert.Equal(new object[] { "Name", marker.No, 4, 5 }, new object[] { field.Name, field.markerNo, field.start, field.length });
+                }
+                finally
+                {
+                    File.Delete(report);
+                    File.Delete(template);
+                }
+            }
+        }
+    }
+}
