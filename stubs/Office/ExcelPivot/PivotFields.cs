@@ -91,6 +91,7 @@ namespace Microsoft.Office.Interop.Excel
                 {
                     orientation_ = value;
                     Position = value == XlPivotFieldOrientation.xlHidden ? 0 : Parent.CountAt(value);
+                    Parent.Draw(this);
                 }
             }
         }

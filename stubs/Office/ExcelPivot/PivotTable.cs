@@ -286,7 +286,7 @@ namespace Microsoft.Office.Interop.Excel
             get { return destination_.get_Address(); }
         }
 
-        // The pivot table whose ranges are this range, else null.
+        // The pivot table whose ranges are this range (or one of its drawn cells), else null.
         internal static PivotTable ByRange(Range range)
         {
             if (range == null)
@@ -294,7 +294,78 @@ namespace Microsoft.Office.Interop.Excel
                 return null;
             }
             return PivotTables.All(range.Worksheet).FirstOrDefault(p => ReferenceEquals(p.destination_, range)
-                || (p.destination_.Row == range.Row && p.destination_.Column == range.Column));
+                || (p.destination_.Row == range.Row && p.destination_.Column == range.Column)
+                || (range.Row <= 2 && p.drawn_.ContainsKey(range.Column)));
+        }
+
+        // The one drawing kept: a data field placed in the columns lists its source field's items along the
+        // sheet's first row, each with its count below it; showing a count's detail lists its records.
+        private readonly Dictionary<int, string> drawn_ = new Dictionary<int, string>();
+        private string drawnField_;
+
+        static PivotTable()
+        {
+            Range.PivotShowDetail = cell => ByRange(cell).ShowDetail(cell);
+        }
+
+        internal void Draw(PivotField field)
+        {
+            if (field.Orientation != XlPivotFieldOrientation.xlColumnField || !dataFields_.Contains(field))
+            {
+                return;
+            }
+            drawnField_ = field.SourceName;
+            var place = PivotSource.Of(cache_);
+            var column = destination_.Column + 1;
+            foreach (var item in PivotSource.Items(cache_, drawnField_))
+            {
+                var count = 0;
+                for (var r = place.R1 + 1; r <= place.R2; r++)
+                {
+                    count += Matches(place, r, item) ? 1 : 0;
+                }
+                Parent.Cells[1, column].Value2 = item.Length == 0 ? "(blank)" : item;
+                Parent.Cells[2, column].Value2 = count;
+                drawn_[column++] = item;
+            }
+        }
+
+        private bool Matches(PivotSource.Place place, int row, string item)
+        {
+            for (var c = place.C1; c <= place.C2; c++)
+            {
+                if (System.Convert.ToString(place.Sheet.Cells[place.R1, c].Text) == drawnField_)
+                {
+                    return System.Convert.ToString(place.Sheet.Cells[row, c].Text) == item;
+                }
+            }
+            return false;
+        }
+
+        // As Excel does: a new sheet before the active one, with the source's header and the count's records.
+        private void ShowDetail(Range cell)
+        {
+            string item;
+            if (cell.Row != 2 || !drawn_.TryGetValue(cell.Column, out item))
+            {
+                return;
+            }
+            var place = PivotSource.Of(cache_);
+            dynamic book = cache_.Workbook;
+            dynamic detail = book.Worksheets.Add();
+            var row = 1;
+            for (var r = place.R1; r <= place.R2; r++)
+            {
+                if (r != place.R1 && !Matches(place, r, item))
+                {
+                    continue;
+                }
+                for (var c = place.C1; c <= place.C2; c++)
+                {
+                    detail.Cells[row, c - place.C1 + 1].Value2 = place.Sheet.Cells[r, c].Value2;
+                }
+                row++;
+            }
         }
 
         public void RowAxisLayout(XlLayoutRowType RowLayout)
