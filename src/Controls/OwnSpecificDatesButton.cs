@@ -66,6 +66,11 @@ namespace TeamMateVSTO.Controls
         }
         #endregion
 
+        public OwnSpecificDatesButton()
+        {
+            dateSpecificForm_ = new Forms.DefineSpecificDatesForm();
+        }
+
         #region Button initialization
         public void InitButton(TeamMateVSTO.Model.AddInModel model)
         {

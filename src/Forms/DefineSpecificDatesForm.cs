@@ -219,6 +219,8 @@ namespace TeamMateVSTO.Forms
 
         public DefineSpecificDatesForm()
         {
+            _DateSearcher = new List<KeyValuePair<IDateData, List<double>>>();
+            _DateSearcherSave = new List<KeyValuePair<IDateData, List<double>>>();
             InitializeComponent();
         }
 

@@ -16,6 +16,7 @@ namespace TeamMateVSTO.Forms
 		public OutlierForm()
 		{
 			InitializeComponent();
+			sheetNames_.Add(TeamMateVSTO.Localization.MessagesRes.OutlierForm_Sheet_Outliers);
 		}
 
 		private void InitializeComponent()

@@ -434,6 +434,14 @@ namespace TeamMateVSTO.Forms
         public QuickSummaryForm()
         {
             InitializeComponent();
+            comboBoxes_ = new List<ComboBox> { column1ComboBox, column2ComboBox, column3ComboBox, column4ComboBox, column5ComboBox };
+            groupBoxes_ = new List<GroupBox> { column1GroupBox, column2GroupBox, column3GroupBox, column4GroupBox, column5GroupBox };
+            countRadioButtons_ = new List<RadioButton> { column1RadioButton1, column2RadioButton1, column3RadioButton1, column4RadioButton1, column5RadioButton1 };
+            sumRadioButtons_ = new List<RadioButton> { column1RadioButton2, column2RadioButton2, column3RadioButton2, column4RadioButton2, column5RadioButton2 };
+            averRadioButtons_ = new List<RadioButton> { column1RadioButton3, column2RadioButton3, column3RadioButton3, column4RadioButton3, column5RadioButton3 };
+            maxRadioButtons_ = new List<RadioButton> { column1RadioButton4, column2RadioButton4, column3RadioButton4, column4RadioButton4, column5RadioButton4 };
+            minRadioButtons_ = new List<RadioButton> { column1RadioButton5, column2RadioButton5, column3RadioButton5, column4RadioButton5, column5RadioButton5 };
+            lstNames = new List<string>();
         }
 
         private void InitializeComponent()

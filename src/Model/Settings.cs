@@ -40,7 +40,7 @@ namespace TeamMateVSTO.Model
         public List<PropertyNomalisation> groupMapping;
         public ListPropertyComments groupComments;
         public List<PropertyComments> groupComments2;
-        public List<string> StaticscheckedItemsLists;
+        public List<string> StaticscheckedItemsLists = new List<string>();
         public bool StaticsNewSheet;
 
         private List<string> stringList1;

@@ -14,13 +14,13 @@ namespace TeamMateVSTO.Model
         public  string Name { get;  set; }
         public  Int32 FieldInfo_NofCells { get; set; }
         /// <summary>
-        /// The five per-kind count lists have no initializer, so they stay null until assigned.
+        /// The five per-kind count lists start empty.
         /// </summary>
-        public  List<Int32> FieldInfo_NofNumericCells { get; set; }
-        public  List<Int32> FieldInfo_NofDateCells { get; set; }
-        public  List<Int32> FieldInfo_NofTextCells { get; set; }
-        public  List<Int32> FieldInfo_NofEmptyCells { get; set; }
-        public  List<Int32> FieldInfo_NofTimeCells { get; set; }
+        public  List<Int32> FieldInfo_NofNumericCells { get; set; } = new List<int>();
+        public  List<Int32> FieldInfo_NofDateCells { get; set; } = new List<int>();
+        public  List<Int32> FieldInfo_NofTextCells { get; set; } = new List<int>();
+        public  List<Int32> FieldInfo_NofEmptyCells { get; set; } = new List<int>();
+        public  List<Int32> FieldInfo_NofTimeCells { get; set; } = new List<int>();
         /// <summary>
         /// These three counts are typed object but start as a boxed Int32 zero, so unboxing them to
         /// anything but int throws.

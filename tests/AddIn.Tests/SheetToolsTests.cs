@@ -123,5 +123,22 @@ namespace AddIn.Tests
                 Assert.Equal("", bench.Range("D1").Text);
             }
         }
+            [Fact]
+        public void SplitTextColumnWritesEachPartIntoItsOwnNewColumn()
+        {
+            using (var bench = new Workbench("Code,Amount\nA-1,10\nB-22,20\n"))
+            {
+                var form = new SplitTextColumnForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<ComboBox>(form, "ColumnsComboBox").SelectedItem = "Code";
+                Field<RadioButton>(form, "delCustomRadioButton_").Checked = true;
+                Field<Control>(form, "separator1TextBox").Text = "-";
+                Field<Control>(form, "enterColumnsCountTextBox_").Text = "2";
+                Assert.True(form.TryRun(null, true));
+                Assert.Equal(new[] { "A", "1" }, new[] { bench.Range("C2").Text, bench.Range("D2").Text });
+                Assert.Equal(new[] { "B", "22" }, new[] { bench.Range("C3").Text, bench.Range("D3").Text });
+                Assert.StartsWith("Split", (string)bench.Range("C1").Text);
+            }
+        }
     }
 }

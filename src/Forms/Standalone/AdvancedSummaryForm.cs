@@ -729,6 +729,7 @@ namespace TeamMateVSTO.Forms.Standalone
         public AdvancedSummaryForm()
         {
             InitializeComponent();
+            sheetNames_.Add(MessagesRes.AdvancedSummaryForm_Sheet_Advanced_summary);
         }
 
         private void InitializeComponent()

@@ -36,7 +36,7 @@ namespace TeamMateVSTO.Forms.Standalone
 		/// <summary>
 		/// Column list
 		/// </summary>
-		public List<string> AnalyzeColumnsList;
+		public List<string> AnalyzeColumnsList = new List<string>();
 
 		/// <summary>
 		/// Last column index of the source sheet
@@ -61,7 +61,7 @@ namespace TeamMateVSTO.Forms.Standalone
 		/// <summary>
 		/// Statistics column set
 		/// </summary>
-		public Dictionary<int, Statics> statColumns;
+		public Dictionary<int, Statics> statColumns = new Dictionary<int, Statics>();
 
 		/// <summary>
 		/// Limit hyperlink

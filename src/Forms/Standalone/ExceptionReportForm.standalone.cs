@@ -55,6 +55,7 @@ namespace TeamMateVSTO.Forms.Standalone
         public ExceptionReportForm()
         {
             InitializeComponent();
+            sheetNames_.Add(Localization.MessagesRes.ExceptionExtractionForm_Sheet_Extraction_Report);
             // Row 0 is always in force, so it has no join radio buttons.
             actionComboBoxes = new List<OwnComboBox> { action1ComboBox, action2ComboBox, action3ComboBox };
             columnComboBoxes = new List<OwnComboBox> { column1ComboBox, column2ComboBox, column3ComboBox };
