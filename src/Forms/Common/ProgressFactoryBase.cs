@@ -138,7 +138,7 @@ namespace TeamMateVSTO.Forms.Common
             }
 
             // Wait until the progress bar is shown.
-            while (!progress.Visible)
+            while (!progress.Visible || !progress.IsHandleCreated)
             {
                 Thread.Sleep(10);
             }
