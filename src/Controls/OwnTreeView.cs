@@ -24,12 +24,16 @@ namespace TeamMateVSTO.Controls
 
         protected override void OnAfterCheck(TreeViewEventArgs e)
         {
-            base.OnAfterCheck(e);
+            // Checks the form's own handler makes while this one is carried down count as part of it.
             if (updating)
+            {
+                base.OnAfterCheck(e);
                 return;
+            }
             updating = true;
             try
             {
+                base.OnAfterCheck(e);
                 CheckChildren(e.Node, e.Node.Checked);
                 for (TreeNode parent = e.Node.Parent; parent != null; parent = parent.Parent)
                 {

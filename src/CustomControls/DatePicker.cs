@@ -95,7 +95,7 @@ namespace CustomControls
         /// </summary>
         public string CustomFormat
         {
-            get { return customFormat; }
+            get { return customFormat ?? string.Empty; }
             set
             {
                 customFormat = value;

@@ -134,6 +134,8 @@ namespace TeamMateVSTO.Forms
                 }
                 AfterRun();
             }
+            // The run's cancel (by the user or a failed pivot) has been told: the next tool starts uncancelled.
+            SetCancelToken(false);
             if (!closeForm)
                 DialogResult = DialogResult.None;
             else if (DialogResult != DialogResult.Cancel)

@@ -615,6 +615,8 @@ namespace TeamMateVSTO.Forms {
 			InitializeComponent();
 			// The key-column combos in their order on the form (tags 1 to 6).
 			comboboxes_ = new List<OwnComboBox> { comboBox_column_1_, comboBox_column_2_, comboBox_column_3_, comboBox_column_4_, comboBox_column_5_, comboBox_column_6_ };
+			// The working copy and the report.
+			sheetNames_.AddRange(new[] { ToolbarsRes.Duplicates_Text, MessagesRes.DuplicatesForm_Duplicates_Extraction });
 		}
 
 		private void InitializeComponent() {

@@ -23,6 +23,7 @@ namespace TeamMateVSTO.Forms
             columnComboBox3 = pageFieldComboBox;
             comboBoxes_ = new List<ComboBox> { columnComboBox2, columnComboBox3, columnComboBox1 };
             pageFieldCheckBox = new CheckBox { Checked = true };
+            sheetNames_.Add(Localization.MessagesRes.HeatMapForm_results);
         }
 
         // The page field has no option box of its own on this form: it is always in use.

@@ -20,6 +20,8 @@ namespace TeamMateVSTO.Forms
         public SplitForm()
         {
             InitializeComponent();
+            // The pivot sheet the values are drilled out of, deleted at the end of Run.
+            sheetNames_.Add(MessagesRes.SplitForm);
         }
 
         #endregion

@@ -103,6 +103,12 @@ namespace TeamMateVSTO.Model
 
         public double Hypgeomdist(double sampleSuccesses, double sampleSize, double populationSuccesses, double populationSize)
         {
+            // Excel answers #NUM! where the sampling loops start (a sample of none, a population without
+            // successes) or count past what the sample can hold: these have their certain answers.
+            if (Math.Truncate(sampleSuccesses) > Math.Min(Math.Truncate(sampleSize), Math.Truncate(populationSuccesses)))
+                return 0;
+            if (Math.Truncate(sampleSize) < 1 || Math.Truncate(populationSuccesses) < 1)
+                return 1;
             return Function.HypGeomDist(sampleSuccesses, sampleSize, populationSuccesses, populationSize);
         }
 

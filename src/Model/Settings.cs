@@ -36,7 +36,7 @@ namespace TeamMateVSTO.Model
         public List<PropertyGroupDate> groupDates;
         public List<FormulaItem> formulaItems;
         public List<int> taskPaneSearchDetails;
-        public List<PropertyNomalisation> groupNormalisation;
+        public List<PropertyNomalisation> groupNormalisation = new List<PropertyNomalisation>();
         public List<PropertyNomalisation> groupMapping;
         public ListPropertyComments groupComments;
         public List<PropertyComments> groupComments2;

@@ -79,6 +79,32 @@ namespace TeamMateVSTO.Model
         public  object Negative_SampleVariance { get; set; } = null;
         public  object Negative_Kurtosis { get; set; } = null;
         public  object Negative_Skewness { get; set; } = null;
+        /// <summary>
+        /// The figures under the names of the statistics tree's nodes, which the column statistics
+        /// sheet and its links read by name.
+        /// </summary>
+        public  int Total_Cell_Count => FieldInfo_NofCells;
+        public  List<Int32> Total_Numeric_Count => FieldInfo_NofNumericCells;
+        public  List<Int32> Total_Date_Count => FieldInfo_NofDateCells;
+        public  List<Int32> Total_Text_Count => FieldInfo_NofTextCells;
+        public  List<Int32> Total_Empty_Count => FieldInfo_NofEmptyCells;
+        public  object Positive_Count => BasicMaths_NofPositiveCells;
+        public  object Negative_Count => BasicMaths_NofNegativeCells;
+        public  object Zero_Count => BasicMaths_NofZeroCells;
+        public  object Sum => BasicMaths_Sum;
+        public  object Mean => BasicMaths_Mean;
+        public  object Maximum => BasicMaths_Maximum;
+        public  object Minimum => BasicMaths_Minimum;
+        public  double Range => BasicMaths_Range;
+        public  object Median => AdvancedMaths_Median;
+        public  object Mode => AdvancedMaths_Mode;
+        public  object Standard_Deviation => AdvancedMaths_StandardDeviation;
+        public  object Sample_Variance => AdvancedMaths_SampleVariance;
+        public  object Kurtosis => AdvancedMaths_Kurtosis;
+        public  object Skewness => AdvancedMaths_Skewness;
+        public  SortedDictionary<Int32, List<Int32>> Day => DateAnalysis_Dayofweek;
+        public  SortedDictionary<Int32, List<Int32>> Month => DateAnalysis_Month;
+        public  SortedDictionary<Int32, List<Int32>> Year => DateAnalysis_Year;
 
     }
 }

@@ -27,6 +27,21 @@ namespace PaneListView
         private IContainer components;
         private TableLayoutPanel panelControls;
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TestPanelList()
+        {
+            this.taskPanels = new Dictionary<TestLibraryItem, Lazy<TaskPanel>>();
+            this.testItems = new List<TestLibraryItem>();
+            this.createWorker = new BackgroundWorker() { WorkerSupportsCancellation = true };
+            this.createWorker.DoWork += new DoWorkEventHandler(this.BWorkerCreate_DoWork);
+            this.createWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.BWorkerCreateOnRunWorkerCompleted);
+            this.scrollWorker = new BackgroundWorker() { WorkerSupportsCancellation = true };
+            this.scrollWorker.DoWork += new DoWorkEventHandler(this.BWorkerScrollOnDoWork);
+            this.scrollWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.BWorkerScrollOnRunWorkerCompleted);
+            this.InitializeComponent();
+            this.toolTip = new ToolTip();
+        }
+
         public bool AuditMode
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -55,8 +55,111 @@ namespace AddIn.Tests
                 Assert.True(form.Init(bench.Model, true, true));
                 Assert.True(form.TryRun(null, true));
                 Assert.Equal(2, bench.App.ActiveWorkbook.Worksheets.Count);
-                var header = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.ActiveSheet).First();
-                Assert.Equal(new[] { "Id", "Amount", "Vendor" }, header.Take(3));
+                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.ActiveSheet);
+                Assert.Equal(new[] { "", "Id", "Amount", "Vendor" }, rows.First().Take(4));
+                // Each statistic row: its label, then one value per source column.
+                string[] Row(string label) => rows.Single(r => r[0] == label).Skip(1).Take(3).ToArray();
+                Assert.Equal(new[] { "5", "5", "5" }, Row(TeamMateVSTO.Localization.MessagesRes.GeneralButtonsHelper_Statistics_Total_Cell_Count));
+                Assert.Equal(new[] { "0", "0", "5" }, Row(TeamMateVSTO.Localization.MessagesRes.GeneralButtonsHelper_Statistics_Total_Text_Count));
+                Assert.Equal(new[] { "15", "575", "0" }, Row(TeamMateVSTO.Localization.MessagesRes.GeneralButtonsHelper_Statistics_Sum));
+                Assert.Equal(new[] { "5", "250", "0" }, Row(TeamMateVSTO.Localization.MessagesRes.GeneralButtonsHelper_Statistics_Maximum));
+            }
+        }
+            static Worksheet SheetNamed(Workbench bench, string name) =>
+            bench.App.ActiveWorkbook.Worksheets.Cast<Worksheet>().FirstOrDefault(s => s.Name == name);
+
+        [Fact]
+        public void HighlightChangesColoursChangedCellsOfACopyAndListsThem()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,100\n2,200\n"))
+            {
+                var latest = bench.Sheet.Name;
+                var old = (Worksheet)bench.App.ActiveWorkbook.Worksheets.Add(System.Type.Missing, bench.Sheet);
+                old.Name = "Old";
+                ((Range)old.Range["A1:B3"]).Value2 = new object[,] { { "Id", "Amount" }, { 1d, 100d }, { 2d, 150d } };
+                bench.Sheet.Activate();
+                var form = new HighlightChangesForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<OwnComboBox>(form, "latestWorksheetComboBox").SelectedItem = latest;
+                Field<OwnComboBox>(form, "previousWorksheetComboBox").SelectedItem = "Old";
+                Field<CheckBox>(form, "optionCheckBox").Checked = false;
+                Assert.True(form.TryRun(null, true));
+                var changes = SheetNamed(bench, TeamMateVSTO.Localization.MessagesRes.HighlightChangesForm_Sheet_Changes);
+                var place = ((string)((Range)changes.Cells[2, 1]).Text).Split('!');
+                var copy = SheetNamed(bench, place[0]);
+                Assert.Equal("B3", place[1]);
+                Assert.Equal(new[] { "150", "200" }, new[] { (string)((Range)changes.Cells[2, 2]).Text, (string)((Range)changes.Cells[2, 3]).Text });
+                Assert.Equal(System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(248, 105, 107)), System.Convert.ToInt32(((Range)copy.Cells[3, 2]).Interior.Color));
+                Assert.NotEqual(((Range)copy.Cells[3, 2]).Interior.Color, ((Range)copy.Cells[2, 2]).Interior.Color);
+            }
+        }
+
+        [Fact]
+        public void HighlightChangesRefusesTheSameColourForChangedAndUnchangedCells()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,100\n"))
+            {
+                var form = new HighlightChangesForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<OwnComboBox>(form, "latestWorksheetComboBox").SelectedIndex = 0;
+                Field<OwnComboBox>(form, "previousWorksheetComboBox").SelectedIndex = 0;
+                Field<CheckBox>(form, "hcSecondCheckBox").Checked = true;
+                Field<RadioButton>(form, "secondColorRadioButton3").Checked = true;
+                form.TryRun(null, true);
+                Assert.Contains(TeamMateVSTO.Localization.MessagesRes.HighlightChangesForm_You_have_selected_the_same_highlighting_colour_for_both_cells_that_have_changed_and_cells_that_haven_t_changed_, bench.Dialogs.Single());
+                Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
+            }
+        }
+
+        // The finder and mark formulas are hidden strings (empty here): the job gets as far as its
+        // working copy with the helper columns, finds no row marked duplicate and says so.
+        [Fact]
+        public void DuplicatesWorksOnACopyWithItsHelperColumnsAndReportsWhenNoneIsMarked()
+        {
+            using (var bench = new Workbench("Id,Vendor\n1,Acme\n2,Beta\n3,Acme\n"))
+            {
+                var form = new DuplicatesForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<OwnComboBox>(form, "comboBox_column_1_").SelectedItem = "Vendor";
+                Field<CheckBox>(form, "chkbox_Alldups_Lbox").Checked = false;
+                form.TryRun(null, true);
+                Assert.Equal(2, bench.App.ActiveWorkbook.Worksheets.Count);
+                var copy = (Worksheet)bench.App.ActiveWorkbook.Worksheets[2];
+                var header = Workbench.Rows(copy).First();
+                Assert.Equal(new[] { "Id", "Vendor", "Column TC ORIG ORDER", "Column TC DUPS FINDER", "Column TC DUPLICATE" }, header.Take(5));
+                Assert.Contains(TeamMateVSTO.Localization.MessagesRes.DuplicatesForm_No_duplicates_found_cannot_create_report, bench.Dialogs.Single());
+            }
+        }
+
+        [Fact]
+        public void GapsListsEachMissingRecordBetweenTheFirstAndLast()
+        {
+            using (var bench = new Workbench("Invoice,Amount\nINV001,1\nINV002,2\nINV005,3\nINV006,4\nINV008,5\n"))
+            {
+                var form = new GapsForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<OwnComboBox>(form, "columnComboBox").SelectedItem = "Invoice";
+                Field<OwnRadioButton>(form, "recordsRadioButton").Checked = true;
+                Assert.Equal("CCCNNN", Field<OwnTextBox>(form, "maskTextBox").Text);
+                Assert.True(form.TryRun(null, true));
+                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.ActiveSheet).Select(r => r[0]).ToList();
+                Assert.Equal(new[] { TeamMateVSTO.Localization.MessagesRes.SM_Missing_Records, "INV003", "INV004", "INV007" }, rows);
+            }
+        }
+
+        [Fact]
+        public void GapsTellsWhenNoValueFitsTheMask()
+        {
+            using (var bench = new Workbench("Invoice,Amount\nINV001,1\nINV002,2\n"))
+            {
+                var form = new GapsForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<OwnComboBox>(form, "columnComboBox").SelectedItem = "Invoice";
+                Field<OwnRadioButton>(form, "recordsRadioButton").Checked = true;
+                Field<OwnTextBox>(form, "maskTextBox").Text = "CCNNNN";
+                Assert.True(form.TryRun(null, true));
+                Assert.Contains(TeamMateVSTO.Localization.MessagesRes.GapsForm_Sorry_no_any_column_value_matches_the_mask, bench.Dialogs.Single());
+                Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
             }
         }
     }

@@ -63,5 +63,113 @@ namespace AddIn.Tests
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.OutlierForm_No_records_matched_your_criteria_cannot_create_report));
             }
         }
+
+        [Fact]
+        public void NumberAnalysisCountsTheNumericPositiveNegativeAndZeroValuesOnANewSheet()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,100\n2,-5\n3,0\n4,\n5,7.5\n"))
+            {
+                var source = bench.Sheet;
+                var form = new NumberAnalysisForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<ComboBox>(form, "columnComboBox_").SelectedItem = "Amount";
+                form.Show();
+                Control<Button>(form, "okButton_").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.NotSame(source, bench.Sheet);
+                var rows = Workbench.Rows(bench.Sheet);
+                Assert.Equal("Amount", rows[0][0]);
+                Assert.Equal(new[] { "4", "2", "1", "1" }, rows.Skip(1).Take(4).Select(r => r[1]).ToArray());
+            }
+        }
+
+        [Fact]
+        public void NumberAnalysisDoesNotRunWithoutAChosenColumn()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,100\n2,-5\n"))
+            {
+                var source = bench.Sheet;
+                var form = new NumberAnalysisForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<ComboBox>(form, "columnComboBox_").SelectedIndex = -1;
+                Assert.False(form.TryRun(null, true));
+                Assert.Same(source, bench.Sheet);
+                Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
+            }
+        }
+
+        [Fact]
+        public void AnalyticalReviewAddsTheDifferenceAndRatioColumnsToACopyOfTheSheet()
+        {
+            using (var bench = new Workbench("Account,This,Last\n1,150,100\n2,80,0\n3,90,120\n"))
+            {
+                var source = bench.Sheet;
+                var form = new AnalyticalReviewForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<ComboBox>(form, "accountComboBox").SelectedItem = "This";
+                Control<ComboBox>(form, "foldingComboBox").SelectedItem = "Last";
+                form.Show();
+                Control<Button>(form, "okButton").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.NotSame(source, bench.Sheet);
+                Assert.Equal(MessagesRes.AnalyticalReviewForm_Sheet_Analytical_Review, bench.Sheet.Name);
+                Assert.Equal(MessagesRes.AnalyticalReviewForm_Column_TC_Abs_Diff, bench.Range("D1").Text);
+                Assert.Equal(MessagesRes.AnalyticalReviewForm_Column_TC_Per_Diff, bench.Range("E1").Text);
+                // The stand-in keeps formulas as text: the difference is the first column less the
+                // second, the ratio is the difference over the second, 0 where the second is 0.
+                Assert.Equal("=RC2-RC3", bench.Range("D4").Formula);
+                Assert.Equal("=IF(RC3=0,0,RC4/RC3)", bench.Range("E4").Formula);
+                Assert.Equal(3, ((Range)source.UsedRange).Columns.Count);
+            }
+        }
+
+        [Fact]
+        public void AgingStandardBandsSortEachDateIntoItsBandOnTheWorkingCopy()
+        {
+            using (var bench = new Workbench("Id,Amount,Date\n1,100,2020-01-05\n2,250,2020-02-20\n3,75,2020-03-25\n4,300,\n5,60,2020-04-10\n"))
+            {
+                var form = new AgingForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
+                Control<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
+                Control<RadioButton>(form, "standardBandsRadioButton").Checked = true;
+                Control<TeamMateVSTO.Controls.OwnDatePicker>(form, "refDatePicker").Value = new System.DateTime(2020, 4, 1);
+                form.TryRun(null, true);
+                // The bands are written on the working copy; the pivot after them rests on its
+                // source text, which is empty here (hidden), so the run stops there.
+                var copy = (Worksheet)bench.App.ActiveWorkbook.Worksheets[ToolbarsRes.Aging_Text];
+                var rows = Workbench.Rows(copy);
+                Assert.Equal(MessagesRes.AgingForm_Column_TC_AGING_BANDS, rows[0][3]);
+                Assert.Equal(new[] { MessagesRes.Aging_Cell_61_90_days, MessagesRes.Aging_Cell_31_60_days, MessagesRes.Aging_Cell_0_30_days, MessagesRes.Aging_Cell_No_Date_Given, MessagesRes.Aging_Cell_Future },
+                    rows.Skip(1).Take(5).Select(r => r[3]).ToArray());
+                // Every band is listed under the data so that the pivot shows empty bands too.
+                Assert.Equal(new[] { MessagesRes.Aging_Cell_Future, MessagesRes.Aging_Cell_0_30_days, MessagesRes.Aging_Cell_31_60_days, MessagesRes.Aging_Cell_61_90_days, MessagesRes.Aging_Cell_90_days },
+                    rows.Skip(6).Take(5).Select(r => r[3]).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AgingRefusesASheetWithoutADateColumn()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,100\n2,250\n"))
+            {
+                Assert.False(new AgingForm().Init(bench.Model, true, true));
+                Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.AgingForm_You_must_have_at_least_one_numerical_and_one_date_column_to_use_this_tool));
+            }
+        }
+
+        [Fact]
+        public void StratificationAsksForAnOutputBeforeItRuns()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,100\n2,250\n3,75\n"))
+            {
+                var form = new TeamMateVSTO.Forms.Sampling.StratificationForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Control<Button>(form, "stratifyButton").PerformClick();
+                Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.StratificationForm_Please_Select_Output_Options));
+                Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
+            }
+        }
     }
 }

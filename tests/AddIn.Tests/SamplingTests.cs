@@ -30,6 +30,14 @@ namespace AddIn.Tests
         private static string[] Column(Worksheet sheet, int column) =>
             Workbench.Rows(sheet).Skip(1).Select(row => row[column - 1]).ToArray();
 
+        /// <summary>A ledger of n records: Id 1..n, Amount = 10 x Id.</summary>
+        private static string Records(int n) =>
+            "Id,Amount\n" + string.Join("\n", Enumerable.Range(1, n).Select(i => i + "," + i * 10)) + "\n";
+
+        /// <summary>Calls the form's own event handler, as a click on its control does.</summary>
+        private static void Click(Form form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, System.EventArgs.Empty });
+
         [Fact]
         public void RandomSampleCopiesTheSourceRecordsToANewSheetInTheSeededOrder()
         {
@@ -80,6 +88,128 @@ namespace AddIn.Tests
                 Assert.True(form.TryRun(null, true));
                 // The working copy is removed and the user is told.
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.SystematicSampleForm_No_records_to_extract));
+                Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
+            }
+        }
+    
+
+        [Fact]
+        public void SampleEstimationSizesTheAttributesSampleAndExtractsThatManyRecords()
+        {
+            // Over 2000 records: a smaller file stops at start on the hidden advice to count the population.
+            using (var bench = new Workbench(Records(2100)))
+            {
+                var source = bench.Sheet;
+                var form = new SampleEstimationForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<Control>(form, "R_acceptableTextBox").Text = "5";
+                Control<Control>(form, "tolerableRateTextBox").Text = "5";
+                Control<Control>(form, "expectedDeviationTextBox").Text = "1";
+                // Binomial: the smallest n with P(X <= ceil(0.01 n)) <= 5 % at a 5 % rate is 93 with 1 deviation
+                // (n = 92: 0.95^92 + 92 x 0.05 x 0.95^91 = 0.0521; n = 93: 0.0085 + 0.0415 = 0.04998).
+                Assert.Equal("93", Control<Control>(form, "sampleTextBox").Text);
+                Assert.Equal("1", Control<Control>(form, "numberErrorsTextBox").Text);
+                Control<Control>(form, "startSeedTextBox").Text = "7";
+                Click(form, "OnOkButtonClick");
+                // The sample sheet holds the record number column (a formula the stand-in keeps as text) and
+                // the 93 records drawn; the job then stops on its hidden comment text (the pass/fail column
+                // and the comment are not written).
+                var sample = (Worksheet)bench.App.ActiveWorkbook.Worksheets[bench.App.ActiveWorkbook.Worksheets.Count];
+                Assert.NotSame(source, sample);
+                var ids = Column(sample, 2);
+                Assert.Equal(93, ids.Length);
+                Assert.Equal(93, ids.Distinct().Count());
+                Assert.All(Workbench.Rows(sample).Skip(1), row => Assert.Equal((int.Parse(row[1]) * 10).ToString(), row[2]));
+                Assert.NotEqual(Enumerable.Range(1, 93).Select(i => i.ToString()), ids);
+            }
+        }
+
+        [Fact]
+        public void SampleEstimationOfAKnownPopulationNeedsFewerItemsThanTheBinomial()
+        {
+            using (var bench = new Workbench(Records(2100)))
+            {
+                var form = new SampleEstimationForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Assert.Equal("2100", Control<Control>(form, "TotalPopulationTextBox").Text);
+                Control<Control>(form, "R_acceptableTextBox").Text = "5";
+                Control<Control>(form, "tolerableRateTextBox").Text = "5";
+                Control<Control>(form, "expectedDeviationTextBox").Text = "0";
+                Assert.Equal("59", Control<Control>(form, "sampleTextBox").Text);
+                // Hypergeometric, 105 deviations in 2100: P(none in 57) = 0.0516, P(none in 58) = 0.0490.
+                Control<CheckBox>(form, "populationCheckBox").Checked = true;
+                Assert.Equal("58", Control<Control>(form, "sampleTextBox").Text);
+                Assert.Equal("0", Control<Control>(form, "numberErrorsTextBox").Text);
+            }
+        }
+            /// <summary>The MUS form with the inputs a user types: confidence, tolerable and expected error, population value.</summary>
+        private static MusForm Mus(Workbench bench, string tolerable, string expected, string population)
+        {
+            var form = new MusForm();
+            Assert.True(form.Init(bench.Model, true, true));
+            Control<Control>(form, "UaCREN6CnL").Text = "95";
+            Control<Control>(form, "textBoxTolerableError").Text = tolerable;
+            Control<Control>(form, "textBoxExpectedError").Text = expected;
+            Control<Control>(form, "puSR8Bhvt0").Text = population;
+            Click(form, "OnEstimateButtonClick");
+            return form;
+        }
+
+        [Fact]
+        public void MusSampleSizeAndIntervalFollowFromTheToleranceAndConfidence()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var source = Workbench.Rows(bench.Sheet);
+                var form = Mus(bench, "5000", "0", "100000");
+                // No misstatement expected: the smallest n with P(no error in n of 100000 monetary units, 5000
+                // of them in error) <= 5 % is 59 (58: 0.0510, 59: 0.0484); the interval is 100000 / 59.
+                Assert.Equal("59", Control<Control>(form, "textBoxSampleSize").Text);
+                Assert.Equal(100000.0 / 59, double.Parse(Control<Control>(form, "textBoxSamplingInterval").Text, System.Globalization.CultureInfo.InvariantCulture), 6);
+                // The extraction works on a copy of the source and stops on its hidden sheet names: the
+                // source records stay as they were.
+                Click(form, "OnExtractButtonClick");
+                Assert.Equal(source, Workbench.Rows((Worksheet)bench.App.Workbooks[1].Worksheets[1]));
+            }
+        }
+
+        [Fact]
+        public void MusRefusesATolerableErrorOverThePopulationOrAnExpectedErrorOverHalfOfIt()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = Mus(bench, "200000", "0", "100000");
+                Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.MusForm_tolerable_error_is_greater_than_the_total_population_value));
+                Assert.Equal(string.Empty, Control<Control>(form, "textBoxSampleSize").Text);
+                form = Mus(bench, "5000", "2600", "100000");
+                Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.MusForm_expected_error_is_greater_than_half_the_tolerable_error));
+                Assert.Equal(string.Empty, Control<Control>(form, "textBoxSampleSize").Text);
+            }
+        }
+
+        [Fact]
+        public void MusEvaluationOfAWorkbookWithoutAMusSampleWritesNothing()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                // The evaluation runs as it opens; it looks for the MUS sample sheet by its hidden name and
+                // stops there, with the error shown and the workbook unchanged.
+                Assert.False(new MusEvaluationForm().Init(bench.Model, true, true));
+                Assert.Single(bench.Dialogs);
+                Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
+                Assert.Equal(9, Workbench.Rows(bench.Sheet).Count);
+            }
+        }
+
+        [Fact]
+        public void SampleEvaluationOfASheetWithoutTheEstimationCommentWritesNoReport()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                // The evaluation runs as it opens; without the sample estimation's comment on A1 it has no
+                // risk or tolerable rate and tells the user (in hidden text, so the box shows the error).
+                Assert.False(new SampleEvaluationForm().Init(bench.Model, true, true));
+                Assert.Single(bench.Dialogs);
                 Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
             }
         }

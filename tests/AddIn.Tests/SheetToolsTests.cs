@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Standalone;
+using TeamMateVSTO.Localization;
 using Xunit;
 
 namespace AddIn.Tests
@@ -138,6 +139,273 @@ namespace AddIn.Tests
                 Assert.Equal(new[] { "A", "1" }, new[] { bench.Range("C2").Text, bench.Range("D2").Text });
                 Assert.Equal(new[] { "B", "22" }, new[] { bench.Range("C3").Text, bench.Range("D3").Text });
                 Assert.StartsWith("Split", (string)bench.Range("C1").Text);
+            }
+        }
+
+        private static Join2SheetsForm OpenJoin(Workbench bench)
+        {
+            AddSheet(bench, "Left", new object[] { "Id", "Name" }, new object[] { 1, "Ann" }, new object[] { 2, "Bob" }, new object[] { 3, "Cy" });
+            AddSheet(bench, "Right", new object[] { "Id", "City" }, new object[] { 2, "Paris" }, new object[] { 3, "Rome" }, new object[] { 4, "Oslo" });
+            var form = new Join2SheetsForm();
+            Assert.True(form.Init(bench.Model, false, true));
+            form.Show();
+            Field<ComboBox>(form, "sheet1ComboBox").SelectedItem = "Left";
+            Field<ComboBox>(form, "sheet2ComboBox2").SelectedItem = "Right";
+            Field<ComboBox>(form, "column1ComboBox").SelectedItem = "Id";
+            Field<ComboBox>(form, "column2ComboBox").SelectedItem = "Id";
+            return form;
+        }
+
+        // The join marks the rows it drops with a hidden string and writes its summary from hidden
+        // formats (both empty here): it gets as far as the joined sheet's columns, then stops.
+        [Fact]
+        public void JoinWritesTheColumnsOfBothSheetsOnANewSheet()
+        {
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                var form = OpenJoin(bench);
+                form.TryRun(null, true);
+                var book = bench.App.ActiveWorkbook;
+                Assert.Equal(4, book.Worksheets.Count);
+                var joined = (Worksheet)bench.App.ActiveSheet;
+                Assert.DoesNotContain(joined.Name, new[] { "Left", "Right" });
+                Assert.Equal(new[] { "Id", "Name", string.Format(MessagesRes.JoinSheets_Rename, "Id", 1), "City" }, Workbench.Rows(joined)[0]);
+            }
+        }
+
+        [Fact]
+        public void JoinLeavesOutTheColumnsNotChecked()
+        {
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                var form = OpenJoin(bench);
+                Field<CheckedListBox>(form, "checkedListBox2").SetItemChecked(0, false);
+                Field<CheckedListBox>(form, "checkedListBox1").SetItemChecked(1, false);
+                form.TryRun(null, true);
+                Assert.Equal(new[] { "Id", "City" }, Workbench.Rows((Worksheet)bench.App.ActiveSheet)[0]);
+            }
+        }
+
+        [Fact]
+        public void JoinOffersAnotherKeyRowOnceTheRowAboveHasAKey()
+        {
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                var form = OpenJoin(bench);
+                Assert.True(Field<ComboBox>(form, "resultComboBox").Visible);
+                Assert.False(Field<ComboBox>(form, "resultComboBox2").Visible);
+                Field<ComboBox>(form, "resultComboBox").SelectedItem = "Name";
+                Assert.True(Field<ComboBox>(form, "resultComboBox2").Visible);
+            }
+        }
+
+        [Fact]
+        public void SheetIndexListsTheOtherSheetsWithTheirSizesAlphabetically()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,10\n2,20\n"))
+            {
+                AddSheet(bench, "Alpha", new object[] { "X" }, new object[] { 1 });
+                var form = new SheetIndexForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Field<Button>(form, "alphabeticallyButton").PerformClick();
+                var index = (Worksheet)bench.App.ActiveWorkbook.Worksheets[1];
+                var rows = Workbench.Rows(index).Where(r => int.TryParse(r[3], out _)).ToList();
+                Assert.Contains(rows, r => r[0] == "Alpha" && r[2] == "2" && r[3] == "1");
+                Assert.Contains(rows, r => r[2] == "3" && r[3] == "2");
+                var names = rows.Select(r => r[0]).ToList();
+                Assert.Equal(names.OrderBy(n => n, StringComparer.CurrentCulture), names);
+            }
+        }
+
+        [Fact]
+        public void SheetIndexLeavesOutHiddenSheets()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,10\n"))
+            {
+                AddSheet(bench, "Hidden", new object[] { "X" }).Visible = XlSheetVisibility.xlSheetHidden;
+                ((Worksheet)bench.App.ActiveWorkbook.Worksheets[1]).Activate();
+                var form = new SheetIndexForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Field<Button>(form, "originalOrderButton").PerformClick();
+                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.Worksheets[1]);
+                Assert.DoesNotContain(rows, r => r[0] == "Hidden");
+                Assert.Contains(rows, r => r[2] == "2" && r[3] == "2");
+            }
+        }
+
+        private static DebitAndCreditColumnsForm OpenDebitAndCredit(Workbench bench)
+        {
+            var form = new DebitAndCreditColumnsForm();
+            Assert.True(form.Init(bench.Model, true, true));
+            return form;
+        }
+
+        // Excel's stand-in keeps formulas as text and computes none: the tests read the formulas the job
+        // writes below its new captions.
+        [Fact]
+        public void DebitAndCreditSplitsAmountsIntoDebitAndCreditColumns()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,150\n2,-40\n"))
+            {
+                var form = OpenDebitAndCredit(bench);
+                Field<RadioButton>(form, "radioSplitToSeparateColumns").Checked = true;
+                Field<ComboBox>(form, "cboAmountColumn").SelectedItem = "Amount";
+                Assert.True(form.TryRun(null, true));
+                Assert.Equal(string.Format(MessagesRes.DebitAndCreditColumnsForm_Column_Debits, "Amount"), bench.Range("C1").Text);
+                Assert.Equal(string.Format(MessagesRes.DebitAndCreditColumnsForm_Column_Credits, "Amount"), bench.Range("D1").Text);
+                Assert.Equal(new[] { "=if(RC2 > 0, RC2, \"\")", "=if(RC2 < 0, -RC2, \"\")" }, new[] { bench.Range("C3").Formula, bench.Range("D3").Formula });
+            }
+        }
+
+        [Fact]
+        public void DebitAndCreditCombinesDebitLessCreditIntoOneColumn()
+        {
+            using (var bench = new Workbench("Debit,Credit\n100,\n,30\n"))
+            {
+                var form = OpenDebitAndCredit(bench);
+                Field<RadioButton>(form, "radioCombineToOneColumn").Checked = true;
+                Field<ComboBox>(form, "cboDebitColumn").SelectedItem = "Debit";
+                Field<ComboBox>(form, "cboCreditColumn").SelectedItem = "Credit";
+                Assert.True(form.TryRun(null, true));
+                Assert.Equal("Debit Credit", bench.Range("C1").Text);
+                Assert.Equal("=N(RC1) - N(RC2)", bench.Range("C3").Formula);
+            }
+        }
+
+        private static TeamMateVSTO.Forms.GeneralToolbar.NormalizationForm OpenNormalization(Workbench bench)
+        {
+            var form = new TeamMateVSTO.Forms.GeneralToolbar.NormalizationForm();
+            Assert.True(form.Init(bench.Model, true, true));
+            Field<ComboBox>(form, "columnComboBox").SelectedItem = "Name";
+            return form;
+        }
+
+        [Fact]
+        public void NormalizationUpperCasesTheChosenColumn()
+        {
+            using (var bench = new Workbench("Id,Name\n1,ann lee\n2,Bob\n"))
+            {
+                var form = OpenNormalization(bench);
+                Field<CheckBox>(form, "convertCheckBox").Checked = true;
+                Assert.True(form.TryRun(null, true));
+                Assert.Equal(new[] { "ANN LEE", "BOB" }, new[] { bench.Range("B2").Text, bench.Range("B3").Text });
+            }
+        }
+
+        [Fact]
+        public void NormalizationRefusesSubstitutionWithoutAGroup()
+        {
+            using (var bench = new Workbench("Id,Name\n1,ann lee\n"))
+            {
+                var form = OpenNormalization(bench);
+                Field<CheckBox>(form, "substituteCheckBox").Checked = true;
+                form.TryRun(null, true);
+                Assert.Contains(bench.Dialogs, d => d.Contains(MessagesRes.SplitForm_Please_select_at_least_one_item));
+                Assert.Equal("ann lee", bench.Range("B2").Text);
+            }
+        }
+
+        private static SplitForm OpenSplit(Workbench bench)
+        {
+            var form = new SplitForm();
+            Assert.True(form.Init(bench.Model, true, true));
+            form.Show();
+            Field<ComboBox>(form, "columnComboBox").SelectedItem = "Region";
+            return form;
+        }
+
+        [Fact]
+        public void SplitWritesTheRowsOfEachChosenValueToItsOwnSheet()
+        {
+            using (var bench = new Workbench("Region,Amount\nNorth,10\nSouth,20\nNorth,30\n"))
+            {
+                var form = OpenSplit(bench);
+                Field<Button>(form, "addAllButton").PerformClick();
+                Assert.True(form.TryRun(null, true));
+                var book = bench.App.ActiveWorkbook;
+                var north = Workbench.Rows((Worksheet)book.Worksheets["North"]);
+                Assert.Equal(new[] { "North", "30" }, north[2].Take(2));
+                Assert.Equal(3, north.Count);
+                Assert.Equal(2, Workbench.Rows((Worksheet)book.Worksheets["South"]).Count);
+            }
+        }
+
+        [Fact]
+        public void SplitWithNoValueChosenTellsTheUserAndMakesNoSheet()
+        {
+            using (var bench = new Workbench("Region,Amount\nNorth,10\nSouth,20\n"))
+            {
+                var form = OpenSplit(bench);
+                form.TryRun(null, true);
+                Assert.Contains(bench.Dialogs, d => d.Contains(MessagesRes.BaseForm_You_missing_required_input));
+                Assert.Equal(1, bench.App.Workbooks.Count);
+            }
+        }
+
+        [Fact]
+        public void AddDateColumnWritesTheAskedDatePartIntoANewColumn()
+        {
+            using (var bench = new Workbench("Date,Amount\n2024-03-05 00:00:00,10\n2023-12-31 00:00:00,20\n"))
+            {
+                var form = new AddDateColumnForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<ComboBox>(form, "sourceComboBox").SelectedItem = "Date";
+                Field<Control>(form, "formatMaskTextBox").Text = "YYYY-MM";
+                Assert.True(form.TryRun(null, true));
+                Assert.EndsWith("2024-03", (string)bench.Range("C2").Text);
+                Assert.EndsWith("2023-12", (string)bench.Range("C3").Text);
+            }
+        }
+
+        [Fact]
+        public void AddDateColumnCountsQuartersFromTheChosenFirstMonthAndLeavesBlankDatesBlank()
+        {
+            using (var bench = new Workbench("Date,Amount\n2024-03-05 00:00:00,10\n,20\n2024-04-01 00:00:00,30\n"))
+            {
+                var form = new AddDateColumnForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<ComboBox>(form, "sourceComboBox").SelectedItem = "Date";
+                Field<ComboBox>(form, "firstMonthComboBox").SelectedIndex = 3;
+                Field<Control>(form, "formatMaskTextBox").Text = "Q";
+                Assert.True(form.TryRun(null, true));
+                Assert.EndsWith("4", (string)bench.Range("C2").Text);
+                Assert.Equal("", bench.Range("C3").Text);
+                Assert.EndsWith("1", (string)bench.Range("C4").Text);
+            }
+        }
+
+        [Fact]
+        public void SheetNameThatExcelAllowsIsGivenWithoutAsking()
+        {
+            using (var bench = new Workbench("Id\n1\n"))
+            {
+                TeamMateVSTO.Model.BookHelper.SetSheetName(bench.Sheet, bench.Model, "Good name", null);
+                Assert.Equal("Good name", bench.Sheet.Name);
+                Assert.Empty(bench.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void SheetRenameRefusesATakenOrBadNameAndTakesTheOneTyped()
+        {
+            using (var bench = new Workbench("Id\n1\n"))
+            {
+                var form = bench.Model.SheetRenameForm;
+                form.Sheet = AddSheet(bench, "Other");
+                form.OriginalName = bench.App.ActiveWorkbook.Worksheets.Cast<Worksheet>().First().Name;
+                Assert.False(form.IsValid);
+                form.Show();
+                var name = Field<TextBox>(form, "nameTextBox_");
+                var ok = Field<Button>(form, "okButton_");
+                name.Text = "Bad:name";
+                ok.PerformClick();
+                Assert.Contains(bench.Dialogs, d => d.Contains(MessagesRes.SheetRenameForm_Cannot_create_sheet_with_this_sheet_name));
+                name.Text = "Fresh";
+                ok.PerformClick();
+                Assert.Equal("Fresh", form.NewName);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
             }
         }
     }

@@ -12,6 +12,9 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 		{
 			InitializeComponent();
 			_charactersGroupCheckBoxMap = new Dictionary<int, CheckBox>();
+			// No code is shown as another glyph, and the codes' descriptions are lost: each is empty.
+			_htmlEntities = new Dictionary<int, int>();
+			_entityDescription = new List<string>(System.Linq.Enumerable.Repeat(string.Empty, 256));
 		}
 	}
 }

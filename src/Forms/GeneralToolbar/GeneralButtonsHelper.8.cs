@@ -24,7 +24,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 				{
 					int last_row = SheetHelper.GetLastRowIndex((Worksheet) ActiveSheet);
 					int last_col = SheetHelper.GetLastColumnIndex((Worksheet) ActiveSheet);
-					Range myCells = ActiveSheet.Cells[ActiveSheet.Cells[1, 1],
+					Range myCells = ActiveSheet.Range[ActiveSheet.Cells[1, 1],
 						ActiveSheet.Cells[last_row, last_col]];
 					QuestionForm questionForm = new QuestionForm();
 					questionForm.Init(model_, true);

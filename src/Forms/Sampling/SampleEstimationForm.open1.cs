@@ -8,6 +8,9 @@ namespace TeamMateVSTO.Forms.Sampling
 		public SampleEstimationForm()
 		{
 			InitializeComponent();
+			// The names of the sample sheets: [0] the simple random sample, [1] the systematic one.
+			sheetNames_.Add(Localization.MessagesRes.RandomSampleForm_SheetName);
+			sheetNames_.Add(Localization.MessagesRes.SystematicSampleForm_Sheet);
 		}
 	}
 }

@@ -26,6 +26,8 @@ namespace TeamMateVSTO.Forms.Sampling
             emtrC038yI.Columns.Add();
             emtrC038yI.Columns.Add();
             comboBoxes_ = new List<ComboBox> { stratifyColumnComboBox, groupColumnComboBox1, groupColumnComboBox2, groupColumnComboBox3, groupColumnComboBox4, groupColumnComboBox5 };
+            // The pivot's sheet, the working copy of the data with the band column, the sample.
+            sheetNames_.AddRange(new[] { Localization.MessagesRes.StratificationForm_Stratification, Localization.MessagesRes.StratificationForm_Sheet_Stratification_WK, Localization.MessagesRes.StratificationForm_Sheet_Stratification_Sample });
         }
 
         private void InitializeComponent()

@@ -277,6 +277,18 @@ namespace TeamMateVSTO.Forms.Standalone
     public AddDateColumnForm()
     {
         InitializeComponent();
+        columnCaptions_ = new List<string> { TeamMateVSTO.Localization.MessagesRes.AddDateColumnForm_Column_Date };
+        // The parts a mask is cut into, longest first within each letter, as OnFormatTextBoxTextChanged
+        // matches them in list order; masks are in the DMY letters ULC2DMY gives.
+        formats_ = new List<BaseDateFormat>();
+        baseFormats_ = new List<BaseDateFormat>
+        {
+          new DateFormatToString("yyyy", "yyyy"), new DateFormatToString("yy", "yy"),
+          new DateFormatToString("MMMM", "MMMM"), new DateFormatToString("MMM", "MMM"),
+          new DateFormatToString("MM", "MM"), new DateFormatToString("M", "MM", true),
+          new DateFormatToString("dd", "dd"), new DateFormatToString("d", "dd", true),
+          new DateFormatQuarter("Q", firstMonthComboBox), new DateFormatWeekNumber { Mask = "N" }
+        };
     }
 
     private void InitializeComponent()

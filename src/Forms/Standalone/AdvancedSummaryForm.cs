@@ -729,6 +729,13 @@ namespace TeamMateVSTO.Forms.Standalone
         public AdvancedSummaryForm()
         {
             InitializeComponent();
+            // The grouping boxes (filters, rows, columns), the value columns and their functions, row by row.
+            comboBoxes_ = new List<ComboBox> { filter1ComboBox__, filter2ComboBox__, rowgroupColumn1ComboBox__, rowgroupColumn2ComboBox__, rowgroupColumn3ComboBox__, colgroupColumn1ComboBox__, colgroupColumn2ComboBox__ };
+            comboBoxesValues_ = new List<OwnComboBox> { calcColumn1ComboBox__, calcColumn2ComboBox__, calcColumn3ComboBox__, calcColumn4ComboBox__, calcColumn5ComboBox__, calcColumn6ComboBox__ };
+            calculationComboBoxes = new List<OwnComboBox> { calcFunc1ComboBox__, calcFunc2ComboBox__, calcFunc3ComboBox__, calcFunc4ComboBox__, calcFunc5ComboBox__, calcFunc6ComboBox__ };
+            columnCaptions = new List<string>();
+            consolidationFunctions = PivotTablePropertyCM2Form.consolidationFunctions_;
+            statisticsFunctions = PivotTablePropertyCM2Form._statisticsFunctions;
             sheetNames_.Add(MessagesRes.AdvancedSummaryForm_Sheet_Advanced_summary);
         }
 

@@ -22,6 +22,9 @@ namespace TeamMateVSTO.Forms.Standalone
             radioMonthsOld_ = new RadioButton { Name = "radioMonthsOld_", Text = MessagesRes.AgingType_Months_old, Location = new Point(8, 223), Size = new Size(240, 24) };
             bandsPanel.Controls.Add(radioYearsOld_);
             bandsPanel.Controls.Add(radioMonthsOld_);
+            // The pivot's result sheet, then the working copy of the data with the aging column.
+            sheetNames_.AddRange(new[] { MessagesRes.AgingForm_Aging_results, ToolbarsRes.Aging_Text });
+            columnCaptions_ = new List<string> { MessagesRes.AgingForm_Column_TC_AGING_BANDS, MessagesRes.AgingForm_Column_Total_Plus_ve_items, MessagesRes.AgingForm_Column_Total_Minus_ve_items };
         }
 
         private RadioButton radioYearsOld_;

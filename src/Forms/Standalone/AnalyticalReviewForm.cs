@@ -96,6 +96,8 @@ namespace TeamMateVSTO.Forms.Standalone
         public AnalyticalReviewForm()
         {
             InitializeComponent();
+            sheetNames_.Add(MessagesRes.AnalyticalReviewForm_Sheet_Analytical_Review);
+            columnCaptions_ = new System.Collections.Generic.List<string> { MessagesRes.AnalyticalReviewForm_Column_TC_Abs_Diff, MessagesRes.AnalyticalReviewForm_Column_TC_Per_Diff };
         }
 
         private void InitializeComponent()

@@ -1267,10 +1267,9 @@ namespace TeamMateVSTO.Forms.Standalone
 					SetStep(string.Format(
 						MessagesRes.Statics_Step_Save,
 						stepNumber++), true);
-					// Every node whose name contains "Positive" goes through SetValueDict, which
-					// casts the property to SortedDictionary<int, List<int>>. Only
-					// dictionary-valued properties may carry that word in their node name.
-					if (subItem.Name.Contains("Positive"))
+					// The date analysis nodes (day, month, year) go through SetValueDict, which
+					// casts the property to SortedDictionary<int, List<int>>.
+					if (item.Name.Contains("DateAnalysis"))
 					{
 						// SetValueDict writes a bold label plus one row per distinct key and
 						// returns the last row it used, so the rowCount++ below moves on to the
@@ -1410,7 +1409,7 @@ namespace TeamMateVSTO.Forms.Standalone
 					}
 				}
 			}
-			else
+			// The row's label goes in the label column beside its values.
 			{
 				SetValue(resSheet.Cells[row, columnMessage], message);
 			}

@@ -83,6 +83,12 @@ namespace TeamMateVSTO.Forms.Standalone
 	internal class DateFormatQuarter : BaseDateFormat
 	{
 		private readonly OwnComboBox cbStartMonth;
+
+		public DateFormatQuarter(string mask, OwnComboBox cbStartMonth) : base(mask)
+		{
+			this.cbStartMonth = cbStartMonth;
+		}
+
 		public override string Format(DateTime date)
 		{
 			// Shifts the month so the chosen start month maps to 0: with start index 3 (April),

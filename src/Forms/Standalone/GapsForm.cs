@@ -17,8 +17,8 @@ namespace TeamMateVSTO.Forms.Standalone
         public List<GapsCellValue> gapCells_ = new List<GapsCellValue>();
 
         string recordsRangeKey_;
-        private readonly string letterSymbol_;
-        private readonly string digitSymbol_;
+        private readonly string letterSymbol_ = MessagesRes.GapsForm_Mask_C;
+        private readonly string digitSymbol_ = MessagesRes.GapsForm_Mask_N;
 
         #region INIT
         protected override bool OnInit()

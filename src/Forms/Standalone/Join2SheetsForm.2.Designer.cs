@@ -5,9 +5,6 @@ using Microsoft.Office.Interop.Excel;
 
 using TeamMateVSTO.Controls;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.Handlers;
-using TeamMateVSTO.Model.Excel;
-using TeamMateVSTO.Import;
 
 namespace TeamMateVSTO.Forms.Standalone
 {

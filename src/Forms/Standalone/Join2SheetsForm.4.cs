@@ -312,6 +312,14 @@ namespace TeamMateVSTO.Forms.Standalone
 
 		#region Destructors and Cleanup
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (XmlfEX3jWm != null))
+			{
+				XmlfEX3jWm.Dispose();
+			}
+			base.Dispose(disposing);
+		}
 
 		#endregion Destructors and Cleanup
 	}

@@ -147,7 +147,7 @@ namespace TeamMateVSTO.Forms.Standalone
             // the user is told that every record matched.
             if (resultSheet == null)
             {
-                activeSourceSheet.Activate();
+                sourceSheet.Activate();
                 ViewsHelper.ShowMessage(Localization.MessagesRes.OutOfMaskForm_All_records_matched_the_specified_pattern_cannot_create_report);
                 DialogResult = DialogResult.OK;
                 return;
@@ -266,6 +266,7 @@ namespace TeamMateVSTO.Forms.Standalone
         public OutOfMaskForm()
         {
             InitializeComponent();
+            sheetNames_.Add(Localization.MessagesRes.OutOfMaskForm_Sheet_Out_of_mask);
         }
 
         private void InitializeComponent()

@@ -64,10 +64,10 @@ namespace TeamMateVSTO.Forms.Standalone
 					this.SetStep(MessagesRes.QuickVisualizerForm_Step_GettingColumnTypes, true);
 					this.lastRow_ = TeamMateVSTO.Model.SheetHelper.GetLastRowIndex(this.sourceSheet_);
 					this.lastColumn_ = TeamMateVSTO.Model.SheetHelper.GetLastColumnIndex(this.sourceSheet_);
-                    // The pivot source is an R1C1 reference that starts at row 2, column 2.
+                    // The pivot source is an R1C1 reference from the header row's first cell.
                     // Example: Sheet1 with last row 500 and last column 6 gives
-                    // "Sheet1!R2C2:R500C6".
-                    string sourceBooks = sourceSheet_.Name + "!R2C2:R" + lastRow_.ToString() + "C" + lastColumn_.ToString();
+                    // "Sheet1!R1C1:R500C6".
+                    string sourceBooks = sourceSheet_.Name + "!R1C1:R" + lastRow_.ToString() + "C" + lastColumn_.ToString();
                     
                     // The pivot table is created only once and reused after that. Later calls only
                     // refresh its cache against the current source.

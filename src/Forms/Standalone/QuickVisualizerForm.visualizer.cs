@@ -13,6 +13,8 @@ namespace TeamMateVSTO.Forms.Standalone
             InitializeComponent();
             // The panels UpdateWindow hides before it shows the one for the column's type.
             hiddenList_ = new List<System.Windows.Forms.Control> { valuesGroupBox, numericGroupBox, dateGroupBox, timeGroupBox, textGroupBox, refreshChartButton };
+            // The preview sheet that holds the pivot table and the chart while the form is open.
+            sheetNames_.Add(Localization.MessagesRes.QuickVisualizer_TempSheet);
         }
 
         private bool grouped_;

@@ -105,6 +105,7 @@ namespace TeamMateVSTO.Forms.Standalone
         public SheetIndexForm()
         {
             InitializeComponent();
+            sheetNames_.Add(MessagesRes.SheetIndexForm_Sheet_Sheet_Index);
         }
 
         private void InitializeComponent()

@@ -325,7 +325,7 @@ namespace TeamMateVSTO.Forms.Standalone
                             // Several words can hit the same row, even in different columns. They
                             // are joined as "fraud, loss". anyFound is set the first time any row
                             // receives a word.
-                            string foundText = foundValues[sheetRow, 1].ToString();
+                            string foundText = Utils.ToString(foundValues[sheetRow, 1]);
                             if (string.IsNullOrEmpty(foundText))
                             {
                                 foundText = word;
@@ -464,6 +464,7 @@ namespace TeamMateVSTO.Forms.Standalone
         public SpecificCommentsForm()
         {
             InitializeComponent();
+            sheetNames_.Add(MessagesRes.SpecificCommentsForm_Specific_Comments);
         }
 
         private void InitializeComponent()

@@ -69,6 +69,11 @@ namespace TeamMateVSTO.Model
         /// </summary>
         public List<TestLibraryItem> TestLibraryItems;
 
+        public TestLibrary()
+        {
+            TestLibraryItems = new List<TestLibraryItem>();
+        }
+
         List<string> categories;
         /// <summary>
         /// list of categories of all items of test library

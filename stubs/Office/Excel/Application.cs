@@ -246,11 +246,24 @@ namespace Microsoft.Office.Interop.Excel
         CellFormat findFormat;
         public CellFormat FindFormat { get { return findFormat ?? (findFormat = new CellFormat()); } set { findFormat = value; } }
 
-        // No one can answer the box here: it returns False, as Excel does on Cancel.
+        // Asks in a small modal box. Type 8 gives the range the typed address names; Cancel, or an
+        // address that names none, gives False, as Excel does on Cancel. Other types give the text.
         public dynamic InputBox(string Prompt, object Title = null, object Default = null, object Left = null, object Top = null,
             object HelpFile = null, object HelpContextID = null, object Type = null)
         {
-            return false;
+            using (var form = new System.Windows.Forms.Form { Text = A1.Missing(Title) ? "Input" : Convert.ToString(Title), ClientSize = new System.Drawing.Size(320, 110) })
+            {
+                var box = new System.Windows.Forms.TextBox { Text = A1.Missing(Default) ? "" : Convert.ToString(Default), Bounds = new System.Drawing.Rectangle(10, 40, 300, 20) };
+                var ok = new System.Windows.Forms.Button { Text = "OK", DialogResult = System.Windows.Forms.DialogResult.OK, Bounds = new System.Drawing.Rectangle(150, 75, 75, 25) };
+                var cancel = new System.Windows.Forms.Button { Text = "Cancel", DialogResult = System.Windows.Forms.DialogResult.Cancel, Bounds = new System.Drawing.Rectangle(235, 75, 75, 25) };
+                form.Controls.AddRange(new System.Windows.Forms.Control[] { new System.Windows.Forms.Label { Text = Prompt, Bounds = new System.Drawing.Rectangle(10, 10, 300, 25) }, box, ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK) return false;
+                if (A1.Missing(Type) || Convert.ToInt32(Type) != 8) return box.Text;
+                try { return GetRange(box.Text, null); }
+                catch (Exception) { return false; }
+            }
         }
 
         // Rewrites the references of a formula or address from R1C1 to A1 (R1C1 is absolute, R[1]C[1] relative to RelativeTo or A1).

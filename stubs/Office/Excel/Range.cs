@@ -388,9 +388,9 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic Copy(object Destination = null)
         {
-            if (A1.Missing(Destination)) { sheet.Application.Clipboard = Snapshot(); sheet.Application.ClipboardCut = null; return true; }
+            if (A1.Missing(Destination)) { sheet.Application.Clipboard = Snapshot(true); sheet.Application.ClipboardCut = null; return true; }
             Range dest = (Range)Destination;
-            dest.sheet.Paste(Snapshot(), dest.A.R1, dest.A.C1, XlPasteType.xlPasteAll, false, false);
+            dest.sheet.Paste(Snapshot(true), dest.A.R1, dest.A.C1, XlPasteType.xlPasteAll, false, false);
             return true;
         }
 
@@ -414,11 +414,22 @@ namespace Microsoft.Office.Interop.Excel
             return true;
         }
 
-        internal Clip Snapshot()
+        internal Clip Snapshot(bool shown = false)
         {
             Area a = A;
-            var clip = new Clip { Rows = a.Rows, Cols = a.Cols };
-            foreach (var kv in sheet.CellsIn(a)) clip.Cells[Tuple.Create(kv.Key.Item1 - a.R1, kv.Key.Item2 - a.C1)] = kv.Value.Clone();
+            // Areas over the same columns (as the visible cells give) are copied as one block whose rows between them close up, as in Excel.
+            bool stacked = areas.Count > 1 && areas.All(x => x.C1 == A.C1 && x.C2 == A.C2);
+            if (stacked) a = new Area(areas.Min(x => x.R1), A.C1, areas.Max(x => x.R2), A.C2);
+            // A copy under an AutoFilter takes only the rows it shows, as in Excel: the rows below close up.
+            var gone = !shown || sheet.Filter == null || !sheet.Filter.FilterMode ? new List<int>()
+                : sheet.HiddenRows.Where(r => r >= a.R1 && r <= a.R2 && sheet.Filter.Area.Contains(r, sheet.Filter.Area.C1)).OrderBy(r => r).ToList();
+            if (stacked) gone = gone.Union(Enumerable.Range(a.R1, a.Rows).Where(r => !areas.Any(x => r >= x.R1 && r <= x.R2))).OrderBy(r => r).ToList();
+            var clip = new Clip { Rows = a.Rows - gone.Count, Cols = a.Cols };
+            foreach (var kv in sheet.CellsIn(a))
+            {
+                int up = gone.BinarySearch(kv.Key.Item1);
+                if (up < 0) clip.Cells[Tuple.Create(kv.Key.Item1 - a.R1 - ~up, kv.Key.Item2 - a.C1)] = kv.Value.Clone();
+            }
             return clip;
         }
 
@@ -456,11 +467,20 @@ namespace Microsoft.Office.Interop.Excel
             foreach (var k in new[] { Tuple.Create(Key1, Order1), Tuple.Create(Key2, Order2), Tuple.Create(Key3, Order3) })
             {
                 if (A1.Missing(k.Item1)) continue;
-                Range kr = k.Item1 as Range ?? sheet.GetRange(Convert.ToString(k.Item1), null);
+                Range kr = k.Item1 as Range ?? HeaderKey(Convert.ToString(k.Item1), Header) ?? sheet.GetRange(Convert.ToString(k.Item1), null);
                 keys.Add(Tuple.Create(Orientation == XlSortOrientation.xlSortRows ? kr.Row : kr.Column, k.Item2 == XlSortOrder.xlDescending));
             }
             sheet.SortArea(A, keys, Header, A1.Flag(MatchCase, false), Orientation == XlSortOrientation.xlSortRows);
             return true;
+        }
+
+        // A sort key given as text names a column by its header when the sorted area has one (its first row).
+        Range HeaderKey(string key, XlYesNoGuess header)
+        {
+            if (header != XlYesNoGuess.xlYes) return null;
+            for (int c = A.C1; c <= A.C2 && c <= sheet.Clip(A).C2; c++)
+                if (sheet.GetCell(A.R1, c) != null && Convert.ToString(CellValues.GetValue2(sheet.GetCell(A.R1, c))) == key) return new Range(sheet, A.R1, c, A.R1, c);
+            return null;
         }
 
         public dynamic AutoFilter(object Field = null, object Criteria1 = null, XlAutoFilterOperator Operator = XlAutoFilterOperator.xlAnd,
@@ -739,10 +759,11 @@ namespace Microsoft.Office.Interop.Excel
         public int Length { get { return ToString().Length; } }
     }
 
-    // A copied block of cells, as the clipboard holds it.
+    // A copied block of cells, as the clipboard holds it (or a copied shape).
     internal sealed class Clip
     {
         internal int Rows, Cols;
+        internal Shape Shape;
         internal readonly Dictionary<Tuple<int, int>, CellData> Cells = new Dictionary<Tuple<int, int>, CellData>();
     }
 
@@ -787,7 +808,8 @@ namespace Microsoft.Office.Interop.Excel
                 foreach (var kv in sheet.CellsIn(a))
                 {
                     string text = LookIn == -4163 ? CellValues.GetText(kv.Value) : CellValues.GetFormula(kv.Value);
-                    if ((What ?? "").Length == 0 ? text.Length > 0 : rx.IsMatch(text)) hits.Add(kv.Key);
+                    // An empty cell (one that only keeps a format) is never found, as in Excel.
+                    if (text.Length > 0 && ((What ?? "").Length == 0 || rx.IsMatch(text))) hits.Add(kv.Key);
                 }
             if (hits.Count == 0) return null;
             Comparison<Tuple<int, int>> cmp = ByColumns

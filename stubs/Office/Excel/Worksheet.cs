@@ -434,7 +434,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Copy(object Before = null, object After = null)
         {
-            Workbook target = A1.Missing(Before) && A1.Missing(After) ? Application.Workbooks.Add() : (((Before ?? After) as _Worksheet)?.Book ?? Book);
+            Workbook target = A1.Missing(Before) && A1.Missing(After) ? Application.Workbooks.Add() : (((A1.Missing(Before) ? After : Before) as _Worksheet)?.Book ?? Book);
             Worksheet copy = new Worksheet();
             copy.Book = target;
             foreach (var kv in Grid) copy.Grid[kv.Key] = kv.Value.Clone();
@@ -459,7 +459,7 @@ namespace Microsoft.Office.Interop.Excel
         public void Move(object Before = null, object After = null)
         {
             if (A1.Missing(Before) && A1.Missing(After)) { Copy(); Book.RemoveSheet(Me); return; }
-            Workbook target = ((Before ?? After) as _Worksheet).Book;
+            Workbook target = ((A1.Missing(Before) ? After : Before) as _Worksheet).Book;
             Book.SheetList.Remove(Me);
             Book = target;
             target.InsertSheet(Me, Before as Worksheet, After as Worksheet);
@@ -467,6 +467,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic Paste(object Destination = null, object Link = null)
         {
+            if (Application.Clipboard != null && Application.Clipboard.Shape != null) return Shapes.PasteCopy(Application.Clipboard.Shape);
             XRange dest = Destination as XRange ?? Selected ?? new XRange(Me, 1, 1, 1, 1);
             return dest.PasteSpecial();
         }

@@ -64,8 +64,12 @@ namespace Microsoft.Office.Interop.Excel
 
         public MsoTriState LockAspectRatio { get; set; } = MsoTriState.msoFalse;
 
+        // The shape goes to the clipboard, as in Excel; a sheet's Paste adds a copy of it.
         public void Copy()
         {
+            Application application = ((dynamic)Parent.Parent).Application;
+            application.Clipboard = new Clip { Shape = this };
+            application.ClipboardCut = null;
         }
 
         public void Delete()
@@ -196,6 +200,21 @@ namespace Microsoft.Office.Interop.Excel
             shape.Width = ToFloat(width, defaultWidth);
             shape.Height = ToFloat(height, defaultHeight);
             items_.Add(shape);
+            return shape;
+        }
+
+        // A pasted copy: a chart keeps its type, size and source.
+        internal Shape PasteCopy(Shape source)
+        {
+            if (source.HasChart != MsoTriState.msoTrue)
+            {
+                return NewShape("Picture", source.Left, source.Top, source.Width, source.Height, 0f, 0f);
+            }
+            var shape = NewChart(source.Chart.ChartType, source.Left, source.Top, source.Width, source.Height);
+            if (source.Chart.SourceData != null)
+            {
+                shape.Chart.SetSourceData(source.Chart.SourceData);
+            }
             return shape;
         }
 

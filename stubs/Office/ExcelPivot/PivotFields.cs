@@ -71,7 +71,14 @@ namespace Microsoft.Office.Interop.Excel
 
         public string Name { get; set; }
 
-        public dynamic Caption { get; set; }
+        private string caption_;
+
+        // A cell assigned as the caption gives its text, as Excel takes a range's value.
+        public dynamic Caption
+        {
+            get { return caption_; }
+            set { caption_ = value is Range ? System.Convert.ToString(((Range)value).Text) : System.Convert.ToString(value); }
+        }
 
         public dynamic Value
         {

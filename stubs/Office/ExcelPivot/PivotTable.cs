@@ -295,7 +295,8 @@ namespace Microsoft.Office.Interop.Excel
             }
             return PivotTables.All(range.Worksheet).FirstOrDefault(p => ReferenceEquals(p.destination_, range)
                 || (p.destination_.Row == range.Row && p.destination_.Column == range.Column)
-                || (range.Row <= 2 && p.drawn_.ContainsKey(range.Column)));
+                || (range.Row <= 2 && p.drawn_.ContainsKey(range.Column))
+                || (range.Column == p.destination_.Column + 1 && p.drawnRows_.ContainsKey(range.Row)));
         }
 
         // The one drawing kept: a data field placed in the columns lists its source field's items along the
@@ -346,7 +347,8 @@ namespace Microsoft.Office.Interop.Excel
         private void ShowDetail(Range cell)
         {
             string item;
-            if (cell.Row != 2 || !drawn_.TryGetValue(cell.Column, out item))
+            if ((cell.Row != 2 || !drawn_.TryGetValue(cell.Column, out item))
+                && (cell.Column != destination_.Column + 1 || !drawnRows_.TryGetValue(cell.Row, out item)))
             {
                 return;
             }
@@ -380,7 +382,37 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic Update()
         {
+            DrawRows();
             return true;
+        }
+
+        // A table of row fields and no data field lists its first row field's items down its first column,
+        // each with its count in the next column, whose detail lists the item's records.
+        private readonly Dictionary<int, string> drawnRows_ = new Dictionary<int, string>();
+
+        private void DrawRows()
+        {
+            var rows = FieldsAt(XlPivotFieldOrientation.xlRowField);
+            if (dataFields_.Count > 0 || rows.Count == 0 || drawn_.Count > 0 || drawnRows_.Count > 0)
+            {
+                return;
+            }
+            drawnField_ = rows[0].SourceName;
+            var place = PivotSource.Of(cache_);
+            var row = destination_.Row;
+            Parent.Cells[row, destination_.Column].Value2 = drawnField_;
+            foreach (var item in PivotSource.Items(cache_, drawnField_))
+            {
+                var count = 0;
+                for (var r = place.R1 + 1; r <= place.R2; r++)
+                {
+                    count += Matches(place, r, item) ? 1 : 0;
+                }
+                row++;
+                Parent.Cells[row, destination_.Column].Value2 = item.Length == 0 ? "(blank)" : item;
+                Parent.Cells[row, destination_.Column + 1].Value2 = count;
+                drawnRows_[row] = item;
+            }
         }
 
         public dynamic RefreshTable()

@@ -1,0 +1,215 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Excel;
+using TeamMateVSTO.Forms;
+using TeamMateVSTO.Forms.Standalone;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+using Xunit;
+
+namespace AddIn.Tests
+{
+    public class SummaryTests
+    {
+        private const string Ledger = "Id,Amount,Vendor\n1,100,Acme\n2,250,Beta\n3,75,Acme\n4,300,Beta\n5,20,Acme\n6,410,Gamma\n";
+
+        /// <summary>A control of the form, by the name its designer code gives it.</summary>
+        private static T Control<T>(Form form, string name) where T : class
+        {
+            for (var type = form.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null)
+                {
+                    return (T)field.GetValue(form);
+                }
+            }
+            return null;
+        }
+
+        private static Worksheet[] Sheets(Workbench bench) => bench.App.ActiveWorkbook.Worksheets.Cast<Worksheet>().ToArray();
+
+        private static PivotTable OnlyPivot(Worksheet sheet) => ((PivotTables)sheet.PivotTables()).Cast<PivotTable>().Single();
+
+        private static string ToolComment(Worksheet sheet) => (string)((Range)sheet.Cells[1, 1]).Comment.Text();
+
+        // ---- the jobs ----
+
+        [Fact]
+        public void TopAndBottomStopsAtItsHiddenLabelsAndLeavesTheSourceAlone()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var source = bench.Sheet;
+                var before = Workbench.Rows(source);
+                var form = new TopAndBottomForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<ComboBox>(form, "columnComboBox").SelectedItem = "Amount";
+                Control<Control>(form, "topCountTextBox").Text = "2";
+                Control<Control>(form, "bottomCountTextBox").Text = "2";
+                Assert.True(form.TryRun(null, true));
+                // The rows are flagged with the TOP and BOTTOM labels, whose texts are hidden (empty
+                // here): the extraction finds no flagged row, so no result sheet is made, and the
+                // working copy is removed again.
+                Assert.Equal(new[] { source }, Sheets(bench));
+                Assert.Same(source, bench.Sheet);
+                Assert.Equal(before, Workbench.Rows(source));
+            }
+        }
+
+        [Fact]
+        public void QuickSummaryAddsAPivotGroupedByTheMainColumnWithOneDataFieldPerSlot()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new QuickSummaryForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<ComboBox>(form, "mainColumnComboBox").SelectedItem = "Vendor";
+                Control<ComboBox>(form, "column1ComboBox").SelectedItem = "Amount";
+                Control<RadioButton>(form, "column1RadioButton2").Checked = true;
+                Control<ComboBox>(form, "column2ComboBox").SelectedItem = "Id";
+                Control<RadioButton>(form, "column2RadioButton1").Checked = true;
+                Assert.True(form.TryRun(null, true));
+                var sheet = bench.Sheet;
+                Assert.Equal("Vendor_" + MessagesRes.QuickSummaryForm_SheetPostfix_Summary, sheet.Name);
+                var pivot = OnlyPivot(sheet);
+                Assert.Equal("Vendor", ((PivotField)pivot.RowFields[1]).SourceName);
+                var data = ((PivotFields)pivot.PivotFields()).Cast<PivotField>().Where(f => f.Orientation == XlPivotFieldOrientation.xlDataField)
+                    .OrderBy(f => f.Position).Select(f => f.SourceName + ":" + f.Function).ToArray();
+                Assert.Equal(new[] { "Amount:xlSum", "Id:xlCount" }, data);
+                // Two data fields: their labels go to the columns.
+                Assert.Equal(XlPivotFieldOrientation.xlColumnField, pivot.DataPivotField.Orientation);
+                Assert.StartsWith(MessagesRes.QuickSummaryForm_Quick_Summary, ToolComment(sheet));
+                Assert.EndsWith(MessagesRes.BaseForm_Records + " 6", ToolComment(sheet));
+            }
+        }
+
+        [Fact]
+        public void AdvancedSummaryAddsAPivotWithTheChosenGroupAndCalculation()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new AdvancedSummaryForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedItem = "Vendor";
+                Control<RadioButton>(form, "rowgroup1DescendingRadioButton__").Checked = true;
+                Control<ComboBox>(form, "calcColumn1ComboBox__").SelectedItem = "Amount";
+                var function = Control<ComboBox>(form, "calcFunc1ComboBox__");
+                function.SelectedItem = function.Items.Cast<ConsolidationFunctionData>().Single(f => f.Function == XlConsolidationFunction.xlMax);
+                Assert.True(form.TryRun(null, true));
+                var sheet = bench.Sheet;
+                Assert.Equal(MessagesRes.AdvancedSummaryForm_Sheet_Advanced_summary, sheet.Name);
+                var pivot = OnlyPivot(sheet);
+                var row = (PivotField)pivot.RowFields[1];
+                Assert.Equal("Vendor", row.SourceName);
+                Assert.Equal((int)XlSortOrder.xlDescending, row.AutoSortOrder);
+                var amount = (PivotField)pivot.PivotFields("Amount");
+                Assert.Equal(XlPivotFieldOrientation.xlDataField, amount.Orientation);
+                Assert.Equal(XlConsolidationFunction.xlMax, amount.Function);
+                Assert.EndsWith("(@)[Vendor], (1) " + function.Text + ": [Amount]\r\n" + MessagesRes.BaseForm_Records + ": 6", ToolComment(sheet));
+            }
+        }
+
+        [Fact]
+        public void QuickVisualizerCreateChartMovesThePreviewChartToItsOwnSheet()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var source = bench.Sheet;
+                var form = new QuickVisualizerForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                // The preview sheet holds the pivot table over the source and the preview chart.
+                var preview = Sheets(bench).Single(s => s.Name == MessagesRes.QuickVisualizer_TempSheet);
+                Assert.Equal("'" + source.Name + "'!R1C1:R7C3", OnlyPivot(preview).SourceData);
+                Control<ComboBox>(form, "columnComboBox").SelectedItem = Control<ComboBox>(form, "columnComboBox").Items.Cast<object>().Single(c => c.ToString() == "Vendor");
+                Control<RadioButton>(form, "countRadioButton").Checked = true;
+                form.Show();
+                Control<Button>(form, "createChartButton").PerformClick();
+                var sheets = Sheets(bench);
+                Assert.Equal(2, sheets.Length);
+                var chartSheet = sheets.Single(s => s != source);
+                Assert.NotEqual(MessagesRes.QuickVisualizer_TempSheet, chartSheet.Name);
+                var chart = ((ChartObjects)chartSheet.ChartObjects()).Cast<ChartObject>().Single().Chart;
+                Assert.Equal(XlChartType.xlColumnClustered, chart.ChartType);
+            }
+        }
+
+        // ---- the rules they rest on ----
+
+        [Fact]
+        public void PivotExtractionCopiesTheRecordsOfOneValueOrNothingWhenTheValueIsAbsent()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var source = bench.Sheet;
+                var pivot = new PivotWrap(bench.App);
+                var acme = pivot.Make(null, 7, 3, "Vendor", "Acme", false, source);
+                Assert.Equal(new[] { "Id|Amount|Vendor", "1|100|Acme", "3|75|Acme", "5|20|Acme" }, Workbench.Rows(acme).Select(r => string.Join("|", r)));
+                Assert.Null(pivot.Make(null, 7, 3, "Vendor", "Zeta", false, source));
+                // Each call removes its own pivot sheet: only the extract is added.
+                Assert.Equal(new[] { source.Name, acme.Name }, Sheets(bench).Select(s => s.Name).OrderBy(n => n != source.Name));
+            }
+        }
+
+        [Fact]
+        public void SummariesRefuseToRunWithoutTheirRequiredColumns()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                // The inputs are checked as the user sees them: on the shown form.
+                var quick = new QuickSummaryForm();
+                Assert.True(quick.Init(bench.Model, true, true));
+                quick.Show();
+                Assert.False(quick.TryRun(null, true));
+                quick.Close();
+                var topAndBottom = new TopAndBottomForm();
+                Assert.True(topAndBottom.Init(bench.Model, true, true));
+                Control<ComboBox>(topAndBottom, "columnComboBox").SelectedItem = "Amount";
+                Control<Control>(topAndBottom, "topCountTextBox").Text = "0";
+                topAndBottom.Show();
+                Assert.False(topAndBottom.TryRun(null, true));
+                topAndBottom.Close();
+                Assert.Equal(2, bench.Dialogs.Count(text => text.Contains(MessagesRes.BaseForm_You_missing_required_input)));
+                Assert.Single(Sheets(bench));
+            }
+        }
+
+        [Fact]
+        public void QuickSummaryClearingASlotClearsAndDisablesTheSlotsAfterIt()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new QuickSummaryForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                var notUsed = MessagesRes.QuickSummaryForm_not_used;
+                Control<ComboBox>(form, "mainColumnComboBox").SelectedItem = "Vendor";
+                var slots = new[] { "column1ComboBox", "column2ComboBox", "column3ComboBox" }.Select(n => Control<ComboBox>(form, n)).ToArray();
+                slots[0].SelectedItem = "Amount";
+                slots[1].SelectedItem = "Id";
+                Assert.True(slots[2].Enabled);
+                slots[0].SelectedItem = notUsed;
+                Assert.Equal(new object[] { notUsed, notUsed, notUsed }, slots.Select(s => s.SelectedItem));
+                Assert.Equal(new[] { true, false, false }, slots.Select(s => s.Enabled));
+                Assert.Equal(OwnColors.InvalidValue, slots[0].BackColor);
+            }
+        }
+
+        [Fact]
+        public void AdvancedSummaryOffersAGroupingColumnInOneGroupingBoxOnly()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new AdvancedSummaryForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedItem = "Vendor";
+                string[] Items(string box) => Control<ComboBox>(form, box).Items.Cast<object>().Skip(1).Select(i => i.ToString()).ToArray();
+                Assert.Equal(new[] { "Id", "Amount" }, Items("colgroupColumn1ComboBox__"));
+                Assert.Equal(new[] { "Id", "Amount" }, Items("filter1ComboBox__"));
+                Assert.Equal(new[] { "Id", "Amount", "Vendor" }, Items("calcColumn1ComboBox__"));
+                Control<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedIndex = 0;
+                Assert.Contains("Vendor", Items("colgroupColumn1ComboBox__"));
+            }
+        }
+    }
+}
