@@ -121,6 +121,8 @@ namespace TeamMateVSTO.Forms
                 return false;
             }
             executeSucces = false;
+            // A Run that warns and sets None keeps the dialog open; any other result is set below.
+            DialogResult = DialogResult.OK;
             using (progress_ = new ProgressFactory(model_, false, true))
             {
                 try
@@ -138,7 +140,7 @@ namespace TeamMateVSTO.Forms
             SetCancelToken(false);
             if (!closeForm)
                 DialogResult = DialogResult.None;
-            else if (DialogResult != DialogResult.Cancel)
+            else if (DialogResult != DialogResult.Cancel && DialogResult != DialogResult.None)
                 DialogResult = executeSucces ? DialogResult.OK : DialogResult.Cancel;
             return executeSucces;
         }

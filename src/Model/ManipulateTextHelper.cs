@@ -65,6 +65,24 @@ namespace TeamMateVSTO.Model
             {
                 return;
             }
+            ForEachValue(selection, useUndo, value =>
+            {
+                string text = Convert.ToString(value, CultureInfo.CurrentCulture);
+                if (text.Length == 0 || text.StartsWith("="))
+                {
+                    return null;
+                }
+                string result = transform(text);
+                return result != text ? result : null;
+            });
+        }
+
+        /// <summary>
+        /// Each non-empty cell of the selection's areas gets convert(value) unless that is null;
+        /// with useUndo the cells are recorded before they change.
+        /// </summary>
+        private void ForEachValue(Range selection, bool useUndo, Func<object, object> convert)
+        {
             foreach (Range area in selection.Areas)
             {
                 Range range = SheetHelper.GetSelectionRange(area);
@@ -83,17 +101,8 @@ namespace TeamMateVSTO.Model
                         for (int j = 1; j <= values.Width; j++)
                         {
                             object value = values[i, j];
-                            if (value == null)
-                            {
-                                continue;
-                            }
-                            string text = Convert.ToString(value, CultureInfo.CurrentCulture);
-                            if (text.Length == 0 || text.StartsWith("="))
-                            {
-                                continue;
-                            }
-                            string result = transform(text);
-                            if (result != text)
+                            object result = value == null ? null : convert(value);
+                            if (result != null)
                             {
                                 values[i, j] = result;
                             }
@@ -105,12 +114,20 @@ namespace TeamMateVSTO.Model
 
         private void ForEachCellLogged(string toolName, Func<string, string> transform)
         {
+            RunLogged(toolName, useUndo => ForEachCell(transform, useUndo));
+        }
+
+        /// <summary>
+        /// Runs the work (told whether to record undo) as one undo step and notes the tool on the sheet.
+        /// </summary>
+        private void RunLogged(string toolName, Action<bool> work)
+        {
             bool useUndo = model_.UseAddinUndo;
             if (useUndo)
             {
                 model_.BeginCompoundDo(toolName);
             }
-            ForEachCell(transform, useUndo);
+            work(useUndo);
             if (useUndo)
             {
                 model_.EndCompoundDo();
@@ -357,44 +374,7 @@ namespace TeamMateVSTO.Model
         /// </summary>
         private void ConvertValues(string toolName, Func<object, object> convert)
         {
-            var selection = Application.Selection as Range;
-            bool useUndo = model_.UseAddinUndo;
-            if (useUndo)
-            {
-                model_.BeginCompoundDo(toolName);
-            }
-            foreach (Range area in selection.Areas)
-            {
-                Range range = SheetHelper.GetSelectionRange(area);
-                if (range == null)
-                {
-                    continue;
-                }
-                if (useUndo)
-                {
-                    model_.History.Do(new UndoFormat(range));
-                }
-                using (CellValues values = new CellValues(range))
-                {
-                    for (int i = 1; i <= values.Length; i++)
-                    {
-                        for (int j = 1; j <= values.Width; j++)
-                        {
-                            object value = values[i, j];
-                            if (value == null || (value is string && ((string)value).StartsWith("=")))
-                            {
-                                continue;
-                            }
-                            values[i, j] = convert(value);
-                        }
-                    }
-                }
-            }
-            if (useUndo)
-            {
-                model_.EndCompoundDo();
-            }
-            BaseForm.AddToolComment(Application.ActiveSheet, toolName, string.Format(MessagesRes.ManipulateTextHelper_Range, selection.get_AddressLocal(Type.Missing, Type.Missing, XlReferenceStyle.xlA1)), null);
+            RunLogged(toolName, useUndo => ForEachValue((Range)Application.Selection, useUndo, value => value is string && ((string)value).StartsWith("=") ? null : convert(value)));
         }
 
         #endregion

@@ -83,12 +83,13 @@ namespace TeamMateVSTO.Model
     }
 
     /// <summary>
-    /// The kind of aging bands; None means the bands were not defined yet.
+    /// The kind of aging bands; None means the bands were not defined yet. Standard is 0: the
+    /// bands form's AgingType setter takes default(AgingType) for the standard bands.
     /// </summary>
     public enum AgingType
     {
-        None = 0,
-        Standard,
+        Standard = 0,
+        None,
         Month,
         MonthsOld,
         Custom,

@@ -93,7 +93,7 @@ namespace TeamMateVSTO.Model
                         }
                         level--;
                     }
-                    else if (reader.Name == "TaskPaneSearchDetails")
+                    else if (reader.Name == "MarkedTaskPanes")
                     {
                         // On failure the message is shown and loading goes on with the next node,
                         // so one bad block does not lose the remaining settings.

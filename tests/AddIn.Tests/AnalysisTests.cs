@@ -108,6 +108,7 @@ namespace AddIn.Tests
                 form.TryRun(null, true);
                 Assert.Contains(TeamMateVSTO.Localization.MessagesRes.HighlightChangesForm_You_have_selected_the_same_highlighting_colour_for_both_cells_that_have_changed_and_cells_that_haven_t_changed_, bench.Dialogs.Single());
                 Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
+                Assert.Equal(DialogResult.None, form.DialogResult);
             }
         }
 

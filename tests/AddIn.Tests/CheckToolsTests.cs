@@ -122,7 +122,7 @@ namespace AddIn.Tests
         {
             using (var bench = new Workbench("Id,Amount\n1,100\n"))
             using (Formulas(bench, new FormulaItem { Name = "Double", Formula = "[x]*2", Fields = new List<InputFieldFormulaItem> { new InputFieldFormulaItem { Name = "x" } } }))
-            using (AnswerInputBoxes("B2", "D2"))
+            using (AnswerInputBoxes(bench, "B2", "D2"))
             {
                 // The boxes are answered once typed into, not by the bench.
                 bench.Answer = DialogResult.None;
@@ -281,23 +281,23 @@ namespace AddIn.Tests
         /// <summary>
         /// Types the addresses, one a box, into the input boxes the code opens, and answers each with OK.
         /// </summary>
-        private static IDisposable AnswerInputBoxes(params string[] addresses)
+        private static IDisposable AnswerInputBoxes(Workbench bench, params string[] addresses)
         {
             var next = new Queue<string>(addresses);
             var done = new HashSet<Form>();
-            EventHandler type = (s, e) =>
+            bench.OnDialog = form =>
             {
-                foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal && done.Add(f)).ToList())
+                if (!done.Add(form))
                 {
-                    foreach (TextBox box in form.Controls.OfType<TextBox>().Where(b => next.Count > 0))
-                    {
-                        box.Text = next.Dequeue();
-                        form.DialogResult = DialogResult.OK;
-                    }
+                    return;
+                }
+                foreach (TextBox box in form.Controls.OfType<TextBox>().Where(b => next.Count > 0))
+                {
+                    box.Text = next.Dequeue();
+                    form.DialogResult = DialogResult.OK;
                 }
             };
-            System.Windows.Forms.Application.Idle += type;
-            return new Undo(() => System.Windows.Forms.Application.Idle -= type);
+            return new Undo(() => bench.OnDialog = null);
         }
 
         private sealed class Undo : IDisposable

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TeamMateVSTO.Controls.Panel;
 using TeamMateVSTO.Localization;
@@ -62,6 +64,94 @@ namespace AddIn.Tests
                 Assert.Equal(new[] { "Duplicate invoices" }, shown.Select(p => p.TestLibraryItem.Title));
                 Assert.Contains(All(shown[0]), c => c.Text == "Duplicate invoices");
                 Assert.Contains(All(shown[0]), c => c.Text == "Same vendor and amount");
+            }
+        }
+            /// <summary>
+        /// The add-in keeps its settings file in the user's local application data folder (Mono takes it from
+        /// XDG_DATA_HOME): for the test it points to a new temp folder, which is deleted afterwards.
+        /// </summary>
+        private sealed class TempAppData : IDisposable
+        {
+            private readonly string kept_ = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            public string Folder { get; } = Path.Combine(Path.GetTempPath(), "addin-test-" + Guid.NewGuid().ToString("N"));
+            public string SettingsFile => Path.Combine(Folder, "TeamMateAnalytics", "Settings.xml");
+            public TempAppData() { Directory.CreateDirectory(Folder); Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder); }
+            public void Dispose() { Environment.SetEnvironmentVariable("XDG_DATA_HOME", kept_); Directory.Delete(Folder, true); }
+        }
+
+        /// <summary>The pane shown in a window and loaded as the first test above does, then given two tests.</summary>
+        private static TestLibraryPane OpenPane(Workbench bench, Form window)
+        {
+            bench.Model.Settings.SearchTMA = bench.Model.Settings.SearchUser = bench.Model.Settings.SearchCompany = false;
+            var panel = new TestLibraryPane { Dock = DockStyle.Fill };
+            var pane = new Microsoft.Office.Tools.CustomTaskPaneCollection().Add(panel, MessagesRes.TestLibraryPane_Title);
+            window.Controls.Add(panel);
+            window.Show();
+            pane.Visible = true;
+            Application.DoEvents();
+            Assert.Throws<ArgumentNullException>(() => panel.Load(pane));
+            panel.testLibrary.TestLibraryItems.Add(new TestLibraryItem { ID = 7, Title = "Duplicate invoices", Name = "Duplicate invoices", Result = "Pairs", Details = new DetailsTestLibraryItem() });
+            panel.testLibrary.TestLibraryItems.Add(new TestLibraryItem { ID = 8, Title = "Weekend postings", Name = "Weekend postings", Result = "Invoices posted on a Saturday", Details = new DetailsTestLibraryItem() });
+            return panel;
+        }
+
+        /// <summary>Searches as the user does (search box, search button) and waits for the list to show <paramref name="found"/> tests.</summary>
+        private static List<string> Search(TestLibraryPane panel, string text, int found)
+        {
+            var list = All(panel).OfType<PaneListView.TestPanelList>().Single();
+            panel.Controls.Find("UeUZqOQHKtS", true).Single().Text = text;
+            ((Button)panel.Controls.Find("rXwZR3Y0RwP", true).Single()).PerformClick();
+            PumpUntil(() => list.Count == found);
+            return All(list).OfType<TaskPanel>().Select(p => p.TestLibraryItem.Title).ToList();
+        }
+
+        [Fact]
+        public void StarringATestWritesItToTheSettingsFileAndUnstarringRemovesIt()
+        {
+            using (var appData = new TempAppData())
+            using (var bench = new Workbench("Date,Amount\n2020-01-01,10\n"))
+            using (var window = new Form { Width = 420, Height = 640 })
+            {
+                // No settings file yet: the model starts as on a fresh install.
+                Assert.False(File.Exists(appData.SettingsFile));
+                var panel = OpenPane(bench, window);
+                All(panel).OfType<CheckBox>().Single(c => c.Name == "checkBox1").Checked = true;
+                Search(panel, "weekend", 1);
+                var star = (Button)All(panel).OfType<TaskPanel>().Single().Controls.Find("starButton_", true).Single();
+
+                star.PerformClick();
+                Assert.Equal(new[] { 8 }, bench.Model.Settings.markedTaskPane);
+                var saved = File.ReadAllText(appData.SettingsFile);
+                Assert.Matches(new Regex(@"<MarkedTaskPanes>\s*<ArrayOfInt[^>]*>\s*<int>8</int>\s*</ArrayOfInt>\s*</MarkedTaskPanes>"), saved);
+
+                star.PerformClick();
+                Assert.Empty(bench.Model.Settings.markedTaskPane);
+                Assert.DoesNotMatch(new Regex(@"<int>8</int>"), File.ReadAllText(appData.SettingsFile));
+            }
+        }
+
+        [Fact]
+        public void PlainSearchLooksInEveryFieldUntilSearchFieldsAreChosen()
+        {
+            using (new TempAppData())
+            using (var bench = new Workbench("Date,Amount\n2020-01-01,10\n"))
+            using (var window = new Form { Width = 420, Height = 640 })
+            {
+                var panel = OpenPane(bench, window);
+                // Fresh settings choose no search field: "invoice" is found in one test's name and the other's result.
+                Assert.Equal(new[] { "Duplicate invoices", "Weekend postings" }, Search(panel, "invoice", 2));
+
+                // The search settings, chosen as the pane's settings picture opens them: names only.
+                var form = new TestPaneSearchSettingForm();
+                form.Init(bench.Model, false, true, null);
+                form.Show();
+                var fields = form.Controls.OfType<CheckedListBox>().Single();
+                fields.SetItemChecked(fields.Items.IndexOf(FieldsTestEnums.Name), true);
+                form.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                form.Close();
+                Assert.Equal(new[] { (int)FieldsTestEnums.Name }, bench.Model.Settings.taskPaneSearchDetails);
+
+                Assert.Equal(new[] { "Duplicate invoices" }, Search(panel, "invoice", 1));
             }
         }
     }

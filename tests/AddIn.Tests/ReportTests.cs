@@ -171,5 +171,79 @@ namespace AddIn.Tests
                 Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
             }
         }
+
+        /// <summary>The stratification form on the ledger's amounts, with the bands a user types into its grid
+        /// (each filled last row brings a new empty one).</summary>
+        private static TeamMateVSTO.Forms.Sampling.StratificationForm Stratify(Workbench bench, params decimal[] bounds)
+        {
+            var form = new TeamMateVSTO.Forms.Sampling.StratificationForm();
+            Assert.True(form.Init(bench.Model, true, true));
+            form.Show();
+            Control<ComboBox>(form, "stratifyColumnComboBox").SelectedItem = "Amount";
+            Control<ComboBox>(form, "amountColumnComboBox").SelectedItem = "Amount";
+            Control<RadioButton>(form, "manualBandsRadioButton").Checked = true;
+            var bands = Control<System.Data.DataTable>(form, "bandsDataTable");
+            for (int band = 0; band < bounds.Length - 1; band++)
+            {
+                bands.Rows[band][1] = bounds[band];
+                bands.Rows[band][2] = bounds[band + 1];
+            }
+            return form;
+        }
+
+        private static string[] Band(System.Data.DataTable bands, int band) =>
+            bands.Rows[band].ItemArray.Skip(3).Take(4).Select(value => value.ToString()).ToArray();
+
+        [Fact]
+        public void StratificationCountsTheBandsAndWritesEachRecordsBand()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var source = bench.Sheet;
+                var form = Stratify(bench, 0m, 100m, 410m);
+                var bands = Control<System.Data.DataTable>(form, "bandsDataTable");
+                Control<Button>(form, "calculateButton").PerformClick();
+                // Bands are [from, to) but the last takes its upper bound: 20, 60, 75, 90 (245 of 1,305, 19 %)
+                // and 100, 250, 300, 410 (1,060, 81 %); each holds 4 of the 8 records.
+                Assert.Equal(new[] { "4", "50", "245.00", "19" }, Band(bands, 0));
+                Assert.Equal(new[] { "4", "50", "1,060.00", "81" }, Band(bands, 1));
+
+                Control<CheckBox>(form, "urRrgYHmli").Checked = true;
+                Control<CheckBox>(form, "keepDataSheetCheckBox").Checked = true;
+                Control<CheckBox>(form, "createPivotCheckBox").Checked = true;
+                Control<Button>(form, "stratifyButton").PerformClick();
+                var data = (Worksheet)bench.App.ActiveWorkbook.Worksheets[MessagesRes.StratificationForm_Sheet_Stratification_WK];
+                var rows = Workbench.Rows(data);
+                Assert.Equal(new[] { "Id", "Amount", "Group", MessagesRes.StratificationForm_Column_TC_STRATA_BAND }, rows[0]);
+                string low = "0 " + MessagesRes.StratificationForm_To + " 100", high = "100 " + MessagesRes.StratificationForm_To + " 410";
+                Assert.Equal(new[] { high, high, low, high, low, high, low, low }, rows.Skip(1).Select(row => row[3]).ToArray());
+                var pivot = (PivotTable)((Worksheet)bench.App.ActiveWorkbook.Worksheets[MessagesRes.StratificationForm_Stratification]).PivotTables(1);
+                Assert.Equal(XlPivotFieldOrientation.xlRowField, ((PivotField)pivot.PivotFields(MessagesRes.StratificationForm_Column_TC_STRATA_BAND)).Orientation);
+                Assert.Equal(9, Workbench.Rows(source).Count);
+            }
+        }
+
+        [Fact]
+        public void StratificationRefusesAGapBetweenBandsAndStretchesTheTopBandToTheLargestAmount()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = Stratify(bench, 0m, 100m, 300m);
+                var bands = Control<System.Data.DataTable>(form, "bandsDataTable");
+                bands.Rows[1][1] = 150m;
+                Control<Button>(form, "calculateButton").PerformClick();
+                Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.StratificationForm_From_value_must_equal_the_To_value_from_the_previous_band));
+                Assert.Equal(new[] { "", "", "", "" }, Band(bands, 0));
+
+                // The top band ends below 410: asked, and on OK it is stretched to take it.
+                bands.Rows[1][1] = 100m;
+                bench.Answer = DialogResult.OK;
+                Control<Button>(form, "calculateButton").PerformClick();
+                var asked = MessagesRes.StratificationForm_The_top_strata_band_To_value_is_less_than_the_maximum_value_in_the_population;
+                Assert.Contains(bench.Dialogs, text => text.Contains(asked.Remove(asked.IndexOf("{0}"))));
+                Assert.Equal(410m, bands.Rows[1][2]);
+                Assert.Equal(new[] { "4", "50", "1,060.00", "81" }, Band(bands, 1));
+            }
+        }
     }
 }

@@ -166,10 +166,29 @@ namespace AddIn.Tests
                 // of them in error) <= 5 % is 59 (58: 0.0510, 59: 0.0484); the interval is 100000 / 59.
                 Assert.Equal("59", Control<Control>(form, "textBoxSampleSize").Text);
                 Assert.Equal(100000.0 / 59, double.Parse(Control<Control>(form, "textBoxSamplingInterval").Text, System.Globalization.CultureInfo.InvariantCulture), 6);
-                // The extraction works on a copy of the source and stops on its hidden sheet names: the
-                // source records stay as they were.
+                // The extraction works on a copy of the source in a new workbook: a record number column
+                // before the records, the sample value and high value columns after them, over every record
+                // (their formulas are hidden text, so the cells stay empty). It stops where it names the high
+                // values sheet, as hidden as the source copy's name. The source records stay as they were.
                 Click(form, "OnExtractButtonClick");
                 Assert.Equal(source, Workbench.Rows((Worksheet)bench.App.Workbooks[1].Worksheets[1]));
+                var copy = Workbench.Rows((Worksheet)bench.App.Workbooks[2].Worksheets[1]);
+                Assert.Equal(new[] { MessagesRes.MusForm_Column_TC_RECORD_NO, "Id", "Amount", "Group", MessagesRes.MusForm_Column_TC_SAMPLE_VALUE, MessagesRes.MusForm_Column_TC_HV }, copy[0]);
+                Assert.Equal(source.Skip(1).Select(row => "|" + string.Join("|", row) + "||"), copy.Skip(1).Select(row => string.Join("|", row)));
+            }
+        }
+
+        [Fact]
+        public void MusRefusesAHighValueThresholdAboveTheInterval()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = Mus(bench, "5000", "0", "100000");
+                Control<CheckBox>(form, "U0SRFhw2Lk").Checked = true;
+                Control<Control>(form, "gYvRyeXJfP").Text = "1700";
+                Click(form, "OnExtractButtonClick");
+                Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.MUSForm_high));
+                Assert.Equal(1, bench.App.Workbooks.Count);
             }
         }
 

@@ -83,7 +83,7 @@ namespace AddIn.Tests
             {
                 var helper = bench.Model.ManipulateTextHelper;
                 bench.Answer = DialogResult.OK;
-                using (TypeIntoInputBox("2"))
+                using (TypeIntoInputBox(bench, "2"))
                 {
                     Run(bench, "A2", helper.RemoveLeadingCharacters);
                     Run(bench, "B2", helper.RemoveTrailingCharacters);
@@ -100,7 +100,7 @@ namespace AddIn.Tests
             {
                 var helper = bench.Model.ManipulateTextHelper;
                 bench.Answer = DialogResult.Cancel;
-                using (TypeIntoInputBox("2"))
+                using (TypeIntoInputBox(bench, "2"))
                 {
                     Run(bench, "A2", helper.RemoveLeadingCharacters);
                 }
@@ -284,7 +284,7 @@ namespace AddIn.Tests
                 Field<TextBox>(form, "findTextBox_").Text = "old";
                 Field<TextBox>(form, "replaceTextBox_").Text = "new";
                 Field<ComboBox>(form, "lookInComboBox_").SelectedIndex = 0;
-                using (OnModal<GlobalFindAndReplaceResultForm>(result => Invoke(result, "OnReplaceAllButtonClick")))
+                using (OnModal<GlobalFindAndReplaceResultForm>(bench, result => Invoke(result, "OnReplaceAllButtonClick")))
                 {
                     form.TryRun(null, true);
                 }
@@ -343,37 +343,32 @@ namespace AddIn.Tests
         /// <summary>
         /// Acts on the modal form of type T the code opens, before the bench answers it.
         /// </summary>
-        private static IDisposable OnModal<T>(Action<T> act) where T : Form
+        private static IDisposable OnModal<T>(Workbench bench, Action<T> act) where T : Form
         {
             var done = new System.Collections.Generic.HashSet<Form>();
-            EventHandler handler = (s, e) =>
+            bench.OnDialog = form =>
             {
-                foreach (T form in System.Windows.Forms.Application.OpenForms.OfType<T>().Where(f => f.Modal && done.Add(f)).ToList())
+                if (form is T modal && done.Add(form))
                 {
-                    act(form);
+                    act(modal);
                 }
             };
-            System.Windows.Forms.Application.Idle += handler;
-            return new Undo(() => System.Windows.Forms.Application.Idle -= handler);
+            return new Undo(() => bench.OnDialog = null);
         }
 
         /// <summary>
         /// Types the text into the text box of the input box the code opens, before the bench answers it.
         /// </summary>
-        private static IDisposable TypeIntoInputBox(string text)
+        private static IDisposable TypeIntoInputBox(Workbench bench, string text)
         {
-            EventHandler type = (s, e) =>
+            bench.OnDialog = form =>
             {
-                foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (OwnTextBox box in form.Controls.OfType<OwnTextBox>())
                 {
-                    foreach (OwnTextBox box in form.Controls.OfType<OwnTextBox>())
-                    {
-                        box.Text = text;
-                    }
+                    box.Text = text;
                 }
             };
-            System.Windows.Forms.Application.Idle += type;
-            return new Undo(() => System.Windows.Forms.Application.Idle -= type);
+            return new Undo(() => bench.OnDialog = null);
         }
 
         private sealed class Undo : IDisposable

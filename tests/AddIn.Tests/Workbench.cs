@@ -26,6 +26,8 @@ namespace AddIn.Tests
         public Worksheet Sheet => (Worksheet)App.ActiveSheet;
         public List<string> Dialogs { get; } = new List<string>();
         public DialogResult Answer { get; set; } = DialogResult.Cancel;
+        /// <summary>What the test does to a modal dialog before the bench answers it (on the test's thread).</summary>
+        public Action<Form> OnDialog { get; set; }
 
         public Workbench(string csv, bool licensed = true)
         {
@@ -66,9 +68,13 @@ namespace AddIn.Tests
                     continue;
                 }
                 // A message box draws its text itself: it is read from the box's own field.
+                OnDialog?.Invoke(form);
                 var message = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form);
                 Dialogs.Add(form.Text + ": " + message + string.Join(" ", Texts(form)));
-                form.DialogResult = Answer;
+                if (form.DialogResult == DialogResult.None)
+                {
+                    form.DialogResult = Answer;
+                }
             }
         }
 

@@ -17,6 +17,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
         {
             InitializeComponent();
             chart = new PChart();
+            chart.tColumns = new TColumns { Columns = new List<ColumnsItemVisualizer>() };
             chart.Init(BaseForm.model_.ExcelApplication.ActiveSheet);
             consolidationFunctions = PivotTablePropertyCM2Form.consolidationFunctions_;
         }

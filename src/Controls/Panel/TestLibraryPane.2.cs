@@ -106,10 +106,11 @@ namespace TeamMateVSTO.Controls.Panel
 }));
         private bool SearchDetail(string text, string searchText, bool checkAll, FieldsTestEnums idx)
         {
-            // A field is searched only when checkAll is set or its enum value is listed in the
-            // task pane search settings. The match ignores case through ToUpper. An empty search
-            // text matches every non-empty field, because Contains("") is true.
-            if (checkAll || BaseForm.model_.Settings.taskPaneSearchDetails.Contains((int)idx))
+            // A field is searched when checkAll is set, when the task pane search settings list no
+            // field (as FilterTests reads them: every field), or when its enum value is listed
+            // there. The match ignores case through ToUpper. An empty search text matches every
+            // non-empty field, because Contains("") is true.
+            if (checkAll || BaseForm.model_.Settings.taskPaneSearchDetails.Count == 0 || BaseForm.model_.Settings.taskPaneSearchDetails.Contains((int)idx))
             {
                 // A null or empty field never matches, even when the search text is empty.
                 if (!string.IsNullOrEmpty(text))

@@ -96,9 +96,7 @@ namespace TeamMateVSTO.Forms.Common
             Fill(Page(tabs, tma, "TMA", "TMA"), tmaGrid);
             foreach (DataGridView grid in new[] { userGrid, companyGrid, tmaGrid })
             {
-                grid.AllowUserToAddRows = false;
-                grid.AutoGenerateColumns = false;
-                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "GroupName", HeaderText = "Name", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+                Detail(grid, "GroupName", "Name");
             }
             return tabs;
         }

@@ -171,7 +171,6 @@ namespace TeamMateVSTO.Forms.Common
 			return errorListBox.Items.Count > 0 || warningListBox.Items.Count > 0;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		/// <summary>
 		/// The tools work on worksheets: a chart sheet is refused; no sheet at all (forms that need no workbook) is allowed.
 		/// </summary>
@@ -180,6 +179,7 @@ namespace TeamMateVSTO.Forms.Common
 			return sheet == null || sheet is Worksheet;
 		}
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool ValidateSheet(AddInModel model, bool checkAll, dynamic sheet = null, bool IsCheckEmpty = true, bool showInitMsg = false)
 		{
 			try

@@ -69,7 +69,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                         if (TryParseDateTime(data[1], out date))
                         {
                             // rest of string is auditee 2
-                            auditee2 = comment.Substring(data[0].Length + data[1].Length + 2/* length of the data plus 2 for the splits*/);
+                            auditee2 = comment.Substring(data[0].Length + data[1].Length + 4/* length of the data plus the two 2-character splits*/);
                             // The note is removed only once it has parsed, so a note that fails to
                             // parse stays on the sheet.
                             screenRange.Comment.Delete();

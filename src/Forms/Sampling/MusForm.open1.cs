@@ -52,10 +52,7 @@ namespace TeamMateVSTO.Forms.Sampling
             gYvRyeXJfP = new TextBox();
             label_seed = new Label();
             textBoxSeed = new OwnTextBox();
-            HighThresholdModCheck = new CheckBox();
-            MModEdit = new TextBox();
             SamplingMethodLabel = new Label();
-            BtEdit = new TextBox();
             LowerT = new TextBox();
             UpperT = new TextBox();
             ReliabilityCombo = new ComboBox();
@@ -97,14 +94,11 @@ namespace TeamMateVSTO.Forms.Sampling
             Place(this, textBoxSampleSize, 515, 2, 130);
             Place(this, label_interval, 360, 3, 150, "Interval");
             Place(this, textBoxSamplingInterval, 515, 3, 130);
-            Place(this, U0SRFhw2Lk, 360, 4, 150);
+            Place(this, U0SRFhw2Lk, 360, 4, 150, "High threshold mod");
             Place(this, gYvRyeXJfP, 515, 4, 130);
             Place(this, label_seed, 360, 5, 150, "Seed");
             Place(this, textBoxSeed, 515, 5, 130);
-            Place(this, HighThresholdModCheck, 360, 6, 150, "High threshold mod");
-            Place(this, MModEdit, 515, 6, 130);
             Place(this, SamplingMethodLabel, 360, 7, 150, "Sampling method");
-            Place(this, BtEdit, 515, 7, 130);
             Place(this, LowerT, 360, 8, 150);
             Place(this, UpperT, 515, 8, 130);
             // Nothing fills this list, and the run reads its selection only while it is shown.

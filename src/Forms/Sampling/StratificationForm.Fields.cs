@@ -73,7 +73,7 @@ namespace TeamMateVSTO.Forms.Sampling
         private string zR0RaOwLTU;
         private string UKVR47r0nS;
         private string kTcRUEdGAQ;
-        private string firstColumnName_;
+        private string firstColumnName_ { get => zR0RaOwLTU; set => zR0RaOwLTU = value; }
         private string secondColumnName_;
         private string thirdColumnName_;
         private string fourthColumnName_;
@@ -158,9 +158,9 @@ namespace TeamMateVSTO.Forms.Sampling
         private OwnComboBox XcomboBox3;
         private OwnComboBox yDateIntcomboBox2;
         private OwnComboBox yDateIntcomboBox3;
-        private OwnComboBox YearcomboBox4;
+        private OwnComboBox YearcomboBox4 => octmVlBtH5;
         private OwnComboBox stratTypeComboBox;
-        private OwnComboBox sampleSizeTypeComboBox;
+        private OwnComboBox sampleSizeTypeComboBox => Ujhm2gJyJJ;
         private Label LB_IntervalCount;
         private OwnTextBox textbox1stColStrat;
         private OwnTextBox startTextBox;

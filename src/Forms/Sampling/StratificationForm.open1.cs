@@ -37,18 +37,18 @@ namespace TeamMateVSTO.Forms.Sampling
             var intervalPanel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown };
 
             // The band table: number, bounds, then the figures the band code reads by position
-            // (count at 3, amount at 4, percent at 5, minimum at 6, sample at 7).
+            // (count at 3, its percent at 4, amount at 5, its percent at 6, sample at 7), named as the
+            // grid columns that the stratify column's choice builds are bound.
             bandsDataSet = new DataSet();
             bandsDataTable = new DataTable("Bands");
             bandNumberColumn = new DataColumn("Band", typeof(int));
-            lowerLimitColumn = new DataColumn("LowerLimit");
-            upperLimitColumn = new DataColumn("UpperLimit");
-            summaryCountColumn = new DataColumn("Count");
-            summaryAmountColumn = new DataColumn("Amount");
-            summaryPercentColumn = new DataColumn("Percent");
-            summaryMinimumColumn = new DataColumn("Minimum");
-            summarySampleColumn = new DataColumn("Sample");
-            bandsDataTable.Columns.AddRange(new[] { bandNumberColumn, lowerLimitColumn, upperLimitColumn, summaryCountColumn, summaryAmountColumn, summaryPercentColumn, summaryMinimumColumn, summarySampleColumn });
+            lowerLimitColumn = new DataColumn(Localization.MessagesRes.StratificationForm_From, typeof(decimal));
+            upperLimitColumn = new DataColumn(Localization.MessagesRes.StratificationForm_To, typeof(decimal));
+            summaryCountColumn = new DataColumn(Localization.MessagesRes.StratificationForm_Count);
+            summaryAmountColumn = new DataColumn(Localization.MessagesRes.StratificationForm_Sum);
+            summaryPercentColumn = new DataColumn(Localization.MessagesRes.StratificationForm_of_total);
+            summarySampleColumn = new DataColumn(Localization.MessagesRes.StratificationForm_Sample);
+            bandsDataTable.Columns.AddRange(new[] { bandNumberColumn, lowerLimitColumn, upperLimitColumn, summaryCountColumn, summaryPercentColumn, summaryAmountColumn, new DataColumn("PercentOfTotal"), summarySampleColumn });
             bandsDataSet.Tables.Add(bandsDataTable);
             bandsDataTable.RowChanged += OnDataTableRowChanged;
 
@@ -139,9 +139,7 @@ namespace TeamMateVSTO.Forms.Sampling
             XcomboBox3 = new OwnComboBox();
             yDateIntcomboBox2 = new OwnComboBox();
             yDateIntcomboBox3 = new OwnComboBox();
-            YearcomboBox4 = new OwnComboBox();
             stratTypeComboBox = new OwnComboBox();
-            sampleSizeTypeComboBox = new OwnComboBox();
             LB_IntervalCount = new Label { Text = "Interval count" };
             textbox1stColStrat = new OwnTextBox();
             startTextBox = new OwnTextBox();
@@ -201,7 +199,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 LUArcVVHIH, Af2rBDhMU7, yLir7BSWe4, FLEmhmt1jl, JYHra75y09, Y35rrxJM0N, tTRrqeL8VW,
                 octmVlBtH5, BfWmZ7GQ0k, Ujhm2gJyJJ, WwNm0pFBT5, DDPrb1iOep, a93r4Lv9NK, togmN87wro, E5Smx4MqBb, ohUm8Vnywd,
                 EsRmHFsrxu, hI1moLZ6Mj, urRrgYHmli, LpOmIPSk8B, XAomEWUkdb,
-                ydateNumComboBox, XcomboBox2, XcomboBox3, yDateIntcomboBox2, yDateIntcomboBox3, YearcomboBox4, stratTypeComboBox, sampleSizeTypeComboBox,
+                ydateNumComboBox, XcomboBox2, XcomboBox3, yDateIntcomboBox2, yDateIntcomboBox3, stratTypeComboBox,
                 LB_IntervalCount, textbox1stColStrat, startTextBox, binWidth, dateStepTextBox, stepTextBox, intervalsTextBox, startDatePicker, intervalPanel,
                 createSampleCheckBox, createPivotCheckBox, keepDataSheetCheckBox, firstSampleOptionCheckBox, secondSampleOptionCheckBox, thirdSampleOptionCheckBox,
                 bandsPanel, summaryPanel, outputGroupBox, stratifyButton, cancelButton

@@ -97,10 +97,10 @@ namespace TeamMateVSTO.Forms.Sampling
                     lbTr8cKhfi.Rows[i][6] = string.Format("{0:#,0}", Math.Round(100 * bandTestedSums[i] / totAmount, 0));
                 }
 
-                DataGridViewColumn countCol = E4nrYZ8Bxq.Columns["CountA"];
-                DataGridViewColumn totalCol = E4nrYZ8Bxq.Columns["Amount_"];
-                DataGridViewColumn percentOfCountCol = E4nrYZ8Bxq.Columns["PercentOfCount"];
-                DataGridViewColumn percentOfTotalCol = E4nrYZ8Bxq.Columns["PercentOfTotal"];
+                DataGridViewColumn countCol = E4nrYZ8Bxq.Columns[MessagesRes.StratificationForm_Count];
+                DataGridViewColumn totalCol = E4nrYZ8Bxq.Columns[MessagesRes.StratificationForm_Sum];
+                DataGridViewColumn percentOfCountCol = E4nrYZ8Bxq.Columns[MessagesRes.StratificationForm_of_total];
+                DataGridViewColumn percentOfTotalCol = E4nrYZ8Bxq.Columns[6];
                 percentOfTotalCol.Visible = percentOfCountCol.Visible = totalCol.Visible = countCol.Visible = true;
                 Kw2RXZTQR1 = true;
             }

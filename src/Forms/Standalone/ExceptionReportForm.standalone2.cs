@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
+using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.SuperModules.Model;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms.Standalone
@@ -38,7 +40,7 @@ namespace TeamMateVSTO.Forms.Standalone
             int rows = lastRowIndex - 1;
             bool[] isException = new bool[rows];
             var criteria = new List<string>();
-            using (var data = new CellValues(tempSheet.Range[tempSheet.Cells[2, 1], tempSheet.Cells[lastRowIndex, lastColumnIndex]]))
+            using (var data = new AnyValuesCM(new SourceSM { Sheet = tempSheet }, false))
             {
                 for (int idx = 0; idx < actionComboBoxes.Count; idx++)
                 {
@@ -95,107 +97,33 @@ namespace TeamMateVSTO.Forms.Standalone
         }
 
         /// <summary>
-        /// The test of condition idx on a data row (1-based), or null for an action it has no test
-        /// for; criterion describes the condition for the report's comment.
+        /// The test of condition idx on a data row (1-based), as the test library's exception test
+        /// builds it from the criteria typed here (never read as times), or null for an action it
+        /// has no test for; criterion describes the condition for the report's comment.
         /// </summary>
-        private Func<int, bool> GetRowTest(CellValues data, Excel.Worksheet sheet, int idx, out string criterion)
+        private Func<int, bool> GetRowTest(AnyValuesCM data, Excel.Worksheet sheet, int idx, out string criterion)
         {
             string action = actionComboBoxes[idx].SelectedItem as string;
             int column = GetColumnIndexByCaptionGeneral(sheet, columnComboBoxes[idx].SelectedItem, Excel.XlFindLookIn.xlValues);
+            string text = inputValueTextBoxes[idx].Text;
             criterion = string.Format("{0} {1}", columnComboBoxes[idx].SelectedItem, action);
-
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Blank)
-            {
-                return row => string.IsNullOrEmpty(Utils.ToString(data[row, column]));
-            }
-            if (action == MessagesRes.ExceptionExtractionForm_Action_NotBlank)
-            {
-                return row => !string.IsNullOrEmpty(Utils.ToString(data[row, column]));
-            }
             if (action == MessagesRes.ExceptionExtractionForm_Action_Is_between || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_between)
-            {
-                double from = ToCriterionNumber(inputValueFromTextBoxes[idx].Text, action);
-                double to = ToCriterionNumber(inputValueToTextBoxes[idx].Text, action);
-                bool between = action == MessagesRes.ExceptionExtractionForm_Action_Is_between;
                 criterion += string.Format(" {0} - {1}", inputValueFromTextBoxes[idx].Text, inputValueToTextBoxes[idx].Text);
-                // A cell that is not a number is never between the bounds.
-                return row => IsNumber(data[row, column]) && ToNumber(data[row, column]) >= from && ToNumber(data[row, column]) <= to ? between : !between;
-            }
-            if (datesRadioButtons[idx].Checked)
-            {
-                List<KeyValuePair<IDateData, List<double>>> dates = specificDatesButtons[idx].DateSearcher;
-                bool equal = action == MessagesRes.ExceptionExtractionForm_Action_Is_equal_to;
-                criterion += " " + specificDatesButtons[idx].Text;
-                return row => IsNumber(data[row, column]) && IsSpecificDate(dates, ToNumber(data[row, column])) ? equal : !equal;
-            }
-
-            Func<int, object> other;
-            if (columnRadioButtons[idx].Checked)
-            {
-                int otherColumn = GetColumnIndexByCaptionGeneral(sheet, inputColumnComboBoxes[idx].SelectedItem, Excel.XlFindLookIn.xlValues);
-                other = row => data[row, otherColumn];
-                criterion += " " + inputColumnComboBoxes[idx].SelectedItem;
-            }
-            else
-            {
-                string text = inputValueTextBoxes[idx].Text;
-                bool isText = action == MessagesRes.ExceptionExtractionForm_Action_Is_like || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_like
-                    || action == MessagesRes.ExceptionExtractionForm_Action_Begins || action == MessagesRes.ExceptionExtractionForm_Action_Ends
-                    || action == MessagesRes.ExceptionExtractionForm_Action_Contains || action == MessagesRes.ExceptionExtractionForm_Action_DoesNotContains;
-                object value = isText ? (object)text : ToCriterionNumber(text, action);
-                other = row => value;
-                criterion += " " + text;
-            }
-
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Is_equal_to)
-                return row => IsNumber(data[row, column]) && IsNumber(other(row)) && ToNumber(data[row, column]) == ToNumber(other(row));
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Is_not_equal_to)
-                return row => !IsNumber(data[row, column]) || !IsNumber(other(row)) || ToNumber(data[row, column]) != ToNumber(other(row));
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Is_greater_than)
-                return row => IsNumber(data[row, column]) && IsNumber(other(row)) && ToNumber(data[row, column]) > ToNumber(other(row));
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Is_less_than)
-                return row => IsNumber(data[row, column]) && IsNumber(other(row)) && ToNumber(data[row, column]) < ToNumber(other(row));
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Is_greater_than_or_equal_to)
-                return row => IsNumber(data[row, column]) && IsNumber(other(row)) && ToNumber(data[row, column]) >= ToNumber(other(row));
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Is_less_than_or_equal_to)
-                return row => IsNumber(data[row, column]) && IsNumber(other(row)) && ToNumber(data[row, column]) <= ToNumber(other(row));
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Is_like || action == MessagesRes.ExceptionExtractionForm_Action_Contains)
-                return row => Utils.ToString(data[row, column]).Contains(Utils.ToString(other(row)));
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Is_not_like || action == MessagesRes.ExceptionExtractionForm_Action_DoesNotContains)
-                return row => !Utils.ToString(data[row, column]).Contains(Utils.ToString(other(row)));
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Begins)
-                return row => Utils.ToString(data[row, column]).StartsWith(Utils.ToString(other(row)));
-            if (action == MessagesRes.ExceptionExtractionForm_Action_Ends)
-                return row => Utils.ToString(data[row, column]).EndsWith(Utils.ToString(other(row)));
-            return null;
+            else if (action != MessagesRes.ExceptionExtractionForm_Action_Blank && action != MessagesRes.ExceptionExtractionForm_Action_NotBlank)
+                criterion += " " + (datesRadioButtons[idx].Checked ? specificDatesButtons[idx].Text : columnRadioButtons[idx].Checked ? inputColumnComboBoxes[idx].SelectedItem : text);
+            // The test has no "does not contain": its "is not like" is that test.
+            return ExceptionTest.GetRowTest(data, column, action == MessagesRes.ExceptionExtractionForm_Action_DoesNotContains ? MessagesRes.ExceptionExtractionForm_Action_Is_not_like : action,
+                ToCriterionValue(inputValueFromTextBoxes[idx].Text, action), DataTypeCombo.Any, ToCriterionValue(inputValueToTextBoxes[idx].Text, action), DataTypeCombo.Any,
+                Utils.ToDouble(ToCriterionValue(text, action), NumberStyles_, Utils.usCulture), DataTypeCombo.Any, text, specificDatesButtons[idx].DateSearcher,
+                valueRadioButtons[idx].Checked, columnRadioButtons[idx].Checked, () => GetColumnIndexByCaptionGeneral(sheet, inputColumnComboBoxes[idx].SelectedItem, Excel.XlFindLookIn.xlValues));
         }
 
         /// <summary>
-        /// A typed criterion as a number: a date as its date number, else the number as typed.
+        /// A typed criterion in US form: a date as its date number, else the number as typed.
         /// </summary>
-        private double ToCriterionNumber(string text, string action)
+        private string ToCriterionValue(string text, string action)
         {
-            if (Utils.String2DateTimeOnlyOne(text, null, out DateTime date, out _))
-            {
-                return date.ToOADate();
-            }
-            return Utils.ToDouble(GetValueFromTextbox(text, action), NumberStyles_, Utils.usCulture);
-        }
-
-        private static bool IsNumber(object value) => Utils.IsDouble(value, NumberStyles_, null, true);
-
-        private static double ToNumber(object value) => Utils.ToDouble(value, NumberStyles_, null);
-
-        private static bool IsSpecificDate(List<KeyValuePair<IDateData, List<double>>> dates, double value)
-        {
-            foreach (KeyValuePair<IDateData, List<double>> date in dates)
-            {
-                if (date.Value.Contains(value))
-                {
-                    return true;
-                }
-            }
-            return false;
+            return Utils.String2DateTimeOnlyOne(text, null, out DateTime date, out _) ? date.ToOADate().ToString("R", Utils.usCulture) : GetValueFromTextbox(text, action);
         }
     }
 }

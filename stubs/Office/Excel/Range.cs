@@ -410,6 +410,8 @@ namespace Microsoft.Office.Interop.Excel
             Clip snap = sheet.Application.Clipboard;
             if (snap == null) return false;
             sheet.Paste(snap, A.R1, A.C1, Paste, A1.Flag(SkipBlanks, false), A1.Flag(Transpose, false));
+            // Values pasted over a pivot table's cells leave static data there: the pivot table is gone, as in Excel.
+            if (Paste == XlPasteType.xlPasteValues || Paste == XlPasteType.xlPasteValuesAndNumberFormats) PivotTables.DropWithin(sheet, A.R1, A.C1, A.R1 + snap.Rows - 1, A.C1 + snap.Cols - 1);
             if (sheet.Application.ClipboardCut != null) { Range cut = sheet.Application.ClipboardCut; cut.sheet.ClearArea(cut.A, true); sheet.Application.ClipboardCut = null; sheet.Application.Clipboard = null; }
             return true;
         }

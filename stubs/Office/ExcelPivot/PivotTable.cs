@@ -51,6 +51,14 @@ namespace Microsoft.Office.Interop.Excel
             items_.Add(table);
         }
 
+        // Drops the pivot tables of the sheet whose top-left cell lies in the rows r1..r2 and columns c1..c2.
+        internal static void DropWithin(object sheet, int r1, int c1, int r2, int c2)
+        {
+            List<PivotTable> list;
+            if (bySheet_.TryGetValue(sheet, out list))
+                list.RemoveAll(p => p.TableRange1.Row >= r1 && p.TableRange1.Row <= r2 && p.TableRange1.Column >= c1 && p.TableRange1.Column <= c2);
+        }
+
         internal static IEnumerable<PivotTable> All(object sheet)
         {
             List<PivotTable> list;

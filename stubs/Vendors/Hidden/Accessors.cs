@@ -40,108 +40,46 @@ namespace OZxTKXuvsl9D34LWhP
 }
 
 // The other accessor shapes that the resource classes call unqualified (global namespace): each decodes nothing.
+public class HiddenStrings
+{
+    public static string Get(int id) { return string.Empty; }
+    public static string Decode(int id) { return string.Empty; }
+    public static string Decrypt(int id) { return string.Empty; }
+    public static string GetString(int id) { return string.Empty; }
+}
+
 public static class StringProtection
 {
-    public static class StringStore
-    {
-        public static string Get(int id)
-        {
-            return string.Empty;
-        }
-    }
-
-    public static class StringTable
-    {
-        public static string Get(int id)
-        {
-            return string.Empty;
-        }
-    }
-
-    public static class StringDecoder
-    {
-        public static string Decode(int id)
-        {
-            return string.Empty;
-        }
-    }
+    public class StringStore : HiddenStrings { }
+    public class StringTable : HiddenStrings { }
+    public class StringDecoder : HiddenStrings { }
 }
 
 public static class Protection
 {
-    public static class StringTable
-    {
-        public static string Get(int id)
-        {
-            return string.Empty;
-        }
-    }
-
-    public static class StringDecoder
-    {
-        public static string Decode(int id)
-        {
-            return string.Empty;
-        }
-    }
-
-    public static class StringDecryptor
-    {
-        public static string Decrypt(int id)
-        {
-            return string.Empty;
-        }
-    }
+    public class StringTable : HiddenStrings { }
+    public class StringDecoder : HiddenStrings { }
+    public class StringDecryptor : HiddenStrings { }
 }
 
 public static class StringDecoder
 {
-    public static class Strings
-    {
-        public static string Get(int id)
-        {
-            return string.Empty;
-        }
-    }
+    public class Strings : HiddenStrings { }
 }
 
 public static class ProtectedStrings
 {
-    public static class StringTable
-    {
-        public static string Get(int id)
-        {
-            return string.Empty;
-        }
-    }
+    public class StringTable : HiddenStrings { }
 }
 
 public static class ObfuscatedStrings
 {
-    public static class StringTable
-    {
-        public static string Get(int id)
-        {
-            return string.Empty;
-        }
-    }
+    public class StringTable : HiddenStrings { }
 }
 
-public static class DataConstants
-{
-    public static string GetString(int id)
-    {
-        return string.Empty;
-    }
-}
+public class DataConstants : HiddenStrings { }
 
-public static class EncodedStrings
-{
-    public static string Get(int id)
-    {
-        return string.Empty;
-    }
-}
+public class EncodedStrings : HiddenStrings { }
 
 public static class LocalizationUtils
 {

@@ -86,7 +86,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// </summary>
         /// <param name="value">The object to test</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool IsBlank(object value)
+        public static bool IsBlank(object value)
         {
             // also include blank string as blank.
             if (value is System.DBNull)

@@ -207,7 +207,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double GetTime(double amt)
+        private static double GetTime(double amt)
         {
             // Keeps only the fractional part, the time of day in a day-count value: 45123.75
             // becomes 0.75. For negative input the fraction is negative too, since Truncate rounds

@@ -1,0 +1,391 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Excel;
+using TeamMateVSTO.Controls.ChartWizard;
+using TeamMateVSTO.Forms;
+using TeamMateVSTO.Forms.Common;
+using TeamMateVSTO.Forms.Engagement;
+using TeamMateVSTO.Forms.Standalone;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+using Xunit;
+
+namespace AddIn.Tests
+{
+    public class MiscToolsTests
+    {
+        private const string Ledger = "Id,Amount,Vendor\n1,100,Acme\n2,250,Beta\n3,75,Acme\n4,300,Beta\n5,20,Acme\n6,410,Gamma\n";
+        private const string Trial = "Lead,Sub,Account,Name,Balance,Prior\nA,A1,100,Cash,10,8\nA,A2,110,Bank,20,25\nB,B1,200,Stock,5,5\n";
+
+        /// <summary>A control of the form, by the name its code gives it.</summary>
+        private static T Control<T>(object form, string name) where T : class
+        {
+            for (var type = form.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null)
+                {
+                    return (T)field.GetValue(form);
+                }
+            }
+            return null;
+        }
+
+        /// <summary>A handler of the form, called as the click on its button calls it.</summary>
+        private static void Invoke(object form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        private static void Click(Control button) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+
+        private static Worksheet[] Sheets(Workbench bench) => bench.App.ActiveWorkbook.Worksheets.Cast<Worksheet>().ToArray();
+
+        private static IEnumerable<Button> Buttons(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(Buttons(c)));
+
+        /// <summary>
+        /// Acts, as a user would, on the modal dialogs of type T the code opens: the n-th time one is on top it gets
+        /// the n-th step. Meanwhile the bench's own answering is paused (it would close T first); any other dialog
+        /// is recorded in bench.Dialogs and answered with bench.Answer here.
+        /// </summary>
+        private static IDisposable OnDialog<T>(Workbench bench, params Action<T>[] steps) where T : Form
+        {
+            var watch = (Timer)typeof(Workbench).GetField("watch_", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bench);
+            watch.Stop();
+            int next = 0;
+            EventHandler idle = (s, e) =>
+            {
+                var top = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (top == null || !top.Modal)
+                {
+                    return;
+                }
+                if (top is T dialog && next < steps.Length)
+                {
+                    steps[next++](dialog);
+                }
+                else if (!(top is T) && !(top is ProgressForm))
+                {
+                    bench.Dialogs.Add(top.Text + ": " + top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(top));
+                    top.DialogResult = bench.Answer;
+                }
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            return new Undo(() => { System.Windows.Forms.Application.Idle -= idle; watch.Start(); });
+        }
+
+        private sealed class Undo : IDisposable
+        {
+            private readonly Action undo_;
+            public Undo(Action undo) { undo_ = undo; }
+            public void Dispose() { undo_(); }
+        }
+
+        private static Worksheet QuickSummaryOfAmountByVendor(Workbench bench)
+        {
+            var form = new QuickSummaryForm();
+            Assert.True(form.Init(bench.Model, true, true));
+            Control<ComboBox>(form, "mainColumnComboBox").SelectedItem = "Vendor";
+            Control<ComboBox>(form, "column1ComboBox").SelectedItem = "Amount";
+            Assert.True(form.TryRun(null, true));
+            return bench.Sheet;
+        }
+
+        // ---- the jobs ----
+
+        [Fact]
+        public void FeedbackIsSentOnceAndTheUserIsThanked()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new FeedbackForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<TextBox>(form, "feedbackTextBox_").Text = "The report needs a total";
+                Invoke(form, "OnSendButtonClick");
+                Assert.Equal(MessagesRes.FeedbackForm_Thank_you, Control<Label>(form, "statusLabel_").Text);
+                Assert.False(Control<Button>(form, "sendButton_").Enabled);
+            }
+        }
+
+        [Fact]
+        public void LeadSchedulesStopAtTheirHiddenRowAddressAfterStagingTheChosenColumns()
+        {
+            using (var bench = new Workbench(Trial))
+            {
+                var source = bench.Sheet;
+                var form = new LeadSchedulerForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<ComboBox>(form, "currentEndComboBox_").SelectedItem = "Lead";
+                Control<ComboBox>(form, "classificationComboBox_").SelectedItem = "Sub";
+                Control<ComboBox>(form, "reviewColumnsFormatComboBox_").SelectedItem = "Account";
+                Control<ComboBox>(form, "priorEndComboBox_").SelectedItem = "Name";
+                Control<ComboBox>(form, "thousandComboBox_").SelectedItem = "Balance";
+                // The staging sheet's name, the rows to drop and the schedules' ranges are hidden strings (empty
+                // here): Excel refuses the empty row address and the run ends there, with the index sheet made and
+                // the chosen columns copied, in the order lead, sub-lead, account number, account name, balance.
+                Assert.False(form.TryRun(null, true));
+                var sheets = Sheets(bench);
+                Assert.Equal(3, sheets.Length);
+                Assert.Contains(sheets, s => s.Name == MessagesRes.LeadSchedulerForm_Sheet_INDEX);
+                var staging = sheets.Single(s => s != source && s.Name != MessagesRes.LeadSchedulerForm_Sheet_INDEX);
+                Assert.Equal(new[] { "Lead", "Sub", "Account", "Name", "Balance" }, Workbench.Rows(staging)[0]);
+                Assert.Equal(new[] { "B", "B1", "200", "Stock", "5" }, Workbench.Rows(staging)[3]);
+            }
+        }
+
+        [Fact]
+        public void MergeWrapAutofitMergesTheSelectionAndWrapsItsText()
+        {
+            using (var bench = new Workbench("A,B,C\nsome long text that wraps around the cell,,\n"))
+            {
+                var width = bench.Range("A2").ColumnWidth;
+                bench.Range("A2:C2").Select();
+                bench.Model.GeneralButtonsHelper.MergeWrapAutofit();
+                Assert.Equal("$A$2:$C$2", bench.Range("A2").MergeArea.Address);
+                Assert.True(bench.Range("A2:C2").WrapText);
+                // The first column is widened only to measure the height, and gets its width back.
+                Assert.Equal(width, bench.Range("A2").ColumnWidth);
+                Assert.Equal("some long text that wraps around the cell", bench.Range("A2").Text);
+            }
+        }
+
+        [Fact]
+        public void CommentToHeaderTurnsTheNoteOfA1IntoTheSheetHeaderAndFooter()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                bench.Range("A1").AddComment("Acme Ltd\r\n2024-12-31\r\nBeta plc");
+                bench.Model.GeneralButtonsHelper.CommentToHeader();
+                Assert.Null(bench.Range("A1").Comment);
+                // The first party is the title, the date the preparation date, the rest the data source.
+                Assert.Equal("Acme Ltd", bench.Range("P1").Text);
+                Assert.Equal(new DateTime(2024, 12, 31).ToString(Utils.GetCurrentCultureInfo().DateTimeFormat.LongDatePattern, Utils.GetCurrentCultureInfo()), bench.Range("A3").Text);
+                Assert.Equal("Beta plc", bench.Range("A26").Text);
+                Assert.NotEqual(string.Empty, bench.Sheet.PageSetup.CenterFooter);
+            }
+        }
+
+        [Fact]
+        public void KillPivotTableLeavesTheSummaryAsValuesWithoutThePivot()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var sheet = QuickSummaryOfAmountByVendor(bench);
+                var before = Workbench.Rows(sheet);
+                Assert.Same(sheet, bench.Model.GeneralButtonsHelper.KillPivotTable());
+                Assert.Equal(0, ((PivotTables)sheet.PivotTables()).Count);
+                Assert.Equal(before, Workbench.Rows(sheet));
+                Assert.Empty(bench.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void ChartWizardAsksBeforeCreatingAChartAndCancelCreatesNothing()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                // As GetChartWizartPane opens it: on a sheet without any chart the pane does not open.
+                Assert.False(new ChartWizardPane().Init());
+                ((ChartObjects)bench.Sheet.ChartObjects()).Add(300, 10, 200, 100);
+                string question = null;
+                // Its Create button leads to the visualize sheet, whose name is a hidden string (empty here), so
+                // only the question and its Cancel are followed.
+                using (OnDialog<CustomButtonsDialogForm>(bench, d => { question = d.Text; Click(Buttons(d).Last()); }))
+                {
+                    Assert.False(new ChartWizardPane().Init());
+                }
+                Assert.NotNull(question);
+                Assert.Single(Sheets(bench));
+                Assert.Equal(1, ((ChartObjects)bench.Sheet.ChartObjects()).Count);
+            }
+        }
+
+        [Fact]
+        public void SheetRenameAsksForAnotherNameWhenTheProposedOneIsTaken()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var taken = bench.Sheet.Name;
+                var sheet = (Worksheet)bench.App.ActiveWorkbook.Worksheets.Add();
+                using (OnDialog<SheetRenameForm>(bench, d => { d.Controls.OfType<TextBox>().Single().Text = "Vendors"; Click((Button)d.AcceptButton); }))
+                {
+                    BookHelper.SetSheetName(sheet, bench.Model, taken, null);
+                }
+                Assert.Equal("Vendors", sheet.Name);
+                Assert.Empty(bench.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void ModulePasswordDialogLetsTheModuleOpenOnlyWithItsPassword()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var module = new CModule { Password = "s3cret" };
+                using (OnDialog<CheckPasswordForm>(bench, d => { d.Controls.OfType<TextBox>().Single().Text = "s3cret"; Click((Button)d.AcceptButton); }))
+                {
+                    Assert.True(module.IsValidPassword());
+                }
+                bench.Answer = DialogResult.Cancel;
+                Assert.False(module.IsValidPassword());
+                Assert.Single(bench.Dialogs);
+            }
+        }
+
+        // ---- the rules they rest on ----
+
+        [Fact]
+        public void FeedbackWithoutTextIsNotSent()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new FeedbackForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Control<TextBox>(form, "feedbackTextBox_").Text = "   ";
+                Invoke(form, "OnSendButtonClick");
+                Assert.Equal(string.Empty, Control<Label>(form, "statusLabel_").Text);
+                Assert.True(Control<Button>(form, "sendButton_").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ProjectSelectShowsTheEngagementChosenInItsCopyAndLeavesTheModelAloneBeforeOk()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                bench.Model.Engagements.Add(new EngagementData { Name = "Audit 2024", CompanyName = "Acme" });
+                bench.Model.Engagements.Add(new EngagementData { Name = "Review 2025", CompanyName = "Beta" });
+                bench.Model.ActiveEngagementIndex = 0;
+                var form = new ProjectSelectForm();
+                var list = Control<ListView>(form, "mEngagementsListView");
+                var active = Control<TextBox>(form, "activeEngamentNameTextBox");
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                Assert.True(form.Init(bench.Model, true, true));
+                Assert.Equal(new[] { "Audit 2024", "Review 2025" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("Audit 2024", active.Text);
+                list.Items[1].Selected = true;
+                Invoke(form, "OnSelectEngagementButtonClick");
+                Assert.Equal("Review 2025", active.Text);
+                Invoke(form, "OnDeselectEngagementButtonClick");
+                Assert.Equal(string.Empty, active.Text);
+                list.Items[0].Selected = true;
+                Invoke(form, "OnSelectEngagementButtonClick");
+                Invoke(form, "OnRemoveButtonClick");
+                // The removed engagement was the active one: none is shown, the other row is selected.
+                Assert.Equal(string.Empty, active.Text);
+                Assert.Equal(new[] { "Review 2025" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.True(list.Items[0].Selected);
+                Assert.Equal(2, bench.Model.Engagements.Count);
+                Assert.Equal("Audit 2024", bench.Model.ActiveEngagement.Name);
+            }
+        }
+
+        [Fact]
+        public void LeadSchedulerOffersTheVarianceOnlyWithAPriorBalanceAndShowsTheSymbolInItsRoundings()
+        {
+            using (var bench = new Workbench(Trial))
+            {
+                var form = new LeadSchedulerForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                var variance = Control<CheckBox>(form, "createCombinedBalance_");
+                var prior = Control<ComboBox>(form, "priorBalanceComboBox_");
+                Assert.Equal(MessagesRes.QuickSummaryForm_not_used, prior.SelectedItem);
+                Assert.False(variance.Enabled);
+                prior.SelectedItem = "Prior";
+                Assert.True(variance.Enabled);
+                variance.Checked = true;
+                prior.SelectedIndex = 0;
+                Assert.False(variance.Enabled);
+                Assert.False(variance.Checked);
+                Control<TextBox>(form, "symbolOwnTextBox_").Text = "EUR";
+                Assert.Equal(string.Format(MessagesRes.LeadSchedulerForm_Display_balances_Thous, "EUR"), Control<RadioButton>(form, "thousandsDistribution_").Text);
+                Assert.Equal(string.Format(MessagesRes.LeadSchedulerForm_Display_balances_Pence, "EUR"), Control<RadioButton>(form, "pennyDistribution_").Text);
+            }
+        }
+
+        [Fact]
+        public void CommentToHeaderKeepsANoteWhoseSecondLineIsNoDate()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                bench.Range("A1").AddComment("Acme Ltd\r\nnot a date\r\nBeta plc");
+                bench.Model.GeneralButtonsHelper.CommentToHeader();
+                Assert.NotNull(bench.Range("A1").Comment);
+                Assert.Equal("Id", bench.Range("A1").Text);
+            }
+        }
+
+        [Fact]
+        public void LiteVersionIsOfferedTheUpgradeAndRefusedTheTool()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                bench.Model.LiteVersion = true;
+                bench.Range("A1").AddComment("Acme Ltd\r\n2024-12-31\r\nBeta plc");
+                bench.Answer = DialogResult.Cancel;
+                bench.Model.GeneralButtonsHelper.CommentToHeader();
+                Assert.NotNull(bench.Range("A1").Comment);
+                Assert.Equal("Id", bench.Range("A1").Text);
+                Assert.Single(bench.Dialogs);
+                Assert.StartsWith(ToolbarsRes.Upgrade_Text + ":", bench.Dialogs[0]);
+            }
+        }
+
+        [Fact]
+        public void SheetRenameAsksOnlyForNamesExcelWouldRefuse()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var taken = bench.Sheet.Name;
+                var sheet = (Worksheet)bench.App.ActiveWorkbook.Worksheets.Add();
+                var asked = new List<string>();
+                var refused = new[] { "a/b", "x[1]", "'quoted'", new string('x', 32), taken.ToUpperInvariant(), "" };
+                foreach (var name in refused.Concat(new[] { "Fine name" }))
+                {
+                    using (OnDialog<SheetRenameForm>(bench, d => { asked.Add(d.Text); d.Controls.OfType<TextBox>().Single().Text = "Other " + asked.Count; Click((Button)d.AcceptButton); }))
+                    {
+                        BookHelper.SetSheetName(sheet, bench.Model, name, null);
+                    }
+                }
+                Assert.Equal(refused, asked);
+                Assert.Equal("Fine name", sheet.Name);
+                Assert.Empty(bench.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void ModuleWithoutPasswordOpensWithoutAsking()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                Assert.True(new CModule().IsValidPassword());
+                Assert.Empty(bench.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void PSeq()
+        {
+            System.IO.File.WriteAllText("/tmp/rest/seq.log", "start\n");
+            Action<string> log = m => System.IO.File.AppendAllText("/tmp/rest/seq.log", m + "\n");
+            using (var bench = new Workbench(Ledger))
+            {
+                var taken = bench.Sheet.Name;
+                var sheet = (Worksheet)bench.App.ActiveWorkbook.Worksheets.Add();
+                try { BookHelper.SetSheetName(sheet, bench.Model, taken, null); } catch (Exception e) { log(e.GetType().Name); }
+                log("renamed " + sheet.Name);
+            }
+            using (var bench = new Workbench(Ledger))
+            {
+                log("bench2");
+                var sheet = QuickSummaryOfAmountByVendor(bench);
+                log("summary " + sheet.Name);
+                bench.Model.GeneralButtonsHelper.KillPivotTable();
+                log("killed");
+            }
+        }
+    }
+}
