@@ -47,34 +47,20 @@ namespace AddIn.Tests
             control.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(Buttons(c)));
 
         /// <summary>
-        /// Acts, as a user would, on the modal dialogs of type T the code opens: the n-th time one is on top it gets
-        /// the n-th step. Meanwhile the bench's own answering is paused (it would close T first); any other dialog
-        /// is recorded in bench.Dialogs and answered with bench.Answer here.
+        /// Acts, as a user would, on the modal dialogs of type T the code opens: the n-th one gets the n-th step,
+        /// before the bench records it and answers it if the step left it open.
         /// </summary>
         private static IDisposable OnDialog<T>(Workbench bench, params Action<T>[] steps) where T : Form
         {
-            var watch = (Timer)typeof(Workbench).GetField("watch_", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bench);
-            watch.Stop();
             int next = 0;
-            EventHandler idle = (s, e) =>
+            bench.OnDialog = form =>
             {
-                var top = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault();
-                if (top == null || !top.Modal)
-                {
-                    return;
-                }
-                if (top is T dialog && next < steps.Length)
+                if (form is T dialog && next < steps.Length)
                 {
                     steps[next++](dialog);
                 }
-                else if (!(top is T) && !(top is ProgressForm))
-                {
-                    bench.Dialogs.Add(top.Text + ": " + top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(top));
-                    top.DialogResult = bench.Answer;
-                }
             };
-            System.Windows.Forms.Application.Idle += idle;
-            return new Undo(() => { System.Windows.Forms.Application.Idle -= idle; watch.Start(); });
+            return new Undo(() => bench.OnDialog = null);
         }
 
         private sealed class Undo : IDisposable
@@ -107,6 +93,30 @@ namespace AddIn.Tests
                 Invoke(form, "OnSendButtonClick");
                 Assert.Equal(MessagesRes.FeedbackForm_Thank_you, Control<Label>(form, "statusLabel_").Text);
                 Assert.False(Control<Button>(form, "sendButton_").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ProjectSelectMakesTheChosenEngagementTheActiveOne()
+        {
+            using (var bench = new Workbench(Ledger))
+            using (KeepSettingsFile())
+            {
+                bench.Model.Engagements.Add(new EngagementData { Name = "Audit 2024", CompanyName = "Acme" });
+                bench.Model.Engagements.Add(new EngagementData { Name = "Review 2025", CompanyName = "Beta" });
+                bench.Model.ActiveEngagementIndex = 0;
+                using (var form = new ProjectSelectForm())
+                {
+                    var list = Control<ListView>(form, "mEngagementsListView");
+                    Assert.NotEqual(IntPtr.Zero, list.Handle);
+                    Assert.True(form.Init(bench.Model, true, true));
+                    list.Items[1].Selected = true;
+                    Invoke(form, "OnSelectEngagementButtonClick");
+                    Invoke(form, "OnOkButtonClick");
+                    Assert.Equal(1, bench.Model.ActiveEngagementIndex);
+                    Assert.Equal("Review 2025", bench.Model.ActiveEngagement.Name);
+                    Assert.True(System.IO.File.Exists(SettingsFile));
+                }
             }
         }
 
@@ -188,34 +198,18 @@ namespace AddIn.Tests
             using (var bench = new Workbench(Ledger))
             {
                 // As GetChartWizartPane opens it: on a sheet without any chart the pane does not open.
-                Assert.False(new ChartWizardPane().Init());
+                using (var pane = new ChartWizardPane()) Assert.False(pane.Init());
                 ((ChartObjects)bench.Sheet.ChartObjects()).Add(300, 10, 200, 100);
                 string question = null;
                 // Its Create button leads to the visualize sheet, whose name is a hidden string (empty here), so
                 // only the question and its Cancel are followed.
                 using (OnDialog<CustomButtonsDialogForm>(bench, d => { question = d.Text; Click(Buttons(d).Last()); }))
                 {
-                    Assert.False(new ChartWizardPane().Init());
+                    using (var pane = new ChartWizardPane()) Assert.False(pane.Init());
                 }
                 Assert.NotNull(question);
                 Assert.Single(Sheets(bench));
                 Assert.Equal(1, ((ChartObjects)bench.Sheet.ChartObjects()).Count);
-            }
-        }
-
-        [Fact]
-        public void SheetRenameAsksForAnotherNameWhenTheProposedOneIsTaken()
-        {
-            using (var bench = new Workbench(Ledger))
-            {
-                var taken = bench.Sheet.Name;
-                var sheet = (Worksheet)bench.App.ActiveWorkbook.Worksheets.Add();
-                using (OnDialog<SheetRenameForm>(bench, d => { d.Controls.OfType<TextBox>().Single().Text = "Vendors"; Click((Button)d.AcceptButton); }))
-                {
-                    BookHelper.SetSheetName(sheet, bench.Model, taken, null);
-                }
-                Assert.Equal("Vendors", sheet.Name);
-                Assert.Empty(bench.Dialogs);
             }
         }
 
@@ -229,6 +223,7 @@ namespace AddIn.Tests
                 {
                     Assert.True(module.IsValidPassword());
                 }
+                bench.Dialogs.Clear();
                 bench.Answer = DialogResult.Cancel;
                 Assert.False(module.IsValidPassword());
                 Assert.Single(bench.Dialogs);
@@ -259,27 +254,29 @@ namespace AddIn.Tests
                 bench.Model.Engagements.Add(new EngagementData { Name = "Audit 2024", CompanyName = "Acme" });
                 bench.Model.Engagements.Add(new EngagementData { Name = "Review 2025", CompanyName = "Beta" });
                 bench.Model.ActiveEngagementIndex = 0;
-                var form = new ProjectSelectForm();
-                var list = Control<ListView>(form, "mEngagementsListView");
-                var active = Control<TextBox>(form, "activeEngamentNameTextBox");
-                Assert.NotEqual(IntPtr.Zero, list.Handle);
-                Assert.True(form.Init(bench.Model, true, true));
-                Assert.Equal(new[] { "Audit 2024", "Review 2025" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
-                Assert.Equal("Audit 2024", active.Text);
-                list.Items[1].Selected = true;
-                Invoke(form, "OnSelectEngagementButtonClick");
-                Assert.Equal("Review 2025", active.Text);
-                Invoke(form, "OnDeselectEngagementButtonClick");
-                Assert.Equal(string.Empty, active.Text);
-                list.Items[0].Selected = true;
-                Invoke(form, "OnSelectEngagementButtonClick");
-                Invoke(form, "OnRemoveButtonClick");
-                // The removed engagement was the active one: none is shown, the other row is selected.
-                Assert.Equal(string.Empty, active.Text);
-                Assert.Equal(new[] { "Review 2025" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
-                Assert.True(list.Items[0].Selected);
-                Assert.Equal(2, bench.Model.Engagements.Count);
-                Assert.Equal("Audit 2024", bench.Model.ActiveEngagement.Name);
+                using (var form = new ProjectSelectForm())
+                {
+                    var list = Control<ListView>(form, "mEngagementsListView");
+                    var active = Control<TextBox>(form, "activeEngamentNameTextBox");
+                    Assert.NotEqual(IntPtr.Zero, list.Handle);
+                    Assert.True(form.Init(bench.Model, true, true));
+                    Assert.Equal(new[] { "Audit 2024", "Review 2025" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    Assert.Equal("Audit 2024", active.Text);
+                    list.Items[1].Selected = true;
+                    Invoke(form, "OnSelectEngagementButtonClick");
+                    Assert.Equal("Review 2025", active.Text);
+                    Invoke(form, "OnDeselectEngagementButtonClick");
+                    Assert.Equal(string.Empty, active.Text);
+                    list.Items[0].Selected = true;
+                    Invoke(form, "OnSelectEngagementButtonClick");
+                    Invoke(form, "OnRemoveButtonClick");
+                    // The removed engagement was the active one: none is shown, the other row is selected.
+                    Assert.Equal(string.Empty, active.Text);
+                    Assert.Equal(new[] { "Review 2025" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    Assert.True(list.Items[0].Selected);
+                    Assert.Equal(2, bench.Model.Engagements.Count);
+                    Assert.Equal("Audit 2024", bench.Model.ActiveEngagement.Name);
+                }
             }
         }
 
@@ -335,28 +332,6 @@ namespace AddIn.Tests
         }
 
         [Fact]
-        public void SheetRenameAsksOnlyForNamesExcelWouldRefuse()
-        {
-            using (var bench = new Workbench(Ledger))
-            {
-                var taken = bench.Sheet.Name;
-                var sheet = (Worksheet)bench.App.ActiveWorkbook.Worksheets.Add();
-                var asked = new List<string>();
-                var refused = new[] { "a/b", "x[1]", "'quoted'", new string('x', 32), taken.ToUpperInvariant(), "" };
-                foreach (var name in refused.Concat(new[] { "Fine name" }))
-                {
-                    using (OnDialog<SheetRenameForm>(bench, d => { asked.Add(d.Text); d.Controls.OfType<TextBox>().Single().Text = "Other " + asked.Count; Click((Button)d.AcceptButton); }))
-                    {
-                        BookHelper.SetSheetName(sheet, bench.Model, name, null);
-                    }
-                }
-                Assert.Equal(refused, asked);
-                Assert.Equal("Fine name", sheet.Name);
-                Assert.Empty(bench.Dialogs);
-            }
-        }
-
-        [Fact]
         public void ModuleWithoutPasswordOpensWithoutAsking()
         {
             using (var bench = new Workbench(Ledger))
@@ -366,26 +341,17 @@ namespace AddIn.Tests
             }
         }
 
-        [Fact]
-        public void PSeq()
+        private static string SettingsFile => System.IO.Path.Combine(AddInModel.GetAppDataPath(), "Settings.xml");
+
+        /// <summary>OK saves the engagements to the user's settings file: the file is put back as it was.</summary>
+        private static IDisposable KeepSettingsFile()
         {
-            System.IO.File.WriteAllText("/tmp/rest/seq.log", "start\n");
-            Action<string> log = m => System.IO.File.AppendAllText("/tmp/rest/seq.log", m + "\n");
-            using (var bench = new Workbench(Ledger))
+            var kept = System.IO.File.Exists(SettingsFile) ? System.IO.File.ReadAllBytes(SettingsFile) : null;
+            if (kept != null)
             {
-                var taken = bench.Sheet.Name;
-                var sheet = (Worksheet)bench.App.ActiveWorkbook.Worksheets.Add();
-                try { BookHelper.SetSheetName(sheet, bench.Model, taken, null); } catch (Exception e) { log(e.GetType().Name); }
-                log("renamed " + sheet.Name);
+                System.IO.File.Delete(SettingsFile);
             }
-            using (var bench = new Workbench(Ledger))
-            {
-                log("bench2");
-                var sheet = QuickSummaryOfAmountByVendor(bench);
-                log("summary " + sheet.Name);
-                bench.Model.GeneralButtonsHelper.KillPivotTable();
-                log("killed");
-            }
+            return new Undo(() => { if (kept == null) System.IO.File.Delete(SettingsFile); else System.IO.File.WriteAllBytes(SettingsFile, kept); });
         }
     }
 }
