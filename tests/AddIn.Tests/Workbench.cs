@@ -42,6 +42,9 @@ namespace AddIn.Tests
             BaseForm.model_ = Model;
             Model.isLicenceVersion = licensed;
             Model.InitWB();
+            // Mono draws all text through one shared Graphics object, unlocked, so the progress bar's own UI
+            // thread crashes the host now and then: with the users' count held below zero the bar never starts.
+            TeamMateVSTO.Forms.Common.ProgressFactory.countInstance = int.MinValue / 2;
         }
 
         public Range Range(string address) => (Range)Sheet.Range[address];
@@ -96,6 +99,7 @@ namespace AddIn.Tests
         public void Dispose()
         {
             watch_.Dispose();
+            TeamMateVSTO.Forms.Common.ProgressFactory.countInstance = 0;
             File.Delete(file_);
         }
     }

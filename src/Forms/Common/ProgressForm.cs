@@ -259,6 +259,7 @@ namespace TeamMateVSTO.Forms.Common
 
         /// <summary>
         /// Created lazily; after StopProgress sets it to null, the next access builds a fresh one.
+        /// Before any user is counted (a rename asked with no progress) it takes the add-in's model.
         /// </summary>
         public static ProgressFactoryBase Instance
         {
@@ -267,7 +268,7 @@ namespace TeamMateVSTO.Forms.Common
             {
                 if (Progress == null)
                 {
-                    Progress = new ProgressFactoryBase(model_);
+                    Progress = new ProgressFactoryBase(model_ ?? BaseForm.model_);
                 }
 
                 return Progress;
