@@ -90,6 +90,8 @@ namespace AddIn.Tests
                 bench.OnDialog = null;
                 Assert.Equal(source.Name, asked);
                 Assert.Equal("Renamed", sheet.Name);
+                // The bench keeps the bar from starting; the bar the next tool shows starts from this model.
+                Assert.NotNull(typeof(ProgressFactoryBase).GetField("model_", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
                 var summary = QuickSummaryBy(bench, source, "Vendor");
                 Assert.Equal("Vendor_" + MessagesRes.QuickSummaryForm_SheetPostfix_Summary, summary.Name);
             }
