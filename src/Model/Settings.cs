@@ -36,11 +36,11 @@ namespace TeamMateVSTO.Model
         public List<PropertyGroupDate> groupDates;
         public List<FormulaItem> formulaItems;
         public List<int> taskPaneSearchDetails;
-        public List<PropertyNomalisation> groupNormalisation = new List<PropertyNomalisation>();
+        public List<PropertyNomalisation> groupNormalisation;
         public List<PropertyNomalisation> groupMapping;
         public ListPropertyComments groupComments;
         public List<PropertyComments> groupComments2;
-        public List<string> StaticscheckedItemsLists = new List<string>();
+        public List<string> StaticscheckedItemsLists;
         public bool StaticsNewSheet;
 
         private List<string> stringList1;

@@ -13,10 +13,11 @@ namespace TeamMateVSTO.Model
             Clear(); OnInit();
             markedTaskPane = new List<int>(); taskPaneSearchDetails = new List<int>();
             groupDates = new List<PropertyGroupDate>(); formulaItems = new List<FormulaItem>();
-            groupMapping = new List<PropertyNomalisation>();
+            groupMapping = new List<PropertyNomalisation>(); groupNormalisation = new List<PropertyNomalisation>();
+            StaticscheckedItemsLists = new List<string>();
             groupComments = new ListPropertyComments { listComments = new List<PropertyComments>() };
         }
-        public Settings(ISettings other) { Fill(other); }
+        public Settings(ISettings other) { groupNormalisation = new List<PropertyNomalisation>(); StaticscheckedItemsLists = new List<string>(); Fill(other); }
         // DrawingChanges and the date conversion run their work only when this holds.
         internal static bool CheckStatus() => true;
 

@@ -16,18 +16,24 @@ namespace TeamMateVSTO.Forms.Standalone
 			importModel = new ImportModel();
 			listSheetsNotEmpty = new List<string>();
 			selectedFiles = new List<string>();
-			lstExt = new Dictionary<string, SourceFileType>
-			{
-				{ ".txt", SourceFileType.Fixed },
-				{ ".prn", SourceFileType.Fixed },
-				{ ".csv", SourceFileType.Delimited },
-				{ ".xls", SourceFileType.Excel },
-				{ ".xlsx", SourceFileType.Excel },
-				{ ".xlsm", SourceFileType.Excel },
-				{ ".xlsb", SourceFileType.Excel },
-				{ ".pdf", SourceFileType.PDF }
-			};
+			lstExt = SourceFileTypes;
 		}
+
+		/// <summary>
+		/// The source type of each file extension the import reads (read only; the wizard and the
+		/// current-worksheet test share it).
+		/// </summary>
+		internal static readonly Dictionary<string, SourceFileType> SourceFileTypes = new Dictionary<string, SourceFileType>
+		{
+			{ ".txt", SourceFileType.Fixed },
+			{ ".prn", SourceFileType.Fixed },
+			{ ".csv", SourceFileType.Delimited },
+			{ ".xls", SourceFileType.Excel },
+			{ ".xlsx", SourceFileType.Excel },
+			{ ".xlsm", SourceFileType.Excel },
+			{ ".xlsb", SourceFileType.Excel },
+			{ ".pdf", SourceFileType.PDF }
+		};
 
 		/// <summary>
 		/// The last sheet of the collection, after which a new result sheet is added.

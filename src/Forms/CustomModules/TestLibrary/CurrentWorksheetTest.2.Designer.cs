@@ -47,17 +47,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             DefineRulesButton_T = auxActionBtn;
 
             importModel = new ImportModel();
-            lstExt = new System.Collections.Generic.Dictionary<string, SourceFileType>
-            {
-                { ".txt", SourceFileType.Fixed },
-                { ".prn", SourceFileType.Fixed },
-                { ".csv", SourceFileType.Delimited },
-                { ".xls", SourceFileType.Excel },
-                { ".xlsx", SourceFileType.Excel },
-                { ".xlsm", SourceFileType.Excel },
-                { ".xlsb", SourceFileType.Excel },
-                { ".pdf", SourceFileType.PDF }
-            };
+            lstExt = TeamMateVSTO.Forms.Standalone.ImportWizardForm.SourceFileTypes;
             _delimiters = new System.Collections.Generic.Dictionary<DelimiterEnum, string>
             {
                 { DelimiterEnum.Comma, "," }, { DelimiterEnum.Tab, "\t" }, { DelimiterEnum.Semicolon, ";" }, { DelimiterEnum.Space, " " }
