@@ -34,6 +34,10 @@ namespace AddIn.Tests
 
         private static string ToolComment(Worksheet sheet) => (string)((Range)sheet.Cells[1, 1]).Comment.Text();
 
+        /// <summary>A range's rows as its cells show them, each row's texts joined by "|".</summary>
+        private static string[] Texts(Range range) => ((Range)range.Rows).Cast<Range>()
+            .Select(row => string.Join("|", ((Range)row.Cells).Cast<Range>().Select(c => (string)c.Text))).ToArray();
+
         // ---- the jobs ----
 
         [Fact]
@@ -80,6 +84,10 @@ namespace AddIn.Tests
                 Assert.Equal(new[] { "Amount:xlSum", "Id:xlCount" }, data);
                 // Two data fields: their labels go to the columns.
                 Assert.Equal(XlPivotFieldOrientation.xlColumnField, pivot.DataPivotField.Orientation);
+                // Each vendor's sum of Amount and count of Id, under the data fields' names.
+                Assert.Equal(new[] { "Vendor|" + string.Format(MessagesRes.Statics_SumOf, "Amount") + "|" + string.Format(MessagesRes.Statics_CountOf, "Id"),
+                    "Acme|195|3", "Beta|550|2", "Gamma|410|1" }, Texts(pivot.TableRange1));
+                Assert.Equal("$B$2:$C$4", pivot.DataBodyRange.Address);
                 Assert.StartsWith(MessagesRes.QuickSummaryForm_Quick_Summary, ToolComment(sheet));
                 Assert.EndsWith(MessagesRes.BaseForm_Records + " 6", ToolComment(sheet));
             }
@@ -107,6 +115,8 @@ namespace AddIn.Tests
                 var amount = (PivotField)pivot.PivotFields("Amount");
                 Assert.Equal(XlPivotFieldOrientation.xlDataField, amount.Orientation);
                 Assert.Equal(XlConsolidationFunction.xlMax, amount.Function);
+                // Laid out when ManualUpdate went back to false: each vendor's largest amount, vendors descending.
+                Assert.Equal(new[] { "Vendor|Max of Amount", "Gamma|410", "Beta|300", "Acme|100" }, Texts(pivot.TableRange1));
                 Assert.EndsWith("(@)[Vendor], (1) " + function.Text + ": [Amount]\r\n" + MessagesRes.BaseForm_Records + ": 6", ToolComment(sheet));
             }
         }
@@ -132,6 +142,9 @@ namespace AddIn.Tests
                 Assert.NotEqual(MessagesRes.QuickVisualizer_TempSheet, chartSheet.Name);
                 var chart = ((ChartObjects)chartSheet.ChartObjects()).Cast<ChartObject>().Single().Chart;
                 Assert.Equal(XlChartType.xlColumnClustered, chart.ChartType);
+                // Its one series is the pivot's laid-out count of each vendor.
+                var series = (Series)chart.SeriesCollection(1);
+                Assert.Equal(new[] { "3", "2", "1" }, Texts((Range)series.Values));
             }
         }
 

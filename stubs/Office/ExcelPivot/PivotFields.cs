@@ -69,7 +69,17 @@ namespace Microsoft.Office.Interop.Excel
 
         public PivotTable Parent { get; private set; }
 
-        public string Name { get; set; }
+        private string name_;
+
+        public string Name
+        {
+            get { return name_; }
+            set
+            {
+                name_ = value;
+                Parent.Lay();
+            }
+        }
 
         private string caption_;
 
@@ -99,13 +109,25 @@ namespace Microsoft.Office.Interop.Excel
                     orientation_ = value;
                     Position = value == XlPivotFieldOrientation.xlHidden ? 0 : Parent.CountAt(value);
                     Parent.Draw(this);
+                    Parent.Lay();
                 }
             }
         }
 
         public dynamic Position { get; set; }
 
-        public XlConsolidationFunction Function { get; set; } = XlConsolidationFunction.xlSum;
+        private XlConsolidationFunction function_ = XlConsolidationFunction.xlSum;
+
+        // A change of name, place, function or sort lays the table out again (unless ManualUpdate is set).
+        public XlConsolidationFunction Function
+        {
+            get { return function_; }
+            set
+            {
+                function_ = value;
+                Parent.Lay();
+            }
+        }
 
         public dynamic Calculation { get; set; }
 
@@ -190,6 +212,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             AutoSortOrder = Order;
             AutoSortField = Field;
+            Parent.Lay();
             return true;
         }
 

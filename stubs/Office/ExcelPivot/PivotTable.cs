@@ -154,6 +154,7 @@ namespace Microsoft.Office.Interop.Excel
                 dataField.Function = (XlConsolidationFunction)System.Convert.ToInt32(Function);
             }
             dataFields_.Add(dataField);
+            Lay();
             return dataField;
         }
 
@@ -219,7 +220,18 @@ namespace Microsoft.Office.Interop.Excel
 
         public CubeFields CubeFields { get; private set; }
 
-        public bool ManualUpdate { get; set; }
+        private bool manualUpdate_;
+
+        // Set back to false, the table is laid out again.
+        public bool ManualUpdate
+        {
+            get { return manualUpdate_; }
+            set
+            {
+                manualUpdate_ = value;
+                Lay();
+            }
+        }
 
         public bool InGridDropZones { get; set; }
 
@@ -258,30 +270,41 @@ namespace Microsoft.Office.Interop.Excel
 
         public XlPivotFieldRepeatLabels RepeatLabels { get; private set; }
 
-        // The table draws nothing, so its ranges are its top-left cell.
+        // The ranges cover the cells the data fields are laid out on; before that they are the top-left cell.
         public Range TableRange1
         {
-            get { return destination_; }
+            get { return Part(0, 0, 0, 0); }
         }
 
         public Range TableRange2
         {
-            get { return destination_; }
+            get { return Part(0, 0, 0, 0); }
         }
 
         public Range DataBodyRange
         {
-            get { return destination_; }
+            get { return Part(1, labels_, 0, 0); }
         }
 
         public Range DataLabelRange
         {
-            get { return destination_; }
+            get { return Part(0, labels_, laid_.HasValue ? laid_.Value.R1 - laid_.Value.R2 : 0, 0); }
         }
 
         public Range RowRange
         {
-            get { return destination_; }
+            get { return labels_ == 0 ? destination_ : Part(0, 0, 0, labels_ - laid_.Value.Cols); }
+        }
+
+        // The laid-out area, its edges moved in by the given rows and columns.
+        private Range Part(int top, int left, int bottom, int right)
+        {
+            if (!laid_.HasValue)
+            {
+                return destination_;
+            }
+            var area = laid_.Value;
+            return new Range(destination_.Worksheet, area.R1 + top, area.C1 + left, area.R2 + bottom, area.C2 + right);
         }
 
         public Range ColumnRange
@@ -304,7 +327,8 @@ namespace Microsoft.Office.Interop.Excel
             return PivotTables.All(range.Worksheet).FirstOrDefault(p => ReferenceEquals(p.destination_, range)
                 || (p.destination_.Row == range.Row && p.destination_.Column == range.Column)
                 || (range.Row <= 2 && p.drawn_.ContainsKey(range.Column))
-                || (range.Column == p.destination_.Column + 1 && p.drawnRows_.ContainsKey(range.Row)));
+                || (range.Column == p.destination_.Column + 1 && p.drawnRows_.ContainsKey(range.Row))
+                || (p.laid_.HasValue && p.laid_.Value.Contains(range.Row, range.Column)));
         }
 
         // The one drawing kept: a data field placed in the columns lists its source field's items along the
@@ -391,7 +415,132 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Update()
         {
             DrawRows();
+            Lay();
             return true;
+        }
+
+        // The data fields laid out as Excel lays out a table in tabular form: a header row with each row field's
+        // and each data field's name, then one row per row item (each set of the row fields' texts met in the
+        // source, sorted as the row fields are) with the item's labels and each data field's function of the
+        // item's records. Laid out again on each change while ManualUpdate is false.
+        private Area? laid_;
+        private int labels_;
+
+        internal void Lay()
+        {
+            var data = dataFields_.Where(f => f.Orientation == XlPivotFieldOrientation.xlDataField).Concat(FieldsAt(XlPivotFieldOrientation.xlDataField)).ToList();
+            var place = ManualUpdate || data.Count == 0 ? null : PivotSource.Of(cache_);
+            if (place == null)
+            {
+                return;
+            }
+            Worksheet source = place.Sheet;
+            var sheet = destination_.Worksheet;
+            var rows = FieldsAt(XlPivotFieldOrientation.xlRowField);
+            var header = Enumerable.Range(place.C1, place.C2 - place.C1 + 1).ToList();
+            System.Func<PivotField, int> column = f => header.FirstOrDefault(c => CellValues.GetText(source.GetCell(place.R1, c)) == f.SourceName);
+            var items = new Dictionary<string, List<int>>();
+            for (var r = place.R1 + 1; r <= System.Math.Min(place.R2, source.UsedArea().R2); r++)
+            {
+                var key = string.Join("\u0001", rows.Select(f => CellValues.GetText(source.GetCell(r, column(f)))));
+                if (!items.ContainsKey(key))
+                {
+                    items[key] = new List<int>();
+                }
+                items[key].Add(r);
+            }
+            System.Func<List<int>, PivotField, object> value = (records, f) => Summarize(f.Function,
+                records.Select(r => CellValues.GetValue2(source.GetCell(r, column(f)))).Where(v => !CellValues.IsBlank(v)).ToList());
+            System.Func<List<int>, int, object> label = (records, i) => CellValues.GetValue(source.GetCell(records[0], column(rows[i])));
+            var order = System.Collections.Generic.Comparer<List<int>>.Create((a, b) =>
+            {
+                for (var i = 0; i < rows.Count; i++)
+                {
+                    var by = data.FirstOrDefault(f => f.Name == rows[i].AutoSortField);
+                    object x = by != null ? value(a, by) : label(a, i), y = by != null ? value(b, by) : label(b, i);
+                    var sign = rows[i].AutoSortOrder == (int)XlSortOrder.xlDescending ? -1 : 1;
+                    var compared = CellValues.IsBlank(x) || CellValues.IsBlank(y)
+                        ? CellValues.IsBlank(x).CompareTo(CellValues.IsBlank(y)) : sign * CellValues.Compare(x, y, false);
+                    if (compared != 0)
+                    {
+                        return compared;
+                    }
+                }
+                return 0;
+            });
+            var sorted = items.Values.OrderBy(records => records, order).ToList();
+            if (laid_.HasValue)
+            {
+                sheet.ClearArea(laid_.Value, false);
+            }
+            if (drawnRows_.Count > 0)
+            {
+                sheet.ClearArea(new Area(destination_.Row, destination_.Column, drawnRows_.Keys.Max(), destination_.Column + 1), false);
+                drawnRows_.Clear();
+            }
+            int top = destination_.Row, left = destination_.Column;
+            for (var i = 0; i < rows.Count; i++)
+            {
+                sheet.SetValue(top, left + i, rows[i].Name);
+            }
+            for (var j = 0; j < data.Count; j++)
+            {
+                sheet.SetValue(top, left + rows.Count + j, data[j].Name != data[j].SourceName
+                    ? data[j].Name : data[j].Function.ToString().Substring(2) + " of " + data[j].SourceName);
+            }
+            for (var k = 0; k < sorted.Count; k++)
+            {
+                for (var i = 0; i < rows.Count; i++)
+                {
+                    var text = label(sorted[k], i);
+                    sheet.SetValue(top + 1 + k, left + i, CellValues.IsBlank(text) ? "(blank)" : text);
+                }
+                for (var j = 0; j < data.Count; j++)
+                {
+                    sheet.SetValue(top + 1 + k, left + rows.Count + j, value(sorted[k], data[j]));
+                }
+                if (rows.Count == 1)
+                {
+                    // A value's detail lists its item's records, as in the table of one row field below.
+                    drawnField_ = rows[0].SourceName;
+                    drawnRows_[top + 1 + k] = CellValues.GetText(source.GetCell(sorted[k][0], column(rows[0])));
+                }
+            }
+            laid_ = new Area(top, left, top + sorted.Count, left + rows.Count + data.Count - 1);
+            labels_ = rows.Count;
+        }
+
+        // A data field's function of the values of an item's records (text counts only, as in Excel).
+        private static object Summarize(XlConsolidationFunction function, List<object> values)
+        {
+            var numbers = values.Select(CellValues.AsNumber).Where(n => n.HasValue).Select(n => n.Value).ToList();
+            var mean = numbers.Count == 0 ? 0 : numbers.Average();
+            var squares = numbers.Sum(x => (x - mean) * (x - mean));
+            switch (function)
+            {
+                case XlConsolidationFunction.xlCount:
+                    return (double)values.Count;
+                case XlConsolidationFunction.xlCountNums:
+                    return (double)numbers.Count;
+                case XlConsolidationFunction.xlAverage:
+                    return numbers.Count == 0 ? (object)"#DIV/0!" : mean;
+                case XlConsolidationFunction.xlMax:
+                    return numbers.Count == 0 ? 0 : numbers.Max();
+                case XlConsolidationFunction.xlMin:
+                    return numbers.Count == 0 ? 0 : numbers.Min();
+                case XlConsolidationFunction.xlProduct:
+                    return numbers.Count == 0 ? 0 : numbers.Aggregate(1.0, (p, x) => p * x);
+                case XlConsolidationFunction.xlStDev:
+                    return numbers.Count < 2 ? (object)"#DIV/0!" : System.Math.Sqrt(squares / (numbers.Count - 1));
+                case XlConsolidationFunction.xlStDevP:
+                    return numbers.Count == 0 ? (object)"#DIV/0!" : System.Math.Sqrt(squares / numbers.Count);
+                case XlConsolidationFunction.xlVar:
+                    return numbers.Count < 2 ? (object)"#DIV/0!" : squares / (numbers.Count - 1);
+                case XlConsolidationFunction.xlVarP:
+                    return numbers.Count == 0 ? (object)"#DIV/0!" : squares / numbers.Count;
+                default:
+                    return numbers.Sum();
+            }
         }
 
         // A table of row fields and no data field lists its first row field's items down its first column,
@@ -425,7 +574,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic RefreshTable()
         {
-            return true;
+            return Update();
         }
 
         public void ClearAllFilters()
