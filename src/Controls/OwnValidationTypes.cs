@@ -38,8 +38,6 @@ namespace TeamMateVSTO.Controls
     public enum OwnTextBoxValidationType
     {
         None,
-        TextRequired,
-        TextNotRequired,
         TextVisible,
         AcceptTextWithFlag,
         NumericRequired,
@@ -49,6 +47,9 @@ namespace TeamMateVSTO.Controls
         NumericPositiveRequiredAndZero,
         IntRequired,
         IntPositiveRequired,
+        // 10 and 11: the lead scheduler's caption boxes are cast from these numbers.
+        TextRequired,
+        TextNotRequired,
         IntPositiveNotRequired,
         IntPositiveRequiredAndZero,
         TimeNotRequired

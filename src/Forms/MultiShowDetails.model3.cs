@@ -8,6 +8,8 @@ namespace TeamMateVSTO.Forms
         public MultiShowDetails(bool multiShow)
         {
             MultiShow = multiShow;
+            // The sheet the expansions are merged onto when they are not kept apart.
+            sheetNames_.Add(Localization.MessagesRes.MultiShowDetails_Sheet_MultiDrillDown);
         }
     }
 }

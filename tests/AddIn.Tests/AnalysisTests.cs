@@ -133,6 +133,23 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void NumberCheckerPutsTheTransposedAndTheSpacedRecordsOnSheetsOfTheirOwn()
+        {
+            using (var bench = new Workbench("Id,Booked,Paid\n1,1234,1243\n2,500,5000\n3,77,77\n4,1200,1300\n"))
+            {
+                var form = new ExcelAddInText.Forms.Standalone.NumberCheckerForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<OwnComboBox>(form, "sourceCombobox").SelectedItem = "Booked";
+                Field<OwnComboBox>(form, "targetCombobox").SelectedItem = "Paid";
+                Assert.True(form.TryRun(null, true));
+                // 1234/1243 differ by two swapped digits, 500/5000 by one character more; 1200/1300 by one digit.
+                var book = bench.App.ActiveWorkbook;
+                Assert.Equal(new[] { "1", "1234", "1243" }, Workbench.Rows((Worksheet)book.Worksheets["Transposed digits"])[1].Take(3));
+                Assert.Equal(new[] { "2", "500", "5000" }, Workbench.Rows((Worksheet)book.Worksheets["Separator or spacing"])[1].Take(3));
+            }
+        }
+
+        [Fact]
         public void GapsListsEachMissingRecordBetweenTheFirstAndLast()
         {
             using (var bench = new Workbench("Invoice,Amount\nINV001,1\nINV002,2\nINV005,3\nINV006,4\nINV008,5\n"))

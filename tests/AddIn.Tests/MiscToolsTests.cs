@@ -133,6 +133,10 @@ namespace AddIn.Tests
                 Control<ComboBox>(form, "reviewColumnsFormatComboBox_").SelectedItem = "Account";
                 Control<ComboBox>(form, "priorEndComboBox_").SelectedItem = "Name";
                 Control<ComboBox>(form, "thousandComboBox_").SelectedItem = "Balance";
+                // The chosen account columns make their caption boxes required text: typed captions pass the check.
+                form.Show();
+                Control<TextBox>(form, "ownTextBox1_").Text = "Acct no";
+                Control<TextBox>(form, "ownTextBox2_").Text = "Acct name";
                 // The staging sheet's name, the rows to drop and the schedules' ranges are hidden strings (empty
                 // here): Excel refuses the empty row address and the run ends there, with the index sheet made and
                 // the chosen columns copied, in the order lead, sub-lead, account number, account name, balance.
@@ -143,6 +147,29 @@ namespace AddIn.Tests
                 var staging = sheets.Single(s => s != source && s.Name != MessagesRes.LeadSchedulerForm_Sheet_INDEX);
                 Assert.Equal(new[] { "Lead", "Sub", "Account", "Name", "Balance" }, Workbench.Rows(staging)[0]);
                 Assert.Equal(new[] { "B", "B1", "200", "Stock", "5" }, Workbench.Rows(staging)[3]);
+                Assert.DoesNotContain(bench.Dialogs, text => text.Contains(MessagesRes.BaseForm_You_missing_required_input));
+            }
+        }
+
+        [Fact]
+        public void MultiShowDetailStopsAtItsHiddenSheetNameBeforeExpandingAnyPivotValue()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                // A pivot of the ledger's vendors with their counts; the user selects the counts of Acme and Beta.
+                var book = bench.App.ActiveWorkbook;
+                var cache = book.PivotCaches().Create(XlPivotTableSourceType.xlDatabase, "R1C1");
+                var pivotSheet = (Worksheet)book.Worksheets.Add();
+                var pivot = cache.CreatePivotTable(pivotSheet.Cells[3, 1], "Vendors");
+                ((PivotField)pivot.PivotFields("Vendor")).Orientation = XlPivotFieldOrientation.xlRowField;
+                pivot.Update();
+                ((Range)pivotSheet.Range["B4:B5"]).Select();
+                // The sheet checker flags the pivot's sheet: the user goes on with OK.
+                bench.OnDialog = dialog => { if (dialog is SheetCheckerForm) dialog.DialogResult = DialogResult.OK; };
+                // The merged sheet's name (MessagesRes.MultiShowDetails_Sheet_MultiDrillDown) is a hidden string,
+                // null here: the start's sheet-name check stops on it before any detail sheet is made.
+                Assert.False(new MultiShowDetails(false).Init(bench.Model, true, true));
+                Assert.Equal(2, book.Worksheets.Count);
             }
         }
 

@@ -208,7 +208,6 @@ namespace AddIn.Tests
                 Assert.Equal(new[] { "4", "50", "245.00", "19" }, Band(bands, 0));
                 Assert.Equal(new[] { "4", "50", "1,060.00", "81" }, Band(bands, 1));
 
-                Control<CheckBox>(form, "urRrgYHmli").Checked = true;
                 Control<CheckBox>(form, "keepDataSheetCheckBox").Checked = true;
                 Control<CheckBox>(form, "createPivotCheckBox").Checked = true;
                 Control<Button>(form, "stratifyButton").PerformClick();
@@ -220,6 +219,28 @@ namespace AddIn.Tests
                 var pivot = (PivotTable)((Worksheet)bench.App.ActiveWorkbook.Worksheets[MessagesRes.StratificationForm_Stratification]).PivotTables(1);
                 Assert.Equal(XlPivotFieldOrientation.xlRowField, ((PivotField)pivot.PivotFields(MessagesRes.StratificationForm_Column_TC_STRATA_BAND)).Orientation);
                 Assert.Equal(9, Workbench.Rows(source).Count);
+            }
+        }
+
+        [Fact]
+        public void StratificationBandCountSplitsTheAmountsIntoBandsOfEqualWidth()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new TeamMateVSTO.Forms.Sampling.StratificationForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Control<ComboBox>(form, "stratifyColumnComboBox").SelectedItem = "Amount";
+                Control<ComboBox>(form, "amountColumnComboBox").SelectedItem = "Amount";
+                Assert.True(Control<RadioButton>(form, "bandCountRadioButton").Checked);
+                Control<TextBox>(form, "bandCountTextBox").Text = "2";
+                Control<Button>(form, "generateBandsButton").PerformClick();
+                Control<Button>(form, "calculateButton").PerformClick();
+                // 20 to 410 in two bands of 195: 20, 60, 75, 90, 100 (345 of 1,305, 26 %) and 250, 300, 410 (960, 74 %).
+                var bands = Control<System.Data.DataTable>(form, "bandsDataTable");
+                Assert.Equal(new object[] { 20m, 215m, 215m, 410m }, new[] { bands.Rows[0][1], bands.Rows[0][2], bands.Rows[1][1], bands.Rows[1][2] });
+                Assert.Equal(new[] { "5", "62", "345.00", "26" }, Band(bands, 0));
+                Assert.Equal(new[] { "3", "38", "960.00", "74" }, Band(bands, 1));
             }
         }
 

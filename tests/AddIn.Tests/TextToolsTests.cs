@@ -220,7 +220,7 @@ namespace AddIn.Tests
         [Fact]
         public void FixDatesTurnsTextDatesOfTheMaskIntoDates()
         {
-            using (var bench = new Workbench("Amount,When\n1,05.03.2024\n2,31.12.2023\n3,later\n"))
+            using (var bench = new Workbench("Amount,When,Paid\n1,05.03.2024,01.04.2024\n2,31.12.2023,x\n3,later,15.01.2024\n"))
             {
                 var form = new FixDatesForm();
                 Assert.True(form.Init(bench.Model, true, true));
@@ -229,6 +229,16 @@ namespace AddIn.Tests
                 Field<TextBox>(form, "maskTextBox").Text = "DD.MM.YYYY";
                 Assert.True(form.TryRun(null, true));
                 Assert.Equal(new object[] { new DateTime(2024, 3, 5).ToOADate(), new DateTime(2023, 12, 31).ToOADate(), "later" }, Column(bench, "B2:B4"));
+
+                // New-column mode: the dates go right of the data under the form's caption; the source stays.
+                form = new FixDatesForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<ComboBox>(form, "sourceComboBox").SelectedItem = "Paid";
+                Field<TextBox>(form, "maskTextBox").Text = "DD.MM.YYYY";
+                Field<RadioButton>(form, "newColumnRadioButton").Checked = true;
+                Assert.True(form.TryRun(null, true));
+                Assert.Equal(new object[] { MessagesRes.FixDatesForm_Column_Date, new DateTime(2024, 4, 1).ToOADate(), null, new DateTime(2024, 1, 15).ToOADate() }, Column(bench, "D1:D4"));
+                Assert.Equal("01.04.2024", bench.Range("C2").Value2);
             }
         }
 

@@ -150,9 +150,10 @@ namespace TeamMateVSTO.Forms.Sampling
         private Label ohUm8Vnywd;
         private RadioButton EsRmHFsrxu;
         private OwnCheckBox hI1moLZ6Mj;
-        private OwnCheckBox urRrgYHmli;
-        private OwnCheckBox LpOmIPSk8B;
-        private OwnCheckBox XAomEWUkdb;
+        // The output choices the report button checks, under the names the run reads them by.
+        private OwnCheckBox urRrgYHmli => createPivotCheckBox;
+        private OwnCheckBox LpOmIPSk8B => keepDataSheetCheckBox;
+        private OwnCheckBox XAomEWUkdb => createSampleCheckBox;
         private OwnComboBox ydateNumComboBox;
         private OwnComboBox XcomboBox2;
         private OwnComboBox XcomboBox3;
@@ -163,15 +164,18 @@ namespace TeamMateVSTO.Forms.Sampling
         private OwnComboBox sampleSizeTypeComboBox => Ujhm2gJyJJ;
         private Label LB_IntervalCount;
         private OwnTextBox textbox1stColStrat;
-        private OwnTextBox startTextBox;
-        private OwnTextBox binWidth;
         private OwnTextBox dateStepTextBox;
         private OwnTextBox stepTextBox;
-        private OwnTextBox intervalsTextBox;
         private DateTimePicker startDatePicker;
         private RadioButton rb_fixedMonth;
-        private RadioButton rb_fixedWidth;
-        private RadioButton rb_intervals;
+        // The band builder's equal-interval route is the band count, its fixed-width route the band size
+        // (each band's width, from the start in the other box that mode enables).
+        private RadioButton rb_intervals => bandCountRadioButton;
+        private OwnTextBox intervalsTextBox => bandCountTextBox;
+        private RadioButton rb_fixedWidth => bandSizeRadioButton;
+        private OwnTextBox binWidth => bandSizeTextBox;
+        private OwnTextBox startTextBox => bandWidthTextBox;
+        private Button generateBandsButton;
         private OwnCheckBox createSampleCheckBox;
         private OwnCheckBox createPivotCheckBox;
         private OwnCheckBox keepDataSheetCheckBox;

@@ -66,11 +66,12 @@ namespace TeamMateVSTO.Forms.Sampling
             bandSizeTextBox = new OwnTextBox();
             bandSizeUnitLabel = new Label { Text = "Band size unit" };
             bandWidthTextBox = new OwnTextBox();
+            generateBandsButton = new Button { Text = "Generate bands" };
             calculateButton = new Button { Text = "Calculate" };
             settingsGroupBox = new OwnGroupBox { Text = "Settings" };
             Stack(bandSettingPanel, 200, bandCountRadioButton, bandSizeRadioButton, manualBandsRadioButton);
             Stack(settingsGroupBox, 220, stratifyColumnLabel, stratifyColumnComboBox, amountColumnLabel, amountColumnComboBox, bandSettingPanel,
-                  bandCountLabel, bandCountTextBox, bandSizeLabel, bandSizeTextBox, bandSizeUnitLabel, bandWidthTextBox, calculateButton);
+                  bandCountLabel, bandCountTextBox, bandSizeLabel, bandSizeTextBox, bandSizeUnitLabel, bandWidthTextBox, generateBandsButton, calculateButton);
 
             randomStartLabel = new Label { Text = "Random start" };
             randomStartTextBox = new OwnTextBox();
@@ -131,9 +132,6 @@ namespace TeamMateVSTO.Forms.Sampling
             ohUm8Vnywd = new Label();
             EsRmHFsrxu = new RadioButton();
             hI1moLZ6Mj = new OwnCheckBox();
-            urRrgYHmli = new OwnCheckBox();
-            LpOmIPSk8B = new OwnCheckBox();
-            XAomEWUkdb = new OwnCheckBox();
             ydateNumComboBox = new OwnComboBox();
             XcomboBox2 = new OwnComboBox();
             XcomboBox3 = new OwnComboBox();
@@ -142,22 +140,17 @@ namespace TeamMateVSTO.Forms.Sampling
             stratTypeComboBox = new OwnComboBox();
             LB_IntervalCount = new Label { Text = "Interval count" };
             textbox1stColStrat = new OwnTextBox();
-            startTextBox = new OwnTextBox();
-            binWidth = new OwnTextBox();
             dateStepTextBox = new OwnTextBox();
             stepTextBox = new OwnTextBox();
-            intervalsTextBox = new OwnTextBox();
             startDatePicker = new DateTimePicker();
             rb_fixedMonth = new RadioButton { Text = "Fixed month" };
-            rb_fixedWidth = new RadioButton { Text = "Fixed width" };
-            rb_intervals = new RadioButton { Text = "Intervals" };
             createSampleCheckBox = new OwnCheckBox { Text = "Create sample" };
             createPivotCheckBox = new OwnCheckBox { Text = "Create pivot" };
             keepDataSheetCheckBox = new OwnCheckBox { Text = "Keep data sheet" };
             firstSampleOptionCheckBox = new OwnCheckBox { Text = "First sample option" };
             secondSampleOptionCheckBox = new OwnCheckBox { Text = "Second sample option" };
             thirdSampleOptionCheckBox = new OwnCheckBox { Text = "Third sample option" };
-            Stack(intervalPanel, 220, rb_fixedMonth, rb_fixedWidth, rb_intervals);
+            Stack(intervalPanel, 220, rb_fixedMonth);
 
             // The band grid with its menu, and the summary grid.
             gridContextMenuStrip = new ContextMenuStrip(components);
@@ -198,9 +191,9 @@ namespace TeamMateVSTO.Forms.Sampling
                 BLjrTf8Et6, ArMrxh4n1P, I2trmF6uC0, NWTrSUhxxR, cahm1x5R4y,
                 LUArcVVHIH, Af2rBDhMU7, yLir7BSWe4, FLEmhmt1jl, JYHra75y09, Y35rrxJM0N, tTRrqeL8VW,
                 octmVlBtH5, BfWmZ7GQ0k, Ujhm2gJyJJ, WwNm0pFBT5, DDPrb1iOep, a93r4Lv9NK, togmN87wro, E5Smx4MqBb, ohUm8Vnywd,
-                EsRmHFsrxu, hI1moLZ6Mj, urRrgYHmli, LpOmIPSk8B, XAomEWUkdb,
+                EsRmHFsrxu, hI1moLZ6Mj,
                 ydateNumComboBox, XcomboBox2, XcomboBox3, yDateIntcomboBox2, yDateIntcomboBox3, stratTypeComboBox,
-                LB_IntervalCount, textbox1stColStrat, startTextBox, binWidth, dateStepTextBox, stepTextBox, intervalsTextBox, startDatePicker, intervalPanel,
+                LB_IntervalCount, textbox1stColStrat, dateStepTextBox, stepTextBox, startDatePicker, intervalPanel,
                 createSampleCheckBox, createPivotCheckBox, keepDataSheetCheckBox, firstSampleOptionCheckBox, secondSampleOptionCheckBox, thirdSampleOptionCheckBox,
                 bandsPanel, summaryPanel, outputGroupBox, stratifyButton, cancelButton
             });
@@ -224,6 +217,7 @@ namespace TeamMateVSTO.Forms.Sampling
             equalSampleGroupCheckBox.CheckedChanged += OnExtractSampleCheckBoxCheckedChanged;
             EsRmHFsrxu.CheckedChanged += customizedSampleRdb__CheckedChanged;
             Ujhm2gJyJJ.SelectedIndexChanged += NumberPercCombo__CheckedChanged;
+            generateBandsButton.Click += OnGenerateBansButtonClick;
             calculateButton.Click += CalcBandButton__Click;
             clearBandsButton.Click += OnClearBandsButtonClick;
             stratifyButton.Click += OnReportButtonClick;

@@ -46,6 +46,8 @@ namespace ExcelAddInText.Forms.Standalone
         public NumberCheckerForm() : base(OwnerType.SAForm)
         {
             InitializeComponent();
+            // The result sheets, named by the mark their rows carry: [0] spacing, [1] transposed digits.
+            sheetNames_.AddRange(new[] { SpacingMark, TransposingMark });
         }
         #endregion
 

@@ -68,6 +68,7 @@ namespace TeamMateVSTO.Forms.Standalone
 
     public FixDatesForm() {
       InitializeComponent();
+      columnCaptions_ = new List<string> { MessagesRes.FixDatesForm_Column_Date };
     }
 
 
