@@ -14,6 +14,11 @@ namespace TeamMateVSTO.Model
         [XmlIgnore]
         public TestLibraryType GroupModuleType;
 
+        public GroupModule()
+        {
+            lstModules = new List<CModule>();
+        }
+
         ~GroupModule()
         {
             lstModules?.Clear();

@@ -17,6 +17,11 @@ namespace TeamMateVSTO.Model
 
         public string XmlName { get; set; }
 
+        public SectionModules2()
+        {
+            lstGroupModule = new List<GroupModule>();
+        }
+
         ~SectionModules2()
         {
             lstGroupModule?.Clear();

@@ -46,6 +46,8 @@ namespace TeamMateVSTO.XERO
         public ThirdPartyIntegration()
         {
             InitializeComponent();
+            quickBook = new QuickBook();
+            quickBook.SuccessLogin += SuccessQBLogin;
             // These handlers subscribe to static events, and the form's own code never
             // unsubscribes them.
             XeroEvents.SuccessXeroLoginCallback += SuccessXeroLogin;
@@ -355,7 +357,6 @@ namespace TeamMateVSTO.XERO
         void ownButton1_Click(object sender, EventArgs e)
         {
             EventLogHelper.CountlyActvity("QuickBooks Connect", "");
-            // This assumes quickBook has been assigned. The class shown never sets the field.
             quickBook.CreateRepository();
         }
 

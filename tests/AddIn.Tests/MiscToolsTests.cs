@@ -4,13 +4,17 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
+using TeamMateVSTO;
 using TeamMateVSTO.Controls.ChartWizard;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Common;
+using TeamMateVSTO.Forms.CustomModules;
 using TeamMateVSTO.Forms.Engagement;
+using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.XERO;
 using Xunit;
 
 namespace AddIn.Tests
@@ -121,6 +125,48 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void ProjectSelectAddsTheEngagementEnteredInItsDetailsAsTheActiveOne()
+        {
+            using (var bench = new Workbench(Ledger))
+            using (KeepSettingsFile())
+            using (var form = new ProjectSelectForm())
+            {
+                var list = Control<ListView>(form, "mEngagementsListView");
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                Assert.True(form.Init(bench.Model, true, true));
+                using (OnDialog<ProjectDetailsForm>(bench, d =>
+                {
+                    Control<TextBox>(d, "projectNameTextBox").Text = "Audit 2024";
+                    Control<TextBox>(d, "companyTextBox").Text = "Acme";
+                    Click(Control<Button>(d, "doneButton"));
+                }))
+                {
+                    Invoke(form, "OnAddButtonClick");
+                }
+                Invoke(form, "OnOkButtonClick");
+                Assert.Equal("Audit 2024", list.Items.Cast<ListViewItem>().Last().Text);
+                Assert.Equal("Audit 2024", bench.Model.ActiveEngagement.Name);
+                Assert.Equal("Acme", bench.Model.ActiveEngagement.CompanyName);
+                Assert.Equal(bench.Model.Settings.PreparerName, bench.Model.ActiveEngagement.PreparerName);
+            }
+        }
+
+        [Fact]
+        public void QuickBooksConnectSaysItFailedWhenTheSignInKeyCannotBeHad()
+        {
+            using (var bench = new Workbench(Ledger))
+            using (var form = new ThirdPartyIntegration())
+            {
+                // As the ribbon opens it: Init's result is not read (its dates stop at the hidden date pattern).
+                form.Init(bench.Model, true, true);
+                Click(Control<Button>(form, "btnConnectToQBO"));
+                // The sign-in's client key comes from the vendor's licence server, which cannot be reached here.
+                Assert.StartsWith("TeamMate Analytics: " + MessagesRes.QuickBook_Failed, Assert.Single(bench.Dialogs));
+                Assert.False(QuickBook.IsActive);
+            }
+        }
+
+        [Fact]
         public void LeadSchedulesStopAtTheirHiddenRowAddressAfterStagingTheChosenColumns()
         {
             using (var bench = new Workbench(Trial))
@@ -227,6 +273,36 @@ namespace AddIn.Tests
                 bench.Answer = DialogResult.Cancel;
                 Assert.False(module.IsValidPassword());
                 Assert.Single(bench.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void CustomModulesOpenWithoutAModuleFileAndANewModuleGetsItsGroupBeforeTheWpfEditor()
+        {
+            using (var bench = new Workbench(Ledger))
+            using (KeepFile(ModulesFile))
+            using (var form = new ModuleSMManagerForm())
+            {
+                Assert.True(form.Init(bench.Model, true, true));
+                Assert.Empty(Control<TreeView>(form, "treeView1").Nodes);
+                bool? existingOffered = null;
+                using (OnDialog<SelectGroupForm>(bench, d =>
+                {
+                    existingOffered = Control<RadioButton>(d, "existRadioButton").Enabled;
+                    Control<TextBox>(d, "newControlTextBox").Text = "Audit";
+                    Click(Control<Button>(d, "okButton"));
+                }))
+                {
+                    // The module is then made in the diagram editor (SuperModuleForm), a WPF form that Mono cannot load.
+                    var stop = Assert.Throws<TargetInvocationException>(() => Invoke(form, "newButton__Click"));
+                    Assert.IsType<TypeLoadException>(stop.InnerException);
+                }
+                Assert.Single(bench.Dialogs);
+                Assert.False(existingOffered);
+                var group = Control<SectionModules2>(form, "_sectionModules").lstGroupModule.Single();
+                Assert.Equal("Audit", group.Name);
+                Assert.Equal(TestLibraryType.USER, group.GroupModuleType);
+                Assert.Empty(group.lstModules);
             }
         }
 
@@ -343,15 +419,20 @@ namespace AddIn.Tests
 
         private static string SettingsFile => System.IO.Path.Combine(AddInModel.GetAppDataPath(), "Settings.xml");
 
+        private static string ModulesFile => System.IO.Path.Combine(AddInModel.GetAppDataPath(), AddInModel.CustomModuleFileNameCM3);
+
         /// <summary>OK saves the engagements to the user's settings file: the file is put back as it was.</summary>
-        private static IDisposable KeepSettingsFile()
+        private static IDisposable KeepSettingsFile() => KeepFile(SettingsFile);
+
+        /// <summary>The test starts without the user's file, which is put back as it was.</summary>
+        private static IDisposable KeepFile(string file)
         {
-            var kept = System.IO.File.Exists(SettingsFile) ? System.IO.File.ReadAllBytes(SettingsFile) : null;
+            var kept = System.IO.File.Exists(file) ? System.IO.File.ReadAllBytes(file) : null;
             if (kept != null)
             {
-                System.IO.File.Delete(SettingsFile);
+                System.IO.File.Delete(file);
             }
-            return new Undo(() => { if (kept == null) System.IO.File.Delete(SettingsFile); else System.IO.File.WriteAllBytes(SettingsFile, kept); });
+            return new Undo(() => { if (kept == null) System.IO.File.Delete(file); else System.IO.File.WriteAllBytes(file, kept); });
         }
     }
 }

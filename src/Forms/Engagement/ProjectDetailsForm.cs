@@ -8,6 +8,11 @@ namespace TeamMateVSTO.Forms.Engagement
   {
     private EngagementData engagement = null;
 
+    public ProjectDetailsForm()
+    {
+      InitializeComponent();
+    }
+
     protected override bool OnInit()
     {
       if (engagement != null)

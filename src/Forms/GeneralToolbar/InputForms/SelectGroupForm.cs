@@ -25,6 +25,11 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
 
         #region Public methods
 
+        public SelectGroupForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Always returns true on both paths.
         /// </summary>
