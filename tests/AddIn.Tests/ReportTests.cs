@@ -91,8 +91,10 @@ namespace AddIn.Tests
                 var source = bench.Sheet;
                 var form = new NumberAnalysisForm();
                 Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
                 Control<ComboBox>(form, "columnComboBox_").SelectedIndex = -1;
                 Assert.False(form.TryRun(null, true));
+                Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.BaseForm_You_missing_required_input));
                 Assert.Same(source, bench.Sheet);
                 Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
             }
@@ -126,14 +128,15 @@ namespace AddIn.Tests
         [Fact]
         public void AgingStandardBandsSortEachDateIntoItsBandOnTheWorkingCopy()
         {
-            using (var bench = new Workbench("Id,Amount,Date\n1,100,2020-01-05\n2,250,2020-02-20\n3,75,2020-03-25\n4,300,\n5,60,2020-04-10\n"))
+            // Dated 87, 41 and 7 days before today, none, and 10 days after: the as-of date is "Today", as the form starts.
+            string Day(int days) => System.DateTime.Today.AddDays(days).ToString("yyyy-MM-dd");
+            using (var bench = new Workbench("Id,Amount,Date\n1,100," + Day(-87) + "\n2,250," + Day(-41) + "\n3,75," + Day(-7) + "\n4,300,\n5,60," + Day(10) + "\n"))
             {
                 var form = new AgingForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 Control<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
                 Control<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
                 Control<RadioButton>(form, "standardBandsRadioButton").Checked = true;
-                Control<TeamMateVSTO.Controls.OwnDatePicker>(form, "refDatePicker").Value = new System.DateTime(2020, 4, 1);
                 form.TryRun(null, true);
                 // The bands are written on the working copy; the pivot after them rests on its
                 // source text, which is empty here (hidden), so the run stops there.
@@ -145,6 +148,25 @@ namespace AddIn.Tests
                 // Every band is listed under the data so that the pivot shows empty bands too.
                 Assert.Equal(new[] { MessagesRes.Aging_Cell_Future, MessagesRes.Aging_Cell_0_30_days, MessagesRes.Aging_Cell_31_60_days, MessagesRes.Aging_Cell_61_90_days, MessagesRes.Aging_Cell_90_days },
                     rows.Skip(6).Take(5).Select(r => r[3]).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AgingDefaultBandsAsTheFormStartsNeedNoCustomBand()
+        {
+            using (var bench = new Workbench("Id,Amount,Due,Date\n1,100,2020-01-31,2020-01-05\n2,250,2020-03-31,2020-02-20\n"))
+            {
+                var form = new AgingForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Control<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
+                Control<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
+                Assert.True(Control<RadioButton>(form, "defaultBandsRadioButton").Checked);
+                form.TryRun(null, true);
+                // Default bands age by month: each date becomes the first of its month on the working copy.
+                Assert.DoesNotContain(bench.Dialogs, text => text.Contains(MessagesRes.BaseForm_You_missing_required_input));
+                var copy = (Worksheet)bench.App.ActiveWorkbook.Worksheets[ToolbarsRes.Aging_Text];
+                Assert.Equal(new[] { "01/01/2020", "02/01/2020" }, Workbench.Rows(copy).Skip(1).Take(2).Select(r => r[4]).ToArray());
             }
         }
 

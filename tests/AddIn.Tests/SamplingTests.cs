@@ -179,6 +179,31 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void MusCalculatesOnTheShownFormWhereOnlyTheInputsAreChecked()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new MusForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                // Choosing the column sums its values under a criterion that is hidden text (empty here),
+                // which the stand-in's Max refuses as a number: the population value is typed instead.
+                Assert.Throws<System.FormatException>(() => Control<ComboBox>(form, "comboBox_column_").SelectedItem = "Amount");
+                Control<Control>(form, "UaCREN6CnL").Text = "95";
+                Control<Control>(form, "textBoxTolerableError").Text = "5000";
+                Control<Control>(form, "textBoxExpectedError").Text = "0";
+                Control<Control>(form, "puSR8Bhvt0").Text = "100000";
+                // The user leaves each box, which checks it; the results and the boxes nothing checks are skipped.
+                Click(form, "OnConfLevelTextBoxLeave");
+                Click(form, "OnTolerableTextBoxLeave");
+                Click(form, "OnExpectedTextBoxLeave");
+                Click(form, "OnEstimateButtonClick");
+                Assert.Empty(bench.Dialogs);
+                Assert.Equal("59", Control<Control>(form, "textBoxSampleSize").Text);
+            }
+        }
+
+        [Fact]
         public void MusRefusesAHighValueThresholdAboveTheInterval()
         {
             using (var bench = new Workbench(Ledger))

@@ -92,11 +92,13 @@ namespace AddIn.Tests
             {
                 var form = new AdvancedSummaryForm();
                 Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
                 Control<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedItem = "Vendor";
                 Control<RadioButton>(form, "rowgroup1DescendingRadioButton__").Checked = true;
                 Control<ComboBox>(form, "calcColumn1ComboBox__").SelectedItem = "Amount";
+                // Sum, the first function, follows the "not used" entry that the function box's check skips.
                 var function = Control<ComboBox>(form, "calcFunc1ComboBox__");
-                function.SelectedItem = function.Items.Cast<ConsolidationFunctionData>().Single(f => f.Function == XlConsolidationFunction.xlMax);
+                function.SelectedItem = function.Items.Cast<ConsolidationFunctionData>().Single(f => f.Function == XlConsolidationFunction.xlSum);
                 Assert.True(form.TryRun(null, true));
                 var sheet = bench.Sheet;
                 Assert.Equal(MessagesRes.AdvancedSummaryForm_Sheet_Advanced_summary, sheet.Name);
@@ -106,7 +108,7 @@ namespace AddIn.Tests
                 Assert.Equal((int)XlSortOrder.xlDescending, row.AutoSortOrder);
                 var amount = (PivotField)pivot.PivotFields("Amount");
                 Assert.Equal(XlPivotFieldOrientation.xlDataField, amount.Orientation);
-                Assert.Equal(XlConsolidationFunction.xlMax, amount.Function);
+                Assert.Equal(XlConsolidationFunction.xlSum, amount.Function);
                 Assert.EndsWith("(@)[Vendor], (1) " + function.Text + ": [Amount]\r\n" + MessagesRes.BaseForm_Records + ": 6", ToolComment(sheet));
             }
         }

@@ -13,6 +13,10 @@ namespace TeamMateVSTO.Forms.Sampling
         public MusForm()
         {
             InitializeComponent();
+            // Calculate checks every box but these: the book value, population value and expected
+            // written-off amount, which OnInit marks invalid and nothing validates, and the sample size
+            // and interval, which Calculate itself fills.
+            skippedControls_ = new System.Collections.Generic.List<Control> { textBox_bookValue, textBox_populationValue_, textBoxExpectedWrittenOffAmount2, textBoxSampleSize, textBoxSamplingInterval };
         }
 
         private void InitializeComponent()

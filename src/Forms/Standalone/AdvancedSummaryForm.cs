@@ -176,7 +176,7 @@ namespace TeamMateVSTO.Forms.Standalone
                             box.Items.Add(func);
                         }
 
-                        // The first function in the list is the default for every calculation box.
+                        // The "not used" entry is the default for every calculation box.
                         box.SelectedIndex = 0;
                     }
 
@@ -734,7 +734,9 @@ namespace TeamMateVSTO.Forms.Standalone
             comboBoxesValues_ = new List<OwnComboBox> { calcColumn1ComboBox__, calcColumn2ComboBox__, calcColumn3ComboBox__, calcColumn4ComboBox__, calcColumn5ComboBox__, calcColumn6ComboBox__ };
             calculationComboBoxes = new List<OwnComboBox> { calcFunc1ComboBox__, calcFunc2ComboBox__, calcFunc3ComboBox__, calcFunc4ComboBox__, calcFunc5ComboBox__, calcFunc6ComboBox__ };
             columnCaptions = new List<string>();
-            consolidationFunctions = PivotTablePropertyCM2Form.consolidationFunctions_;
+            // Index 0 of every function list is the "not used" entry that the SkipFirst checks skip.
+            consolidationFunctions = new List<ConsolidationFunctionData> { new ConsolidationFunctionData(default(Excel.XlConsolidationFunction), MessagesRes.AdvancedSummaryForm_not_used) };
+            consolidationFunctions.AddRange(PivotTablePropertyCM2Form.consolidationFunctions_);
             statisticsFunctions = PivotTablePropertyCM2Form._statisticsFunctions;
             sheetNames_.Add(MessagesRes.AdvancedSummaryForm_Sheet_Advanced_summary);
         }

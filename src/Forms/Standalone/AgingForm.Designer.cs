@@ -143,7 +143,6 @@ namespace TeamMateVSTO.Forms.Standalone
             // customBandValuesRadioButton
             // 
             resources.ApplyResources(this.customBandValuesRadioButton, "customBandValuesRadioButton");
-            this.customBandValuesRadioButton.Checked = true;
             this.customBandValuesRadioButton.Name = "customBandValuesRadioButton";
             this.customBandValuesRadioButton.TabStop = true;
             this.customBandValuesRadioButton.UseVisualStyleBackColor = true;

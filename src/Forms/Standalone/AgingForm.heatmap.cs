@@ -25,6 +25,8 @@ namespace TeamMateVSTO.Forms.Standalone
             // The pivot's result sheet, then the working copy of the data with the aging column.
             sheetNames_.AddRange(new[] { MessagesRes.AgingForm_Aging_results, ToolbarsRes.Aging_Text });
             columnCaptions_ = new List<string> { MessagesRes.AgingForm_Column_TC_AGING_BANDS, MessagesRes.AgingForm_Column_Total_Plus_ve_items, MessagesRes.AgingForm_Column_Total_Minus_ve_items };
+            // "Today" is the as-of choice the form starts with: the picker holds its first relative date, today.
+            refDatePicker.SelectedWildCard = 1;
         }
 
         private RadioButton radioYearsOld_;

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using TeamMateVSTO.Controls;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -13,7 +14,7 @@ namespace TeamMateVSTO.Forms.Standalone
     public class NumberAnalysisForm : BaseForm
     {
         private Label columnLabel_;
-        private ComboBox columnComboBox_;
+        private OwnComboBox columnComboBox_;
         private Button okButton_;
         private Button cancelButton_;
 
@@ -84,7 +85,7 @@ namespace TeamMateVSTO.Forms.Standalone
         private void InitializeComponent()
         {
             columnLabel_ = new Label { Text = "Column", Location = new System.Drawing.Point(12, 15), Size = new System.Drawing.Size(80, 20) };
-            columnComboBox_ = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new System.Drawing.Point(95, 12), Size = new System.Drawing.Size(200, 21) };
+            columnComboBox_ = new OwnComboBox { DropDownStyle = ComboBoxStyle.DropDownList, EnableOnForm = true, ValidationType = OwnComboBoxValidationType.SelectionRequired, Location = new System.Drawing.Point(95, 12), Size = new System.Drawing.Size(200, 21) };
             okButton_ = new Button { Text = "OK", Location = new System.Drawing.Point(139, 50), Size = new System.Drawing.Size(75, 25) };
             okButton_.Click += OnOkButtonClick;
             cancelButton_ = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new System.Drawing.Point(220, 50), Size = new System.Drawing.Size(75, 25) };
