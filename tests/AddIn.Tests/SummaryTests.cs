@@ -100,11 +100,13 @@ namespace AddIn.Tests
             {
                 var form = new AdvancedSummaryForm();
                 Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
                 Control<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedItem = "Vendor";
                 Control<RadioButton>(form, "rowgroup1DescendingRadioButton__").Checked = true;
                 Control<ComboBox>(form, "calcColumn1ComboBox__").SelectedItem = "Amount";
+                // Sum, the first function, follows the "not used" entry that the function box's check skips.
                 var function = Control<ComboBox>(form, "calcFunc1ComboBox__");
-                function.SelectedItem = function.Items.Cast<ConsolidationFunctionData>().Single(f => f.Function == XlConsolidationFunction.xlMax);
+                function.SelectedItem = function.Items.Cast<ConsolidationFunctionData>().Single(f => f.Function == XlConsolidationFunction.xlSum);
                 Assert.True(form.TryRun(null, true));
                 var sheet = bench.Sheet;
                 Assert.Equal(MessagesRes.AdvancedSummaryForm_Sheet_Advanced_summary, sheet.Name);
@@ -114,9 +116,9 @@ namespace AddIn.Tests
                 Assert.Equal((int)XlSortOrder.xlDescending, row.AutoSortOrder);
                 var amount = (PivotField)pivot.PivotFields("Amount");
                 Assert.Equal(XlPivotFieldOrientation.xlDataField, amount.Orientation);
-                Assert.Equal(XlConsolidationFunction.xlMax, amount.Function);
-                // Laid out when ManualUpdate went back to false: each vendor's largest amount, vendors descending.
-                Assert.Equal(new[] { "Vendor|Max of Amount", "Gamma|410", "Beta|300", "Acme|100" }, Texts(pivot.TableRange1));
+                Assert.Equal(XlConsolidationFunction.xlSum, amount.Function);
+                // Laid out when ManualUpdate went back to false: each vendor's sum of amounts, vendors descending.
+                Assert.Equal(new[] { "Vendor|Sum of Amount", "Gamma|410", "Beta|550", "Acme|195" }, Texts(pivot.TableRange1));
                 Assert.EndsWith("(@)[Vendor], (1) " + function.Text + ": [Amount]\r\n" + MessagesRes.BaseForm_Records + ": 6", ToolComment(sheet));
             }
         }
