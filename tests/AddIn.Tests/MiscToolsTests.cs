@@ -161,7 +161,7 @@ namespace AddIn.Tests
                 form.Init(bench.Model, true, true);
                 Click(Control<Button>(form, "btnConnectToQBO"));
                 // The sign-in's client key comes from the vendor's licence server, which cannot be reached here.
-                Assert.StartsWith("TeamMate Analytics: " + MessagesRes.QuickBook_Failed, Assert.Single(bench.Dialogs));
+                Assert.StartsWith("TeamMate Analytics: " + string.Format(MessagesRes.QuickBook_Failed, ""), Assert.Single(bench.Dialogs));
                 Assert.False(QuickBook.IsActive);
             }
         }
