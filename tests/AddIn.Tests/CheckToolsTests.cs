@@ -251,8 +251,14 @@ namespace AddIn.Tests
                 bench.Range("B2").NumberFormat = "0.00";
                 bench.Range("E1").NumberFormat = "0.00";
                 bench.Range("A5").NumberFormat = "0.00";
+                // Fonts are kept for the cells they are set on: those inside the cleared ranges go with them.
+                foreach (var address in new[] { "A1:B1", "E1", "A5:B5" })
+                {
+                    bench.Range(address).Font.Bold = true;
+                }
                 bench.Model.GeneralButtonsHelper.ClearFormat();
                 Assert.Equal(new object[] { "0.00", "General", "General" }, new[] { "B2", "E1", "A5" }.Select(a => bench.Range(a).NumberFormat));
+                Assert.Equal(new object[] { true, false, false }, new[] { "A1:B1", "E1", "A5:B5" }.Select(a => bench.Range(a).Font.Bold));
             }
         }
 

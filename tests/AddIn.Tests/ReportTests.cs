@@ -126,7 +126,8 @@ namespace AddIn.Tests
         [Fact]
         public void AgingStandardBandsSortEachDateIntoItsBandOnTheWorkingCopy()
         {
-            using (var bench = new Workbench("Id,Amount,Date\n1,100,2020-01-05\n2,250,2020-02-20\n3,75,2020-03-25\n4,300,\n5,60,2020-04-10\n"))
+            // The dates are typed month/day/year, as the tests' culture writes them: Excel reads such text as dates.
+            using (var bench = new Workbench("Id,Amount,Date\n1,100,1/5/2020\n2,250,2/20/2020\n3,75,3/25/2020\n4,300,\n5,60,4/10/2020\n"))
             {
                 var form = new AgingForm();
                 Assert.True(form.Init(bench.Model, true, true));

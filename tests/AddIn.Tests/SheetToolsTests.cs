@@ -321,9 +321,19 @@ namespace AddIn.Tests
         {
             using (var bench = new Workbench("Region,Amount\nNorth,10\nSouth,20\nNorth,30\n"))
             {
+                // The add-in started on this Excel as the runtime starts it, so that its handlers of Excel's events run.
+                var host = new System.ComponentModel.Design.ServiceContainer();
+                host.AddService(typeof(Microsoft.Office.Interop.Excel.Application), bench.App);
+                Microsoft.VisualStudio.Tools.Applications.Runtime.IEntryPoint addIn = new TeamMateVSTO.ThisAddIn(new Microsoft.Office.Tools.Excel.ApplicationFactory(), host);
+                addIn.Initialize();
+                addIn.InitializeDataBindings();
+                addIn.FinishInitialization();
+                bool error = false;
+                bench.OnDialog = dialog => error |= dialog is TeamMateVSTO.Forms.Common.ErrorForm;
                 var form = OpenSplit(bench);
                 Field<Button>(form, "addAllButton").PerformClick();
                 Assert.True(form.TryRun(null, true));
+                Assert.False(error);
                 var book = bench.App.ActiveWorkbook;
                 var north = Workbench.Rows((Worksheet)book.Worksheets["North"]);
                 Assert.Equal(new[] { "North", "30" }, north[2].Take(2));

@@ -54,19 +54,27 @@ namespace Microsoft.Office.Interop.Excel
         public event AppEvents_WindowActivateEventHandler WindowActivate;
         public event AppEvents_WindowDeactivateEventHandler WindowDeactivate;
 
-        internal void RaiseNewWorkbook(Workbook wb) { if (EnableEvents) NewWorkbook?.Invoke(wb); }
-        internal void RaiseWorkbookOpen(Workbook wb) { if (EnableEvents) WorkbookOpen?.Invoke(wb); }
-        internal void RaiseWorkbookBeforeClose(Workbook wb, ref bool cancel) { if (EnableEvents) WorkbookBeforeClose?.Invoke(wb, ref cancel); }
-        internal void RaiseWorkbookBeforeSave(Workbook wb, bool ui, ref bool cancel) { if (EnableEvents) WorkbookBeforeSave?.Invoke(wb, ui, ref cancel); }
-        internal void RaiseWorkbookAfterSave(Workbook wb, bool ok) { if (EnableEvents) WorkbookAfterSave?.Invoke(wb, ok); }
-        internal void RaiseWorkbookNewSheet(Workbook wb, object sh) { if (EnableEvents) WorkbookNewSheet?.Invoke(wb, sh); }
-        internal void RaiseSheetBeforeDelete(object sh) { if (EnableEvents) SheetBeforeDelete?.Invoke(sh); }
-        internal void RaiseSheetChange(object sh, Range target) { if (EnableEvents) SheetChange?.Invoke(sh, target); }
-        internal void RaiseSheetSelectionChange(object sh, Range target) { if (EnableEvents) SheetSelectionChange?.Invoke(sh, target); }
+        // Excel keeps an exception of an add-in's event handler in the event: the next handler is called and the
+        // code that caused the event goes on.
+        static void Raise<T>(T handlers, Action<T> call) where T : Delegate
+        {
+            if (handlers == null) return;
+            foreach (T handler in handlers.GetInvocationList()) { try { call(handler); } catch (Exception) { } }
+        }
+
+        internal void RaiseNewWorkbook(Workbook wb) { if (EnableEvents) Raise(NewWorkbook, h => h(wb)); }
+        internal void RaiseWorkbookOpen(Workbook wb) { if (EnableEvents) Raise(WorkbookOpen, h => h(wb)); }
+        internal void RaiseWorkbookBeforeClose(Workbook wb, ref bool cancel) { bool c = cancel; if (EnableEvents) Raise(WorkbookBeforeClose, h => h(wb, ref c)); cancel = c; }
+        internal void RaiseWorkbookBeforeSave(Workbook wb, bool ui, ref bool cancel) { bool c = cancel; if (EnableEvents) Raise(WorkbookBeforeSave, h => h(wb, ui, ref c)); cancel = c; }
+        internal void RaiseWorkbookAfterSave(Workbook wb, bool ok) { if (EnableEvents) Raise(WorkbookAfterSave, h => h(wb, ok)); }
+        internal void RaiseWorkbookNewSheet(Workbook wb, object sh) { if (EnableEvents) Raise(WorkbookNewSheet, h => h(wb, sh)); }
+        internal void RaiseSheetBeforeDelete(object sh) { if (EnableEvents) Raise(SheetBeforeDelete, h => h(sh)); }
+        internal void RaiseSheetChange(object sh, Range target) { if (EnableEvents) Raise(SheetChange, h => h(sh, target)); }
+        internal void RaiseSheetSelectionChange(object sh, Range target) { if (EnableEvents) Raise(SheetSelectionChange, h => h(sh, target)); }
 
         // Sheet activation inside the active workbook raises SheetActivate/SheetDeactivate, as Excel does.
-        internal void RaiseSheetActivate(Worksheet sh) { if (EnableEvents && sh != null && sh.Book == active) SheetActivate?.Invoke(sh); }
-        internal void RaiseSheetDeactivate(Worksheet sh) { if (EnableEvents && sh != null && sh.Book == active) SheetDeactivate?.Invoke(sh); }
+        internal void RaiseSheetActivate(Worksheet sh) { if (EnableEvents && sh != null && sh.Book == active) Raise(SheetActivate, h => h(sh)); }
+        internal void RaiseSheetDeactivate(Worksheet sh) { if (EnableEvents && sh != null && sh.Book == active) Raise(SheetDeactivate, h => h(sh)); }
 
         internal void ActivateWorkbook(Workbook wb)
         {
@@ -76,13 +84,13 @@ namespace Microsoft.Office.Interop.Excel
             if (!EnableEvents) return;
             if (old != null && Workbooks.List.Contains(old))
             {
-                WindowDeactivate?.Invoke(old, old.Window);
-                WorkbookDeactivate?.Invoke(old);
+                Raise(WindowDeactivate, h => h(old, old.Window));
+                Raise(WorkbookDeactivate, h => h(old));
             }
             if (wb != null)
             {
-                WorkbookActivate?.Invoke(wb);
-                WindowActivate?.Invoke(wb, wb.Window);
+                Raise(WorkbookActivate, h => h(wb));
+                Raise(WindowActivate, h => h(wb, wb.Window));
             }
         }
 
@@ -93,7 +101,7 @@ namespace Microsoft.Office.Interop.Excel
             if (active == wb)
             {
                 active = null;
-                if (EnableEvents) { WindowDeactivate?.Invoke(wb, wb.Window); WorkbookDeactivate?.Invoke(wb); }
+                if (EnableEvents) { Raise(WindowDeactivate, h => h(wb, wb.Window)); Raise(WorkbookDeactivate, h => h(wb)); }
                 if (Workbooks.List.Count > 0) ActivateWorkbook(Workbooks.List[Math.Min(i, Workbooks.List.Count - 1)]);
             }
         }

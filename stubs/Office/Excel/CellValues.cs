@@ -1,6 +1,8 @@
 // Stand-in helper for how Excel (Microsoft.Office.Interop.Excel) stores, converts and displays cell values.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 
 namespace Microsoft.Office.Interop.Excel
@@ -55,7 +57,8 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        // Text typed into a cell: numbers become numbers, dates become dates, the rest stays text.
+        // Text typed into a cell: numbers become numbers, dates (ISO, or as the current culture writes them) become
+        // dates, the rest stays text.
         internal static object Parse(string s, CellData cell)
         {
             string t = s.Trim();
@@ -70,7 +73,7 @@ namespace Microsoft.Office.Interop.Excel
                 }
                 DateTime dt;
                 if (DateTime.TryParseExact(t, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt)
-                    || DateTime.TryParseExact(t, CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentCulture, DateTimeStyles.None, out dt))
+                    || DateTime.TryParseExact(t, CultureDateFormats(), CultureInfo.CurrentCulture, DateTimeStyles.None, out dt))
                 {
                     if (cell != null && cell.NumberFormat == null) cell.NumberFormat = dt.TimeOfDay.Ticks == 0 ? "m/d/yyyy" : "m/d/yyyy h:mm";
                     return dt;
@@ -79,6 +82,20 @@ namespace Microsoft.Office.Interop.Excel
             if (string.Equals(t, "TRUE", StringComparison.OrdinalIgnoreCase)) return true;
             if (string.Equals(t, "FALSE", StringComparison.OrdinalIgnoreCase)) return false;
             return s;
+        }
+
+        // The forms in which Excel reads typed text as a date: day, month and year in the order of the culture's short
+        // date, parted by "/", "-" or the culture's date separator, the year of four or two digits; or d-mmm-yyyy; each
+        // with a time after it or none.
+        static string[] CultureDateFormats()
+        {
+            DateTimeFormatInfo culture = CultureInfo.CurrentCulture.DateTimeFormat;
+            var order = culture.ShortDatePattern.Where(ch => ch == 'd' || ch == 'M' || ch == 'y').Distinct().ToList();
+            var dates = new List<string> { "d-MMM-yyyy", "d-MMM-yy", "d MMM yyyy", "d MMM yy" };
+            foreach (string separator in new[] { "/", "-", culture.DateSeparator }.Distinct())
+                foreach (string year in new[] { "yyyy", "yy" })
+                    dates.Add(string.Join(separator, order.Select(ch => ch == 'd' ? "d" : ch == 'M' ? "M" : year)));
+            return dates.SelectMany(d => new[] { d, d + " H:mm", d + " H:mm:ss" }).ToArray();
         }
 
         internal static bool IsDateFormat(string nf)

@@ -569,10 +569,16 @@ namespace Microsoft.Office.Interop.Excel
 
         internal KeptProps Props(XRange range) { return Keep<KeptProps>("Props", range); }
 
+        // What is kept for a range inside the cleared one goes with it.
         internal void ClearFormats(XRange range)
         {
-            string suffix = "|" + range.AddressOf(true, true, false);
-            foreach (string k in Kept.Keys.Where(k => k.EndsWith(suffix, StringComparison.Ordinal)).ToList()) Kept.Remove(k);
+            foreach (string k in Kept.Keys.Where(k => k.Substring(k.IndexOf('|') + 1).Split(',').All(part => Inside(part, range))).ToList()) Kept.Remove(k);
+        }
+
+        static bool Inside(string area, XRange range)
+        {
+            int r1, c1, r2, c2;
+            return A1.ParseArea(area, out r1, out c1, out r2, out c2) && range.areas.Any(a => a.Contains(r1, c1) && a.Contains(r2, c2));
         }
 
         internal Comment GetComment(XRange range, bool create, object text)
