@@ -128,8 +128,10 @@ namespace AddIn.Tests
         [Fact]
         public void AgingStandardBandsSortEachDateIntoItsBandOnTheWorkingCopy()
         {
-            // Dated 87, 41 and 7 days before today, none, and 10 days after: the as-of date is "Today", as the form starts.
-            string Day(int days) => System.DateTime.Today.AddDays(days).ToString("yyyy-MM-dd");
+            // Dated 87, 41 and 7 days before today, none, and 10 days after, typed in the culture's order without leading
+            // zeros (Excel reads such text as dates): the as-of date is "Today", as the form starts.
+            var typed = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.Replace("MM", "M").Replace("dd", "d");
+            string Day(int days) => System.DateTime.Today.AddDays(days).ToString(typed);
             using (var bench = new Workbench("Id,Amount,Date\n1,100," + Day(-87) + "\n2,250," + Day(-41) + "\n3,75," + Day(-7) + "\n4,300,\n5,60," + Day(10) + "\n"))
             {
                 var form = new AgingForm();
