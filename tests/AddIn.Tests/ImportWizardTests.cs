@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
+using TeamMateVSTO.Forms.ImportWizard;
 using TeamMateVSTO.Forms.Standalone;
+using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Xunit;
 
@@ -14,7 +17,7 @@ namespace AddIn.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private static T Control<T>(ImportWizardForm form, string name) => (T)typeof(ImportWizardForm).GetField(name, Private).GetValue(form);
+        private static T Control<T>(Form form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);
 
         /// <summary>The wizard as OnToolClick opens it, with the source chosen as the open-source button leaves it.</summary>
         private static ImportWizardForm OpenWizard(Workbench bench, string source, SourceFileType type)
@@ -135,17 +138,35 @@ namespace AddIn.Tests
             {
                 try
                 {
-                    var model = OpenWizard(bench, csv, SourceFileType.Delimited).importModel;
-                    // As the delimiter dialog and the column editor leave it.
-                    model.Delimiter = DelimiterEnum.Comma.ToString();
-                    model.SetTextQualifer(TextQuatiferEnum.DoubleQ.ToString());
-                    model.RowField = 1;
+                    var form = OpenWizard(bench, csv, SourceFileType.Delimited);
+                    form.Show();
+                    Control<ComboBox>(form, "encodingComboBox_").SelectedValue = (int)EncodingEnum.UTF8;
+                    // New opens the delimiter dialog and then the column editor: each is clicked as the user does, after
+                    // the bench's tick, so that a message either of them shows is answered too.
+                    DataGridView grid = null;
+                    var clicked = new HashSet<Form>();
+                    bench.Answer = DialogResult.None;
+                    bench.OnDialog = dialog =>
+                    {
+                        if (dialog is DelimDefineForm delimiters && clicked.Add(dialog))
+                            dialog.BeginInvoke((Action)(() => Control<Button>(delimiters, "buttonUpdateformat").PerformClick()));
+                        else if (dialog is EditModelColumnForm editor && clicked.Add(dialog))
+                            dialog.BeginInvoke((Action)(() => { grid = Control<DataGridView>(editor, "dataGridView"); editor.DialogResult = DialogResult.OK; }));
+                        else if (!clicked.Contains(dialog))
+                            dialog.DialogResult = DialogResult.Cancel;
+                    };
+                    Control<Button>(form, "newButton_").PerformClick();
+                    bench.OnDialog = null;
 
-                    var table = (System.Data.DataTable)model.ReadSource();
-
-                    Assert.Equal(new[] { "[1] Name", "[2] City", "[3] Amount" }, table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName.TrimEnd()));
-                    Assert.Equal(3, table.Rows.Count);
-                    Assert.Equal(new object[] { "Alpha", "Paris, FR", "10" }, table.Rows[1].ItemArray);
+                    Assert.DoesNotContain(bench.Dialogs, d => d.Contains(MessagesRes.BaseForm_You_missing_required_input));
+                    Assert.Equal(EncodingEnum.UTF8, form.importModel.EncodingCustom);
+                    Assert.Equal(DelimiterEnum.Comma.ToString(), form.importModel.Delimiter);
+                    // The column editor shows the source split on the commas, quoted text kept whole, a grid row a line.
+                    var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value).TrimEnd()).ToArray()).ToList();
+                    Assert.Equal(3, rows.Count);
+                    Assert.Equal(new[] { "Name", "City", "Amount" }, rows[0]);
+                    Assert.Equal(new[] { "Alpha", "Paris, FR", "10" }, rows[1]);
+                    form.Close();
                 }
                 finally
                 {

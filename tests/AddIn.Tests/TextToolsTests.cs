@@ -255,7 +255,7 @@ namespace AddIn.Tests
                 var form = new SheetCheckerForm();
                 Assert.False(form.Init(bench.Model, true, true, null));
                 var errors = Field<CheckedListBox>(form, "errorListBox");
-                Assert.Single(errors.Items);
+                Assert.Equal(MessagesRes.SheetCheckerForm_Blank_rows, errors.GetItemText(errors.Items.Cast<object>().Single()));
                 Invoke(form, "OnFixAllButtonClick");
                 Assert.Equal(new object[] { "a", "b" }, Column(bench, "A2:A3"));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -284,11 +284,13 @@ namespace AddIn.Tests
                 Field<TextBox>(form, "findTextBox_").Text = "old";
                 Field<TextBox>(form, "replaceTextBox_").Text = "new";
                 Field<ComboBox>(form, "lookInComboBox_").SelectedIndex = 0;
+                form.Show();
                 using (OnModal<GlobalFindAndReplaceResultForm>(bench, result => Invoke(result, "OnReplaceAllButtonClick")))
                 {
-                    form.TryRun(null, true);
+                    Field<Button>(form, "nextButton_").PerformClick();
                 }
                 Assert.Equal(new object[] { "new road", "new", "new" }, Column(bench, "A2:A4"));
+                form.Close();
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using TeamMateVSTO.Localization;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms.Common
@@ -7,6 +8,11 @@ namespace TeamMateVSTO.Forms.Common
 	internal class BlankColumnsSheetCheck : SheetCheckBase
 	{
 		private readonly List<int> _blankColumns = new List<int>();
+
+		public BlankColumnsSheetCheck()
+		{
+			Name = MessagesRes.SheetCheckerForm_Blank_columns;
+		}
 
 		public override bool IsValid(SheetCheckerData data)
 		{

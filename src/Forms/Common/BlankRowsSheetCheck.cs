@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.Localization;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms.Common
@@ -8,6 +9,11 @@ namespace TeamMateVSTO.Forms.Common
 	internal class BlankRowsSheetCheck : SheetCheckBase
 	{
 		private readonly List<int> _rowsWithBlankCells = new List<int>();
+
+		public BlankRowsSheetCheck()
+		{
+			Name = MessagesRes.SheetCheckerForm_Blank_rows;
+		}
 
 		public override bool IsValid(SheetCheckerData data)
 		{

@@ -1,11 +1,17 @@
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.Localization;
 
 namespace TeamMateVSTO.Forms.Common
 {
     internal class DuplicateHeadersSheetCheck : SheetCheckBase
     {
+        public DuplicateHeadersSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Duplicate_headers;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             var found = new List<string>();

@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.Localization;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms.Common
 {
     class EmptyCellsSheetCheck : SheetCheckBase
     {
+        public EmptyCellsSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Empty_cells;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             Excel.Range beyondLastCell;

@@ -1,10 +1,16 @@
 using System;
 using System.Linq;
+using TeamMateVSTO.Localization;
 
 namespace TeamMateVSTO.Forms.Common
 {
     class LineBreakHeadersSheetCheck : SheetCheckBase
     {
+        public LineBreakHeadersSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Break_headers;
+        }
+
         /// <summary>
         /// Excel indexes are 1-based, so this scans header row 1 from column 1 through LastColumn
         /// inclusive.

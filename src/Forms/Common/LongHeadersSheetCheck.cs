@@ -2,11 +2,17 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.Localization;
 
 namespace TeamMateVSTO.Forms.Common
 {
     internal class LongHeadersSheetCheck : SheetCheckBase
     {
+        public LongHeadersSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Long_headers;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             foreach (var caption in SheetHelper.GetColumnCaptions(data.Sheet))

@@ -1,5 +1,6 @@
 using System;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.Localization;
 
 namespace TeamMateVSTO.Forms.Common
 {
@@ -8,6 +9,11 @@ namespace TeamMateVSTO.Forms.Common
     /// </summary>
     internal class MissingHeadersSheetCheck : SheetCheckBase
     {
+        public MissingHeadersSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Missing_headers;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             for (int column = 1; column <= data.LastColumn; column++)

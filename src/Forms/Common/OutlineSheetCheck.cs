@@ -1,11 +1,17 @@
 using System;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.Localization;
 
 namespace TeamMateVSTO.Forms.Common
 {
     internal class OutlineSheetCheck : SheetCheckBase
     {
+        public OutlineSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Outline;
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override bool IsValid(SheetCheckerData data)
 		{

@@ -71,6 +71,11 @@ namespace TeamMateVSTO.Forms.Common
 
     internal class EmptySheetCheck : SheetCheckBase
     {
+        public EmptySheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Empty_sheet;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             return data.LastRow > 0 && data.LastColumn > 0;
@@ -79,6 +84,11 @@ namespace TeamMateVSTO.Forms.Common
 
     internal class ApostropheSheetCheck : SheetCheckBase
     {
+        public ApostropheSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Apostrophe;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             return !data.Sheet.Name.Contains("'");
@@ -162,6 +172,11 @@ namespace TeamMateVSTO.Forms.Common
 
     internal class SharedSheetCheck : SheetCheckBase
     {
+        public SharedSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Shared_workbook;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {                        
             return !data.Model.ExcelApplication.ActiveWorkbook.MultiUserEditing;            
@@ -170,6 +185,11 @@ namespace TeamMateVSTO.Forms.Common
 
     internal class Rows65336SheetCheck : SheetCheckBase
     {
+        public Rows65336SheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Trunc_65536;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             // Fails only when LastRow falls in 65526 to 65546, within ten rows of 65536, either
@@ -180,6 +200,11 @@ namespace TeamMateVSTO.Forms.Common
 
     internal class ExclamationSheetCheck : SheetCheckBase
     {
+        public ExclamationSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Exclamation;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             return !data.Sheet.Name.Contains("!");
@@ -195,6 +220,11 @@ namespace TeamMateVSTO.Forms.Common
 
     internal class Rows1MSheetCheck : SheetCheckBase
     {
+        public Rows1MSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Trunc_1M;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             // A sheet filled to the row limit returned by Utils.MaxRow fails, since rows past it
@@ -205,6 +235,11 @@ namespace TeamMateVSTO.Forms.Common
 
     internal class PivotTableSheetCheck : SheetCheckBase
     {
+        public PivotTableSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_PivotTable;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             if (data.Sheet.PivotTables() != null)

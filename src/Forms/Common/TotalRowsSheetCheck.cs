@@ -10,6 +10,11 @@ namespace TeamMateVSTO.Forms.Common
     /// </summary>
     internal class TotalRowsSheetCheck : SheetCheckBase
     {
+        public TotalRowsSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Total_rows;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool IsValid(SheetCheckerData data)
         {

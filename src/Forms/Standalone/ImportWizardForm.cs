@@ -1498,7 +1498,7 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.encodingComboBox_.Name = "encodingComboBox_";
 			this.encodingComboBox_.NeedApplyFilter = false;
 			this.encodingComboBox_.VisibleOnForm = true;
-			this.encodingComboBox_.SelectedIndexChanged += new System.EventHandler(this.SheetComboBox_SelectedIndexChanged);
+			this.encodingComboBox_.SelectedIndexChanged += new System.EventHandler(this.EncodingComboBox__SelectedIndexChanged);
 			//
 			// encodingLabel
 			//

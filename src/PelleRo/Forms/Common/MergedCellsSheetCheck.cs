@@ -2,12 +2,18 @@ using System;
 using System.Linq;
 using System.Reflection;
 
+using TeamMateVSTO.Localization;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms.Common
 {
     class MergedCellsSheetCheck: SheetCheckBase
     {
+        public MergedCellsSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Merged_cells;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             if (data.LastRow == 0 || data.LastColumn == 0)

@@ -1,11 +1,17 @@
 using System;
 
+using TeamMateVSTO.Localization;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms.Common
 {
     class ProtectedBookCheck: SheetCheckBase
     {
+        public ProtectedBookCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Protected_workbook;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             // A worksheet's Parent is its workbook.

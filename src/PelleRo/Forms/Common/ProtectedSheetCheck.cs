@@ -1,11 +1,17 @@
 using System;
 
+using TeamMateVSTO.Localization;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TeamMateVSTO.Forms.Common
 {
     class ProtectedSheetCheck: SheetCheckBase
     {
+        public ProtectedSheetCheck()
+        {
+            Name = MessagesRes.SheetCheckerForm_Protected_sheet;
+        }
+
         public override bool IsValid(SheetCheckerData data)
         {
             // Only content protection is checked here, not any other protection flags.
