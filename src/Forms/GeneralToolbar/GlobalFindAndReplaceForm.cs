@@ -458,7 +458,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
             folderTextBox_.UseErrorProvider = true;
             folderTextBox_.ValidationType = OwnTextBoxValidationType.TextRequired;
             folderTextBox_.VisibleOnForm = true;
-            folderTextBox_.CustomValidation += new EventHandler(OnBackupFolderTextBoxCustomValidation);
+            folderTextBox_.CustomValidation += new EventHandler(OnFolderTextBoxCustomValidation);
             // 
             // panel1
             // 
@@ -599,6 +599,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
             backupFolderTextBox_.UseErrorProvider = true;
             backupFolderTextBox_.ValidationType = OwnTextBoxValidationType.TextRequired;
             backupFolderTextBox_.VisibleOnForm = true;
+            backupFolderTextBox_.CustomValidation += new EventHandler(OnBackupFolderTextBoxCustomValidation);
             // 
             // reviewEachWorkbookCheckBox_
             // 
