@@ -319,8 +319,9 @@ namespace AddIn.Tests
         [Fact]
         public void SplitWritesTheRowsOfEachChosenValueToItsOwnSheet()
         {
-            using (var bench = new Workbench("Region,Amount\nNorth,10\nSouth,20\nNorth,30\n"))
+            using (var bench = new Workbench("Region,Date\nNorth,2026-01-05\nSouth,2026-01-08\nNorth,2026-01-09\n"))
             {
+                var source = bench.Sheet;
                 // The add-in started on this Excel as the runtime starts it, so that its handlers of Excel's events run.
                 var host = new System.ComponentModel.Design.ServiceContainer();
                 host.AddService(typeof(Microsoft.Office.Interop.Excel.Application), bench.App);
@@ -336,7 +337,8 @@ namespace AddIn.Tests
                 Assert.False(error);
                 var book = bench.App.ActiveWorkbook;
                 var north = Workbench.Rows((Worksheet)book.Worksheets["North"]);
-                Assert.Equal(new[] { "North", "30" }, north[2].Take(2));
+                // Each record as the source shows it, its date as a date.
+                Assert.Equal(Workbench.Rows(source)[3], north[2].Take(2));
                 Assert.Equal(3, north.Count);
                 Assert.Equal(2, Workbench.Rows((Worksheet)book.Worksheets["South"]).Count);
             }

@@ -375,7 +375,8 @@ namespace Microsoft.Office.Interop.Excel
             return false;
         }
 
-        // As Excel does: a new sheet before the active one, with the source's header and the count's records.
+        // As Excel does: a new sheet before the active one, with the source's header and the count's records, their values
+        // and number formats.
         private void ShowDetail(Range cell)
         {
             string item;
@@ -397,6 +398,7 @@ namespace Microsoft.Office.Interop.Excel
                 for (var c = place.C1; c <= place.C2; c++)
                 {
                     detail.Cells[row, c - place.C1 + 1].Value2 = place.Sheet.Cells[r, c].Value2;
+                    detail.Cells[row, c - place.C1 + 1].NumberFormat = place.Sheet.Cells[r, c].NumberFormat;
                 }
                 row++;
             }
