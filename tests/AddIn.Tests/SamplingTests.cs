@@ -207,6 +207,12 @@ namespace AddIn.Tests
                 Click(form, "OnEstimateButtonClick");
                 Assert.Empty(bench.Dialogs);
                 Assert.Equal("59", Control<Control>(form, "textBoxSampleSize").Text);
+                // Apply checks every shown box: the book value, typed, turns valid, and the extraction runs
+                // (to where the hidden sheet name stops it, as in the test above) in a new workbook.
+                Control<Control>(form, "textBox_bookValue").Text = "100000";
+                Click(form, "OnExtractButtonClick");
+                Assert.DoesNotContain(bench.Dialogs, text => text.Contains(MessagesRes.BaseForm_You_missing_required_input));
+                Assert.Equal(2, bench.App.Workbooks.Count);
             }
         }
 

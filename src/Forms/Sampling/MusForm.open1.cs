@@ -13,10 +13,9 @@ namespace TeamMateVSTO.Forms.Sampling
         public MusForm()
         {
             InitializeComponent();
-            // Calculate checks every box but these: the book value, population value and expected
-            // written-off amount, which OnInit marks invalid and nothing validates, and the sample size
-            // and interval, which Calculate itself fills.
-            skippedControls_ = new System.Collections.Generic.List<Control> { textBox_bookValue, textBox_populationValue_, textBoxExpectedWrittenOffAmount2, textBoxSampleSize, textBoxSamplingInterval };
+            // Calculate checks every box but these: the book value, which it does not read, and the
+            // sample size and interval, which Calculate itself fills.
+            skippedControls_ = new System.Collections.Generic.List<Control> { textBox_bookValue, textBoxSampleSize, textBoxSamplingInterval };
         }
 
         private void InitializeComponent()
@@ -68,7 +67,12 @@ namespace TeamMateVSTO.Forms.Sampling
             Place(this, comboBox_column_, 167, 0, 130);
             Place(this, comboBox_bookvalues_, 167, 1, 130);
             Place(this, textBox_bookValue, 167, 2, 130);
+            // OnInit shows the book value as an input (a configured value is a number of at least zero).
+            textBox_bookValue.ValidationType = OwnTextBoxValidationType.NumericPositiveRequiredAndZero;
+            // Nothing reads or shows this box or the expected written-off amount; shown, their colour
+            // from OnInit would refuse Apply.
             Place(this, textBox_populationValue_, 167, 3, 130);
+            textBox_populationValue_.Visible = false;
             Place(this, ruqR2AaTiN, 12, 4, 150, "Positive");
             Place(this, puSR8Bhvt0, 167, 4, 130);
             Place(this, mFBRZxLcoq, 12, 5, 150, "Negative");
@@ -89,6 +93,7 @@ namespace TeamMateVSTO.Forms.Sampling
             Place(this, label_expectedError, 12, 10, 150, "Expected error");
             Place(this, textBoxExpectedError, 167, 10, 130);
             Place(this, textBoxExpectedWrittenOffAmount2, 167, 11, 130);
+            textBoxExpectedWrittenOffAmount2.Visible = false;
 
             // Second column: the calculation, its results, the seed and the extraction.
             Place(this, checkBoxBPP_, 360, 0, 150, "BPP");
