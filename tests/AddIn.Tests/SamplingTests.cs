@@ -160,13 +160,7 @@ namespace AddIn.Tests
         {
             using (var bench = new Workbench(Ledger))
             {
-                // The add-in started on this Excel as the runtime starts it, so that its handlers of Excel's events run.
-                var host = new System.ComponentModel.Design.ServiceContainer();
-                host.AddService(typeof(Microsoft.Office.Interop.Excel.Application), bench.App);
-                Microsoft.VisualStudio.Tools.Applications.Runtime.IEntryPoint addIn = new TeamMateVSTO.ThisAddIn(new Microsoft.Office.Tools.Excel.ApplicationFactory(), host);
-                addIn.Initialize();
-                addIn.InitializeDataBindings();
-                addIn.FinishInitialization();
+                bench.StartAddIn();
                 var source = Workbench.Rows(bench.Sheet);
                 var form = Mus(bench, "5000", "0", "100000");
                 // No misstatement expected: the smallest n with P(no error in n of 100000 monetary units, 5000

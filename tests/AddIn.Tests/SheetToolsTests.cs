@@ -322,13 +322,7 @@ namespace AddIn.Tests
             using (var bench = new Workbench("Region,Date\nNorth,2026-01-05\nSouth,2026-01-08\nNorth,2026-01-09\n"))
             {
                 var source = bench.Sheet;
-                // The add-in started on this Excel as the runtime starts it, so that its handlers of Excel's events run.
-                var host = new System.ComponentModel.Design.ServiceContainer();
-                host.AddService(typeof(Microsoft.Office.Interop.Excel.Application), bench.App);
-                Microsoft.VisualStudio.Tools.Applications.Runtime.IEntryPoint addIn = new TeamMateVSTO.ThisAddIn(new Microsoft.Office.Tools.Excel.ApplicationFactory(), host);
-                addIn.Initialize();
-                addIn.InitializeDataBindings();
-                addIn.FinishInitialization();
+                bench.StartAddIn();
                 bool error = false;
                 bench.OnDialog = dialog => error |= dialog is TeamMateVSTO.Forms.Common.ErrorForm;
                 var form = OpenSplit(bench);

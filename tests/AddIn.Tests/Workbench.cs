@@ -47,6 +47,17 @@ namespace AddIn.Tests
             TeamMateVSTO.Forms.Common.ProgressFactory.countInstance = int.MinValue / 2;
         }
 
+        /// <summary>Starts the add-in on this Excel as the runtime does, so that its handlers of Excel's events run.</summary>
+        public void StartAddIn()
+        {
+            var host = new System.ComponentModel.Design.ServiceContainer();
+            host.AddService(typeof(Application), App);
+            Microsoft.VisualStudio.Tools.Applications.Runtime.IEntryPoint addIn = new TeamMateVSTO.ThisAddIn(new Microsoft.Office.Tools.Excel.ApplicationFactory(), host);
+            addIn.Initialize();
+            addIn.InitializeDataBindings();
+            addIn.FinishInitialization();
+        }
+
         public Range Range(string address) => (Range)Sheet.Range[address];
 
         /// <summary>The values of a sheet's used range, row by row, as the cells show them.</summary>
