@@ -6,6 +6,7 @@ using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Standalone;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
@@ -22,9 +23,6 @@ namespace AddIn.Tests
                 Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
             }
         }
-
-        static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
 
         [Fact]
         public void SequentialInvoicesExceptionsListGapsAndSoloRecords()

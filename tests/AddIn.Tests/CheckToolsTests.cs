@@ -10,6 +10,7 @@ using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
@@ -309,13 +310,6 @@ namespace AddIn.Tests
             return new Undo(() => bench.OnDialog = null);
         }
 
-        private sealed class Undo : IDisposable
-        {
-            private readonly Action undo_;
-            public Undo(Action undo) { undo_ = undo; }
-            public void Dispose() { undo_(); }
-        }
-
         private static IEnumerable<string[]> Filled(Worksheet sheet)
         {
             return Workbench.Rows(sheet).Where(r => r.Any(c => c.Length > 0));
@@ -327,22 +321,5 @@ namespace AddIn.Tests
             Invoke(form, "OnAddWordButtonClick");
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            for (var type = form.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                {
-                    return (T)field.GetValue(form);
-                }
-            }
-            throw new ArgumentException(name);
-        }
-
-        private static void Invoke(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
     }
 }

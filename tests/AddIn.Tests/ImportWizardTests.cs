@@ -10,22 +10,19 @@ using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
     public class ImportWizardTests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static T Control<T>(Form form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);
-
         /// <summary>The wizard as OnToolClick opens it, with the source chosen as the open-source button leaves it.</summary>
         private static ImportWizardForm OpenWizard(Workbench bench, string source, SourceFileType type)
         {
             var form = new ImportWizardForm();
             Assert.True(form.Init(bench.Model, true, true), string.Join("\n", bench.Dialogs));
-            Control<TextBox>(form, "sourceTextBox_").Text = source;
-            Control<ComboBox>(form, "sourceTypeComboBox_").SelectedIndex = (int)type;
+            Field<TextBox>(form, "sourceTextBox_").Text = source;
+            Field<ComboBox>(form, "sourceTypeComboBox_").SelectedIndex = (int)type;
             form.importModel.Init(bench.Model, form);
             return form;
         }
@@ -140,7 +137,7 @@ namespace AddIn.Tests
                 {
                     var form = OpenWizard(bench, csv, SourceFileType.Delimited);
                     form.Show();
-                    Control<ComboBox>(form, "encodingComboBox_").SelectedValue = (int)EncodingEnum.UTF8;
+                    Field<ComboBox>(form, "encodingComboBox_").SelectedValue = (int)EncodingEnum.UTF8;
                     // New opens the delimiter dialog and then the column editor: each is clicked as the user does, after
                     // the bench's tick, so that a message either of them shows is answered too.
                     DataGridView grid = null;
@@ -149,13 +146,13 @@ namespace AddIn.Tests
                     bench.OnDialog = dialog =>
                     {
                         if (dialog is DelimDefineForm delimiters && clicked.Add(dialog))
-                            dialog.BeginInvoke((Action)(() => Control<Button>(delimiters, "buttonUpdateformat").PerformClick()));
+                            dialog.BeginInvoke((Action)(() => Field<Button>(delimiters, "buttonUpdateformat").PerformClick()));
                         else if (dialog is EditModelColumnForm editor && clicked.Add(dialog))
-                            dialog.BeginInvoke((Action)(() => { grid = Control<DataGridView>(editor, "dataGridView"); editor.DialogResult = DialogResult.OK; }));
+                            dialog.BeginInvoke((Action)(() => { grid = Field<DataGridView>(editor, "dataGridView"); editor.DialogResult = DialogResult.OK; }));
                         else if (!clicked.Contains(dialog))
                             dialog.DialogResult = DialogResult.Cancel;
                     };
-                    Control<Button>(form, "newButton_").PerformClick();
+                    Field<Button>(form, "newButton_").PerformClick();
                     bench.OnDialog = null;
 
                     Assert.DoesNotContain(bench.Dialogs, d => d.Contains(MessagesRes.BaseForm_You_missing_required_input));
@@ -187,10 +184,10 @@ namespace AddIn.Tests
                     var form = OpenWizard(bench, report, SourceFileType.Fixed);
                     var marker = RecordMarker(form.importModel);
                     form.importModel.AddFields(marker, 0, 4, 5).Name = "Name";
-                    Control<TextBox>(form, "fileNameTextBox_").Text = template;
-                    Control<TextBox>(form, "descriptionTextBox_").Text = "Monthly sales";
+                    Field<TextBox>(form, "fileNameTextBox_").Text = template;
+                    Field<TextBox>(form, "descriptionTextBox_").Text = "Monthly sales";
 
-                    typeof(ImportWizardForm).GetMethod("SaveButton__Click", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Invoke(form, "SaveButton__Click");
 
                     var opened = new ImportModel();
                     Assert.True(opened.OpenIWModel(template));

@@ -16,6 +16,7 @@ using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.XERO;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
@@ -23,24 +24,6 @@ namespace AddIn.Tests
     {
         private const string Ledger = "Id,Amount,Vendor\n1,100,Acme\n2,250,Beta\n3,75,Acme\n4,300,Beta\n5,20,Acme\n6,410,Gamma\n";
         private const string Trial = "Lead,Sub,Account,Name,Balance,Prior\nA,A1,100,Cash,10,8\nA,A2,110,Bank,20,25\nB,B1,200,Stock,5,5\n";
-
-        /// <summary>A control of the form, by the name its code gives it.</summary>
-        private static T Control<T>(object form, string name) where T : class
-        {
-            for (var type = form.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null)
-                {
-                    return (T)field.GetValue(form);
-                }
-            }
-            return null;
-        }
-
-        /// <summary>A handler of the form, called as the click on its button calls it.</summary>
-        private static void Invoke(object form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 
         private static void Click(Control button) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
@@ -67,19 +50,12 @@ namespace AddIn.Tests
             return new Undo(() => bench.OnDialog = null);
         }
 
-        private sealed class Undo : IDisposable
-        {
-            private readonly Action undo_;
-            public Undo(Action undo) { undo_ = undo; }
-            public void Dispose() { undo_(); }
-        }
-
         private static Worksheet QuickSummaryOfAmountByVendor(Workbench bench)
         {
             var form = new QuickSummaryForm();
             Assert.True(form.Init(bench.Model, true, true));
-            Control<ComboBox>(form, "mainColumnComboBox").SelectedItem = "Vendor";
-            Control<ComboBox>(form, "column1ComboBox").SelectedItem = "Amount";
+            Field<ComboBox>(form, "mainColumnComboBox").SelectedItem = "Vendor";
+            Field<ComboBox>(form, "column1ComboBox").SelectedItem = "Amount";
             Assert.True(form.TryRun(null, true));
             return bench.Sheet;
         }
@@ -93,10 +69,10 @@ namespace AddIn.Tests
             {
                 var form = new FeedbackForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<TextBox>(form, "feedbackTextBox_").Text = "The report needs a total";
+                Field<TextBox>(form, "feedbackTextBox_").Text = "The report needs a total";
                 Invoke(form, "OnSendButtonClick");
-                Assert.Equal(MessagesRes.FeedbackForm_Thank_you, Control<Label>(form, "statusLabel_").Text);
-                Assert.False(Control<Button>(form, "sendButton_").Enabled);
+                Assert.Equal(MessagesRes.FeedbackForm_Thank_you, Field<Label>(form, "statusLabel_").Text);
+                Assert.False(Field<Button>(form, "sendButton_").Enabled);
             }
         }
 
@@ -111,7 +87,7 @@ namespace AddIn.Tests
                 bench.Model.ActiveEngagementIndex = 0;
                 using (var form = new ProjectSelectForm())
                 {
-                    var list = Control<ListView>(form, "mEngagementsListView");
+                    var list = Field<ListView>(form, "mEngagementsListView");
                     Assert.NotEqual(IntPtr.Zero, list.Handle);
                     Assert.True(form.Init(bench.Model, true, true));
                     list.Items[1].Selected = true;
@@ -131,14 +107,14 @@ namespace AddIn.Tests
             using (KeepSettingsFile())
             using (var form = new ProjectSelectForm())
             {
-                var list = Control<ListView>(form, "mEngagementsListView");
+                var list = Field<ListView>(form, "mEngagementsListView");
                 Assert.NotEqual(IntPtr.Zero, list.Handle);
                 Assert.True(form.Init(bench.Model, true, true));
                 using (OnDialog<ProjectDetailsForm>(bench, d =>
                 {
-                    Control<TextBox>(d, "projectNameTextBox").Text = "Audit 2024";
-                    Control<TextBox>(d, "companyTextBox").Text = "Acme";
-                    Click(Control<Button>(d, "doneButton"));
+                    Field<TextBox>(d, "projectNameTextBox").Text = "Audit 2024";
+                    Field<TextBox>(d, "companyTextBox").Text = "Acme";
+                    Click(Field<Button>(d, "doneButton"));
                 }))
                 {
                     Invoke(form, "OnAddButtonClick");
@@ -159,7 +135,7 @@ namespace AddIn.Tests
             {
                 // As the ribbon opens it: Init's result is not read (its dates stop at the hidden date pattern).
                 form.Init(bench.Model, true, true);
-                Click(Control<Button>(form, "btnConnectToQBO"));
+                Click(Field<Button>(form, "btnConnectToQBO"));
                 // The sign-in's client key comes from the vendor's licence server, which cannot be reached here.
                 Assert.StartsWith("TeamMate Analytics: " + string.Format(MessagesRes.QuickBook_Failed, ""), Assert.Single(bench.Dialogs));
                 Assert.False(QuickBook.IsActive);
@@ -174,15 +150,15 @@ namespace AddIn.Tests
                 var source = bench.Sheet;
                 var form = new LeadSchedulerForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<ComboBox>(form, "currentEndComboBox_").SelectedItem = "Lead";
-                Control<ComboBox>(form, "classificationComboBox_").SelectedItem = "Sub";
-                Control<ComboBox>(form, "reviewColumnsFormatComboBox_").SelectedItem = "Account";
-                Control<ComboBox>(form, "priorEndComboBox_").SelectedItem = "Name";
-                Control<ComboBox>(form, "thousandComboBox_").SelectedItem = "Balance";
+                Field<ComboBox>(form, "currentEndComboBox_").SelectedItem = "Lead";
+                Field<ComboBox>(form, "classificationComboBox_").SelectedItem = "Sub";
+                Field<ComboBox>(form, "reviewColumnsFormatComboBox_").SelectedItem = "Account";
+                Field<ComboBox>(form, "priorEndComboBox_").SelectedItem = "Name";
+                Field<ComboBox>(form, "thousandComboBox_").SelectedItem = "Balance";
                 // The chosen account columns make their caption boxes required text: typed captions pass the check.
                 form.Show();
-                Control<TextBox>(form, "ownTextBox1_").Text = "Acct no";
-                Control<TextBox>(form, "ownTextBox2_").Text = "Acct name";
+                Field<TextBox>(form, "ownTextBox1_").Text = "Acct no";
+                Field<TextBox>(form, "ownTextBox2_").Text = "Acct name";
                 // The staging sheet's name, the rows to drop and the schedules' ranges are hidden strings (empty
                 // here): Excel refuses the empty row address and the run ends there, with the index sheet made and
                 // the chosen columns copied, in the order lead, sub-lead, account number, account name, balance.
@@ -311,13 +287,13 @@ namespace AddIn.Tests
             using (var form = new ModuleSMManagerForm())
             {
                 Assert.True(form.Init(bench.Model, true, true));
-                Assert.Empty(Control<TreeView>(form, "treeView1").Nodes);
+                Assert.Empty(Field<TreeView>(form, "treeView1").Nodes);
                 bool? existingOffered = null;
                 using (OnDialog<SelectGroupForm>(bench, d =>
                 {
-                    existingOffered = Control<RadioButton>(d, "existRadioButton").Enabled;
-                    Control<TextBox>(d, "newControlTextBox").Text = "Audit";
-                    Click(Control<Button>(d, "okButton"));
+                    existingOffered = Field<RadioButton>(d, "existRadioButton").Enabled;
+                    Field<TextBox>(d, "newControlTextBox").Text = "Audit";
+                    Click(Field<Button>(d, "okButton"));
                 }))
                 {
                     // The module is then made in the diagram editor (SuperModuleForm), a WPF form that Mono cannot load.
@@ -326,7 +302,7 @@ namespace AddIn.Tests
                 }
                 Assert.Single(bench.Dialogs);
                 Assert.False(existingOffered);
-                var group = Control<SectionModules2>(form, "_sectionModules").lstGroupModule.Single();
+                var group = Field<SectionModules2>(form, "_sectionModules").lstGroupModule.Single();
                 Assert.Equal("Audit", group.Name);
                 Assert.Equal(TestLibraryType.USER, group.GroupModuleType);
                 Assert.Empty(group.lstModules);
@@ -342,10 +318,10 @@ namespace AddIn.Tests
             {
                 var form = new FeedbackForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<TextBox>(form, "feedbackTextBox_").Text = "   ";
+                Field<TextBox>(form, "feedbackTextBox_").Text = "   ";
                 Invoke(form, "OnSendButtonClick");
-                Assert.Equal(string.Empty, Control<Label>(form, "statusLabel_").Text);
-                Assert.True(Control<Button>(form, "sendButton_").Enabled);
+                Assert.Equal(string.Empty, Field<Label>(form, "statusLabel_").Text);
+                Assert.True(Field<Button>(form, "sendButton_").Enabled);
             }
         }
 
@@ -359,8 +335,8 @@ namespace AddIn.Tests
                 bench.Model.ActiveEngagementIndex = 0;
                 using (var form = new ProjectSelectForm())
                 {
-                    var list = Control<ListView>(form, "mEngagementsListView");
-                    var active = Control<TextBox>(form, "activeEngamentNameTextBox");
+                    var list = Field<ListView>(form, "mEngagementsListView");
+                    var active = Field<TextBox>(form, "activeEngamentNameTextBox");
                     Assert.NotEqual(IntPtr.Zero, list.Handle);
                     Assert.True(form.Init(bench.Model, true, true));
                     Assert.Equal(new[] { "Audit 2024", "Review 2025" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -390,8 +366,8 @@ namespace AddIn.Tests
             {
                 var form = new LeadSchedulerForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                var variance = Control<CheckBox>(form, "createCombinedBalance_");
-                var prior = Control<ComboBox>(form, "priorBalanceComboBox_");
+                var variance = Field<CheckBox>(form, "createCombinedBalance_");
+                var prior = Field<ComboBox>(form, "priorBalanceComboBox_");
                 Assert.Equal(MessagesRes.QuickSummaryForm_not_used, prior.SelectedItem);
                 Assert.False(variance.Enabled);
                 prior.SelectedItem = "Prior";
@@ -400,9 +376,9 @@ namespace AddIn.Tests
                 prior.SelectedIndex = 0;
                 Assert.False(variance.Enabled);
                 Assert.False(variance.Checked);
-                Control<TextBox>(form, "symbolOwnTextBox_").Text = "EUR";
-                Assert.Equal(string.Format(MessagesRes.LeadSchedulerForm_Display_balances_Thous, "EUR"), Control<RadioButton>(form, "thousandsDistribution_").Text);
-                Assert.Equal(string.Format(MessagesRes.LeadSchedulerForm_Display_balances_Pence, "EUR"), Control<RadioButton>(form, "pennyDistribution_").Text);
+                Field<TextBox>(form, "symbolOwnTextBox_").Text = "EUR";
+                Assert.Equal(string.Format(MessagesRes.LeadSchedulerForm_Display_balances_Thous, "EUR"), Field<RadioButton>(form, "thousandsDistribution_").Text);
+                Assert.Equal(string.Format(MessagesRes.LeadSchedulerForm_Display_balances_Pence, "EUR"), Field<RadioButton>(form, "pennyDistribution_").Text);
             }
         }
 

@@ -7,6 +7,7 @@ using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
@@ -14,27 +15,13 @@ namespace AddIn.Tests
     {
         private const string Ledger = "Id,Amount,Vendor\n1,100,Acme\n2,250,Beta\n3,75,Acme\n4,300,Beta\n5,20,Acme\n6,410,Gamma\n";
 
-        /// <summary>A control of the form, by the name its code gives it.</summary>
-        private static T Control<T>(object form, string name) where T : class
-        {
-            for (var type = form.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null)
-                {
-                    return (T)field.GetValue(form);
-                }
-            }
-            return null;
-        }
-
         private static Worksheet QuickSummaryBy(Workbench bench, Worksheet source, string column)
         {
             source.Activate();
             var form = new QuickSummaryForm();
             Assert.True(form.Init(bench.Model, true, true));
-            Control<ComboBox>(form, "mainColumnComboBox").SelectedItem = column;
-            Control<ComboBox>(form, "column1ComboBox").SelectedItem = "Amount";
+            Field<ComboBox>(form, "mainColumnComboBox").SelectedItem = column;
+            Field<ComboBox>(form, "column1ComboBox").SelectedItem = "Amount";
             Assert.True(form.TryRun(null, true));
             return bench.Sheet;
         }
@@ -47,8 +34,8 @@ namespace AddIn.Tests
                 if (form is SheetRenameForm rename)
                 {
                     title(rename.Text);
-                    Control<System.Windows.Forms.TextBox>(rename, "nameTextBox_").Text = name;
-                    Control<Button>(rename, "okButton_").PerformClick();
+                    Field<System.Windows.Forms.TextBox>(rename, "nameTextBox_").Text = name;
+                    Field<Button>(rename, "okButton_").PerformClick();
                 }
             };
         }

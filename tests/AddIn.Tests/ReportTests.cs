@@ -6,26 +6,13 @@ using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
     public class ReportTests
     {
         private const string Ledger = "Id,Amount,Group\n1,100,A\n2,250,B\n3,75,A\n4,300,B\n5,20,A\n6,410,B\n7,60,A\n8,90,B\n";
-
-        /// <summary>A control of the form, by the name its designer code gives it.</summary>
-        private static T Control<T>(Form form, string name) where T : class
-        {
-            for (var type = form.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null)
-                {
-                    return (T)field.GetValue(form);
-                }
-            }
-            return null;
-        }
 
         [Fact]
         public void LinearRegressionWritesRSquareAndTheLeastSquaresCoefficients()
@@ -35,8 +22,8 @@ namespace AddIn.Tests
                 var source = bench.Sheet;
                 var form = new LinearRegressionForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<ComboBox>(form, "outputInputYRangeComboBox_").SelectedItem = "Y";
-                Control<ComboBox>(form, "releateDataComboBox_").SelectedItem = "X";
+                Field<ComboBox>(form, "outputInputYRangeComboBox_").SelectedItem = "Y";
+                Field<ComboBox>(form, "releateDataComboBox_").SelectedItem = "X";
                 Assert.True(form.TryRun(null, true));
                 Assert.NotSame(source, bench.Sheet);
                 Assert.Equal(40 / 40.8, (double)((Range)bench.Sheet.Cells[1, 2]).Value2, 9);
@@ -55,7 +42,7 @@ namespace AddIn.Tests
                 var source = bench.Sheet;
                 var form = new OutlierForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<ComboBox>(form, "ValueFieldOwnComboBox").SelectedItem = "Amount";
+                Field<ComboBox>(form, "ValueFieldOwnComboBox").SelectedItem = "Amount";
                 Assert.True(form.TryRun(null, true));
                 // The flag formulas rest on hidden text (empty here): no row is flagged, so the run
                 // goes back to the source and says so.
@@ -72,9 +59,9 @@ namespace AddIn.Tests
                 var source = bench.Sheet;
                 var form = new NumberAnalysisForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<ComboBox>(form, "columnComboBox_").SelectedItem = "Amount";
+                Field<ComboBox>(form, "columnComboBox_").SelectedItem = "Amount";
                 form.Show();
-                Control<Button>(form, "okButton_").PerformClick();
+                Field<Button>(form, "okButton_").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.NotSame(source, bench.Sheet);
                 var rows = Workbench.Rows(bench.Sheet);
@@ -92,7 +79,7 @@ namespace AddIn.Tests
                 var form = new NumberAnalysisForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 form.Show();
-                Control<ComboBox>(form, "columnComboBox_").SelectedIndex = -1;
+                Field<ComboBox>(form, "columnComboBox_").SelectedIndex = -1;
                 Assert.False(form.TryRun(null, true));
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.BaseForm_You_missing_required_input));
                 Assert.Same(source, bench.Sheet);
@@ -108,10 +95,10 @@ namespace AddIn.Tests
                 var source = bench.Sheet;
                 var form = new AnalyticalReviewForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<ComboBox>(form, "accountComboBox").SelectedItem = "This";
-                Control<ComboBox>(form, "foldingComboBox").SelectedItem = "Last";
+                Field<ComboBox>(form, "accountComboBox").SelectedItem = "This";
+                Field<ComboBox>(form, "foldingComboBox").SelectedItem = "Last";
                 form.Show();
-                Control<Button>(form, "okButton").PerformClick();
+                Field<Button>(form, "okButton").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.NotSame(source, bench.Sheet);
                 Assert.Equal(MessagesRes.AnalyticalReviewForm_Sheet_Analytical_Review, bench.Sheet.Name);
@@ -136,9 +123,9 @@ namespace AddIn.Tests
             {
                 var form = new AgingForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
-                Control<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
-                Control<RadioButton>(form, "standardBandsRadioButton").Checked = true;
+                Field<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
+                Field<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
+                Field<RadioButton>(form, "standardBandsRadioButton").Checked = true;
                 form.TryRun(null, true);
                 // The bands are written on the working copy; the pivot after them rests on its
                 // source text, which is empty here (hidden), so the run stops there.
@@ -161,9 +148,9 @@ namespace AddIn.Tests
                 var form = new AgingForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 form.Show();
-                Control<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
-                Control<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
-                Assert.True(Control<RadioButton>(form, "defaultBandsRadioButton").Checked);
+                Field<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
+                Field<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
+                Assert.True(Field<RadioButton>(form, "defaultBandsRadioButton").Checked);
                 form.TryRun(null, true);
                 // Default bands age by month: each date becomes the first of its month on the working copy.
                 Assert.DoesNotContain(bench.Dialogs, text => text.Contains(MessagesRes.BaseForm_You_missing_required_input));
@@ -190,7 +177,7 @@ namespace AddIn.Tests
                 var form = new TeamMateVSTO.Forms.Sampling.StratificationForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 form.Show();
-                Control<Button>(form, "stratifyButton").PerformClick();
+                Field<Button>(form, "stratifyButton").PerformClick();
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.StratificationForm_Please_Select_Output_Options));
                 Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
             }
@@ -203,10 +190,10 @@ namespace AddIn.Tests
             var form = new TeamMateVSTO.Forms.Sampling.StratificationForm();
             Assert.True(form.Init(bench.Model, true, true));
             form.Show();
-            Control<ComboBox>(form, "stratifyColumnComboBox").SelectedItem = "Amount";
-            Control<ComboBox>(form, "amountColumnComboBox").SelectedItem = "Amount";
-            Control<RadioButton>(form, "manualBandsRadioButton").Checked = true;
-            var bands = Control<System.Data.DataTable>(form, "bandsDataTable");
+            Field<ComboBox>(form, "stratifyColumnComboBox").SelectedItem = "Amount";
+            Field<ComboBox>(form, "amountColumnComboBox").SelectedItem = "Amount";
+            Field<RadioButton>(form, "manualBandsRadioButton").Checked = true;
+            var bands = Field<System.Data.DataTable>(form, "bandsDataTable");
             for (int band = 0; band < bounds.Length - 1; band++)
             {
                 bands.Rows[band][1] = bounds[band];
@@ -225,16 +212,16 @@ namespace AddIn.Tests
             {
                 var source = bench.Sheet;
                 var form = Stratify(bench, 0m, 100m, 410m);
-                var bands = Control<System.Data.DataTable>(form, "bandsDataTable");
-                Control<Button>(form, "calculateButton").PerformClick();
+                var bands = Field<System.Data.DataTable>(form, "bandsDataTable");
+                Field<Button>(form, "calculateButton").PerformClick();
                 // Bands are [from, to) but the last takes its upper bound: 20, 60, 75, 90 (245 of 1,305, 19 %)
                 // and 100, 250, 300, 410 (1,060, 81 %); each holds 4 of the 8 records.
                 Assert.Equal(new[] { "4", "50", "245.00", "19" }, Band(bands, 0));
                 Assert.Equal(new[] { "4", "50", "1,060.00", "81" }, Band(bands, 1));
 
-                Control<CheckBox>(form, "keepDataSheetCheckBox").Checked = true;
-                Control<CheckBox>(form, "createPivotCheckBox").Checked = true;
-                Control<Button>(form, "stratifyButton").PerformClick();
+                Field<CheckBox>(form, "keepDataSheetCheckBox").Checked = true;
+                Field<CheckBox>(form, "createPivotCheckBox").Checked = true;
+                Field<Button>(form, "stratifyButton").PerformClick();
                 var data = (Worksheet)bench.App.ActiveWorkbook.Worksheets[MessagesRes.StratificationForm_Sheet_Stratification_WK];
                 var rows = Workbench.Rows(data);
                 Assert.Equal(new[] { "Id", "Amount", "Group", MessagesRes.StratificationForm_Column_TC_STRATA_BAND }, rows[0]);
@@ -254,14 +241,14 @@ namespace AddIn.Tests
                 var form = new TeamMateVSTO.Forms.Sampling.StratificationForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 form.Show();
-                Control<ComboBox>(form, "stratifyColumnComboBox").SelectedItem = "Amount";
-                Control<ComboBox>(form, "amountColumnComboBox").SelectedItem = "Amount";
-                Assert.True(Control<RadioButton>(form, "bandCountRadioButton").Checked);
-                Control<TextBox>(form, "bandCountTextBox").Text = "2";
-                Control<Button>(form, "generateBandsButton").PerformClick();
-                Control<Button>(form, "calculateButton").PerformClick();
+                Field<ComboBox>(form, "stratifyColumnComboBox").SelectedItem = "Amount";
+                Field<ComboBox>(form, "amountColumnComboBox").SelectedItem = "Amount";
+                Assert.True(Field<RadioButton>(form, "bandCountRadioButton").Checked);
+                Field<TextBox>(form, "bandCountTextBox").Text = "2";
+                Field<Button>(form, "generateBandsButton").PerformClick();
+                Field<Button>(form, "calculateButton").PerformClick();
                 // 20 to 410 in two bands of 195: 20, 60, 75, 90, 100 (345 of 1,305, 26 %) and 250, 300, 410 (960, 74 %).
-                var bands = Control<System.Data.DataTable>(form, "bandsDataTable");
+                var bands = Field<System.Data.DataTable>(form, "bandsDataTable");
                 Assert.Equal(new object[] { 20m, 215m, 215m, 410m }, new[] { bands.Rows[0][1], bands.Rows[0][2], bands.Rows[1][1], bands.Rows[1][2] });
                 Assert.Equal(new[] { "5", "62", "345.00", "26" }, Band(bands, 0));
                 Assert.Equal(new[] { "3", "38", "960.00", "74" }, Band(bands, 1));
@@ -274,16 +261,16 @@ namespace AddIn.Tests
             using (var bench = new Workbench(Ledger))
             {
                 var form = Stratify(bench, 0m, 100m, 300m);
-                var bands = Control<System.Data.DataTable>(form, "bandsDataTable");
+                var bands = Field<System.Data.DataTable>(form, "bandsDataTable");
                 bands.Rows[1][1] = 150m;
-                Control<Button>(form, "calculateButton").PerformClick();
+                Field<Button>(form, "calculateButton").PerformClick();
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.StratificationForm_From_value_must_equal_the_To_value_from_the_previous_band));
                 Assert.Equal(new[] { "", "", "", "" }, Band(bands, 0));
 
                 // The top band ends below 410: asked, and on OK it is stretched to take it.
                 bands.Rows[1][1] = 100m;
                 bench.Answer = DialogResult.OK;
-                Control<Button>(form, "calculateButton").PerformClick();
+                Field<Button>(form, "calculateButton").PerformClick();
                 var asked = MessagesRes.StratificationForm_The_top_strata_band_To_value_is_less_than_the_maximum_value_in_the_population;
                 Assert.Contains(bench.Dialogs, text => text.Contains(asked.Remove(asked.IndexOf("{0}"))));
                 Assert.Equal(410m, bands.Rows[1][2]);

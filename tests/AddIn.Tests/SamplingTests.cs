@@ -6,6 +6,7 @@ using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Sampling;
 using TeamMateVSTO.Localization;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
@@ -13,30 +14,12 @@ namespace AddIn.Tests
     {
         private const string Ledger = "Id,Amount,Group\n1,100,A\n2,250,B\n3,75,A\n4,300,B\n5,20,A\n6,410,B\n7,60,A\n8,90,B\n";
 
-        /// <summary>A control of the form, by the name its designer code gives it.</summary>
-        private static T Control<T>(Form form, string name) where T : Control
-        {
-            for (var type = form.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null)
-                {
-                    return (T)field.GetValue(form);
-                }
-            }
-            return null;
-        }
-
         private static string[] Column(Worksheet sheet, int column) =>
             Workbench.Rows(sheet).Skip(1).Select(row => row[column - 1]).ToArray();
 
         /// <summary>A ledger of n records: Id 1..n, Amount = 10 x Id.</summary>
         private static string Records(int n) =>
             "Id,Amount\n" + string.Join("\n", Enumerable.Range(1, n).Select(i => i + "," + i * 10)) + "\n";
-
-        /// <summary>Calls the form's own event handler, as a click on its control does.</summary>
-        private static void Click(Form form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, System.EventArgs.Empty });
 
         [Fact]
         public void RandomSampleCopiesTheSourceRecordsToANewSheetInTheSeededOrder()
@@ -46,8 +29,8 @@ namespace AddIn.Tests
                 var source = bench.Sheet;
                 var form = new RandomSampleForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<Control>(form, "ownTextBoxSamples").Text = "3";
-                Control<Control>(form, "ownTextBoxStartSeed").Text = "42";
+                Field<Control>(form, "ownTextBoxSamples").Text = "3";
+                Field<Control>(form, "ownTextBoxStartSeed").Text = "42";
                 Assert.True(form.TryRun(null, true));
                 Assert.NotSame(source, bench.Sheet);
                 // The record number and the sample marker rest on hidden text: every record is
@@ -82,9 +65,9 @@ namespace AddIn.Tests
             {
                 var form = new SystematicSampleForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<Control>(form, "OwnItemPeriodTextBox").Text = "3";
-                Control<RadioButton>(form, "OwnFirstItemRadioButton").Checked = true;
-                Control<Control>(form, "OwnItemTextBox").Text = "20";
+                Field<Control>(form, "OwnItemPeriodTextBox").Text = "3";
+                Field<RadioButton>(form, "OwnFirstItemRadioButton").Checked = true;
+                Field<Control>(form, "OwnItemTextBox").Text = "20";
                 Assert.True(form.TryRun(null, true));
                 // The working copy is removed and the user is told.
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.SystematicSampleForm_No_records_to_extract));
@@ -102,15 +85,15 @@ namespace AddIn.Tests
                 var source = bench.Sheet;
                 var form = new SampleEstimationForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<Control>(form, "R_acceptableTextBox").Text = "5";
-                Control<Control>(form, "tolerableRateTextBox").Text = "5";
-                Control<Control>(form, "expectedDeviationTextBox").Text = "1";
+                Field<Control>(form, "R_acceptableTextBox").Text = "5";
+                Field<Control>(form, "tolerableRateTextBox").Text = "5";
+                Field<Control>(form, "expectedDeviationTextBox").Text = "1";
                 // Binomial: the smallest n with P(X <= ceil(0.01 n)) <= 5 % at a 5 % rate is 93 with 1 deviation
                 // (n = 92: 0.95^92 + 92 x 0.05 x 0.95^91 = 0.0521; n = 93: 0.0085 + 0.0415 = 0.04998).
-                Assert.Equal("93", Control<Control>(form, "sampleTextBox").Text);
-                Assert.Equal("1", Control<Control>(form, "numberErrorsTextBox").Text);
-                Control<Control>(form, "startSeedTextBox").Text = "7";
-                Click(form, "OnOkButtonClick");
+                Assert.Equal("93", Field<Control>(form, "sampleTextBox").Text);
+                Assert.Equal("1", Field<Control>(form, "numberErrorsTextBox").Text);
+                Field<Control>(form, "startSeedTextBox").Text = "7";
+                Invoke(form, "OnOkButtonClick");
                 // The sample sheet holds the record number column (a formula the stand-in keeps as text) and
                 // the 93 records drawn; the job then stops on its hidden comment text (the pass/fail column
                 // and the comment are not written).
@@ -131,15 +114,15 @@ namespace AddIn.Tests
             {
                 var form = new SampleEstimationForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Assert.Equal("2100", Control<Control>(form, "TotalPopulationTextBox").Text);
-                Control<Control>(form, "R_acceptableTextBox").Text = "5";
-                Control<Control>(form, "tolerableRateTextBox").Text = "5";
-                Control<Control>(form, "expectedDeviationTextBox").Text = "0";
-                Assert.Equal("59", Control<Control>(form, "sampleTextBox").Text);
+                Assert.Equal("2100", Field<Control>(form, "TotalPopulationTextBox").Text);
+                Field<Control>(form, "R_acceptableTextBox").Text = "5";
+                Field<Control>(form, "tolerableRateTextBox").Text = "5";
+                Field<Control>(form, "expectedDeviationTextBox").Text = "0";
+                Assert.Equal("59", Field<Control>(form, "sampleTextBox").Text);
                 // Hypergeometric, 105 deviations in 2100: P(none in 57) = 0.0516, P(none in 58) = 0.0490.
-                Control<CheckBox>(form, "populationCheckBox").Checked = true;
-                Assert.Equal("58", Control<Control>(form, "sampleTextBox").Text);
-                Assert.Equal("0", Control<Control>(form, "numberErrorsTextBox").Text);
+                Field<CheckBox>(form, "populationCheckBox").Checked = true;
+                Assert.Equal("58", Field<Control>(form, "sampleTextBox").Text);
+                Assert.Equal("0", Field<Control>(form, "numberErrorsTextBox").Text);
             }
         }
             /// <summary>The MUS form with the inputs a user types: confidence, tolerable and expected error, population value.</summary>
@@ -147,11 +130,11 @@ namespace AddIn.Tests
         {
             var form = new MusForm();
             Assert.True(form.Init(bench.Model, true, true));
-            Control<Control>(form, "UaCREN6CnL").Text = "95";
-            Control<Control>(form, "textBoxTolerableError").Text = tolerable;
-            Control<Control>(form, "textBoxExpectedError").Text = expected;
-            Control<Control>(form, "puSR8Bhvt0").Text = population;
-            Click(form, "OnEstimateButtonClick");
+            Field<Control>(form, "UaCREN6CnL").Text = "95";
+            Field<Control>(form, "textBoxTolerableError").Text = tolerable;
+            Field<Control>(form, "textBoxExpectedError").Text = expected;
+            Field<Control>(form, "puSR8Bhvt0").Text = population;
+            Invoke(form, "OnEstimateButtonClick");
             return form;
         }
 
@@ -165,13 +148,13 @@ namespace AddIn.Tests
                 var form = Mus(bench, "5000", "0", "100000");
                 // No misstatement expected: the smallest n with P(no error in n of 100000 monetary units, 5000
                 // of them in error) <= 5 % is 59 (58: 0.0510, 59: 0.0484); the interval is 100000 / 59.
-                Assert.Equal("59", Control<Control>(form, "textBoxSampleSize").Text);
-                Assert.Equal(100000.0 / 59, double.Parse(Control<Control>(form, "textBoxSamplingInterval").Text, System.Globalization.CultureInfo.InvariantCulture), 6);
+                Assert.Equal("59", Field<Control>(form, "textBoxSampleSize").Text);
+                Assert.Equal(100000.0 / 59, double.Parse(Field<Control>(form, "textBoxSamplingInterval").Text, System.Globalization.CultureInfo.InvariantCulture), 6);
                 // The extraction works on a copy of the source in a new workbook: a record number column
                 // before the records, the sample value and high value columns after them, over every record
                 // (their formulas are hidden text, so the cells stay empty). It stops where it names the high
                 // values sheet, as hidden as the source copy's name. The source records stay as they were.
-                Click(form, "OnExtractButtonClick");
+                Invoke(form, "OnExtractButtonClick");
                 Assert.Equal(source, Workbench.Rows((Worksheet)bench.App.Workbooks[1].Worksheets[1]));
                 var copy = Workbench.Rows((Worksheet)bench.App.Workbooks[2].Worksheets[1]);
                 Assert.Equal(new[] { MessagesRes.MusForm_Column_TC_RECORD_NO, "Id", "Amount", "Group", MessagesRes.MusForm_Column_TC_SAMPLE_VALUE, MessagesRes.MusForm_Column_TC_HV }, copy[0]);
@@ -189,22 +172,22 @@ namespace AddIn.Tests
                 form.Show();
                 // Choosing the column sums its values under a criterion that is hidden text (empty here),
                 // which the stand-in's Max refuses as a number: the population value is typed instead.
-                Assert.Throws<System.FormatException>(() => Control<ComboBox>(form, "comboBox_column_").SelectedItem = "Amount");
-                Control<Control>(form, "UaCREN6CnL").Text = "95";
-                Control<Control>(form, "textBoxTolerableError").Text = "5000";
-                Control<Control>(form, "textBoxExpectedError").Text = "0";
-                Control<Control>(form, "puSR8Bhvt0").Text = "100000";
+                Assert.Throws<System.FormatException>(() => Field<ComboBox>(form, "comboBox_column_").SelectedItem = "Amount");
+                Field<Control>(form, "UaCREN6CnL").Text = "95";
+                Field<Control>(form, "textBoxTolerableError").Text = "5000";
+                Field<Control>(form, "textBoxExpectedError").Text = "0";
+                Field<Control>(form, "puSR8Bhvt0").Text = "100000";
                 // The user leaves each box, which checks it; the results and the boxes nothing checks are skipped.
-                Click(form, "OnConfLevelTextBoxLeave");
-                Click(form, "OnTolerableTextBoxLeave");
-                Click(form, "OnExpectedTextBoxLeave");
-                Click(form, "OnEstimateButtonClick");
+                Invoke(form, "OnConfLevelTextBoxLeave");
+                Invoke(form, "OnTolerableTextBoxLeave");
+                Invoke(form, "OnExpectedTextBoxLeave");
+                Invoke(form, "OnEstimateButtonClick");
                 Assert.Empty(bench.Dialogs);
-                Assert.Equal("59", Control<Control>(form, "textBoxSampleSize").Text);
+                Assert.Equal("59", Field<Control>(form, "textBoxSampleSize").Text);
                 // Apply checks every shown box: the book value, typed, turns valid, and the extraction runs
                 // (to where the hidden sheet name stops it, as in the test above) in a new workbook.
-                Control<Control>(form, "textBox_bookValue").Text = "100000";
-                Click(form, "OnExtractButtonClick");
+                Field<Control>(form, "textBox_bookValue").Text = "100000";
+                Invoke(form, "OnExtractButtonClick");
                 Assert.DoesNotContain(bench.Dialogs, text => text.Contains(MessagesRes.BaseForm_You_missing_required_input));
                 Assert.Equal(2, bench.App.Workbooks.Count);
             }
@@ -216,9 +199,9 @@ namespace AddIn.Tests
             using (var bench = new Workbench(Ledger))
             {
                 var form = Mus(bench, "5000", "0", "100000");
-                Control<CheckBox>(form, "U0SRFhw2Lk").Checked = true;
-                Control<Control>(form, "gYvRyeXJfP").Text = "1700";
-                Click(form, "OnExtractButtonClick");
+                Field<CheckBox>(form, "U0SRFhw2Lk").Checked = true;
+                Field<Control>(form, "gYvRyeXJfP").Text = "1700";
+                Invoke(form, "OnExtractButtonClick");
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.MUSForm_high));
                 Assert.Equal(1, bench.App.Workbooks.Count);
             }
@@ -231,10 +214,10 @@ namespace AddIn.Tests
             {
                 var form = Mus(bench, "200000", "0", "100000");
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.MusForm_tolerable_error_is_greater_than_the_total_population_value));
-                Assert.Equal(string.Empty, Control<Control>(form, "textBoxSampleSize").Text);
+                Assert.Equal(string.Empty, Field<Control>(form, "textBoxSampleSize").Text);
                 form = Mus(bench, "5000", "2600", "100000");
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.MusForm_expected_error_is_greater_than_half_the_tolerable_error));
-                Assert.Equal(string.Empty, Control<Control>(form, "textBoxSampleSize").Text);
+                Assert.Equal(string.Empty, Field<Control>(form, "textBoxSampleSize").Text);
             }
         }
 

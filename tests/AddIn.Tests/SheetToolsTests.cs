@@ -7,24 +7,12 @@ using TeamMateVSTO.Forms;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
     public class SheetToolsTests
     {
-        private static T Field<T>(object form, string name) where T : class
-        {
-            for (var type = form.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                {
-                    return (T)field.GetValue(form);
-                }
-            }
-            return null;
-        }
-
         private static Worksheet AddSheet(Workbench bench, string name, params object[][] rows)
         {
             var sheet = (Worksheet)bench.App.ActiveWorkbook.Worksheets.Add(Type.Missing, bench.Sheet);

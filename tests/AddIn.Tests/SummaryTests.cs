@@ -7,26 +7,13 @@ using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
     public class SummaryTests
     {
         private const string Ledger = "Id,Amount,Vendor\n1,100,Acme\n2,250,Beta\n3,75,Acme\n4,300,Beta\n5,20,Acme\n6,410,Gamma\n";
-
-        /// <summary>A control of the form, by the name its designer code gives it.</summary>
-        private static T Control<T>(Form form, string name) where T : class
-        {
-            for (var type = form.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null)
-                {
-                    return (T)field.GetValue(form);
-                }
-            }
-            return null;
-        }
 
         private static Worksheet[] Sheets(Workbench bench) => bench.App.ActiveWorkbook.Worksheets.Cast<Worksheet>().ToArray();
 
@@ -49,9 +36,9 @@ namespace AddIn.Tests
                 var before = Workbench.Rows(source);
                 var form = new TopAndBottomForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<ComboBox>(form, "columnComboBox").SelectedItem = "Amount";
-                Control<Control>(form, "topCountTextBox").Text = "2";
-                Control<Control>(form, "bottomCountTextBox").Text = "2";
+                Field<ComboBox>(form, "columnComboBox").SelectedItem = "Amount";
+                Field<Control>(form, "topCountTextBox").Text = "2";
+                Field<Control>(form, "bottomCountTextBox").Text = "2";
                 Assert.True(form.TryRun(null, true));
                 // The rows are flagged with the TOP and BOTTOM labels, whose texts are hidden (empty
                 // here): the extraction finds no flagged row, so no result sheet is made, and the
@@ -69,11 +56,11 @@ namespace AddIn.Tests
             {
                 var form = new QuickSummaryForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<ComboBox>(form, "mainColumnComboBox").SelectedItem = "Vendor";
-                Control<ComboBox>(form, "column1ComboBox").SelectedItem = "Amount";
-                Control<RadioButton>(form, "column1RadioButton2").Checked = true;
-                Control<ComboBox>(form, "column2ComboBox").SelectedItem = "Id";
-                Control<RadioButton>(form, "column2RadioButton1").Checked = true;
+                Field<ComboBox>(form, "mainColumnComboBox").SelectedItem = "Vendor";
+                Field<ComboBox>(form, "column1ComboBox").SelectedItem = "Amount";
+                Field<RadioButton>(form, "column1RadioButton2").Checked = true;
+                Field<ComboBox>(form, "column2ComboBox").SelectedItem = "Id";
+                Field<RadioButton>(form, "column2RadioButton1").Checked = true;
                 Assert.True(form.TryRun(null, true));
                 var sheet = bench.Sheet;
                 Assert.Equal("Vendor_" + MessagesRes.QuickSummaryForm_SheetPostfix_Summary, sheet.Name);
@@ -101,11 +88,11 @@ namespace AddIn.Tests
                 var form = new AdvancedSummaryForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 form.Show();
-                Control<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedItem = "Vendor";
-                Control<RadioButton>(form, "rowgroup1DescendingRadioButton__").Checked = true;
-                Control<ComboBox>(form, "calcColumn1ComboBox__").SelectedItem = "Amount";
+                Field<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedItem = "Vendor";
+                Field<RadioButton>(form, "rowgroup1DescendingRadioButton__").Checked = true;
+                Field<ComboBox>(form, "calcColumn1ComboBox__").SelectedItem = "Amount";
                 // Sum, the first function, follows the "not used" entry that the function box's check skips.
-                var function = Control<ComboBox>(form, "calcFunc1ComboBox__");
+                var function = Field<ComboBox>(form, "calcFunc1ComboBox__");
                 function.SelectedItem = function.Items.Cast<ConsolidationFunctionData>().Single(f => f.Function == XlConsolidationFunction.xlSum);
                 Assert.True(form.TryRun(null, true));
                 var sheet = bench.Sheet;
@@ -134,10 +121,10 @@ namespace AddIn.Tests
                 // The preview sheet holds the pivot table over the source and the preview chart.
                 var preview = Sheets(bench).Single(s => s.Name == MessagesRes.QuickVisualizer_TempSheet);
                 Assert.Equal("'" + source.Name + "'!R1C1:R7C3", OnlyPivot(preview).SourceData);
-                Control<ComboBox>(form, "columnComboBox").SelectedItem = Control<ComboBox>(form, "columnComboBox").Items.Cast<object>().Single(c => c.ToString() == "Vendor");
-                Control<RadioButton>(form, "countRadioButton").Checked = true;
+                Field<ComboBox>(form, "columnComboBox").SelectedItem = Field<ComboBox>(form, "columnComboBox").Items.Cast<object>().Single(c => c.ToString() == "Vendor");
+                Field<RadioButton>(form, "countRadioButton").Checked = true;
                 form.Show();
-                Control<Button>(form, "createChartButton").PerformClick();
+                Field<Button>(form, "createChartButton").PerformClick();
                 var sheets = Sheets(bench);
                 Assert.Equal(2, sheets.Length);
                 var chartSheet = sheets.Single(s => s != source);
@@ -180,8 +167,8 @@ namespace AddIn.Tests
                 quick.Close();
                 var topAndBottom = new TopAndBottomForm();
                 Assert.True(topAndBottom.Init(bench.Model, true, true));
-                Control<ComboBox>(topAndBottom, "columnComboBox").SelectedItem = "Amount";
-                Control<Control>(topAndBottom, "topCountTextBox").Text = "0";
+                Field<ComboBox>(topAndBottom, "columnComboBox").SelectedItem = "Amount";
+                Field<Control>(topAndBottom, "topCountTextBox").Text = "0";
                 topAndBottom.Show();
                 Assert.False(topAndBottom.TryRun(null, true));
                 topAndBottom.Close();
@@ -198,8 +185,8 @@ namespace AddIn.Tests
                 var form = new QuickSummaryForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 var notUsed = MessagesRes.QuickSummaryForm_not_used;
-                Control<ComboBox>(form, "mainColumnComboBox").SelectedItem = "Vendor";
-                var slots = new[] { "column1ComboBox", "column2ComboBox", "column3ComboBox" }.Select(n => Control<ComboBox>(form, n)).ToArray();
+                Field<ComboBox>(form, "mainColumnComboBox").SelectedItem = "Vendor";
+                var slots = new[] { "column1ComboBox", "column2ComboBox", "column3ComboBox" }.Select(n => Field<ComboBox>(form, n)).ToArray();
                 slots[0].SelectedItem = "Amount";
                 slots[1].SelectedItem = "Id";
                 Assert.True(slots[2].Enabled);
@@ -217,12 +204,12 @@ namespace AddIn.Tests
             {
                 var form = new AdvancedSummaryForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Control<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedItem = "Vendor";
-                string[] Items(string box) => Control<ComboBox>(form, box).Items.Cast<object>().Skip(1).Select(i => i.ToString()).ToArray();
+                Field<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedItem = "Vendor";
+                string[] Items(string box) => Field<ComboBox>(form, box).Items.Cast<object>().Skip(1).Select(i => i.ToString()).ToArray();
                 Assert.Equal(new[] { "Id", "Amount" }, Items("colgroupColumn1ComboBox__"));
                 Assert.Equal(new[] { "Id", "Amount" }, Items("filter1ComboBox__"));
                 Assert.Equal(new[] { "Id", "Amount", "Vendor" }, Items("calcColumn1ComboBox__"));
-                Control<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedIndex = 0;
+                Field<ComboBox>(form, "rowgroupColumn1ComboBox__").SelectedIndex = 0;
                 Assert.Contains("Vendor", Items("colgroupColumn1ComboBox__"));
             }
         }

@@ -8,6 +8,7 @@ using TeamMateVSTO.Forms.GeneralToolbar;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using Xunit;
+using static AddIn.Tests.Workbench;
 
 namespace AddIn.Tests
 {
@@ -334,24 +335,6 @@ namespace AddIn.Tests
             return bench.Range(address).Cells.Cast<Range>().Select(c => c.Value2).ToArray();
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            for (var type = form.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                if (field != null)
-                {
-                    return (T)field.GetValue(form);
-                }
-            }
-            throw new ArgumentException(name);
-        }
-
-        private static void Invoke(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>
         /// Acts on the modal form of type T the code opens, before the bench answers it.
         /// </summary>
@@ -383,11 +366,5 @@ namespace AddIn.Tests
             return new Undo(() => bench.OnDialog = null);
         }
 
-        private sealed class Undo : IDisposable
-        {
-            private readonly System.Action undo_;
-            public Undo(System.Action undo) { undo_ = undo; }
-            public void Dispose() { undo_(); }
-        }
     }
 }

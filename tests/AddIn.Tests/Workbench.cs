@@ -60,6 +60,24 @@ namespace AddIn.Tests
 
         public Range Range(string address) => (Range)Sheet.Range[address];
 
+        /// <summary>A field of a form (a control, a list), by the name its code gives it, in its class or a base class.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new ArgumentException(name);
+        }
+
+        /// <summary>Calls the form's event handler of that name as its control would.</summary>
+        public static void Invoke(object form, string handler) =>
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
         /// <summary>The values of a sheet's used range, row by row, as the cells show them.</summary>
         public static List<string[]> Rows(Worksheet sheet)
         {
@@ -113,5 +131,13 @@ namespace AddIn.Tests
             TeamMateVSTO.Forms.Common.ProgressFactory.countInstance = 0;
             File.Delete(file_);
         }
+    }
+
+    /// <summary>Undoes a test's change to the bench or the machine when disposed.</summary>
+    internal sealed class Undo : IDisposable
+    {
+        private readonly Action undo_;
+        public Undo(Action undo) { undo_ = undo; }
+        public void Dispose() { undo_(); }
     }
 }
