@@ -470,10 +470,9 @@ namespace TeamMateVSTO.Model
         {
             RegistryKey x86Key;
 
+            currentVerison = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             if (Is64Bit())
             {
-                // Appended on each call, so ReadSettings should run only once or the version gets
-                // the suffix twice.
                 currentVerison += " x64";
             }
 

@@ -14,6 +14,7 @@ using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
+using TeamMateVSTO.SuperModules.ViewModels;
 using TeamMateVSTO.XERO;
 using Xunit;
 using static AddIn.Tests.Workbench;
@@ -306,6 +307,36 @@ namespace AddIn.Tests
                 Assert.Equal("Audit", group.Name);
                 Assert.Equal(TestLibraryType.USER, group.GroupModuleType);
                 Assert.Empty(group.lstModules);
+            }
+        }
+
+        [Fact]
+        public void AModuleSavedByThisVersionPassesTheVersionCheckAndRunsUpToItsWpfCopy()
+        {
+            using (var bench = new Workbench(Ledger))
+            using (KeepFile(ModulesFile))
+            using (var form = new ModuleSMManagerForm())
+            {
+                Assert.True(form.Init(bench.Model, true, true));
+                // A new module is stamped with the add-in's version as saving stamps it (CModule.Update).
+                var module = new CModule { ModuleID = "m1", moduleName = "Vendors", dataDiagram = new SMDiagramData { NodeViews = new List<TestNodeViewModelBase>(), Links = new List<SMNodeLink>() } };
+                module.Init(bench.Model);
+                Assert.Equal("1.0.0.0" + (IntPtr.Size == 8 ? " x64" : ""), module.versionTMA);
+                // Its file cannot be read here (the serializer reaches WPF types): it goes in as the file gives it, and
+                // Open (of the absent file) draws the tree.
+                var sections = Field<SectionModules2>(form, "_sectionModules");
+                sections.lstGroupModule[sections.AddGroupModule("Audit", TestLibraryType.USER)].lstModules.Add(module);
+                form.Open(ModulesFile);
+                var tree = Field<TreeView>(form, "treeView1");
+                Assert.NotEqual(IntPtr.Zero, tree.Handle);
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                // The module passes the version and design checks; the run form gets a copy made through the
+                // XML serializer, which reaches the diagram's WPF types that Mono cannot load.
+                var stop = Assert.Throws<TargetInvocationException>(() => Invoke(form, "runButton__Click"));
+                Assert.IsType<InvalidOperationException>(stop.InnerException);
+                Assert.Contains("ModuleSMManagerForm.RunModule", stop.InnerException.StackTrace);
+                Assert.Contains("PresentationCore", stop.InnerException.GetBaseException().Message);
+                Assert.Empty(bench.Dialogs);
             }
         }
 

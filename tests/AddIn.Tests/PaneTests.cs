@@ -4,7 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using System.Xml.Serialization;
+using TeamMateVSTO;
 using TeamMateVSTO.Controls.Panel;
+using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Xunit;
@@ -29,41 +32,52 @@ namespace AddIn.Tests
         }
 
         [Fact]
-        public void TestLibraryPaneOpensLoadsAndListsTheTestsItsSearchFinds()
+        public void TestLibraryPaneFromTheRibbonReachesItsShippedLibraryWhoseTestsItListsSearchesAndExports()
         {
+            using (new TempAppData())
             using (var bench = new Workbench("Date,Amount\n2020-01-01,10\n"))
             // Excel shows a visible pane in its window; Excel's stand-in draws none, so the test gives it one.
             using (var window = new Form { Width = 420, Height = 640 })
             {
-                // The library files cannot be read here (their names are never set in the code, and their
-                // serializer reaches WPF types): the sources are switched off, as Options allows.
-                bench.Model.Settings.SearchTMA = bench.Model.Settings.SearchUser = bench.Model.Settings.SearchCompany = false;
-                var panel = new TestLibraryPane { Dock = DockStyle.Fill };
-                var pane = new Microsoft.Office.Tools.CustomTaskPaneCollection().Add(panel, MessagesRes.TestLibraryPane_Title);
+                bench.StartAddIn();
+                new RibbonTMA().OnPlanningButtonClicked(null, true);
+                var pane = ThisAddIn.model_.Panes[bench.App.ActiveWorkbook];
+                var panel = (TestLibraryPane)pane.Control;
+                Assert.True(pane.Visible);
                 window.Controls.Add(panel);
                 window.Show();
-                pane.Width = Utils.DPIScaling(410, null, false);
-                pane.Visible = true;
-                Application.DoEvents();
-                // Load hands the (empty) library to the list, then stops at the category list's first entry:
-                // its caption is a hidden string (null here). ThisAddIn swallows this.
-                Assert.Throws<ArgumentNullException>(() => panel.Load(pane));
-                var list = All(panel).OfType<PaneListView.TestPanelList>().Single();
-                Assert.Equal(0, list.Count);
 
-                // The library as its file would give it; the user searches every field for "invoice" (the search box
-                // and its search button go by their designer names).
-                panel.testLibrary.TestLibraryItems.Add(new TestLibraryItem { Title = "Duplicate invoices", Name = "Duplicate invoices", Details = new DetailsTestLibraryItem { Description = "Same vendor and amount" } });
-                panel.testLibrary.TestLibraryItems.Add(new TestLibraryItem { Title = "Weekend postings", Name = "Weekend postings", Details = new DetailsTestLibraryItem { Description = "Entries on a Saturday" } });
-                panel.Controls.Find("UeUZqOQHKtS", true).Single().Text = "invoice";
+                // Load finds the built-in library where the add-in ships it, and stops at its reader: the serializer
+                // of TestLibrary reaches a test's custom module and its diagram's WPF types, which Mono cannot load
+                // (ThisAddIn swallows this, so the list stays empty here).
+                var file = Utils.GetCulturePath(bench.Model.Settings.UICulture, TestLibraryPane.TaskTMAFileName);
+                Assert.True(File.Exists(file));
+                var stop = Assert.Throws<InvalidOperationException>(() => panel.Load());
+                Assert.Contains("PresentationCore", stop.GetBaseException().Message);
+                Assert.Empty(panel.testLibrary.TestLibraryItems);
+
+                // The file read with the same serializer less the module member, as Windows reads it with that member.
+                var overrides = new XmlAttributeOverrides();
+                overrides.Add(typeof(DetailsTestLibraryItem), "CustomModule", new XmlAttributes { XmlIgnore = true });
+                using (var reader = new StreamReader(file))
+                {
+                    panel.testLibrary.Add((TestLibrary)new XmlSerializer(typeof(TestLibrary), overrides).Deserialize(reader));
+                }
+                // An empty search lists them all; "invoice" searched in every field finds one.
+                Assert.Equal(new[] { "Duplicate invoices", "Weekend postings", "Round amount payments" }, Search(panel, "", 3));
+                var shown = All(panel).OfType<TaskPanel>().First();
+                Assert.Contains(All(shown), c => c.Text == "Invoices entered twice: the same vendor, invoice number and amount.");
                 All(panel).OfType<CheckBox>().Single(c => c.Name == "checkBox1").Checked = true;
-                ((Button)panel.Controls.Find("rXwZR3Y0RwP", true).Single()).PerformClick();
-                PumpUntil(() => list.Count == 1);
+                Assert.Equal(new[] { "Duplicate invoices" }, Search(panel, "invoice", 1));
 
-                var shown = All(list).OfType<TaskPanel>().ToList();
-                Assert.Equal(new[] { "Duplicate invoices" }, shown.Select(p => p.TestLibraryItem.Title));
-                Assert.Contains(All(shown[0]), c => c.Text == "Duplicate invoices");
-                Assert.Contains(All(shown[0]), c => c.Text == "Same vendor and amount");
+                // Export writes the starred test to a new sheet of the current workbook (the dialog's last button).
+                ((Button)All(panel).OfType<TaskPanel>().Single().Controls.Find("starButton_", true).Single()).PerformClick();
+                bench.OnDialog = d => { if (d is CustomButtonsDialogForm) All(d).OfType<Button>().Last().PerformClick(); };
+                Workbench.Invoke(panel, "exportButton__Click");
+                var sheets = bench.App.ActiveWorkbook.Worksheets;
+                var written = Workbench.Rows((Microsoft.Office.Interop.Excel.Worksheet)sheets[sheets.Count]).Single();
+                Assert.Equal(new[] { "Duplicate invoices", "Invoices entered twice: the same vendor, invoice number and amount.", "Accounts payable" }, written.Take(3));
+                Assert.Contains("Invoice listing Every invoice posted in the period Vendor,Invoice,Amount Date The audit period", written[5]);
             }
         }
             /// <summary>
@@ -79,7 +93,11 @@ namespace AddIn.Tests
             public void Dispose() { Environment.SetEnvironmentVariable("XDG_DATA_HOME", kept_); Directory.Delete(Folder, true); }
         }
 
-        /// <summary>The pane shown in a window and loaded as the first test above does, then given two tests.</summary>
+        /// <summary>
+        /// The pane shown in a window with the library files switched off, as Options allows (their reader reaches WPF
+        /// types, see the first test), and loaded: Load hands the (empty) library to the list, then stops at the
+        /// category list's first entry, whose caption is a hidden string (null here). Then it is given two tests.
+        /// </summary>
         private static TestLibraryPane OpenPane(Workbench bench, Form window)
         {
             bench.Model.Settings.SearchTMA = bench.Model.Settings.SearchUser = bench.Model.Settings.SearchCompany = false;
@@ -152,6 +170,7 @@ namespace AddIn.Tests
                 Assert.Equal(new[] { (int)FieldsTestEnums.Name }, bench.Model.Settings.taskPaneSearchDetails);
 
                 Assert.Equal(new[] { "Duplicate invoices" }, Search(panel, "invoice", 1));
+
             }
         }
     }

@@ -23,6 +23,13 @@ namespace TeamMateVSTO.Controls.Panel
 
         public List<TestLibraryItem> selectedTests;
 
+        static TestLibraryPane()
+        {
+            TaskTMAFileName = "tests.xml";
+            TaskUserFileName = "usertests.xml";
+            TaskComapnyFileName = "companytests.xml";
+        }
+
         int previousSelectedIndex;
         Dictionary<string, string> keyValues;
         private IContainer components;
