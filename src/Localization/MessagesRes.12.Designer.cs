@@ -42,7 +42,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Display balances in £&apos;s.
+        ///   Looks up a localized string similar to Display balances in {0}&apos;s.
         /// </summary>
         internal static string LeadSchedulerForm_Display_balances_Pence {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -52,7 +52,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Display balances in £000&apos;s.
+        ///   Looks up a localized string similar to Display balances in {0}000&apos;s.
         /// </summary>
         internal static string LeadSchedulerForm_Display_balances_Pounds {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -62,7 +62,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Display balances in £m&apos;s.
+        ///   Looks up a localized string similar to Display balances in {0}m&apos;s.
         /// </summary>
         internal static string LeadSchedulerForm_Display_balances_Thous {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -72,7 +72,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Extracting Lead Schedule.
+        ///   Looks up a localized string similar to Extracting Lead Schedule: {0}.
         /// </summary>
         internal static string LeadSchedulerForm_Extracting_Lead_Schedule {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -502,7 +502,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to is significant at 0.001 level.
+        ///   Looks up a localized string similar to is significant at 0.001 level: {0} {1}.
         /// </summary>
         internal static string LinearRegressionSummaryFormt_greater_Max_pValue {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -562,7 +562,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Add date columm.
+        ///   Looks up a localized string similar to Add date columm: {0} {1}.
         /// </summary>
         internal static string ManipulateTextHelper_AddDateColumm {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -602,7 +602,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Debit/Credit.
+        ///   Looks up a localized string similar to Debit/Credit: {0} {1}.
         /// </summary>
         internal static string ManipulateTextHelper_DebitAdCreditCombine {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -612,7 +612,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Debit Credit (2 column).
+        ///   Looks up a localized string similar to Debit Credit (2 column): {0}{1}.
         /// </summary>
         internal static string ManipulateTextHelper_DebitAdCreditSplit {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -672,7 +672,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Normalize.
+        ///   Looks up a localized string similar to Normalize: {0}{1}.
         /// </summary>
         internal static string ManipulateTextHelper_Normalize {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -682,7 +682,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Range.
+        ///   Looks up a localized string similar to Range: {0}.
         /// </summary>
         internal static string ManipulateTextHelper_Range {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -692,7 +692,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Range (advanced remove).
+        ///   Looks up a localized string similar to Range (advanced remove): {0} {1}.
         /// </summary>
         internal static string ManipulateTextHelper_Range_AdvancedRemove {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -762,7 +762,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sheet checker.
+        ///   Looks up a localized string similar to Sheet checker: {0}.
         /// </summary>
         internal static string ManipulateTextHelper_SheetChecker {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -772,7 +772,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Split-text to column form.
+        ///   Looks up a localized string similar to Split-text to column form:{0} {1}.
         /// </summary>
         internal static string ManipulateTextHelper_SplitTextColumnForm {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -35,7 +35,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Statistics.
+        ///   Looks up a localized string similar to Statistics: {0} {1}.
         /// </summary>
         internal static string StratificationForm_Statistics {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -643,7 +643,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Details pertaining to the sampling performed.
+        ///   Looks up a localized string similar to Details pertaining to the sampling performed: {0} {1} {2}.
         /// </summary>
         internal static string SystematicSampleForm_Comment_Details {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -673,7 +673,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to random item with seed.
+        ///   Looks up a localized string similar to random item with seed: {0}.
         /// </summary>
         internal static string SystematicSampleForm_random_item_with_seed_item {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -713,7 +713,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to This will extract records for testing.
+        ///   Looks up a localized string similar to This will extract records for testing: {0}.
         /// </summary>
         internal static string SystematicSampleForm_This_will_extract_records_for_testing {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -795,7 +795,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to File uploaded.
+        ///   Looks up a localized string similar to File uploaded: {0}.
         /// </summary>
         internal static string TeamMateVSTOAddIn_FileUploaded {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -835,7 +835,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Caption.
+        ///   Looks up a localized string similar to Caption: {0}.
         /// </summary>
         internal static string TestCaptionForm_Caption {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

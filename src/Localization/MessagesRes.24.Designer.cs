@@ -95,7 +95,7 @@ namespace TeamMateVSTO.Localization {
         
         /// <summary>
         ///   Looks up a localized string similar to Wait until the process get completed……
-        ///Processing.
+        ///Processing: {0}.
         ///</summary>
         internal static string ThirdPartyIntegration_ProgressBarMessage {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

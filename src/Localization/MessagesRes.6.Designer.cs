@@ -232,7 +232,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Preview.
+        ///   Looks up a localized string similar to Preview: {0}.
         /// </summary>
         internal static string CheckForMissedForm_Preview {
             get {
@@ -451,7 +451,7 @@ namespace TeamMateVSTO.Localization {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sheet should contain. For the first 4 columns, the output contains data from the source file and the last 5 contain information on the sequence that has been copied or removed..
+        ///   Looks up a localized string similar to Sheet should contain. For the first 4 columns, the output contains data from the source file and the last 5 contain information on the sequence that has been copied or removed. {0}.
         /// </summary>
         internal static string CombineForm_details {
             get {

@@ -200,7 +200,7 @@ namespace TeamMateVSTO.Localization
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to The version of TopCAATs you are using is an old version. This license does not cover this version of TopCAATs. Please download the most recent version or request an updated license file..
+        ///   Looks up a localized string similar to The version of TopCAATs you are using is an old version. This license does not cover this version of TopCAATs. Please download the most recent version or request an updated license file. {0} {1}.
         /// </summary>
         internal static string AboutForm_TOPCAATS_OldVersionMessage
         {
@@ -312,7 +312,7 @@ namespace TeamMateVSTO.Localization
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Start month.
+        ///   Looks up a localized string similar to Start month: {0}.
         /// </summary>
         internal static string AddDateColumnForm_StartMonth
         {

@@ -219,27 +219,27 @@ namespace TeamMateVSTO.Model
 
         public void RemoveLeadingSpaces()
         {
-            ForEachCellLogged(MessagesRes.ManipulateTextHelper_Range, s => s.TrimStart(' '));
+            ForEachCellLogged(ToolbarsRes.RemoveLeadingSpaces_Text, s => s.TrimStart(' '));
         }
 
         public void RemoveTrailingSpaces()
         {
-            ForEachCellLogged(MessagesRes.ManipulateTextHelper_Range, s => s.TrimEnd(' '));
+            ForEachCellLogged(ToolbarsRes.RemoveTrailingSpaces_Text, s => s.TrimEnd(' '));
         }
 
         public void RemoveLeadingAndTrailingSpaces()
         {
-            ForEachCellLogged(MessagesRes.ManipulateTextHelper_Range, s => s.Trim(' '));
+            ForEachCellLogged(ToolbarsRes.RemoveLeadingandTrailingSpaces_Text, s => s.Trim(' '));
         }
 
         public void RemoveAllSpaces()
         {
-            ForEachCellLogged(MessagesRes.ManipulateTextHelper_Range, s => s.Replace(" ", string.Empty));
+            ForEachCellLogged(ToolbarsRes.RemoveAllSpaces_Text, s => s.Replace(" ", string.Empty));
         }
 
         public void RemoveMultipleSpaces()
         {
-            ForEachCellLogged(MessagesRes.ManipulateTextHelper_Range, s => Regex.Replace(s, " {2,}", " "));
+            ForEachCellLogged(ToolbarsRes.RemoveMultipleSpaces_Text, s => Regex.Replace(s, " {2,}", " "));
         }
 
         #endregion
@@ -341,12 +341,12 @@ namespace TeamMateVSTO.Model
         /// </summary>
         public void ConvertBlank()
         {
-            ForEachCellLogged(MessagesRes.ManipulateTextHelper_Range, s => s.Trim().Length == 0 ? string.Empty : s);
+            ForEachCellLogged(ToolbarsRes.ConvertBlank_Text, s => s.Trim().Length == 0 ? string.Empty : s);
         }
 
         public void ConvertTextnumbersToNumbers()
         {
-            ConvertValues(MessagesRes.ManipulateTextHelper_Range, value =>
+            ConvertValues(MessagesRes.ManipulationEnum_Converttextnumbersnumbers, value =>
             {
                 bool ok;
                 double number = Utils.ToDouble(value, out ok);
@@ -356,17 +356,17 @@ namespace TeamMateVSTO.Model
 
         public void ConvertNumbersToText()
         {
-            ConvertValues(MessagesRes.ManipulateTextHelper_Range, value => value is double ? "'" + Convert.ToString(value, CultureInfo.CurrentCulture) : value);
+            ConvertValues(MessagesRes.ManipulationEnum_Convertnumberstext, value => value is double ? "'" + Convert.ToString(value, CultureInfo.CurrentCulture) : value);
         }
 
         public void ConvertDateTimeToDate()
         {
-            ConvertValues(MessagesRes.ManipulateTextHelper_Range, value => value is double ? (object)Math.Floor((double)value) : value);
+            ConvertValues(ToolbarsRes.ConvertDateTimeToDate_Text, value => value is double ? (object)Math.Floor((double)value) : value);
         }
 
         public void ConvertDateTimeToTime()
         {
-            ConvertValues(MessagesRes.ManipulateTextHelper_Range, value => value is double ? (object)((double)value - Math.Floor((double)value)) : value);
+            ConvertValues(ToolbarsRes.ConvertDateTimeToTime_Text, value => value is double ? (object)((double)value - Math.Floor((double)value)) : value);
         }
 
         /// <summary>

@@ -25,6 +25,7 @@ namespace AddIn.Tests
                 Assert.Equal("ALPHA", bench.Sheet.Range["A2"].Text);
                 Assert.Equal("BETA", bench.Sheet.Range["A3"].Text);
                 Assert.Equal("ab1", bench.Sheet.Range["B2"].Text);
+                Assert.Contains("$A$2:$A$3", ((Range)bench.Sheet.Range["A1"]).Comment.Text());
             }
         }
 
@@ -56,6 +57,7 @@ namespace AddIn.Tests
                 Run(bench, "D2", helper.RemoveAllSpaces);
                 Run(bench, "E2", helper.RemoveMultipleSpaces);
                 Assert.Equal(new[] { "a  b  ", "  a  b", "a  b", "ab", " a b " }, Row(bench, 2, 5));
+                Assert.Contains(ToolbarsRes.RemoveLeadingSpaces_Text, ((Range)bench.Sheet.Range["A1"]).Comment.Text());
             }
         }
 
