@@ -229,6 +229,10 @@ namespace AddIn.Tests
                 Assert.Equal(new[] { high, high, low, high, low, high, low, low }, rows.Skip(1).Select(row => row[3]).ToArray());
                 var pivot = (PivotTable)((Worksheet)bench.App.ActiveWorkbook.Worksheets[MessagesRes.StratificationForm_Stratification]).PivotTables(1);
                 Assert.Equal(XlPivotFieldOrientation.xlRowField, ((PivotField)pivot.PivotFields(MessagesRes.StratificationForm_Column_TC_STRATA_BAND)).Orientation);
+                // Per band, its record count, then the sum, min, max, average and deviation of its amounts.
+                var table = Workbench.Rows((Worksheet)pivot.Parent);
+                Assert.Equal(MessagesRes.StratificationForm_No_of_Items, table[0][1]);
+                Assert.Equal(new[] { low, "4", "245", "20", "90", "61.25", "30.10398645" }, table[1]);
                 Assert.Equal(9, Workbench.Rows(source).Count);
             }
         }

@@ -66,7 +66,7 @@ namespace AddIn.Tests
                 Assert.Equal("Vendor_" + MessagesRes.QuickSummaryForm_SheetPostfix_Summary, sheet.Name);
                 var pivot = OnlyPivot(sheet);
                 Assert.Equal("Vendor", ((PivotField)pivot.RowFields[1]).SourceName);
-                var data = ((PivotFields)pivot.PivotFields()).Cast<PivotField>().Where(f => f.Orientation == XlPivotFieldOrientation.xlDataField)
+                var data = ((PivotFields)pivot.DataFields).Cast<PivotField>().Where(f => f.Orientation == XlPivotFieldOrientation.xlDataField)
                     .OrderBy(f => f.Position).Select(f => f.SourceName + ":" + f.Function).ToArray();
                 Assert.Equal(new[] { "Amount:xlSum", "Id:xlCount" }, data);
                 // Two data fields: their labels go to the columns.
@@ -101,7 +101,7 @@ namespace AddIn.Tests
                 var row = (PivotField)pivot.RowFields[1];
                 Assert.Equal("Vendor", row.SourceName);
                 Assert.Equal((int)XlSortOrder.xlDescending, row.AutoSortOrder);
-                var amount = (PivotField)pivot.PivotFields("Amount");
+                var amount = (PivotField)pivot.DataFields[1];
                 Assert.Equal(XlPivotFieldOrientation.xlDataField, amount.Orientation);
                 Assert.Equal(XlConsolidationFunction.xlSum, amount.Function);
                 // Laid out when ManualUpdate went back to false: each vendor's sum of amounts, vendors descending.

@@ -136,6 +136,7 @@ namespace AddIn.Tests
                 Run(bench, "B2", helper.ConvertDateTimeToTime);
                 Assert.Equal(new DateTime(2024, 3, 5).ToOADate(), bench.Range("A2").Value2);
                 Assert.Equal(0.75, (double)bench.Range("B2").Value2, 9);
+                Assert.EndsWith(" 18:00", bench.Range("B2").Text);
             }
         }
 

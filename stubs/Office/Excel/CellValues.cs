@@ -216,7 +216,7 @@ namespace Microsoft.Office.Interop.Excel
                 else if (lc == 's') sb.Append(new string('s', Math.Min(n, 2)));
                 else if (lc == 'm')
                 {
-                    string before = sb.ToString().TrimEnd(':', ' ');
+                    string before = sb.ToString().TrimEnd(':', ' ', '\\');
                     string after = f.Substring(i + n).TrimStart(':', ' ');
                     bool minutes = n <= 2 && hasHour && (before.EndsWith("H") || before.EndsWith("h") || after.StartsWith("s", StringComparison.OrdinalIgnoreCase));
                     sb.Append(minutes ? new string('m', n) : new string('M', Math.Min(n, 4)));

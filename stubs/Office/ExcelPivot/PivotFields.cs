@@ -83,11 +83,18 @@ namespace Microsoft.Office.Interop.Excel
 
         private string caption_;
 
-        // A cell assigned as the caption gives its text, as Excel takes a range's value.
+        // A cell assigned as the caption gives its text, as Excel takes a range's value. A data field's caption is its name.
         public dynamic Caption
         {
             get { return caption_; }
-            set { caption_ = value is Range ? System.Convert.ToString(((Range)value).Text) : System.Convert.ToString(value); }
+            set
+            {
+                caption_ = value is Range ? System.Convert.ToString(((Range)value).Text) : System.Convert.ToString(value);
+                if (orientation_ == XlPivotFieldOrientation.xlDataField)
+                {
+                    Name = caption_;
+                }
+            }
         }
 
         public dynamic Value
@@ -98,7 +105,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public string SourceName { get; set; }
 
-        // Placing a field puts it last among the fields of its new place, as in Excel.
+        // Placing a field puts it last among the fields of its new place, as in Excel. Placed in the data area, a source
+        // field stays as it is in the table and this object becomes a new data field, which the settings that follow change.
         public XlPivotFieldOrientation Orientation
         {
             get { return orientation_; }
@@ -106,6 +114,10 @@ namespace Microsoft.Office.Interop.Excel
             {
                 if (orientation_ != value)
                 {
+                    if (value == XlPivotFieldOrientation.xlDataField)
+                    {
+                        Parent.AddDataField(this, (PivotField)MemberwiseClone());
+                    }
                     orientation_ = value;
                     Position = value == XlPivotFieldOrientation.xlHidden ? 0 : Parent.CountAt(value);
                     Parent.Draw(this);

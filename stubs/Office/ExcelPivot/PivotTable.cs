@@ -158,6 +158,17 @@ namespace Microsoft.Office.Interop.Excel
             return dataField;
         }
 
+        // A source field placed in the data area: its copy takes its place among the fields and it becomes a data field.
+        internal void AddDataField(PivotField field, PivotField copy)
+        {
+            var i = fields_.IndexOf(field);
+            if (i >= 0)
+            {
+                fields_[i] = copy;
+                dataFields_.Add(field);
+            }
+        }
+
         // Read as pt.DataFields, pt.DataFields[i] or pt.get_DataFields(i), as Excel's indexed property is.
         public dynamic DataFields
         {
@@ -213,7 +224,7 @@ namespace Microsoft.Office.Interop.Excel
 
         internal int CountAt(XlPivotFieldOrientation orientation)
         {
-            return fields_.Count(f => f.Orientation == orientation);
+            return fields_.Concat(dataFields_).Count(f => f.Orientation == orientation);
         }
 
         public PivotField DataPivotField { get; private set; }
