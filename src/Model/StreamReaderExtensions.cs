@@ -19,23 +19,23 @@ namespace TeamMateVSTO.Model
         {
             var field = charLenField;
             int charLen = (int)field.GetValue(reader);
-            long position = reader.BaseStream.Position - charLen;
+            long position = reader.BaseStream.Position;
             int byteLen;
             {
                 var field1 = charPosField;
                 var reader2 = reader;
                 int charPos = (int)field1.GetValue(reader2);
-                // If nothing has been consumed from the buffer yet, no encoded bytes need to be
-                // added back.
-                if (charPos <= 0)
+                // If the whole buffer has been consumed, no encoded bytes need to be taken back.
+                if (charPos >= charLen)
                     return position;
                 {
                     var buffer = (char[])charBufferField.GetValue(reader);
                     {
-                        // Re-encode only the characters the reader has already handed out, so the
-                        // byte count covers what was consumed and not the rest of the buffer.
-                        byteLen = reader.CurrentEncoding.GetBytes(buffer, 0, charPos).Length;
-                        position += byteLen;
+                        // Re-encode only the characters the reader has not handed out yet: the
+                        // stream already stands past their bytes, which a multi-byte character
+                        // makes more than the characters.
+                        byteLen = reader.CurrentEncoding.GetBytes(buffer, charPos, charLen - charPos).Length;
+                        position -= byteLen;
                     }
                 }
             }

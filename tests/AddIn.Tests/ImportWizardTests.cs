@@ -130,7 +130,7 @@ namespace AddIn.Tests
         [Fact]
         public void CsvSourceIsSplitOnItsDelimiterKeepingQuotedCommas()
         {
-            var csv = WriteSource(".csv", "Name,City,Amount\nAlpha,\"Paris, FR\",10\nBeta,Rome,20\n");
+            var csv = WriteSource(".csv", "Name,City,Amount\nM\u00fcller,\"Paris, FR\",10\nBeta,Rome,20\n");
             using (var bench = new Workbench("A\n1\n"))
             {
                 try
@@ -162,7 +162,9 @@ namespace AddIn.Tests
                     var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value).TrimEnd()).ToArray()).ToList();
                     Assert.Equal(3, rows.Count);
                     Assert.Equal(new[] { "Name", "City", "Amount" }, rows[0]);
-                    Assert.Equal(new[] { "Alpha", "Paris, FR", "10" }, rows[1]);
+                    Assert.Equal(new[] { "M\u00fcller", "Paris, FR", "10" }, rows[1]);
+                    // The line after a two-byte character starts where it starts in the file.
+                    Assert.Equal(new[] { "Beta", "Rome", "20" }, rows[2]);
                     form.Close();
                 }
                 finally

@@ -160,6 +160,29 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void AgingAsOfAColumnShowsTheColumnBoxAndAgesEachRowToItsDate()
+        {
+            using (var bench = new Workbench("Id,Amount,Due,Date\n1,100,2020-01-31,2020-01-05\n2,250,2020-03-31,2020-02-20\n"))
+            {
+                var form = new AgingForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Assert.True(Field<Control>(form, "refDatePicker").Visible);
+                Field<RadioButton>(form, "refDateOtherRadioButton").Checked = true;
+                Assert.True(Field<ComboBox>(form, "refDateCombo").Visible);
+                Assert.False(Field<Control>(form, "refDatePicker").Visible);
+                // Each date is aged to the as-of date its row holds: 26 and 40 days.
+                Field<ComboBox>(form, "refDateCombo").SelectedItem = "Due";
+                Field<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
+                Field<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
+                Field<RadioButton>(form, "standardBandsRadioButton").Checked = true;
+                form.TryRun(null, true);
+                var copy = (Worksheet)bench.App.ActiveWorkbook.Worksheets[ToolbarsRes.Aging_Text];
+                Assert.Equal(new[] { MessagesRes.Aging_Cell_0_30_days, MessagesRes.Aging_Cell_31_60_days }, Workbench.Rows(copy).Skip(1).Take(2).Select(r => r[4]).ToArray());
+            }
+        }
+
+        [Fact]
         public void AgingRefusesASheetWithoutADateColumn()
         {
             using (var bench = new Workbench("Id,Amount\n1,100\n2,250\n"))

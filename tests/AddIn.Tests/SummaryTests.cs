@@ -137,6 +137,21 @@ namespace AddIn.Tests
             }
         }
 
+        [Fact]
+        public void QuickVisualizerWithNoColumnChosenCreatesNoChart()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var source = bench.Sheet;
+                var form = new QuickVisualizerForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Field<Button>(form, "createChartButton").PerformClick();
+                Assert.Equal(new[] { source.Name, MessagesRes.QuickVisualizer_TempSheet }, Sheets(bench).Select(s => s.Name).OrderBy(n => n != source.Name));
+                form.Close();
+            }
+        }
+
         // ---- the rules they rest on ----
 
         [Fact]

@@ -288,19 +288,25 @@ namespace AddIn.Tests
         [Fact]
         public void GlobalReplaceAllChangesTheFoundTextInTheWorkbook()
         {
+            var backups = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "addin-backup-" + Guid.NewGuid().ToString("N"))).FullName;
+            using (new Undo(() => System.IO.Directory.Delete(backups, true)))
             using (var bench = new Workbench("Name,Amount\nold road,1\nnew,2\nold,3\n"))
             {
                 var form = new GlobalFindAndReplaceForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 Field<TextBox>(form, "findTextBox_").Text = "old";
                 Field<TextBox>(form, "replaceTextBox_").Text = "new";
-                Field<ComboBox>(form, "lookInComboBox_").SelectedIndex = 0;
+                // "Look in" as the form starts; "Backup" ticked: the book's file is copied before the replace.
+                Field<CheckBox>(form, "backupFilesCheckBox_").Checked = true;
+                Field<TextBox>(form, "backupFolderTextBox_").Text = backups;
                 form.Show();
-                using (OnModal<GlobalFindAndReplaceResultForm>(bench, result => Invoke(result, "OnReplaceAllButtonClick")))
+                // Replace All is clicked after the bench's tick (which then answers the results and any message they show).
+                using (OnModal<GlobalFindAndReplaceResultForm>(bench, result => { bench.Answer = DialogResult.None; result.BeginInvoke((Action)(() => { bench.Answer = DialogResult.Cancel; Invoke(result, "OnReplaceAllButtonClick"); })); }))
                 {
                     Field<Button>(form, "nextButton_").PerformClick();
                 }
                 Assert.Equal(new object[] { "new road", "new", "new" }, Column(bench, "A2:A4"));
+                Assert.Contains("old road", System.IO.File.ReadAllText(System.IO.Path.Combine(backups, bench.App.ActiveWorkbook.Name)));
                 form.Close();
             }
         }

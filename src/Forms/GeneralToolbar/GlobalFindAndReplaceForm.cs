@@ -543,6 +543,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
             lookInComboBox_.EnableOnForm = true;
             lookInComboBox_.FormattingEnabled = true;
             lookInComboBox_.Items.AddRange(new object[] { resources.GetString("lookInComboBox_.Items"), resources.GetString("lookInComboBox_.Items1"), resources.GetString("lookInComboBox_.Items2") });
+            lookInComboBox_.SelectedIndex = 0;
             lookInComboBox_.Name = "lookInComboBox_";
             lookInComboBox_.NeedApplyFilter = false;
             lookInComboBox_.VisibleOnForm = true;

@@ -30,7 +30,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 
         private Workbook workbook_;
 
-        public List<string> backupedFiles_ = null;
+        public List<string> backupedFiles_ = new List<string>();
 
         private string backupFolder = null;
 
@@ -160,8 +160,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                         workbookData.BeginWorkWithWorkbook();
                         Workbook workbook = workbookData.Workbook;
                         // Each workbook is backed up at most once while this form is open, keyed
-                        // by FullName. backupedFiles_ must be non-null whenever backupFiles is
-                        // true, because nothing here creates it.
+                        // by FullName.
                         if (backupFiles && !backupedFiles_.Contains(workbook.FullName))
                         {
                             string bookName = workbook.Name;

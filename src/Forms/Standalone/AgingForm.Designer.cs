@@ -196,6 +196,7 @@ namespace TeamMateVSTO.Forms.Standalone
             this.refDateOtherRadioButton.Name = "refDateOtherRadioButton";
             this.refDateOtherRadioButton.UseVisualStyleBackColor = true;
             this.refDateOtherRadioButton.CheckedChanged += new System.EventHandler(this.OnCustomRadioButtonCheckedChanged);
+            this.refDateOtherRadioButton.CheckedChanged += new System.EventHandler(this.DateRadioButton__CheckedChanged_1);
             // 
             // groupBox1
             // 
@@ -439,6 +440,7 @@ namespace TeamMateVSTO.Forms.Standalone
             this.refDateColumnRadioButton.TabStop = true;
             this.refDateColumnRadioButton.UseVisualStyleBackColor = true;
             this.refDateColumnRadioButton.CheckedChanged += new System.EventHandler(this.OnCustomRadioButtonCheckedChanged);
+            this.refDateColumnRadioButton.CheckedChanged += new System.EventHandler(this.DateRadioButton__CheckedChanged_1);
             // 
             // descriptionLabel
             // 

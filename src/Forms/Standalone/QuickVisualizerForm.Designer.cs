@@ -257,6 +257,7 @@ namespace TeamMateVSTO.Forms.Standalone {
             // createChartButton
             // 
             resources.ApplyResources(createChartButton, "createChartButton");
+            createChartButton.Enabled = false;
             createChartButton.Name = "createChartButton";
             createChartButton.UseVisualStyleBackColor = true;
             createChartButton.Click += new System.EventHandler(createChartButton_Click);
