@@ -136,6 +136,12 @@ namespace TeamMateVSTO.Forms
                 }
                 AfterRun();
             }
+            // The working copy handed to temporySheet goes after the run, as FinishRun does on the module path.
+            if (temporySheet != null)
+            {
+                temporySheet.Delete();
+                temporySheet = null;
+            }
             // The run's cancel (by the user or a failed pivot) has been told: the next tool starts uncancelled.
             SetCancelToken(false);
             if (!closeForm)
@@ -175,7 +181,7 @@ namespace TeamMateVSTO.Forms
         }
 
         /// <summary>
-        /// The column whose header (row 1) is the caption, or -1.
+        /// The column whose header (row 1) is the caption, or 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetColumnIndexByCaptionGeneral(Worksheet sheet, object caption, XlFindLookIn lookIn = XlFindLookIn.xlValues)
@@ -183,7 +189,7 @@ namespace TeamMateVSTO.Forms
             Range found = ((Range)sheet.Rows[1]).Find(caption, Type.Missing, lookIn, XlLookAt.xlWhole,
                 XlSearchOrder.xlByColumns, XlSearchDirection.xlNext, false, Type.Missing, Type.Missing);
             AddInModel.ResetSearch(sheet);
-            return found == null ? -1 : found.Column;
+            return found == null ? 0 : found.Column;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -144,6 +144,8 @@ namespace AddIn.Tests
                 var book = bench.App.ActiveWorkbook;
                 Assert.Equal(new[] { "1", "1234", "1243" }, Workbench.Rows((Worksheet)book.Worksheets["Transposed digits"])[1].Take(3));
                 Assert.Equal(new[] { "2", "500", "5000" }, Workbench.Rows((Worksheet)book.Worksheets["Separator or spacing"])[1].Take(3));
+                // The working copy of the source is gone after the run.
+                Assert.DoesNotContain(book.Worksheets.Cast<Worksheet>(), s => s.Name.StartsWith("rnd"));
             }
         }
 

@@ -68,8 +68,20 @@ namespace AddIn.Tests
                 var form = new OutOfMaskForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 Field<OwnComboBox>(form, "columComboBox_").SelectedItem = "Code";
+                // The inputs are checked as the user sees them: on the shown form an empty mask is refused,
+                // the mask proposed from the first record, in the form's own marks, is taken.
+                form.Show();
+                var mask = Field<OwnTextBox>(form, "maskTextBox_");
+                Assert.Equal("CCNN", mask.Text);
+                mask.Text = "";
                 Invoke(form, "OnOkButtonClick");
+                Assert.Contains(MessagesRes.BaseForm_You_missing_required_input, bench.Dialogs.Single());
+                Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
+                mask.Text = "CCNN";
+                Invoke(form, "OnOkButtonClick");
+                form.Close();
                 Assert.Equal(new[] { "AB1", "9X99" }, Workbench.Rows(bench.Sheet).Skip(1).Select(r => r[0]));
+                Assert.DoesNotContain(bench.App.ActiveWorkbook.Worksheets.Cast<Worksheet>(), s => s.Name.StartsWith("rnd"));
             }
         }
 

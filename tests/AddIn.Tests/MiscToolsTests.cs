@@ -174,6 +174,30 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void LeadSchedulesWithTheSubLeadNotUsedGroupByTheLeadColumn()
+        {
+            using (var bench = new Workbench(Trial))
+            {
+                var source = bench.Sheet;
+                var form = new LeadSchedulerForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<ComboBox>(form, "currentEndComboBox_").SelectedItem = "Lead";
+                Field<ComboBox>(form, "classificationComboBox_").SelectedItem = MessagesRes.AgingForm_not_used;
+                Field<ComboBox>(form, "reviewColumnsFormatComboBox_").SelectedItem = "Account";
+                Field<ComboBox>(form, "priorEndComboBox_").SelectedItem = "Name";
+                Field<ComboBox>(form, "thousandComboBox_").SelectedItem = "Balance";
+                form.Show();
+                Field<TextBox>(form, "ownTextBox1_").Text = "Acct no";
+                Field<TextBox>(form, "ownTextBox2_").Text = "Acct name";
+                // The lead column stands in for the sub-lead; the run ends at the same hidden row address as above.
+                Assert.False(form.TryRun(null, true));
+                var staging = Sheets(bench).Single(s => s != source && s.Name != MessagesRes.LeadSchedulerForm_Sheet_INDEX);
+                Assert.Equal(new[] { "Lead", "Lead", "Account", "Name", "Balance" }, Workbench.Rows(staging)[0]);
+                Assert.Equal(new[] { "B", "B", "200", "Stock", "5" }, Workbench.Rows(staging)[3]);
+            }
+        }
+
+        [Fact]
         public void MultiShowDetailStopsAtItsHiddenSheetNameBeforeExpandingAnyPivotValue()
         {
             using (var bench = new Workbench(Ledger))

@@ -32,7 +32,7 @@ namespace TeamMateVSTO.Forms.Sampling
             double beta = Utils.ToDouble(Utils.Substring(lines[lineRisk], Localization.MessagesRes.SampleEvaluation_RiskBeta, "")) / 100;
             double tolerable = Utils.ToDouble(Utils.Substring(lines[lineTolerable], Localization.MessagesRes.SampleEvaluation_Tolerable_deviation, "")) / 100;
             int column = GetColumnIndexByCaptionGeneral(sample, Localization.MessagesRes.SampleEvaluation_TC_PASS_FAIL);
-            if (column < 0)
+            if (column == 0)
             {
                 ViewsHelper.ShowMessage(Localization.MessagesRes.SampleEvaluation_NotHave_TC_PASS_FAIL);
                 return;

@@ -13,7 +13,7 @@ namespace TeamMateVSTO.Forms.Standalone
         private static readonly string maskChar_ = Localization.MessagesRes.OutOfMaskForm_Mask_C;
         private static readonly string maskSymbol_ = Localization.MessagesRes.OutOfMaskForm_Mask_S;
 
-        private readonly List<string> allOutNumbers_ = new List<string> { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" };
+        private readonly List<string> allOutNumbers_ = new List<string> { maskNumber_, maskChar_, maskSymbol_, Localization.MessagesRes.OutOfMaskForm_Mask_Empty };
         private int columnIndex_;
 
         private System.ComponentModel.IContainer components;
@@ -234,11 +234,11 @@ namespace TeamMateVSTO.Forms.Standalone
 
         private void OnMaskTextBoxTextChanged(object sender, EventArgs e)
         {
-            // Only the characters 0 to 9 count as valid here, and an empty mask is invalid.
-            // Upper-casing does not change digits.
+            // Only the form's own mask marks (number, letter, symbol, space: what GetMask writes)
+            // count as valid here, one character each, and an empty mask is invalid.
             var mask = maskTextBox_.Text.ToUpper();
-            // This check only colours the box and does not block Run, which compares against the
-            // raw text.
+            // An invalid colour stops the OK button's run as missed input; Run itself compares
+            // against the raw text.
             var maskIsValid = mask.Length > 0;
             for (int i = 0; i < mask.Length; i++)
             {
