@@ -170,7 +170,6 @@ namespace AddIn.Tests
                 Assert.Equal(new[] { (int)FieldsTestEnums.Name }, bench.Model.Settings.taskPaneSearchDetails);
 
                 Assert.Equal(new[] { "Duplicate invoices" }, Search(panel, "invoice", 1));
-
             }
         }
     }

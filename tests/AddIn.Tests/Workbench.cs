@@ -128,6 +128,11 @@ namespace AddIn.Tests
         public void Dispose()
         {
             watch_.Dispose();
+            // A form the test left shown goes with its bench: under Mono, windows left open make the next message box hang as it closes.
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
             TeamMateVSTO.Forms.Common.ProgressFactory.countInstance = 0;
             File.Delete(file_);
         }
