@@ -148,28 +148,14 @@ namespace AddIn.Tests
         {
             using (var bench = new Workbench(Trial))
             {
-                var source = bench.Sheet;
-                var form = new LeadSchedulerForm();
-                Assert.True(form.Init(bench.Model, true, true));
-                Field<ComboBox>(form, "currentEndComboBox_").SelectedItem = "Lead";
-                Field<ComboBox>(form, "classificationComboBox_").SelectedItem = "Sub";
-                Field<ComboBox>(form, "reviewColumnsFormatComboBox_").SelectedItem = "Account";
-                Field<ComboBox>(form, "priorEndComboBox_").SelectedItem = "Name";
-                Field<ComboBox>(form, "thousandComboBox_").SelectedItem = "Balance";
-                // The chosen account columns make their caption boxes required text: typed captions pass the check.
-                form.Show();
-                Field<TextBox>(form, "ownTextBox1_").Text = "Acct no";
-                Field<TextBox>(form, "ownTextBox2_").Text = "Acct name";
                 // The staging sheet's name, the rows to drop and the schedules' ranges are hidden strings (empty
                 // here): Excel refuses the empty row address and the run ends there, with the index sheet made and
                 // the chosen columns copied, in the order lead, sub-lead, account number, account name, balance.
-                Assert.False(form.TryRun(null, true));
-                var sheets = Sheets(bench);
-                Assert.Equal(3, sheets.Length);
-                Assert.Contains(sheets, s => s.Name == MessagesRes.LeadSchedulerForm_Sheet_INDEX);
-                var staging = sheets.Single(s => s != source && s.Name != MessagesRes.LeadSchedulerForm_Sheet_INDEX);
-                Assert.Equal(new[] { "Lead", "Sub", "Account", "Name", "Balance" }, Workbench.Rows(staging)[0]);
-                Assert.Equal(new[] { "B", "B1", "200", "Stock", "5" }, Workbench.Rows(staging)[3]);
+                var staging = StageLeadSchedule(bench, "Sub");
+                Assert.Equal(3, Sheets(bench).Length);
+                Assert.Contains(Sheets(bench), s => s.Name == MessagesRes.LeadSchedulerForm_Sheet_INDEX);
+                Assert.Equal(new[] { "Lead", "Sub", "Account", "Name", "Balance" }, staging[0]);
+                Assert.Equal(new[] { "B", "B1", "200", "Stock", "5" }, staging[3]);
                 Assert.DoesNotContain(bench.Dialogs, text => text.Contains(MessagesRes.BaseForm_You_missing_required_input));
             }
         }
@@ -179,23 +165,30 @@ namespace AddIn.Tests
         {
             using (var bench = new Workbench(Trial))
             {
-                var source = bench.Sheet;
-                var form = new LeadSchedulerForm();
-                Assert.True(form.Init(bench.Model, true, true));
-                Field<ComboBox>(form, "currentEndComboBox_").SelectedItem = "Lead";
-                Field<ComboBox>(form, "classificationComboBox_").SelectedItem = MessagesRes.AgingForm_not_used;
-                Field<ComboBox>(form, "reviewColumnsFormatComboBox_").SelectedItem = "Account";
-                Field<ComboBox>(form, "priorEndComboBox_").SelectedItem = "Name";
-                Field<ComboBox>(form, "thousandComboBox_").SelectedItem = "Balance";
-                form.Show();
-                Field<TextBox>(form, "ownTextBox1_").Text = "Acct no";
-                Field<TextBox>(form, "ownTextBox2_").Text = "Acct name";
                 // The lead column stands in for the sub-lead; the run ends at the same hidden row address as above.
-                Assert.False(form.TryRun(null, true));
-                var staging = Sheets(bench).Single(s => s != source && s.Name != MessagesRes.LeadSchedulerForm_Sheet_INDEX);
-                Assert.Equal(new[] { "Lead", "Lead", "Account", "Name", "Balance" }, Workbench.Rows(staging)[0]);
-                Assert.Equal(new[] { "B", "B", "200", "Stock", "5" }, Workbench.Rows(staging)[3]);
+                var staging = StageLeadSchedule(bench, MessagesRes.AgingForm_not_used);
+                Assert.Equal(new[] { "Lead", "Lead", "Account", "Name", "Balance" }, staging[0]);
+                Assert.Equal(new[] { "B", "B", "200", "Stock", "5" }, staging[3]);
             }
+        }
+
+        /// <summary>The lead scheduler run on the trial balance with the given sub-lead; the rows of its staging sheet.</summary>
+        private static List<string[]> StageLeadSchedule(Workbench bench, string subLead)
+        {
+            var source = bench.Sheet;
+            var form = new LeadSchedulerForm();
+            Assert.True(form.Init(bench.Model, true, true));
+            Field<ComboBox>(form, "currentEndComboBox_").SelectedItem = "Lead";
+            Field<ComboBox>(form, "classificationComboBox_").SelectedItem = subLead;
+            Field<ComboBox>(form, "reviewColumnsFormatComboBox_").SelectedItem = "Account";
+            Field<ComboBox>(form, "priorEndComboBox_").SelectedItem = "Name";
+            Field<ComboBox>(form, "thousandComboBox_").SelectedItem = "Balance";
+            // The chosen account columns make their caption boxes required text: typed captions pass the check.
+            form.Show();
+            Field<TextBox>(form, "ownTextBox1_").Text = "Acct no";
+            Field<TextBox>(form, "ownTextBox2_").Text = "Acct name";
+            Assert.False(form.TryRun(null, true));
+            return Workbench.Rows(Sheets(bench).Single(s => s != source && s.Name != MessagesRes.LeadSchedulerForm_Sheet_INDEX));
         }
 
         [Fact]
