@@ -283,6 +283,22 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void NormalizationChangeLogNamesTheTickedOptions()
+        {
+            using (var bench = new Workbench("Id,Name\n1,ann lee\n"))
+            {
+                string log = System.IO.Path.Combine(TeamMateVSTO.Model.AddInModel.GetAppDataPath(), "ChangeLog.txt");
+                int start = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
+                var form = OpenNormalization(bench);
+                Field<CheckBox>(form, "convertCheckBox").Checked = true;
+                Field<CheckBox>(form, "removeLeadCheckBox").Checked = true;
+                Assert.True(form.TryRun(null, true));
+                string note = System.IO.File.ReadAllText(log).Substring(start);
+                Assert.Contains("\nConvert to upper case\nRemove leading characters and trailing spaces", note);
+            }
+        }
+
+        [Fact]
         public void NormalizationRefusesSubstitutionWithoutAGroup()
         {
             using (var bench = new Workbench("Id,Name\n1,ann lee\n"))
