@@ -121,6 +121,7 @@ namespace TeamMateVSTO.Forms
                 return false;
             }
             executeSucces = false;
+            activeSourceSheet = ActiveSheet;
             // A Run that warns and sets None keeps the dialog open; any other result is set below.
             DialogResult = DialogResult.OK;
             using (progress_ = new ProgressFactory(model_, false, true))

@@ -13,6 +13,9 @@ namespace TeamMateVSTO.Model
         private static readonly FieldInfo charPosField;
         private static readonly FieldInfo charLenField;
         private static readonly FieldInfo charBufferField;
+        private static readonly FieldInfo byteBufferField;
+        private static readonly FieldInfo byteLenField;
+        private static readonly FieldInfo decoderField;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static long GetPosition(this StreamReader reader)
@@ -21,11 +24,20 @@ namespace TeamMateVSTO.Model
             int charLen = (int)field.GetValue(reader);
             long position = reader.BaseStream.Position;
             int byteLen;
+            // Take back too the bytes of a character the block's end cut in two, where the decoder
+            // holds any: the longest end of the byte buffer that alone makes no character.
+            var bytes = (byte[])byteBufferField.GetValue(reader);
+            int read = (int)byteLenField.GetValue(reader), held = 0;
+            if (((Decoder)decoderField.GetValue(reader)).GetCharCount(bytes, 0, 0, true) > 0)
+                for (int tail = 1; tail <= read && tail < reader.CurrentEncoding.GetMaxByteCount(1); tail++)
+                    if (reader.CurrentEncoding.GetDecoder().GetCharCount(bytes, read - tail, tail, false) == 0)
+                        held = tail;
+            position -= held;
             {
                 var field1 = charPosField;
                 var reader2 = reader;
                 int charPos = (int)field1.GetValue(reader2);
-                // If the whole buffer has been consumed, no encoded bytes need to be taken back.
+                // If every decoded character has been handed out, none is left to take back.
                 if (charPos >= charLen)
                     return position;
                 {
@@ -59,6 +71,9 @@ namespace TeamMateVSTO.Model
             charPosField = typeof(StreamReader).GetField("_charPos", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             charLenField = typeof(StreamReader).GetField("_charLen", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             charBufferField = typeof(StreamReader).GetField("_charBuffer", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            byteBufferField = typeof(StreamReader).GetField("_byteBuffer", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            byteLenField = typeof(StreamReader).GetField("_byteLen", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            decoderField = typeof(StreamReader).GetField("_decoder", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
         }
     }
 }

@@ -150,6 +150,21 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void NumberCheckerTellsWhenEveryPairMatchesAndLeavesNoSheet()
+        {
+            using (var bench = new Workbench("Id,Booked,Paid\n1,1234,1234\n2,500,500\n"))
+            {
+                var form = new ExcelAddInText.Forms.Standalone.NumberCheckerForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<OwnComboBox>(form, "sourceCombobox").SelectedItem = "Booked";
+                Field<OwnComboBox>(form, "targetCombobox").SelectedItem = "Paid";
+                form.TryRun(null, true);
+                Assert.Contains(TeamMateVSTO.Localization.MessagesRes.NumberCheckForm_NoData, bench.Dialogs.Single());
+                Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
+            }
+        }
+
+        [Fact]
         public void GapsListsEachMissingRecordBetweenTheFirstAndLast()
         {
             using (var bench = new Workbench("Invoice,Amount\nINV001,1\nINV002,2\nINV005,3\nINV006,4\nINV008,5\n"))

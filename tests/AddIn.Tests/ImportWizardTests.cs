@@ -43,6 +43,30 @@ namespace AddIn.Tests
             return marker;
         }
 
+        /// <summary>The rows the column editor shows of a UTF-8 CSV: New clicked, then the delimiter dialog and the editor, as the user does.</summary>
+        private static List<string[]> PreviewUtf8Csv(Workbench bench, ImportWizardForm form)
+        {
+            form.Show();
+            Field<ComboBox>(form, "encodingComboBox_").SelectedValue = (int)EncodingEnum.UTF8;
+            // New opens the delimiter dialog and then the column editor: each is clicked as the user does, after
+            // the bench's tick, so that a message either of them shows is answered too.
+            DataGridView grid = null;
+            var clicked = new HashSet<Form>();
+            bench.Answer = DialogResult.None;
+            bench.OnDialog = dialog =>
+            {
+                if (dialog is DelimDefineForm delimiters && clicked.Add(dialog))
+                    dialog.BeginInvoke((Action)(() => Field<Button>(delimiters, "buttonUpdateformat").PerformClick()));
+                else if (dialog is EditModelColumnForm editor && clicked.Add(dialog))
+                    dialog.BeginInvoke((Action)(() => { grid = Field<DataGridView>(editor, "dataGridView"); editor.DialogResult = DialogResult.OK; }));
+                else if (!clicked.Contains(dialog))
+                    dialog.DialogResult = DialogResult.Cancel;
+            };
+            Field<Button>(form, "newButton_").PerformClick();
+            bench.OnDialog = null;
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value).TrimEnd()).ToArray()).ToList();
+        }
+
         // The sheet import itself (ImportToExcel, RunParse) formats its progress text from resource strings whose
         // keys are hidden, so it stops there; these tests follow the parse as far as it gets.
         [Fact]
@@ -136,36 +160,38 @@ namespace AddIn.Tests
                 try
                 {
                     var form = OpenWizard(bench, csv, SourceFileType.Delimited);
-                    form.Show();
-                    Field<ComboBox>(form, "encodingComboBox_").SelectedValue = (int)EncodingEnum.UTF8;
-                    // New opens the delimiter dialog and then the column editor: each is clicked as the user does, after
-                    // the bench's tick, so that a message either of them shows is answered too.
-                    DataGridView grid = null;
-                    var clicked = new HashSet<Form>();
-                    bench.Answer = DialogResult.None;
-                    bench.OnDialog = dialog =>
-                    {
-                        if (dialog is DelimDefineForm delimiters && clicked.Add(dialog))
-                            dialog.BeginInvoke((Action)(() => Field<Button>(delimiters, "buttonUpdateformat").PerformClick()));
-                        else if (dialog is EditModelColumnForm editor && clicked.Add(dialog))
-                            dialog.BeginInvoke((Action)(() => { grid = Field<DataGridView>(editor, "dataGridView"); editor.DialogResult = DialogResult.OK; }));
-                        else if (!clicked.Contains(dialog))
-                            dialog.DialogResult = DialogResult.Cancel;
-                    };
-                    Field<Button>(form, "newButton_").PerformClick();
-                    bench.OnDialog = null;
+                    var rows = PreviewUtf8Csv(bench, form);
 
                     Assert.DoesNotContain(bench.Dialogs, d => d.Contains(MessagesRes.BaseForm_You_missing_required_input));
                     Assert.Equal(EncodingEnum.UTF8, form.importModel.EncodingCustom);
                     Assert.Equal(DelimiterEnum.Comma.ToString(), form.importModel.Delimiter);
                     // The column editor shows the source split on the commas, quoted text kept whole, a grid row a line.
-                    var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value).TrimEnd()).ToArray()).ToList();
                     Assert.Equal(3, rows.Count);
                     Assert.Equal(new[] { "Name", "City", "Amount" }, rows[0]);
                     Assert.Equal(new[] { "M\u00fcller", "Paris, FR", "10" }, rows[1]);
                     // The line after a two-byte character starts where it starts in the file.
                     Assert.Equal(new[] { "Beta", "Rome", "20" }, rows[2]);
                     form.Close();
+                }
+                finally
+                {
+                    File.Delete(csv);
+                }
+            }
+        }
+
+        [Fact]
+        public void Utf8CsvRowsAfterACharacterCutAtAReadBlocksEndStartWhereTheyStart()
+        {
+            // The reader reads 1024-byte blocks: the two-byte \u00d6 starts a row at byte 1023, the three-byte \u20ac sits at bytes 2046-2048.
+            var text = "Name,Amount\n" + new string('a', 1007) + ",10\n\u00d6lmann,20\n" + new string('b', 1006) + ",30\nPr\u20acis,40\nBeta,50\n";
+            var csv = WriteSource(".csv", text);
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var rows = PreviewUtf8Csv(bench, OpenWizard(bench, csv, SourceFileType.Delimited));
+                    Assert.Equal(text.TrimEnd('\n').Split('\n').Select(line => line.Split(',')), rows);
                 }
                 finally
                 {

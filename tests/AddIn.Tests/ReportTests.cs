@@ -183,6 +183,28 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void AgingBackToAsOfADateAgesEveryRowToTheDateNotToTheColumnOncePicked()
+        {
+            using (var bench = new Workbench("Id,Amount,Due,Date\n1,100,2020-01-31,2020-01-05\n2,250,2020-03-31,2020-02-20\n"))
+            {
+                var form = new AgingForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Field<RadioButton>(form, "refDateOtherRadioButton").Checked = true;
+                Field<ComboBox>(form, "refDateCombo").SelectedItem = "Due";
+                Field<RadioButton>(form, "refDateColumnRadioButton").Checked = true;
+                // As of 1 March 2020 the dates are 56 and 10 days old (to the Due column they would be 26 and 40).
+                Field<TeamMateVSTO.Controls.OwnDatePicker>(form, "refDatePicker").Value = new System.DateTime(2020, 3, 1);
+                Field<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
+                Field<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
+                Field<RadioButton>(form, "standardBandsRadioButton").Checked = true;
+                form.TryRun(null, true);
+                var copy = (Worksheet)bench.App.ActiveWorkbook.Worksheets[ToolbarsRes.Aging_Text];
+                Assert.Equal(new[] { MessagesRes.Aging_Cell_31_60_days, MessagesRes.Aging_Cell_0_30_days }, Workbench.Rows(copy).Skip(1).Take(2).Select(r => r[4]).ToArray());
+            }
+        }
+
+        [Fact]
         public void AgingRefusesASheetWithoutADateColumn()
         {
             using (var bench = new Workbench("Id,Amount\n1,100\n2,250\n"))

@@ -74,7 +74,7 @@ namespace TeamMateVSTO.Forms.Standalone
       }
 
       int iAsOfColumn = -1;
-      if (ComboBoxAsOfSelection.SelectedIndex >= 0)
+      if (!RadioButtonDateColumn.Checked)
         iAsOfColumn = BaseForm.GetColumnIndexByCaptionGeneral(wsTempDataSheet, ComboBoxAsOfSelection.SelectedItem, XlFindLookIn.xlValues);
 
       if (Cancel(false, true))
