@@ -13,6 +13,16 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
         private IContainer components;
         private OwnHtmlTextBox HTMLTooltipBox;
         private TooltipPanel panel1;
+[MethodImpl(MethodImplOptions.NoInlining)]
+        public TooltipForm()
+        {
+            this.InitializeComponent();
+            // The form fades in from transparent, a tick at a time.
+            this.fadeTimer = new System.Windows.Forms.Timer { Interval = 10 };
+            this.fadeTimer.Tick += this.fadeTimer_Tick;
+            base.Opacity = 0;
+            this.fadeTimer.Enabled = true;
+        }
 [DllImport("user32.dll")]
         private static extern int HideCaret(IntPtr hwnd);
 [MethodImpl(MethodImplOptions.NoInlining)]
