@@ -271,21 +271,9 @@ namespace AddIn.Tests
         }
 
         [Fact]
-        public void NormalizationUpperCasesTheChosenColumn()
+        public void NormalizationUpperCasesTheChosenColumnAndItsNoteNamesTheTickedOptions()
         {
             using (var bench = new Workbench("Id,Name\n1,ann lee\n2,Bob\n"))
-            {
-                var form = OpenNormalization(bench);
-                Field<CheckBox>(form, "convertCheckBox").Checked = true;
-                Assert.True(form.TryRun(null, true));
-                Assert.Equal(new[] { "ANN LEE", "BOB" }, new[] { bench.Range("B2").Text, bench.Range("B3").Text });
-            }
-        }
-
-        [Fact]
-        public void NormalizationChangeLogNamesTheTickedOptions()
-        {
-            using (var bench = new Workbench("Id,Name\n1,ann lee\n"))
             {
                 string log = System.IO.Path.Combine(TeamMateVSTO.Model.AddInModel.GetAppDataPath(), "ChangeLog.txt");
                 int start = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;
@@ -293,6 +281,7 @@ namespace AddIn.Tests
                 Field<CheckBox>(form, "convertCheckBox").Checked = true;
                 Field<CheckBox>(form, "removeLeadCheckBox").Checked = true;
                 Assert.True(form.TryRun(null, true));
+                Assert.Equal(new[] { "ANN LEE", "BOB" }, new[] { bench.Range("B2").Text, bench.Range("B3").Text });
                 string note = System.IO.File.ReadAllText(log).Substring(start);
                 Assert.Contains("\nConvert to upper case\nRemove leading characters and trailing spaces", note);
             }
