@@ -130,15 +130,21 @@ namespace AddIn.Tests
             }
         }
 
+        private static ExcelAddInText.Forms.Standalone.NumberCheckerForm OpenNumberChecker(Workbench bench)
+        {
+            var form = new ExcelAddInText.Forms.Standalone.NumberCheckerForm();
+            Assert.True(form.Init(bench.Model, true, true));
+            Field<OwnComboBox>(form, "sourceCombobox").SelectedItem = "Booked";
+            Field<OwnComboBox>(form, "targetCombobox").SelectedItem = "Paid";
+            return form;
+        }
+
         [Fact]
         public void NumberCheckerPutsTheTransposedAndTheSpacedRecordsOnSheetsOfTheirOwn()
         {
             using (var bench = new Workbench("Id,Booked,Paid\n1,1234,1243\n2,500,5000\n3,77,77\n4,1200,1300\n"))
             {
-                var form = new ExcelAddInText.Forms.Standalone.NumberCheckerForm();
-                Assert.True(form.Init(bench.Model, true, true));
-                Field<OwnComboBox>(form, "sourceCombobox").SelectedItem = "Booked";
-                Field<OwnComboBox>(form, "targetCombobox").SelectedItem = "Paid";
+                var form = OpenNumberChecker(bench);
                 Assert.True(form.TryRun(null, true));
                 // 1234/1243 differ by two swapped digits, 500/5000 by one character more; 1200/1300 by one digit.
                 var book = bench.App.ActiveWorkbook;
@@ -154,10 +160,7 @@ namespace AddIn.Tests
         {
             using (var bench = new Workbench("Id,Booked,Paid\n1,1234,1234\n2,500,500\n"))
             {
-                var form = new ExcelAddInText.Forms.Standalone.NumberCheckerForm();
-                Assert.True(form.Init(bench.Model, true, true));
-                Field<OwnComboBox>(form, "sourceCombobox").SelectedItem = "Booked";
-                Field<OwnComboBox>(form, "targetCombobox").SelectedItem = "Paid";
+                var form = OpenNumberChecker(bench);
                 form.TryRun(null, true);
                 Assert.Contains(TeamMateVSTO.Localization.MessagesRes.NumberCheckForm_NoData, bench.Dialogs.Single());
                 Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);

@@ -112,6 +112,16 @@ namespace AddIn.Tests
             }
         }
 
+        // Ages the Amount column's Date column in standard bands and returns the working copy's rows.
+        private static System.Collections.Generic.List<string[]> AgeInStandardBands(Workbench bench, AgingForm form)
+        {
+            Field<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
+            Field<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
+            Field<RadioButton>(form, "standardBandsRadioButton").Checked = true;
+            form.TryRun(null, true);
+            return Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.Worksheets[ToolbarsRes.Aging_Text]);
+        }
+
         [Fact]
         public void AgingStandardBandsSortEachDateIntoItsBandOnTheWorkingCopy()
         {
@@ -123,14 +133,9 @@ namespace AddIn.Tests
             {
                 var form = new AgingForm();
                 Assert.True(form.Init(bench.Model, true, true));
-                Field<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
-                Field<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
-                Field<RadioButton>(form, "standardBandsRadioButton").Checked = true;
-                form.TryRun(null, true);
                 // The bands are written on the working copy; the pivot after them rests on its
                 // source text, which is empty here (hidden), so the run stops there.
-                var copy = (Worksheet)bench.App.ActiveWorkbook.Worksheets[ToolbarsRes.Aging_Text];
-                var rows = Workbench.Rows(copy);
+                var rows = AgeInStandardBands(bench, form);
                 Assert.Equal(MessagesRes.AgingForm_Column_TC_AGING_BANDS, rows[0][3]);
                 Assert.Equal(new[] { MessagesRes.Aging_Cell_61_90_days, MessagesRes.Aging_Cell_31_60_days, MessagesRes.Aging_Cell_0_30_days, MessagesRes.Aging_Cell_No_Date_Given, MessagesRes.Aging_Cell_Future },
                     rows.Skip(1).Take(5).Select(r => r[3]).ToArray());
@@ -173,12 +178,7 @@ namespace AddIn.Tests
                 Assert.False(Field<Control>(form, "refDatePicker").Visible);
                 // Each date is aged to the as-of date its row holds: 26 and 40 days.
                 Field<ComboBox>(form, "refDateCombo").SelectedItem = "Due";
-                Field<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
-                Field<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
-                Field<RadioButton>(form, "standardBandsRadioButton").Checked = true;
-                form.TryRun(null, true);
-                var copy = (Worksheet)bench.App.ActiveWorkbook.Worksheets[ToolbarsRes.Aging_Text];
-                Assert.Equal(new[] { MessagesRes.Aging_Cell_0_30_days, MessagesRes.Aging_Cell_31_60_days }, Workbench.Rows(copy).Skip(1).Take(2).Select(r => r[4]).ToArray());
+                Assert.Equal(new[] { MessagesRes.Aging_Cell_0_30_days, MessagesRes.Aging_Cell_31_60_days }, AgeInStandardBands(bench, form).Skip(1).Take(2).Select(r => r[4]).ToArray());
             }
         }
 
@@ -195,12 +195,7 @@ namespace AddIn.Tests
                 Field<RadioButton>(form, "refDateColumnRadioButton").Checked = true;
                 // As of 1 March 2020 the dates are 56 and 10 days old (to the Due column they would be 26 and 40).
                 Field<TeamMateVSTO.Controls.OwnDatePicker>(form, "refDatePicker").Value = new System.DateTime(2020, 3, 1);
-                Field<ComboBox>(form, "qtyAndAmtFieldCombo").SelectedItem = "Amount";
-                Field<ComboBox>(form, "dateToUseCombo").SelectedItem = "Date";
-                Field<RadioButton>(form, "standardBandsRadioButton").Checked = true;
-                form.TryRun(null, true);
-                var copy = (Worksheet)bench.App.ActiveWorkbook.Worksheets[ToolbarsRes.Aging_Text];
-                Assert.Equal(new[] { MessagesRes.Aging_Cell_31_60_days, MessagesRes.Aging_Cell_0_30_days }, Workbench.Rows(copy).Skip(1).Take(2).Select(r => r[4]).ToArray());
+                Assert.Equal(new[] { MessagesRes.Aging_Cell_31_60_days, MessagesRes.Aging_Cell_0_30_days }, AgeInStandardBands(bench, form).Skip(1).Take(2).Select(r => r[4]).ToArray());
             }
         }
 
