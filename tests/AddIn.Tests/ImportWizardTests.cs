@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
+using TeamMateVSTO.Forms.CustomModules;
 using TeamMateVSTO.Forms.ImportWizard;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
@@ -176,6 +177,54 @@ namespace AddIn.Tests
                 finally
                 {
                     File.Delete(csv);
+                }
+            }
+        }
+
+        [Fact]
+        public void ImportStatisticsStaysOpenWithTheImportedSheetsCountsAndExportsThemToANewSheet()
+        {
+            var report = WriteSource(".txt", "001 Alpha  100\n002        250\n");
+            using (var bench = new Workbench("Name,Amount\nAlpha,100\n,250\n"))
+            {
+                try
+                {
+                    var model = OpenWizard(bench, report, SourceFileType.Fixed).importModel;
+                    var marker = RecordMarker(model);
+                    // Text, number and date fields' checksums are formatted from hidden strings: plain string fields have none.
+                    var name = model.AddFields(marker, 0, 4, 5);
+                    var amount = model.AddFields(marker, 0, 11, 3);
+                    name.Name = "Name";
+                    amount.Name = "Amount";
+                    name.dataType = amount.dataType = DataType.String;
+                    var imported = bench.Sheet;
+                    // As the wizard shows it after the import: the dialog is answered only once it is up.
+                    var form = new ImportStatisticsForm(model, imported);
+                    Assert.True(form.Init(bench.Model, false, true, null));
+                    List<string[]> shown = null;
+                    bench.Answer = DialogResult.None;
+                    bench.OnDialog = dialog =>
+                    {
+                        if (dialog == form && shown == null)
+                        {
+                            // A modal form given a result after its Load closes (Mono lets this one stand: it is read here).
+                            Assert.Equal(DialogResult.None, form.DialogResult);
+                            shown = Field<DataGridView>(form, "data").Rows.Cast<DataGridViewRow>().Select(r => new[] { 0, 3, 4, 7 }.Select(i => Convert.ToString(r.Cells[i].Value)).ToArray()).ToList();
+                            form.BeginInvoke((Action)(() => Field<Button>(form, "exportButton").PerformClick()));
+                        }
+                        else if (dialog != form)
+                            dialog.DialogResult = DialogResult.Cancel;
+                    };
+                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+
+                    Assert.Equal(new[] { new[] { "Name", "1", "0", "1" }, new[] { "Amount", "0", "2", "0" } }, shown);
+                    Assert.NotSame(imported, bench.Sheet);
+                    // The grid's headers are hidden strings: the written sheet starts with its rows.
+                    Assert.Equal(new[] { "Name,String,,1,0,0,0,1", "Amount,String,,0,2,0,0,0" }, Rows(bench.Sheet).Take(2).Select(r => string.Join(",", r.Take(8))));
+                }
+                finally
+                {
+                    File.Delete(report);
                 }
             }
         }

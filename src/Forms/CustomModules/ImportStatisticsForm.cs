@@ -236,7 +236,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         private void ImportStatisticsForm_Load(object sender, EventArgs e)
         {
-            TryRun(null, true);
+            TryRun(null, false);
         }
 
 
