@@ -37,6 +37,13 @@ namespace TeamMateVSTO.Controls
         public string AccessibleNameFirst;
         private bool accessibleNameStored;
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public OwnComboBox()
+        {
+            this.DrawItem += new DrawItemEventHandler(this.OwnDrawItem);
+            this.textBrush = (Brush)new SolidBrush(SystemColors.WindowText);
+        }
+
         public bool CheckEnableStatus
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

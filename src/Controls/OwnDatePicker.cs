@@ -695,7 +695,7 @@ namespace TeamMateVSTO.Controls
         ButtonBorderStyle borderStyle_ = ButtonBorderStyle.Solid;
         Color borderColor_ = Color.FromArgb(108, 170, 85);
         Color focusedBorderColor_ = Color.FromArgb(108, 170, 85);
-        private SolidBrush backBrush_;
+        private SolidBrush backBrush_ = new SolidBrush(SystemColors.Control);
 
         protected override void WndProc(ref Message m)
         {

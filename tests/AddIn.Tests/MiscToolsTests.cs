@@ -468,6 +468,35 @@ namespace AddIn.Tests
             }
         }
 
+        [Fact]
+        public void AnOwnerDrawnComboBoxDrawsTheChosenColumnsName()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new FixDatesForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                var box = Field<ComboBox>(form, "sourceComboBox");
+                box.SelectedItem = "Vendor";
+                Assert.Equal(DrawMode.OwnerDrawFixed, box.DrawMode);
+                // In owner-draw mode the box paints nothing itself: its closed face is what its DrawItem handler draws.
+                var bounds = new System.Drawing.Rectangle(0, 0, 120, 20);
+                using (var drawn = new System.Drawing.Bitmap(120, 20))
+                using (var expected = new System.Drawing.Bitmap(120, 20))
+                using (var g = System.Drawing.Graphics.FromImage(drawn))
+                using (var e = System.Drawing.Graphics.FromImage(expected))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    e.Clear(System.Drawing.Color.White);
+                    typeof(ComboBox).GetMethod("OnDrawItem", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(box, new object[] { new DrawItemEventArgs(g, box.Font, bounds, box.SelectedIndex, DrawItemState.ComboBoxEdit) });
+                    e.DrawString("Vendor", box.Font, System.Drawing.SystemBrushes.WindowText, 0, 0);
+                    var pixels = from x in Enumerable.Range(0, 120) from y in Enumerable.Range(0, 20) select new { x, y };
+                    Assert.Contains(pixels, p => expected.GetPixel(p.x, p.y).ToArgb() != System.Drawing.Color.White.ToArgb());
+                    Assert.Equal(0, pixels.Count(p => expected.GetPixel(p.x, p.y) != drawn.GetPixel(p.x, p.y)));
+                }
+            }
+        }
+
         private static string SettingsFile => System.IO.Path.Combine(AddInModel.GetAppDataPath(), "Settings.xml");
 
         private static string ModulesFile => System.IO.Path.Combine(AddInModel.GetAppDataPath(), AddInModel.CustomModuleFileNameCM3);

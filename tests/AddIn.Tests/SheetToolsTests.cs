@@ -72,6 +72,23 @@ namespace AddIn.Tests
             }
         }
 
+        [Fact]
+        public void AppendSheetsCheckingColumnNamesKeepsFormatAsTableAndAppendsNoLaterHeader()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,10\n2,20\n"))
+            {
+                var first = bench.Sheet;
+                AddSheet(bench, "More", new object[] { "Id", "Amount" }, new object[] { 3, 30 });
+                var form = OpenAppend(bench, first);
+                Field<CheckBox>(form, "formatAsTableCheckBox_").Checked = false;
+                Field<CheckBox>(form, "checkColumnNamesCheckBox_").Checked = true;
+                Assert.True(Field<CheckBox>(form, "formatAsTableCheckBox_").Checked);
+                Assert.True(form.TryRun(null, true));
+                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.Worksheets["Sheet appended"]);
+                Assert.Equal(new[] { "Id", "1", "2", "3" }, rows.Select(r => r[1]).Where(c => c != ""));
+            }
+        }
+
         private static CombineForm OpenCombine(Workbench bench)
         {
             var form = new CombineForm();

@@ -23,6 +23,11 @@ namespace TeamMateVSTO.Forms.Common
         public string Email { set { emailTextBox.Text = value; } }
         public string HardwareId { set { hardwareIdTextBox.Text = value; } }
 
+        public ManualLicenseForm()
+        {
+            InitializeComponent();
+        }
+
         private void OnLoadFromFileButtonClick(object sender, EventArgs e)
         {
             try

@@ -45,6 +45,11 @@ namespace TeamMateVSTO.Forms.Common
 
         public string Description { get { return description; } set { description = value; } }
 
+        public ProgressForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// OnTimerTick
         /// </summary>

@@ -12,6 +12,10 @@ namespace TeamMateVSTO.Forms.Sampling
     /// </summary>
     public partial class StratificationForm
     {
+        private ToolStripMenuItem splitBandMenuItem;
+        private ToolStripMenuItem consolidateMenuItem;
+        private Button populateUniformSizeButton;
+
         public StratificationForm()
         {
             InitializeComponent();
@@ -156,7 +160,9 @@ namespace TeamMateVSTO.Forms.Sampling
             gridContextMenuStrip = new ContextMenuStrip(components);
             insertRowMenuItem = new ToolStripMenuItem("Insert row");
             deleteRowMenuItem = new ToolStripMenuItem("Delete row");
-            gridContextMenuStrip.Items.AddRange(new ToolStripItem[] { insertRowMenuItem, deleteRowMenuItem });
+            splitBandMenuItem = new ToolStripMenuItem("Split band");
+            consolidateMenuItem = new ToolStripMenuItem("Consolidate");
+            gridContextMenuStrip.Items.AddRange(new ToolStripItem[] { insertRowMenuItem, deleteRowMenuItem, splitBandMenuItem, consolidateMenuItem });
             lowerLimitGridColumn = new DataGridViewTextBoxColumn { Name = "lowerLimitGridColumn", HeaderText = "Lower limit", DataPropertyName = lowerLimitColumn.ColumnName };
             upperLimitGridColumn = new DataGridViewTextBoxColumn { Name = "upperLimitGridColumn", HeaderText = "Upper limit", DataPropertyName = upperLimitColumn.ColumnName };
             sample = new DataGridViewTextBoxColumn { Name = "sample", HeaderText = "Sample", DataPropertyName = summarySampleColumn.ColumnName };
@@ -167,9 +173,10 @@ namespace TeamMateVSTO.Forms.Sampling
             bandsDataGridView.ContextMenuStrip = gridContextMenuStrip;
             gridPanel = new Panel();
             clearBandsButton = new Button { Text = "Clear bands" };
+            populateUniformSizeButton = new Button { Text = "Populate uniform size" };
             bandsPanel = new Panel();
             Stack(gridPanel, 440, bandsDataGridView);
-            Stack(bandsPanel, 440, gridPanel, clearBandsButton);
+            Stack(bandsPanel, 440, gridPanel, clearBandsButton, populateUniformSizeButton);
             summaryDataTable = new DataTable("Summary");
             summaryBandColumn = summaryDataTable.Columns.Add("Band");
             bandSummaryDataGridView = new DataGridView { Size = new Size(440, 140), DataSource = summaryDataTable };
@@ -220,9 +227,12 @@ namespace TeamMateVSTO.Forms.Sampling
             generateBandsButton.Click += OnGenerateBansButtonClick;
             calculateButton.Click += CalcBandButton__Click;
             clearBandsButton.Click += OnClearBandsButtonClick;
+            populateUniformSizeButton.Click += OnPopulateUniformSizeButtonClick;
             stratifyButton.Click += OnReportButtonClick;
             insertRowMenuItem.Click += OnInsertBandToolStripMenuItemClick;
             deleteRowMenuItem.Click += OnRemoveBandToolStripMenuItemClick;
+            splitBandMenuItem.Click += OnSplitBandToolStripMenuItemClick;
+            consolidateMenuItem.Click += OnConsolidateToolStripMenuItemClick;
             gridContextMenuStrip.Opening += contextMenuStrip__Opening;
             bandsDataGridView.CellFormatting += gridView__CellFormatting_;
             bandsDataGridView.CellEndEdit += gridView__CellEndEdit;

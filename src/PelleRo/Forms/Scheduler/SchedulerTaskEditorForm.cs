@@ -72,6 +72,13 @@ namespace TeamMateVSTO.Forms.Scheduler
 
         private bool TrigerChanged;
 
+        public SchedulerTaskEditorForm()
+        {
+            InitializeComponent();
+            _daysControlsGroup = new List<Control> { recurringGroupBox, fileTriggerGroupBox, folderTriggerGroupBox };
+            _daysOfMonthControlsGroup = new List<Control> { daysIntervalGroupBox, weeklyPropertiesGroupBox, monthlyPropertiesGroupBox };
+        }
+
         /// <summary>
         /// Prepares the dialog for a new task (`ts` null) or an existing one. Names in
         /// `nameTasksLst` are lower-cased so that `ValidateControls` can reject duplicates

@@ -524,6 +524,7 @@ namespace TeamMateVSTO.Forms.Standalone
             resources.ApplyResources(this.checkColumnNamesCheckBox_, "checkColumnNamesCheckBox_");
             this.checkColumnNamesCheckBox_.Name = "checkColumnNamesCheckBox_";
             this.checkColumnNamesCheckBox_.UseVisualStyleBackColor = true;
+            this.checkColumnNamesCheckBox_.CheckedChanged += new System.EventHandler(this.OnCheckColumnNamesCheckBoxCheckedChanged);
             // 
             // checkEqualityCheckBox_
             // 
