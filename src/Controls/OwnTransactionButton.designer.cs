@@ -15,7 +15,7 @@ namespace TeamMateVSTO.Controls
         private AddInModel model_;
         private CustomTestItem test_;
         private CModule module_;
-        private Forms.CustomModules.TestLibrary.TransactionScoringSerialize items_;
+        private Forms.CustomModules.TestLibrary.TransactionScoringSerialize items_ = new Forms.CustomModules.TestLibrary.TransactionScoringSerialize();
         private bool enableOnForm;
         private bool visibleOnForm;
         private readonly TestControl testControl = new TestControl();

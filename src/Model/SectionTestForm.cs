@@ -21,9 +21,9 @@ namespace TeamMateVSTO.Model
     public partial class SectionTestForm : BaseForm
     {
         #region Member Variables
-        protected List<ToolRunResult> RunResults;
+        protected List<ToolRunResult> RunResults = new List<ToolRunResult>();
         public bool IsErrorPivotTable = false;
-        private List<string> saveAllUnique = null;
+        private List<string> saveAllUnique = new List<string>();
         public bool Inited = false;
 
         internal CModuleProperty prop = new CModuleProperty();
@@ -32,10 +32,10 @@ namespace TeamMateVSTO.Model
         public PivotTableProperty prevDefalutPTProperty { get; set; }
         public CustomTestItem test;
 
-        public List<CustomColumn> AnyFields = null;
-        public List<CustomColumn> AnyFields2 = null;
-        public List<CustomColumn> CustomFields = null;
-        public List<CustomColumn> VisualTestSheetsFields = null;
+        public List<CustomColumn> AnyFields = new List<CustomColumn>();
+        public List<CustomColumn> AnyFields2 = new List<CustomColumn>();
+        public List<CustomColumn> CustomFields = new List<CustomColumn>();
+        public List<CustomColumn> VisualTestSheetsFields = new List<CustomColumn>();
 
         private PivotTableProperty valuePivotTableProperty = null;
 

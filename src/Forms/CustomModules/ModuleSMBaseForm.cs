@@ -93,9 +93,9 @@ namespace TeamMateVSTO.Forms.CustomModules
             IsLoaded = true;
         }
 
-        public List<GroupControls> gcList;
+        public List<GroupControls> gcList = new List<GroupControls>();
         public OwnFlowLayoutPanel mainPanel;
-        public List<CustomColumn> SheetVisualizeTestList;
+        public List<CustomColumn> SheetVisualizeTestList = new List<CustomColumn>();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateAccessibleNameCommon(int idxControl)

@@ -7,7 +7,7 @@ namespace TeamMateVSTO.Forms.Standalone
 {
     public class ReportProperty
     {
-        public List<string> OutputNames { get; set; }
+        public List<string> OutputNames { get; set; } = new List<string>();
 
         public List<string> ColumnNames { get; set; }
 
@@ -19,10 +19,6 @@ namespace TeamMateVSTO.Forms.Standalone
 
         public int MaxRow { get; set; }
 
-        /// <summary>
-        /// OutputNames must be set before any Contain method is called; LINQ over a null list
-        /// throws.
-        /// </summary>
         public bool ContainOutputNames(string name)
         {
             return this.OutputNames.Count(x => x == name) > 0;

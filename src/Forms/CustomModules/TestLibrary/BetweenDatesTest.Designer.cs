@@ -19,6 +19,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
         public BetweenDatesTest()
         {
             InitializeComponent();
+            // The code reads the control by the name below; the designer created it under another.
+            DateFieldComboBox_T = DateFieldComboBox;
         }
 
         public TeamMateVSTO.Controls.OwnComboBox DateFieldComboBox_T { get; set; }

@@ -20,6 +20,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public ColumnStatisticsTest()
         {
             InitializeComponent();
+            // The code reads the controls by the names below; the designer created them under others.
+            SelectStatisticsButton_T = SelectStatisticsButton;
+            HighlightCheckBox_T = HighlightCheckBox;
         }
 
         private Microsoft.Office.Interop.Excel.Worksheet OutputWs;

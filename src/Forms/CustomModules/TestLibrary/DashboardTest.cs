@@ -18,9 +18,21 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public DashboardTest()
         {
             InitializeComponent();
+            // The code reads the controls by the names below; the designer created them under others.
+            ComboBox1_T = ownComboBox1;
+            ComboBox2_T = ownComboBox2;
+            ComboBox3_T = ownComboBox3;
+            ComboBox4_T = ownComboBox4;
+            ComboBox5_T = ownComboBox5;
+            ComboBox6_T = ownComboBox6;
+            ComboBox7_T = ownComboBox7;
+            ComboBox8_T = ownComboBox8;
+            ComboBox9_T = ownComboBox9;
+            LayoutButton_T = LayoutButton;
+            deleteCheckBox_T = overwriteCheckBox_T;
         }
 
-        private readonly List<OwnComboBox> OwnComboboxes;
+        private readonly List<OwnComboBox> OwnComboboxes = new List<OwnComboBox>();
         private bool supressEvents = false;
         public EventHandler SheetVisualizeTestChanged;
         private System.ComponentModel.IContainer components;

@@ -3,6 +3,12 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
 		public GapsTest()
 		{
 			InitializeComponent();
+			// The code reads the controls by the names below; the designer created them under others.
+			// The mask is the text box the run reads (tbAllOnly).
+			RefComboBox_T = refComboBox;
+			gapsMaskTextBox_T = tbAllOnly;
+			ListLabel_T = rbList;
+			SummaryLabel_T = rbSummary;
 		}
 
 		/// <summary>

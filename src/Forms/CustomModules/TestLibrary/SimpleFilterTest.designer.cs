@@ -10,6 +10,20 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public SimpleFilterTest()
         {
             InitializeComponent();
+            // The code reads the controls by the names below; the designer created them under others.
+            // The operators of conditions 2 and 3 are the ones PrepareRun reads as and/or/don't use.
+            M1ComboBox_T = M1ComboBox;
+            M2ComboBox_T = M2ComboBox;
+            M3ComboBox_T = M3ComboBox;
+            M1TextBox_T = M1TextBox;
+            M2TextBox_T = M2TextBox;
+            M3TextBox_T = M3TextBox;
+            and2RadioButton_T = PositionOnRadioButton_T;
+            or2RadioButton_T = PositionOffRadioButton_T;
+            dont2RadioButton_T = IncludeInResultRadioButton_T;
+            and3RadioButton_T = WrapOnRadioButton_T;
+            or3RadioButton_T = GotoKeywordRadioButton_T;
+            dont3RadioButton_T = WrapOffRadioButton_T;
         }
 
         /// <summary>

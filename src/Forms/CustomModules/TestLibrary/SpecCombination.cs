@@ -23,7 +23,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         private bool _isIncludesOnly;
         private string _IncludesOnlyString;
         private string _NegNotFound;
-        public List<SpecCombinationItem> Combinations;
+        public List<SpecCombinationItem> Combinations = new List<SpecCombinationItem>();
         private PropertyChangedEventHandler _propertyChanged;
 
         public bool IsIncludesOnly

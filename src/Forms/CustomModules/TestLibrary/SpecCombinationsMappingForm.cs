@@ -17,7 +17,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     {
         private BindingList<SpecCombinationsMapping> mappingDataGridSource_;
         private List<SpecCombination> combList_;
-        private BindingSource mappingBindingSource_;
+        private BindingSource mappingBindingSource_ = new BindingSource();
         private SpecCombination spec_;
         private CustomTestItem test_;
 

@@ -5,6 +5,12 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 		public SplitTransactionsTest()
 		{
 			InitializeComponent();
+			// The code reads the controls by the names below; the designer created them under others.
+			PurchaserFieldComboBox_T = purchaserComboBox;
+			TransactionDateFieldComboBox_T = transactionDateComboBox;
+			TransactionLimitComboBox_T = transactionLimitComboBox;
+			MerchantFieldComboBox_T = merchantComboBox;
+			AmountFieldComboBox_T = amountComboBox;
 		}
 
 		/// <summary>

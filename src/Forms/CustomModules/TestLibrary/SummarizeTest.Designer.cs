@@ -22,6 +22,25 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public SummarizeTest()
         {
             InitializeComponent();
+            // The code reads the controls by the names below; the designer created them under others.
+            SummarizeByLabel_T = summarizeLabel;
+            SummarizeComboBox_T = summarizeComboBox;
+            SortLabel_T = sortLabel;
+            SortComboBox_T = sortComboBox;
+            AscRadioButton_T = ascRadioButton;
+            DescRadioButton_T = descRadioButton;
+            Func1ComboBox_T = func1ComboBox;
+            Func2ComboBox_T = func2ComboBox;
+            Func3ComboBox_T = func3ComboBox;
+            Func4ComboBox_T = func4ComboBox;
+            Func5ComboBox_T = func5ComboBox;
+            Func6ComboBox_T = func6ComboBox;
+            Col1ComboBox_T = col1ComboBox;
+            Col2ComboBox_T = col2ComboBox;
+            Col3ComboBox_T = col3ComboBox;
+            Col4ComboBox_T = col4ComboBox;
+            Col5ComboBox_T = col5ComboBox;
+            Col6ComboBox_T = col6ComboBox;
         }
 
         private readonly List<OwnComboBox> comboBoxInCombosTable = new List<OwnComboBox>();

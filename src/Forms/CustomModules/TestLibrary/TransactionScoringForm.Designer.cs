@@ -14,10 +14,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 {
     public class TransactionScoringForm : BaseForm
     {
-        public TransactionScoringSerialize fcs;
+        public TransactionScoringSerialize fcs = new TransactionScoringSerialize();
         public TransactionScoringSerialize fcsPrev;
         BindingSource bindingSource = new BindingSource();
-        CultureInfo cultureInfo;
+        CultureInfo cultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnFormClosed(FormClosedEventArgs e)
         {

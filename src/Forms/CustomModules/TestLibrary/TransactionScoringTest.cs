@@ -18,6 +18,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public TransactionScoringTest()
         {
             InitializeComponent();
+            // The step's button under the name the form gives it; the designer created it under another.
+            TButton_T = TButton;
         }
 
         public static string LogException = "LogException";

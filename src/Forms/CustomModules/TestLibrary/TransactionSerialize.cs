@@ -6,7 +6,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     [Serializable()]
     public class TransactionScoringSerialize
     {
-        public List<TestsTS> Tests;
+        public List<TestsTS> Tests = new List<TestsTS>();
     }
 
 
@@ -17,7 +17,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public String Name { get; set; }
         public bool Checked { get; set; }
         public int IdxColumn { get; set; }
-        public List<ResultTS> Results { get; set; }
+        public List<ResultTS> Results { get; set; } = new List<ResultTS>();
 
         /// <summary>
         /// XmlIgnore keeps the view model out of the saved XML, so Node is null after loading until

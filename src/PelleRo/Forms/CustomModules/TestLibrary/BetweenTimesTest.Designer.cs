@@ -10,6 +10,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public BetweenTimesTest()
         {
             InitializeComponent();
+            // The code reads the controls by the names below; the designer created them under others.
+            DateFieldComboBox_T = DateFieldComboBox;
+            StartDateTimePicker_T = StartTimeDateTimePicker;
+            EndDateTimePicker_T = EndTimeDateTimePicker;
         }
 
         /// <summary>

@@ -19,6 +19,15 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public DuplicateTest()
         {
             InitializeComponent();
+            // The code reads the controls by the names below; the designer created them under others.
+            // SameRadioButton_T is the "Different values" mode and MultiRadioButton_T "Same values",
+            // as UpdateForm, UpdateLabels and the audit log treat them.
+            Field1ComboBox_T = field1ComboBox;
+            Field2ComboBox_T = field2ComboBox;
+            Field3ComboBox_T = field3ComboBox;
+            EntireRowCheckBox_T = entireRowRadioButton;
+            SameRadioButton_T = differentThirdFieldRadioButton;
+            MultiRadioButton_T = matchingFieldsRadioButton;
         }
 
         #region [Fields]

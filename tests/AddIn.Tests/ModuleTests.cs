@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Linq;
+using TeamMateVSTO.Forms.CustomModules;
+using TeamMateVSTO.Forms.CustomModules.TestLibrary;
+using TeamMateVSTO.Localization;
+using TeamMateVSTO.Model;
+using TeamMateVSTO.SuperModules.ViewModels;
+using Xunit;
+using static AddIn.Tests.Workbench;
+
+namespace AddIn.Tests
+{
+    /// <summary>The steps of a custom module, on the run form as the module manager creates it.</summary>
+    public class ModuleTests
+    {
+        private const string Ledger = "Id,Amount,Vendor\n1,100,Acme\n2,250,Beta\n3,100,Acme\n";
+
+        [Fact]
+        public void AModuleStepListsTheColumnsOfItsDataSourceInItsFieldLists()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                // A data source whose fields the designer took from this sheet, followed by a duplicates step.
+                var source = new TestNodeViewModelBase { NodeID = 1, TestID = 40, OrderNode = 1, Test = new CustomTestItem { TestID = 40, idxControl = 1 } };
+                source.Test.FieldItems2 = Rows(bench.Sheet)[0].Select((name, i) => new CustomColumn { ID = "c" + i, Name = name, ColumnName = name, ColumnIndex = i + 1 }).ToList();
+                var step = new TestNodeViewModelBase { NodeID = 2, TestID = 7, OrderNode = 2, Test = new CustomTestItem { TestID = 7, idxControl = 2 } };
+                var module = new CModule { ModuleID = "m1", moduleName = "Vendors", dataDiagram = new SMDiagramData { NodeViews = new List<TestNodeViewModelBase> { source, step }, Links = new List<SMNodeLink> { new SMNodeLink { SourceNodeID = 1, TargetNodeID = 2 } } } };
+                using (var run = new ModuleSMRunForm(module, -1))
+                {
+                    Assert.True(run.Init(bench.Model, false, true, null));
+                    // The run form's AddLevel gets each step's form from TestForm.GetTestForm, whose catalogue holds WPF
+                    // brushes that Mono cannot load: the forms are made as it makes them, then set up as AddLevel does.
+                    source.Frm = new CurrentWorksheetTest { test = source.Test, runTimeMode = true };
+                    var duplicates = new DuplicateTest { test = step.Test, runTimeMode = true };
+                    step.Frm = duplicates;
+                    Assert.True(duplicates.UpdateFields(step.Test, true));
+                    Assert.Equal(new[] { MessagesRes.functionEnum_NotUsed, "Id", "Amount", "Vendor" }, duplicates.Field1ComboBox_T.Items.Cast<object>().Select(x => x.ToString()));
+                }
+            }
+        }
+    }
+}
