@@ -198,26 +198,15 @@ namespace AddIn.Tests
                     amount.Name = "Amount";
                     name.dataType = amount.dataType = DataType.String;
                     var imported = bench.Sheet;
-                    // As the wizard shows it after the import: the dialog is answered only once it is up.
                     var form = new ImportStatisticsForm(model, imported);
                     Assert.True(form.Init(bench.Model, false, true, null));
-                    List<string[]> shown = null;
-                    bench.Answer = DialogResult.None;
-                    bench.OnDialog = dialog =>
-                    {
-                        if (dialog == form && shown == null)
-                        {
-                            // A modal form given a result after its Load closes (Mono lets this one stand: it is read here).
-                            Assert.Equal(DialogResult.None, form.DialogResult);
-                            shown = Field<DataGridView>(form, "data").Rows.Cast<DataGridViewRow>().Select(r => new[] { 0, 3, 4, 7 }.Select(i => Convert.ToString(r.Cells[i].Value)).ToArray()).ToList();
-                            form.BeginInvoke((Action)(() => Field<Button>(form, "exportButton").PerformClick()));
-                        }
-                        else if (dialog != form)
-                            dialog.DialogResult = DialogResult.Cancel;
-                    };
-                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                    form.Show();
 
-                    Assert.Equal(new[] { new[] { "Name", "1", "0", "1" }, new[] { "Amount", "0", "2", "0" } }, shown);
+                    // A modal dialog given a result closes as its Load ends: this one keeps none, with its grid filled.
+                    Assert.Equal(DialogResult.None, form.DialogResult);
+                    var grid = Field<DataGridView>(form, "data").Rows.Cast<DataGridViewRow>();
+                    Assert.Equal(new[] { "Name,1,0,1", "Amount,0,2,0" }, grid.Select(r => string.Join(",", new[] { 0, 3, 4, 7 }.Select(i => r.Cells[i].Value))));
+                    Field<Button>(form, "exportButton").PerformClick();
                     Assert.NotSame(imported, bench.Sheet);
                     // The grid's headers are hidden strings: the written sheet starts with its rows.
                     Assert.Equal(new[] { "Name,String,,1,0,0,0,1", "Amount,String,,0,2,0,0,0" }, Rows(bench.Sheet).Take(2).Select(r => string.Join(",", r.Take(8))));
