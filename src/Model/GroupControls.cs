@@ -10,7 +10,7 @@ namespace TeamMateVSTO.Model
     public class GroupControls
     {
         public CheckBox checkBox;
-        public List<Control> Controls;
+        public List<Control> Controls = new List<Control>();
         public GroupBox ParentGroupBox;
         public TestForm frm;
         public int idxControl;

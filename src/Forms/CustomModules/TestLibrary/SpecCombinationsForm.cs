@@ -113,7 +113,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public void AddLevel()
         {
             // groupIndex is the row's position on screen, counted from 1. index_ is a separate id
-            // that only grows, so control names such as accountTextBox_5 stay unique even after
+            // that only grows, so control names such as tableValueControl_5 stay unique even after
             // rows in the middle are deleted.
             int groupIndex = groups_.Count + 1;
             index_++;
@@ -377,7 +377,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// <returns>Account fields.</returns>
         public TextBox GetAccountText(int idxRow)
         {
-            return (TextBox)Utils.GetControlbyName(panel, $"accountTextBox_{idxRow}");
+            return (TextBox)Utils.GetControlbyName(panel, $"{accountTextBox.Name}_{idxRow}");
         }
 
         private void UpdateRow(SpecCombinationItem item, int idxRow)
@@ -390,10 +390,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 account.Text = item.Account;
             }
 
-            Panel rowPanel = (Panel)Utils.GetControlbyName(panel, $"commonPanel_{idxRow}");
-            RadioButton dr = (RadioButton)Utils.GetControlbyName(rowPanel, $"radioDR_{idxRow}");
-            RadioButton cr = (RadioButton)Utils.GetControlbyName(rowPanel, $"radioCR_{idxRow}");
-            RadioButton either = (RadioButton)Utils.GetControlbyName(rowPanel, $"radioEither_{idxRow}");
+            Panel rowPanel = (Panel)Utils.GetControlbyName(panel, $"{levelPanel.Name}_{idxRow}");
+            RadioButton dr = (RadioButton)Utils.GetControlbyName(rowPanel, $"{drRadioButton.Name}_{idxRow}");
+            RadioButton cr = (RadioButton)Utils.GetControlbyName(rowPanel, $"{crRadioButton.Name}_{idxRow}");
+            RadioButton either = (RadioButton)Utils.GetControlbyName(rowPanel, $"{eitherRadioButton.Name}_{idxRow}");
 
             using (new EventSuppressor(cr))
             {
