@@ -889,7 +889,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // accountColumn
             // 
             accountColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            accountColumn.DataPropertyName = "accountColumn_";
+            accountColumn.DataPropertyName = "CombinationName";
             resources.ApplyResources(accountColumn, "accountColumn_");
             accountColumn.Name = "accountColumn_";
             accountColumn.ReadOnly = true;
