@@ -16,12 +16,12 @@ namespace TeamMateVSTO.Forms.CustomModules
     public class PrepareSheetsCVSRunForm : BaseForm, IPrepareSheetsForm
     {
         private int band_index = 0;
-        private readonly System.Collections.Generic.List<OwnComboBox> CB_Module;
-        private readonly System.Collections.Generic.List<OwnComboBox> CB_Module2;
-        private readonly System.Collections.Generic.List<OwnTextBox> Text_Module;
-        private readonly System.Collections.Generic.List<OwnComboBox> CB_Date;
-        private readonly System.Collections.Generic.List<OwnComboBox> CB_Number;
-        private readonly System.Collections.Generic.List<OwnComboBox> CB_Time;
+        private readonly System.Collections.Generic.List<OwnComboBox> CB_Module = new System.Collections.Generic.List<OwnComboBox>();
+        private readonly System.Collections.Generic.List<OwnComboBox> CB_Module2 = new System.Collections.Generic.List<OwnComboBox>();
+        private readonly System.Collections.Generic.List<OwnTextBox> Text_Module = new System.Collections.Generic.List<OwnTextBox>();
+        private readonly System.Collections.Generic.List<OwnComboBox> CB_Date = new System.Collections.Generic.List<OwnComboBox>();
+        private readonly System.Collections.Generic.List<OwnComboBox> CB_Number = new System.Collections.Generic.List<OwnComboBox>();
+        private readonly System.Collections.Generic.List<OwnComboBox> CB_Time = new System.Collections.Generic.List<OwnComboBox>();
         private int initial_height;
         private int size_Y;
         private CModule module;
@@ -35,6 +35,11 @@ namespace TeamMateVSTO.Forms.CustomModules
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Panel Panel1;
         private OwnTextBox Text_module;
+
+        public PrepareSheetsCVSRunForm()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Loaded from the module only once, on first use, so OnInit and Run work on the same

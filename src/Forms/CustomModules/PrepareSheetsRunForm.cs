@@ -30,7 +30,12 @@ namespace TeamMateVSTO.Forms.CustomModules
         int heightPanel = 0;
         private int heightPanelEmpty = 0;
 
-        private CModuleProperty pCurrentModule;
+        private CModuleProperty pCurrentModule = new CModuleProperty();
+
+        public PrepareSheetsRunForm()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Clean up any resources being used.

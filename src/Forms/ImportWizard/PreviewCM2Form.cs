@@ -17,7 +17,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
     /// </summary>
     public partial class PreviewCM2Form : BaseForm
     {
-        private DataTable previewTable_;
+        private DataTable previewTable_ = new DataTable();
         private string delimiter_;
         private string textQualifier_;
         private Encoding encoding_;
