@@ -11,14 +11,16 @@ namespace TeamMateVSTO.Forms.CustomModules
 {
     public class ModuleSelectForm : BaseForm
     {
-        /// <summary>
-        /// The click handler adds to these lists without creating them, so the caller must assign
-        /// them before the dialog is confirmed.
-        /// </summary>
-        public List<CModule> SelectedModuleList;
-        public List<GroupModule> SelectedGroupList;
+        public List<CModule> SelectedModuleList = new List<CModule>();
+        public List<GroupModule> SelectedGroupList = new List<GroupModule>();
         SectionModules2 sm;
         public bool isExport = false;
+
+        public ModuleSelectForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Must be called before showing the form; it stores the source modules and builds the
         /// tree.
