@@ -30,8 +30,8 @@ namespace TeamMateVSTO.Controls
         [Browsable(true), DefaultValue(OwnControlTestType.Normal), TypeConverter(typeof(Enum))]
         public OwnControlTestType TestTypeControl { get => _testControl.TestTypeControl; set => _testControl.TestTypeControl = value; }
 
-        private StatisticsTreeFieldsForm StatisticsTreeFieldsForm_;
-        public List<string> selectedStatisticsFunctions_;
+        private StatisticsTreeFieldsForm StatisticsTreeFieldsForm_ = new StatisticsTreeFieldsForm();
+        public List<string> selectedStatisticsFunctions_ = new List<string>();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitButton(AddInModel model)
@@ -125,8 +125,6 @@ namespace TeamMateVSTO.Controls
                 // unchanged. Update runs only after a successful read.
                 using (StringWriter stringWriter = new StringWriter())
                 {
-                    // The serializer type is taken from the existing list, so this throws when the
-                    // list is null. The empty catch below hides that throw too.
                     System.Xml.Serialization.XmlSerializer xmlSerializer = new System.Xml.Serialization.XmlSerializer(selectedStatisticsFunctions_.GetType());
                     stringReader = new StringReader(str);
                     selectedStatisticsFunctions_ = (List<string>)xmlSerializer.Deserialize(stringReader);

@@ -34,6 +34,7 @@ namespace TeamMateVSTO.Model
         public void Init(SourceSM sourseSM_, string RECORD_ID_NAME_, int countRow_ = 100, bool Istemp = false, bool IsAddMode_ = false)
         {
             src = sourseSM_;
+            recordIdName = RECORD_ID_NAME_;
             lengthTemp = countRow_;
             IsAdd = IsAddMode_;
             // The reader is created only once. Calling Init again with another source does not

@@ -32,7 +32,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
         private int DateColumnIndex_;
 
-        private readonly Dictionary<string, string> DateCategories_;
+        private readonly Dictionary<string, string> DateCategories_ = new Dictionary<string, string>();
 
         private IContainer components;
 
