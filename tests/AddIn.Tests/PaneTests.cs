@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -8,6 +9,7 @@ using System.Xml.Serialization;
 using TeamMateVSTO;
 using TeamMateVSTO.Controls.Panel;
 using TeamMateVSTO.Forms.Common;
+using TeamMateVSTO.Forms.CustomModules;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using Xunit;
@@ -170,6 +172,27 @@ namespace AddIn.Tests
                 Assert.Equal(new[] { (int)FieldsTestEnums.Name }, bench.Model.Settings.taskPaneSearchDetails);
 
                 Assert.Equal(new[] { "Duplicate invoices" }, Search(panel, "invoice", 1));
+            }
+        }
+
+        [Fact]
+        public void OptionsAddOpensTheTestEditorOnANewTestWithTheLibrarysReports()
+        {
+            using (var bench = new Workbench("Date,Amount\n2020-01-01,10\n"))
+            {
+                // The user library and its list as Options binds them (its OnInit stops before, at a hidden date string).
+                var library = new TestLibrary();
+                library.TestLibraryItems.Add(new TestLibraryItem { ID = 7, Title = "Duplicate invoices", DataRequirements = new List<TestDataRequirementsItem> { new TestDataRequirementsItem { ReportName = "Invoice listing", Fields = new List<TestField>() } } });
+                var items = new BindingList<TestLibraryItem>(library.TestLibraryItems);
+
+                // Add, as OptionsForm.7.cs does: a new item in the list and its editor.
+                var editor = new TestEditorForm(items.AddNew(), library);
+                Assert.False(editor.Init(bench.Model));
+                var reports = Workbench.Field<CheckedListBox>(editor, "checkedListBox_");
+                Assert.Equal(new[] { "Invoice listing" }, reports.Items.Cast<object>().Select(reports.GetItemText));
+                // The editor is filled; Init then stops where it reads the shipped library's categories: that serializer
+                // reaches the module diagram's WPF types, which Mono cannot load.
+                Assert.Contains("PresentationCore", bench.Dialogs.Single());
             }
         }
     }

@@ -21,10 +21,10 @@ namespace TeamMateVSTO.Forms.CustomModules
         private readonly TeamMateVSTO.Model.TestLibrary model;
         private readonly TestLibraryItem testItem;
         private TeamMateVSTO.Model.TestLibrary taskLibrary;
-        private BindingList<string> periodCovered;
+        private BindingList<string> periodCovered = new BindingList<string>();
         private bool sortBool = true;
-        private List<ItemEditor> libraryItems;
-        private Dictionary<string, List<string>> fieldLists;
+        private List<ItemEditor> libraryItems = new List<ItemEditor>();
+        private Dictionary<string, List<string>> fieldLists = new Dictionary<string, List<string>>();
         private BindingList<ItemEditor> dataRequirements;
 
         /// <summary>

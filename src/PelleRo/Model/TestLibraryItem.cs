@@ -217,19 +217,18 @@ namespace TeamMateVSTO.Model
             set { collapse = value; OnPropertyChanged("collapse"); }
         }
         #region DataRequirements
-        List<TestDataRequirementsItem> dataRequirements;
+        List<TestDataRequirementsItem> dataRequirements = new List<TestDataRequirementsItem>();
         /// <summary>
         /// items of data requirements of item
         /// </summary>
         public List<TestDataRequirementsItem> DataRequirements
         {
             get { return dataRequirements; }
-            // Left null unless set; TestLibrary.Update reads it without a null check.
             set { dataRequirements = value; }
         }
         #endregion
         
-        private DetailsTestLibraryItem details;
+        private DetailsTestLibraryItem details = new DetailsTestLibraryItem();
         /// <summary>
         /// details parameters of test 
         /// </summary>
