@@ -250,7 +250,7 @@ namespace TeamMateVSTO.Model
         /// </summary>
 
         [XmlElement("Comments")]
-        public List<PropertyComments> listComments;
+        public List<PropertyComments> listComments = new List<PropertyComments>();
 
         /// <summary>
         /// Reference of FormatText
@@ -279,7 +279,7 @@ namespace TeamMateVSTO.Model
         public void ConvertBeforeLoad()
         {
             // Decodes in place, so it must run once per deserialization. A second call would
-            // decode text that is already decoded. A null listComments throws.
+            // decode text that is already decoded.
             foreach (PropertyComments p in listComments)
             {
                 p.GroupName = Utils.Base64ToString(p.GroupName);
@@ -311,7 +311,7 @@ namespace TeamMateVSTO.Model
         /// </summary>
 
         [XmlElement("Names")]
-        public List<PropertyNomalisation> listNormalisation;
+        public List<PropertyNomalisation> listNormalisation = new List<PropertyNomalisation>();
 
         /// <summary>
         /// Xml tag name.
@@ -364,7 +364,7 @@ namespace TeamMateVSTO.Model
         /// </summary>
 
         [XmlElement("Names")]
-        public List<PropertyNomalisation> listMapping;
+        public List<PropertyNomalisation> listMapping = new List<PropertyNomalisation>();
 
         /// <summary>
         /// Xml tag name.
@@ -406,7 +406,7 @@ namespace TeamMateVSTO.Model
     [Description("Formulas List")]
     public class FormulaExport : ISerializableTypeClass
     {
-        private List<FormulaItem> FormulaItem;
+        private List<FormulaItem> FormulaItem = new List<FormulaItem>();
         private String nameValue;
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace TeamMateVSTO.Model
         /// </summary>
 
         [XmlElement("Names")]
-        public List<PropertyGroupDate> listGroupDate;
+        public List<PropertyGroupDate> listGroupDate = new List<PropertyGroupDate>();
 
         /// <summary>
         /// Xml tag name.

@@ -44,7 +44,7 @@ namespace TeamMateVSTO.Model
         [XmlElement("Name")]
         private string _groupName;
         [XmlElement("Words")]
-        private BindingList<string> _words;
+        private BindingList<string> _words = new BindingList<string>();
 
         public string GroupName
         {

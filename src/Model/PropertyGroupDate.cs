@@ -45,7 +45,7 @@ namespace TeamMateVSTO.Model
             }
         }
 
-        private BindingList<DateData> _lstDates;
+        private BindingList<DateData> _lstDates = new BindingList<DateData>();
 
         /// <summary>
         /// The empty handler keeps the event non-null, so the setters can raise it directly.

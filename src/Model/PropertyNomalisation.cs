@@ -48,7 +48,7 @@ namespace TeamMateVSTO.Model
             }
         }
 
-        private BindingList<DateData> _lstRules;
+        private BindingList<DateData> _lstRules = new BindingList<DateData>();
 
         /// <summary>
         /// Starting with an empty handler lets the setters raise the event without a null check.
