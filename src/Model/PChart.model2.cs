@@ -43,6 +43,7 @@ namespace TeamMateVSTO.Model
         private string Bfou8Vbedh { get => groupMin; set => groupMin = value; }
         private string qYLuNc3Nfc { get => groupMax; set => groupMax = value; }
         private string geVuH2DPK9 { get => groupInterval; set => groupInterval = value; }
+        private bool oINuEYy2Tj { get => includeBlanks; set => includeBlanks = value; }
         private bool AS6uIq9gjF { get => isCustomGrouped; set => isCustomGrouped = value; }
         private bool dsDuxJjxV0 { get => isDateGrouped; set => isDateGrouped = value; }
         private bool QniYXLkSbF { get => isNumberGrouped; set => isNumberGrouped = value; }
@@ -54,7 +55,7 @@ namespace TeamMateVSTO.Model
         // Fields whose readable names are lost.
         private MsoLineDashStyle uTcun1H9h7, Eg8YeF23b5;
         private Color OdeYMl2K01, HMtYg0FbTi, HQvuTPT5ir, bq7uKSUs8V, pj6uB8Ny0N;
-        private bool O1surXPClp, UGIYkY189k, FpRumhTg0A, y8qucf8daw, oINuEYy2Tj, QgDuApXCsf, cdwuGFROm2;
+        private bool O1surXPClp, UGIYkY189k, FpRumhTg0A, y8qucf8daw, QgDuApXCsf, cdwuGFROm2;
         private bool CPeY9HRI1A, T8WYiVedEf, rx2YUjdMOl, sb8YdMhYSS, S5UYbFGEZ7, SjJYzxLwoq, WsQu2wyrl8;
         private string dCGuhSsZrM, sEhuYoISuW;
         private int YtouylRQEX;
