@@ -38,6 +38,11 @@ namespace TeamMateVSTO.Forms.CustomModules
         private HiddenWorkbook modelTable;
         private List<CustomColumn> fieldItems;
 
+        public PrepareSheetsDesignerForm()
+        {
+            InitializeComponent();
+        }
+
         public void Init(CModule module, CustomTestItem test_)
         {
             ids = new List<int>();
