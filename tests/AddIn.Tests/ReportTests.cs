@@ -246,6 +246,23 @@ namespace AddIn.Tests
             bands.Rows[band].ItemArray.Skip(3).Take(4).Select(value => value.ToString()).ToArray();
 
         [Fact]
+        public void StratificationSharesTheSampleAmongTheBandsByTheirCounts()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = Stratify(bench, 0m, 75m, 410m);
+                var bands = Field<System.Data.DataTable>(form, "bandsDataTable");
+                Field<Button>(form, "calculateButton").PerformClick();
+                // 20 and 60 below 75, the other 6 records above: a sample of 4 is shared 1 and 3.
+                Field<CheckBox>(form, "splitSampleAcrossGroupsCheckBox").Checked = true;
+                Field<Control>(form, "FLEmhmt1jl").Text = "4";
+                Field<Button>(form, "populateUniformSizeButton").PerformClick();
+                Assert.Equal(new[] { "1", "3" }, new[] { bands.Rows[0][7].ToString(), bands.Rows[1][7].ToString() });
+                Assert.Contains(bench.Dialogs, text => text.Contains(string.Format(MessagesRes.StratificationForm_SampleSelected, 4)));
+            }
+        }
+
+        [Fact]
         public void StratificationCountsTheBandsAndWritesEachRecordsBand()
         {
             using (var bench = new Workbench(Ledger))

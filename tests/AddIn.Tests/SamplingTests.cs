@@ -125,33 +125,6 @@ namespace AddIn.Tests
                 Assert.Equal("0", Field<Control>(form, "numberErrorsTextBox").Text);
             }
         }
-
-        [Fact]
-        public void StratificationSharesTheSampleAmongTheBandsByTheirCounts()
-        {
-            using (var bench = new Workbench(Records(10)))
-            {
-                var form = new StratificationForm();
-                Assert.True(form.Init(bench.Model, true, true));
-                form.Show();
-                Field<ComboBox>(form, "stratifyColumnComboBox").SelectedItem = "Amount";
-                Field<ComboBox>(form, "amountColumnComboBox").SelectedItem = "Amount";
-                Field<RadioButton>(form, "manualBandsRadioButton").Checked = true;
-                var bands = Field<System.Data.DataTable>(form, "bandsDataTable");
-                bands.Rows[0][1] = 0m;
-                bands.Rows[0][2] = 45m;
-                bands.Rows[1][1] = 45m;
-                bands.Rows[1][2] = 100m;
-                Field<Button>(form, "calculateButton").PerformClick();
-                // 10 to 40 and 50 to 100: 4 and 6 of the 10 records, so a sample of 5 is shared 2 and 3.
-                Field<CheckBox>(form, "splitSampleAcrossGroupsCheckBox").Checked = true;
-                Field<Control>(form, "FLEmhmt1jl").Text = "5";
-                Field<Button>(form, "populateUniformSizeButton").PerformClick();
-                Assert.Equal(new[] { "2", "3" }, new[] { bands.Rows[0][7].ToString(), bands.Rows[1][7].ToString() });
-                Assert.Contains(bench.Dialogs, text => text.Contains(string.Format(MessagesRes.StratificationForm_SampleSelected, 5)));
-            }
-        }
-
             /// <summary>The MUS form with the inputs a user types: confidence, tolerable and expected error, population value.</summary>
         private static MusForm Mus(Workbench bench, string tolerable, string expected, string population)
         {
