@@ -358,8 +358,6 @@ namespace TeamMateVSTO.Forms.Standalone
             // refDateGroupBox
             // 
             resources.ApplyResources(this.refDateGroupBox, "refDateGroupBox");
-            this.refDateGroupBox.Controls.Add(this.cancelButton);
-            this.refDateGroupBox.Controls.Add(this.okButton);
             this.refDateGroupBox.Controls.Add(this.refDatePicker);
             this.refDateGroupBox.Controls.Add(this.todayRadioButton);
             this.refDateGroupBox.Controls.Add(this.specificDateRadioButton);
@@ -503,6 +501,8 @@ namespace TeamMateVSTO.Forms.Standalone
             this.AcceptButton = this.okButton;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cancelButton;
+            this.Controls.Add(this.cancelButton);
+            this.Controls.Add(this.okButton);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.bandsPanel);
             this.Controls.Add(this.panel3);
