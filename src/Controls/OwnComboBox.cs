@@ -41,7 +41,7 @@ namespace TeamMateVSTO.Controls
         public OwnComboBox()
         {
             this.DrawItem += new DrawItemEventHandler(this.OwnDrawItem);
-            this.textBrush = (Brush)new SolidBrush(SystemColors.WindowText);
+            this.textBrush = new SolidBrush(SystemColors.WindowText);
         }
 
         public bool CheckEnableStatus

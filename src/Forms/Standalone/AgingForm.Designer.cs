@@ -358,6 +358,8 @@ namespace TeamMateVSTO.Forms.Standalone
             // refDateGroupBox
             // 
             resources.ApplyResources(this.refDateGroupBox, "refDateGroupBox");
+            this.refDateGroupBox.Controls.Add(this.cancelButton);
+            this.refDateGroupBox.Controls.Add(this.okButton);
             this.refDateGroupBox.Controls.Add(this.refDatePicker);
             this.refDateGroupBox.Controls.Add(this.todayRadioButton);
             this.refDateGroupBox.Controls.Add(this.specificDateRadioButton);
@@ -501,6 +503,7 @@ namespace TeamMateVSTO.Forms.Standalone
             this.AcceptButton = this.okButton;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cancelButton;
+            // OK and Cancel move from the reference-date box to the form, at its bottom right.
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.panel1);
