@@ -123,7 +123,8 @@ namespace TeamMateVSTO.Forms
             executeSucces = false;
             activeSourceSheet = ActiveSheet;
             // A Run that warns and sets None keeps the dialog open; any other result is set below.
-            DialogResult = DialogResult.OK;
+            if (closeForm)
+                DialogResult = DialogResult.OK;
             using (progress_ = new ProgressFactory(model_, false, true))
             {
                 try

@@ -20,7 +20,7 @@ namespace TeamMateVSTO.Model
         private string mFormula;
         int mCulture;
         int mOutputType;
-        List<InputFieldFormulaItem> mInputFields;
+        List<InputFieldFormulaItem> mInputFields = new List<InputFieldFormulaItem>();
 
         /// <summary>
         /// Culture and OutputType raise no change notification, unlike Name and Formula.
@@ -37,9 +37,6 @@ namespace TeamMateVSTO.Model
                 return string.Empty;
             }
         }
-        /// <summary>
-        /// Fields can be null until it is set, because nothing here creates the list.
-        /// </summary>
         public List<InputFieldFormulaItem> Fields { get => mInputFields; set => mInputFields = value; }
         public string Name
         {

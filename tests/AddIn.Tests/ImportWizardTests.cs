@@ -200,13 +200,31 @@ namespace AddIn.Tests
                     var imported = bench.Sheet;
                     var form = new ImportStatisticsForm(model, imported);
                     Assert.True(form.Init(bench.Model, false, true, null));
-                    form.Show();
 
-                    // A modal dialog given a result closes as its Load ends: this one keeps none, with its grid filled.
-                    Assert.Equal(DialogResult.None, form.DialogResult);
-                    var grid = Field<DataGridView>(form, "data").Rows.Cast<DataGridViewRow>();
-                    Assert.Equal(new[] { "Name,1,0,1", "Amount,0,2,0" }, grid.Select(r => string.Join(",", new[] { 0, 3, 4, 7 }.Select(i => r.Cells[i].Value))));
-                    Field<Button>(form, "exportButton").PerformClick();
+                    // Shown modal as the wizard shows it. Under Mono a modal dialog given a closing result ends its modal loop
+                    // at the next window message: the bench looks at it on two ticks, the second after the loop has processed
+                    // the messages since the first, and only then exports.
+                    int looks = 0;
+                    bool open = false;
+                    List<string> grid = null;
+                    bench.Answer = DialogResult.None;
+                    bench.OnDialog = dialog =>
+                    {
+                        if (++looks < 2)
+                            return;
+                        open = form.Visible;
+                        bench.OnDialog = null;
+                        dialog.BeginInvoke((Action)(() =>
+                        {
+                            grid = Field<DataGridView>(form, "data").Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", new[] { 0, 3, 4, 7 }.Select(i => r.Cells[i].Value))).ToList();
+                            bench.Answer = DialogResult.Cancel;
+                            Field<Button>(form, "exportButton").PerformClick();
+                        }));
+                    };
+                    using (var nw = new NativeWindowsChanges())
+                        form.ShowDialog(nw.xlMain);
+                    Assert.True(open);
+                    Assert.Equal(new[] { "Name,1,0,1", "Amount,0,2,0" }, grid);
                     Assert.NotSame(imported, bench.Sheet);
                     // The grid's headers are hidden strings: the written sheet starts with its rows.
                     Assert.Equal(new[] { "Name,String,,1,0,0,0,1", "Amount,String,,0,2,0,0,0" }, Rows(bench.Sheet).Take(2).Select(r => string.Join(",", r.Take(8))));

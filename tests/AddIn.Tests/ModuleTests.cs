@@ -1,7 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using TeamMateVSTO.Controls;
 using TeamMateVSTO.Forms.CustomModules;
 using TeamMateVSTO.Forms.CustomModules.TestLibrary;
+using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
 using TeamMateVSTO.SuperModules.ViewModels;
@@ -35,6 +38,38 @@ namespace AddIn.Tests
                     step.Frm = duplicates;
                     Assert.True(duplicates.UpdateFields(step.Test, true));
                     Assert.Equal(new[] { MessagesRes.functionEnum_NotUsed, "Id", "Amount", "Vendor" }, duplicates.Field1ComboBox_T.Items.Cast<object>().Select(x => x.ToString()));
+                }
+            }
+        }
+
+        [Fact]
+        public void AStepsPivotDialogBuildsItsPivotWithTheChosenRowAndDataFields()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                // A data source followed by a summarize step, set up as in the test above. The step's own Run adds its row field
+                // and stops: its data fields' control names are lost (empty formats), and CreatePivotTable reaches the WPF catalogue.
+                var source = new TestNodeViewModelBase { NodeID = 1, TestID = 40, OrderNode = 1, Test = new CustomTestItem { TestID = 40, idxControl = 1 } };
+                source.Test.FieldItems2 = Rows(bench.Sheet)[0].Select((name, i) => new CustomColumn { ID = "c" + i, Name = name, ColumnName = name, ColumnIndex = i + 1 }).ToList();
+                var step = new TestNodeViewModelBase { NodeID = 2, TestID = 1, OrderNode = 2, Test = new CustomTestItem { TestID = 1, idxControl = 2 } };
+                var module = new CModule { ModuleID = "m1", moduleName = "Vendors", dataDiagram = new SMDiagramData { NodeViews = new List<TestNodeViewModelBase> { source, step }, Links = new List<SMNodeLink> { new SMNodeLink { SourceNodeID = 1, TargetNodeID = 2 } } } };
+                using (var run = new ModuleSMRunForm(module, -1))
+                {
+                    Assert.True(run.Init(bench.Model, false, true, null));
+                    source.Frm = new CurrentWorksheetTest { test = source.Test, runTimeMode = true };
+                    var summarize = new SummarizeTest { test = step.Test, runTimeMode = true };
+                    step.Frm = summarize;
+                    Assert.True(summarize.UpdateFields(step.Test, true));
+                    // The step's pivot dialog, made as the run form's pivot button makes it (ptPropertyClick); rows by Vendor, sum of Amount.
+                    var dialog = new PivotTablePropertyCM2Form();
+                    dialog.UpdateFields(step.Test, true);
+                    dialog.OnInit(summarize.GetPivotTableProperty(true), new GroupControls { frm = summarize, test = step.Test, idxControl = 2 }, module.GetFieldItemsOfBranch(step.Test).Select(x => x.Name).ToList(), false);
+                    dialog.Show();
+                    Field<OwnComboBox>(dialog, "rowGroup1ComboBox").SelectedIndex = 3;
+                    Field<OwnComboBox>(dialog, "calcColumn1ComboBox").SelectedIndex = 2;
+                    Field<OwnComboBox>(dialog, "calcFunc1ComboBox").SelectedIndex = 0;
+                    Field<Button>(dialog, "buttonOk").PerformClick();
+                    Assert.Equal(new[] { "c2 xlRowField", "c1 xlSum" }, dialog.PTProperty.Fields.Select(f => f.Name + " " + (f is PivotDataFieldDescr data ? data.Function.ToString() : ((PivotFieldDescr)f).Orientation.ToString())));
                 }
             }
         }

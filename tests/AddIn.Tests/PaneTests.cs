@@ -195,5 +195,32 @@ namespace AddIn.Tests
                 Assert.Contains("PresentationCore", bench.Dialogs.Single());
             }
         }
+
+        [Fact]
+        public void OptionsAddOpensTheFormulaBuilderOnANewFormulaAndOkKeepsItWithItsInput()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,100\n"))
+            {
+                // Add, as OptionsForm.7.cs does: a new formula and its builder, shown modal and filled in its first input row.
+                var formula = new FormulaItem();
+                var builder = new FormulaBuilderForm(formula);
+                Assert.True(builder.Init(bench.Model, false, true, null), string.Join("\n", bench.Dialogs));
+                bench.Answer = DialogResult.None;
+                bench.OnDialog = dialog =>
+                {
+                    bench.OnDialog = null;
+                    dialog.BeginInvoke((Action)(() =>
+                    {
+                        bench.Answer = DialogResult.Cancel;
+                        Workbench.Field<TextBox>(builder, "nameTextBox_").Text = "Double";
+                        Workbench.Field<TextBox>(builder, "FormulaTextBox_T").Text = "[A]*2";
+                        Workbench.Field<TextBox>(builder, "inputTextBox_s").Text = "A";
+                        Workbench.Field<Button>(builder, "okButton_").PerformClick();
+                    }));
+                };
+                Assert.Equal(DialogResult.OK, builder.ShowDialog());
+                Assert.Equal(new[] { "Double", "[A]*2", "A" }, new[] { formula.Name, formula.Formula, formula.Fields.Single().Name });
+            }
+        }
     }
 }

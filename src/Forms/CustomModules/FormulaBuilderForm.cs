@@ -372,15 +372,15 @@ namespace TeamMateVSTO.Forms.CustomModules
 
 		public List<string> UpdateWildcards(string str)
 		{
-			// The method returns the distinct word tokens in order of first appearance. Null or
-			// empty input gives an empty list.
+			// The method returns the distinct bracketed input names, brackets kept, in order of
+			// first appearance. Null or empty input gives an empty list.
 			List<string> lst = new List<string>();
 
 			if (String.IsNullOrEmpty(str))
 				return lst;
 
 			// finding out variables
-			Regex rx = new Regex(@"\b\w+\b");
+			Regex rx = new Regex(@"\[[^\]]*\]");
 
 			foreach (Match match in rx.Matches(str))
 			{

@@ -6,7 +6,7 @@ namespace TeamMateVSTO.Forms.Standalone
 {
 	public class PivotTableProperty : ICloneable
 	{
-		public List<PivotCommonFieldDescr> Fields { get; set; }
+		public List<PivotCommonFieldDescr> Fields { get; set; } = new List<PivotCommonFieldDescr>();
 		public string Comments { get; set; }
         public bool ColumnGrand { get; set; }
         public bool RowGrand { get; set; }

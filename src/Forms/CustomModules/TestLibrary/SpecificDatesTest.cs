@@ -18,6 +18,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public SpecificDatesTest()
         {
             InitializeComponent();
+            DateFieldComboBox_T = dateFieldComboBox;
+            SelectDatesButton_T = specificDatesButton;
+            PivotRadioButton_T = pivotOutputRadioButton;
+            ReportRadioButton_T = reportOutputRadioButton;
+            NoneRadioButton_T = noneOutputRadioButton;
         }
 
         private OwnComboBox _DateFieldComboBox_T;
