@@ -131,6 +131,8 @@ namespace TeamMateVSTO.Forms.Standalone
             cancelButton_.Size = new Size(75, 23);
             cancelButton_.Text = "Cancel";
             cancelButton_.DialogResult = DialogResult.Cancel;
+            tooltipLabel_.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            doneButton_.Anchor = cancelButton_.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 
             ClientSize = new Size(356, 375);
             Controls.Add(columnLabel_);

@@ -109,6 +109,7 @@ namespace TeamMateVSTO.Forms.Standalone
             CancelButton = cancelButton;
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(504, 397);
+            doneButton.Anchor = cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             Name = "HighlightChangesForm";
             Text = "Highlight changes";
