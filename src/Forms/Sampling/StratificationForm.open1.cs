@@ -249,7 +249,7 @@ namespace TeamMateVSTO.Forms.Sampling
 
             Controls.Add(flow);
             CancelButton = cancelButton;
-            ClientSize = new Size(940, 640);
+            ClientSize = new Size(1130, 760);
             Text = "Stratification";
             ResumeLayout(false);
         }

@@ -18,8 +18,8 @@ namespace TeamMateVSTO.Forms.Standalone
             InitializeComponent();
             // The designer has no choice for these two kinds of aging: they follow the bands'
             // choices in the same panel.
-            radioYearsOld_ = new RadioButton { Name = "radioYearsOld_", Text = MessagesRes.AgingType_Years_old, Location = new Point(8, 193), Size = new Size(240, 24) };
-            radioMonthsOld_ = new RadioButton { Name = "radioMonthsOld_", Text = MessagesRes.AgingType_Months_old, Location = new Point(8, 223), Size = new Size(240, 24) };
+            radioYearsOld_ = new RadioButton { Name = "radioYearsOld_", Text = MessagesRes.AgingType_Years_old, Location = new Point(8, 193), Size = new Size(240, 24), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
+            radioMonthsOld_ = new RadioButton { Name = "radioMonthsOld_", Text = MessagesRes.AgingType_Months_old, Location = new Point(8, 223), Size = new Size(240, 24), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
             bandsPanel.Controls.Add(radioYearsOld_);
             bandsPanel.Controls.Add(radioMonthsOld_);
             // The pivot's result sheet, then the working copy of the data with the aging column.
