@@ -175,13 +175,13 @@ namespace TeamMateVSTO.Forms.Sampling
             clearBandsButton = new Button { Text = "Clear bands" };
             populateUniformSizeButton = new Button { Text = "Populate uniform size" };
             bandsPanel = new Panel();
-            Stack(gridPanel, 440, bandsDataGridView);
-            Stack(bandsPanel, 440, gridPanel, clearBandsButton, populateUniformSizeButton);
+            Stack(gridPanel, 316, bandsDataGridView);
+            Stack(bandsPanel, 316, gridPanel, clearBandsButton, populateUniformSizeButton);
             summaryDataTable = new DataTable("Summary");
             summaryBandColumn = summaryDataTable.Columns.Add("Band");
             bandSummaryDataGridView = new DataGridView { Size = new Size(440, 140), DataSource = summaryDataTable };
             summaryPanel = new Panel();
-            Stack(summaryPanel, 440, bandSummaryDataGridView);
+            Stack(summaryPanel, 316, bandSummaryDataGridView);
 
             outputNameLabel = new Label { Text = "Output name" };
             outputNameTextBox = new OwnTextBox();
@@ -249,7 +249,7 @@ namespace TeamMateVSTO.Forms.Sampling
 
             Controls.Add(flow);
             CancelButton = cancelButton;
-            ClientSize = new Size(1130, 760);
+            ClientSize = new Size(1000, 700);
             Text = "Stratification";
             ResumeLayout(false);
         }
@@ -266,7 +266,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 control.Location = new Point(parent is GroupBox ? 6 : 0, top);
                 control.Size = new Size(width - (parent is GroupBox ? 12 : 0), control.Height);
                 parent.Controls.Add(control);
-                top += control.Height + 4;
+                top += control.Height + 2;
             }
             parent.Size = new Size(width, top + (parent is GroupBox ? 6 : 0));
         }
