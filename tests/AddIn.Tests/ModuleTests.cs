@@ -24,10 +24,7 @@ namespace AddIn.Tests
             using (var bench = new Workbench(Ledger))
             {
                 // A data source whose fields the designer took from this sheet, followed by a duplicates step.
-                var source = new TestNodeViewModelBase { NodeID = 1, TestID = 40, OrderNode = 1, Test = new CustomTestItem { TestID = 40, idxControl = 1 } };
-                source.Test.FieldItems2 = Rows(bench.Sheet)[0].Select((name, i) => new CustomColumn { ID = "c" + i, Name = name, ColumnName = name, ColumnIndex = i + 1 }).ToList();
-                var step = new TestNodeViewModelBase { NodeID = 2, TestID = 7, OrderNode = 2, Test = new CustomTestItem { TestID = 7, idxControl = 2 } };
-                var module = new CModule { ModuleID = "m1", moduleName = "Vendors", dataDiagram = new SMDiagramData { NodeViews = new List<TestNodeViewModelBase> { source, step }, Links = new List<SMNodeLink> { new SMNodeLink { SourceNodeID = 1, TargetNodeID = 2 } } } };
+                var module = Module(bench, 7, out var source, out var step);
                 using (var run = new ModuleSMRunForm(module, -1))
                 {
                     Assert.True(run.Init(bench.Model, false, true, null));
@@ -49,10 +46,7 @@ namespace AddIn.Tests
             {
                 // A data source followed by a summarize step, set up as in the test above. The step's own Run adds its row field
                 // and stops: its data fields' control names are lost (empty formats), and CreatePivotTable reaches the WPF catalogue.
-                var source = new TestNodeViewModelBase { NodeID = 1, TestID = 40, OrderNode = 1, Test = new CustomTestItem { TestID = 40, idxControl = 1 } };
-                source.Test.FieldItems2 = Rows(bench.Sheet)[0].Select((name, i) => new CustomColumn { ID = "c" + i, Name = name, ColumnName = name, ColumnIndex = i + 1 }).ToList();
-                var step = new TestNodeViewModelBase { NodeID = 2, TestID = 1, OrderNode = 2, Test = new CustomTestItem { TestID = 1, idxControl = 2 } };
-                var module = new CModule { ModuleID = "m1", moduleName = "Vendors", dataDiagram = new SMDiagramData { NodeViews = new List<TestNodeViewModelBase> { source, step }, Links = new List<SMNodeLink> { new SMNodeLink { SourceNodeID = 1, TargetNodeID = 2 } } } };
+                var module = Module(bench, 1, out var source, out var step);
                 using (var run = new ModuleSMRunForm(module, -1))
                 {
                     Assert.True(run.Init(bench.Model, false, true, null));
@@ -72,6 +66,15 @@ namespace AddIn.Tests
                     Assert.Equal(new[] { "c2 xlRowField", "c1 xlSum" }, dialog.PTProperty.Fields.Select(f => f.Name + " " + (f is PivotDataFieldDescr data ? data.Function.ToString() : ((PivotFieldDescr)f).Orientation.ToString())));
                 }
             }
+        }
+
+        /// <summary>A module of a data source whose fields the designer took from the sheet, linked to one step of the given test.</summary>
+        private static CModule Module(Workbench bench, int testId, out TestNodeViewModelBase source, out TestNodeViewModelBase step)
+        {
+            source = new TestNodeViewModelBase { NodeID = 1, TestID = 40, OrderNode = 1, Test = new CustomTestItem { TestID = 40, idxControl = 1 } };
+            source.Test.FieldItems2 = Rows(bench.Sheet)[0].Select((name, i) => new CustomColumn { ID = "c" + i, Name = name, ColumnName = name, ColumnIndex = i + 1 }).ToList();
+            step = new TestNodeViewModelBase { NodeID = 2, TestID = testId, OrderNode = 2, Test = new CustomTestItem { TestID = testId, idxControl = 2 } };
+            return new CModule { ModuleID = "m1", moduleName = "Vendors", dataDiagram = new SMDiagramData { NodeViews = new List<TestNodeViewModelBase> { source, step }, Links = new List<SMNodeLink> { new SMNodeLink { SourceNodeID = 1, TargetNodeID = 2 } } } };
         }
     }
 }
