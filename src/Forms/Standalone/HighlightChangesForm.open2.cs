@@ -41,13 +41,13 @@ namespace TeamMateVSTO.Forms.Standalone
             compareWorksheetsRadioButton.Checked = true;
             compareWorksheetsRadioButton.CheckedChanged += OnCompareWorksheetsRadioButtonCheckedChanged;
 
-            latestWorkbookLabel = Place(new Label(), this, 12, 66, 140, 20, "Latest workbook");
-            latestWorkbookComboBox = Place(new OwnComboBox(), this, 160, 63, 160, 21);
-            latestWorksheetComboBox = Place(new OwnComboBox(), this, 330, 63, 160, 21);
-            previousWorkbookLabel = Place(new Label(), this, 12, 94, 140, 20, "Previous workbook");
-            previousWorkbookComboBox = Place(new OwnComboBox(), this, 160, 91, 160, 21);
-            previousWorksheetComboBox = Place(new OwnComboBox(), this, 330, 91, 160, 21);
-            worksheetLabel = Place(new Label(), this, 330, 119, 160, 20, "Worksheet");
+            latestWorkbookLabel = Place(new Label(), this, 12, 89, 140, 20, "Latest workbook");
+            latestWorkbookComboBox = Place(new OwnComboBox(), this, 160, 86, 160, 21);
+            latestWorksheetComboBox = Place(new OwnComboBox(), this, 330, 86, 160, 21);
+            previousWorkbookLabel = Place(new Label(), this, 12, 117, 140, 20, "Previous workbook");
+            previousWorkbookComboBox = Place(new OwnComboBox(), this, 160, 114, 160, 21);
+            previousWorksheetComboBox = Place(new OwnComboBox(), this, 330, 114, 160, 21);
+            worksheetLabel = Place(new Label(), this, 330, 64, 160, 20, "Worksheet");
             foreach (ComboBox comboBox in new ComboBox[] { latestWorkbookComboBox, latestWorksheetComboBox, previousWorkbookComboBox, previousWorksheetComboBox })
             {
                 comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
