@@ -30,16 +30,18 @@ namespace TeamMateVSTO.Model
 
     /// <summary>
     /// Type of a column of a custom module. Combo boxes list the values in this order and give back
-    /// the selected index as the value, so the order is the order of the lists.
+    /// the selected index as the value, so the order is the order of the lists. Text, Date and
+    /// Numeric line up with DataType's Text, DateTime and Numeric: the import wizard's prepare-sheets
+    /// designer lists DataType and keeps the selected index as a DataTypeTest.
     /// </summary>
     public enum DataTypeTest
     {
         [Description("Text")]
         Text = 0,
-        [Description("Numeric")]
-        Numeric = 1,
         [Description("Date")]
-        Date = 2,
+        Date = 1,
+        [Description("Numeric")]
+        Numeric = 2,
         [Description("Time")]
         Time = 3,
         [Description("Small text")]
@@ -64,16 +66,18 @@ namespace TeamMateVSTO.Model
     }
 
     /// <summary>
-    /// Type of the values of a field or a text box; the first three line up with DataTypeTest.
+    /// Type of the values of a field or a text box; the first three line up with DataTypeTest. The
+    /// field settings list the values in this order and select and show their panels by index
+    /// (0 text, 1 date, 2 numeric, 3 line break).
     /// </summary>
     public enum DataType
     {
         [Description("Text")]
         Text = 0,
-        [Description("Numeric")]
-        Numeric = 1,
         [Description("Date/Time")]
-        DateTime = 2,
+        DateTime = 1,
+        [Description("Numeric")]
+        Numeric = 2,
         [Description("Multi-line text")]
         MultiText = 3,
         [Description("String")]

@@ -182,6 +182,52 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void FieldSettingsOnADelimitedSourceKeepANumericAndADateTimeFieldAcrossLoadOkAndCancel()
+        {
+            var csv = WriteSource(".csv", "Id,Date,Amount\n1,2024-01-31,100\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var model = OpenWizard(bench, csv, SourceFileType.Delimited).importModel;
+                    model.Delimiter = DelimiterEnum.Comma.ToString();
+                    var marker = model.AddMarker(0);
+                    marker.markerType = MarkerType.Record;
+                    var date = model.AddFields(marker, 0, 0, 0);
+                    var amount = model.AddFields(marker, 0, 0, 0);
+                    date.column = 2;
+                    amount.column = 3;
+                    date.dataType = DataType.DateTime;
+                    amount.dataType = DataType.Numeric;
+                    model.ReadMarkerRows(false);
+
+                    bench.Answer = DialogResult.None;
+                    foreach (var button in new[] { "okButton", "cancelButton" })
+                    {
+                        var shown = new List<string>();
+                        for (int i = 0; i < 2; i++)
+                        {
+                            // Made and shown as the column editor's Settings button makes and shows it.
+                            var settings = new FieldSettingsForm(model, i);
+                            settings.Init(bench.Model, true, true);
+                            shown.Add(Field<ComboBox>(settings, "fieldTypeComboBox").Text);
+                            bench.OnDialog = dialog => { if (dialog == settings) Field<Button>(settings, button).PerformClick(); };
+                            using (var nw = new NativeWindowsChanges())
+                                settings.ShowDialog(nw.xlMain);
+                        }
+                        Assert.Equal(new[] { "Date/Time", "Numeric" }, shown);
+                        Assert.Equal(new DataType?[] { DataType.DateTime, DataType.Numeric }, new[] { date.dataType, amount.dataType });
+                    }
+                    bench.OnDialog = null;
+                }
+                finally
+                {
+                    File.Delete(csv);
+                }
+            }
+        }
+
+        [Fact]
         public void ImportStatisticsStaysOpenWithTheImportedSheetsCountsAndExportsThemToANewSheet()
         {
             var report = WriteSource(".txt", "001 Alpha  100\n002        250\n");
