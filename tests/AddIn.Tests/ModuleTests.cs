@@ -54,16 +54,26 @@ namespace AddIn.Tests
                     var summarize = new SummarizeTest { test = step.Test, runTimeMode = true };
                     step.Frm = summarize;
                     Assert.True(summarize.UpdateFields(step.Test, true));
-                    // The step's pivot dialog, made as the run form's pivot button makes it (ptPropertyClick); rows by Vendor, sum of Amount.
-                    var dialog = new PivotTablePropertyCM2Form();
-                    dialog.UpdateFields(step.Test, true);
-                    dialog.OnInit(summarize.GetPivotTableProperty(true), new GroupControls { frm = summarize, test = step.Test, idxControl = 2 }, module.GetFieldItemsOfBranch(step.Test).Select(x => x.Name).ToList(), false);
-                    dialog.Show();
-                    Field<OwnComboBox>(dialog, "rowGroup1ComboBox").SelectedIndex = 3;
-                    Field<OwnComboBox>(dialog, "calcColumn1ComboBox").SelectedIndex = 2;
-                    Field<OwnComboBox>(dialog, "calcFunc1ComboBox").SelectedIndex = 0;
-                    Field<Button>(dialog, "buttonOk").PerformClick();
-                    Assert.Equal(new[] { "c2 xlRowField", "c1 xlSum" }, dialog.PTProperty.Fields.Select(f => f.Name + " " + (f is PivotDataFieldDescr data ? data.Function.ToString() : ((PivotFieldDescr)f).Orientation.ToString())));
+                    // The step's pivot button (a btnPt_ button in the step's panel, tagged with its index) calls ptPropertyClick, which
+                    // opens the dialog on the step's pivot; rows by Vendor, sum of Amount, OK. The button is pressed again to reopen it.
+                    var button = new OwnButton { Name = "btnPt_2", Parent = new Panel { Tag = 2 } };
+                    var shown = new List<string>();
+                    bench.OnDialog = dialog =>
+                    {
+                        shown.Add(Field<OwnComboBox>(dialog, "rowGroup1ComboBox").Text + ", " + Field<OwnComboBox>(dialog, "calcColumn1ComboBox").Text);
+                        if (shown.Count == 1)
+                        {
+                            Field<OwnComboBox>(dialog, "rowGroup1ComboBox").SelectedIndex = 3;
+                            Field<OwnComboBox>(dialog, "calcColumn1ComboBox").SelectedIndex = 2;
+                            Field<OwnComboBox>(dialog, "calcFunc1ComboBox").SelectedIndex = 0;
+                            Field<Button>(dialog, "buttonOk").PerformClick();
+                        }
+                    };
+                    var click = typeof(ModuleSMBaseForm).GetMethod("ptPropertyClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    click.Invoke(run, new object[] { button, System.EventArgs.Empty });
+                    Assert.Equal(new[] { "c2 xlRowField", "c1 xlSum" }, summarize.GetPivotTableProperty(true).Fields.Select(f => f.Name + " " + (f is PivotDataFieldDescr data ? data.Function.ToString() : ((PivotFieldDescr)f).Orientation.ToString())));
+                    click.Invoke(run, new object[] { button, System.EventArgs.Empty });
+                    Assert.Equal("Vendor, Amount", shown[1]);
                 }
             }
         }

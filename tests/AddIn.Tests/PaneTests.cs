@@ -205,6 +205,8 @@ namespace AddIn.Tests
                 var formula = new FormulaItem();
                 var builder = new FormulaBuilderForm(formula);
                 Assert.True(builder.Init(bench.Model, false, true, null), string.Join("\n", bench.Dialogs));
+                // OK with the name left empty shows the missed-input message and keeps the builder open, with no result.
+                var resultWithoutName = DialogResult.OK;
                 bench.Answer = DialogResult.None;
                 bench.OnDialog = dialog =>
                 {
@@ -212,13 +214,17 @@ namespace AddIn.Tests
                     dialog.BeginInvoke((Action)(() =>
                     {
                         bench.Answer = DialogResult.Cancel;
-                        Workbench.Field<TextBox>(builder, "nameTextBox_").Text = "Double";
                         Workbench.Field<TextBox>(builder, "FormulaTextBox_T").Text = "[A]*2";
                         Workbench.Field<TextBox>(builder, "inputTextBox_s").Text = "A";
+                        Workbench.Field<Button>(builder, "okButton_").PerformClick();
+                        resultWithoutName = builder.DialogResult;
+                        Workbench.Field<TextBox>(builder, "nameTextBox_").Text = "Double";
                         Workbench.Field<Button>(builder, "okButton_").PerformClick();
                     }));
                 };
                 Assert.Equal(DialogResult.OK, builder.ShowDialog());
+                Assert.Equal(DialogResult.None, resultWithoutName);
+                Assert.Contains(bench.Dialogs, d => d.Contains(MessagesRes.BaseForm_You_missing_required_input));
                 Assert.Equal(new[] { "Double", "[A]*2", "A" }, new[] { formula.Name, formula.Formula, formula.Fields.Single().Name });
             }
         }

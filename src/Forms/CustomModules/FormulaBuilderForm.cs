@@ -418,13 +418,17 @@ namespace TeamMateVSTO.Forms.CustomModules
 
 		private void okButton__Click(object sender, EventArgs e)
 		{
-			// okButton_ carries DialogResult.OK from the designer, so the dialog closes unless
-			// DialogResult is reset below. Save runs only when CheckMissedInput returns false.
+			// okButton_ carries DialogResult.OK from the designer; a missed input or a wrong formula
+			// resets it to None below, which keeps the dialog open. Save runs only when nothing is missed.
 			if (ValidateFormula())
 			{
 				if (!CheckMissedInput(new List<Control>()))
 				{
 					Save();
+				}
+				else
+				{
+					DialogResult = DialogResult.None;
 				}
 
 				return;

@@ -474,7 +474,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
                 if (prevProp.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    gc.test.SetObjectValue<PivotTableProperty>(PTPROP, prevProp.PTProperty);
+                    gc.test.SetObjectValue<PivotTableProperty>(config.PTPROP, prevProp.PTProperty);
                 }
             }
 
@@ -1908,7 +1908,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         [MethodImpl(MethodImplOptions.NoInlining)]
         static ModuleSMBaseForm()
         {
-            // Key under which the pivot or report settings are stored for each test.
+            // Read by nothing: each step stores and reads its pivot settings under config.PTPROP.
             PTPROP = "ptPropPivotOrReport";
             // Prefix for lock picture names and the property key holding a step's overall lock
             // state.
