@@ -125,7 +125,7 @@ namespace AddIn.Tests
                 Assert.Equal(2, bench.App.ActiveWorkbook.Worksheets.Count);
                 var copy = (Worksheet)bench.App.ActiveWorkbook.Worksheets[2];
                 var header = Workbench.Rows(copy).First();
-                Assert.Equal(new[] { "Id", "Vendor", "Column TC ORIG ORDER", "Column TC DUPS FINDER", "Column TC DUPLICATE" }, header.Take(5));
+                Assert.Equal(new[] { "Id", "Vendor", "TC_ORIG_ORDER", "TC_DUPS_FINDER", "TC_DUPLICATE" }, header.Take(5));
                 Assert.Contains(TeamMateVSTO.Localization.MessagesRes.DuplicatesForm_No_duplicates_found_cannot_create_report, bench.Dialogs.Single());
             }
         }

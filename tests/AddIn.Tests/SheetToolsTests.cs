@@ -49,9 +49,9 @@ namespace AddIn.Tests
                 AddSheet(bench, "More", new object[] { "Id", "Amount" }, new object[] { 3, 30 });
                 var form = OpenAppend(bench, first);
                 Assert.True(form.TryRun(null, true));
-                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.Worksheets["Sheet appended"]);
+                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.Worksheets["Appended"]);
                 Assert.Equal(4, rows.Count(r => r.Any(c => c != "")));
-                Assert.Equal(new[] { "Column source", "Id", "Amount" }, rows[0].Take(3));
+                Assert.Equal(new[] { "Source", "Id", "Amount" }, rows[0].Take(3));
                 Assert.Equal(new[] { "1", "10" }, rows[1].Skip(1).Take(2));
                 Assert.Equal(new[] { "More", "3", "30" }, new[] { rows[3][0].Split(']').Last(), rows[3][1], rows[3][2] });
             }
@@ -84,7 +84,7 @@ namespace AddIn.Tests
                 Field<CheckBox>(form, "checkColumnNamesCheckBox_").Checked = true;
                 Assert.True(Field<CheckBox>(form, "formatAsTableCheckBox_").Checked);
                 Assert.True(form.TryRun(null, true));
-                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.Worksheets["Sheet appended"]);
+                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.Worksheets["Appended"]);
                 Assert.Equal(new[] { "Id", "1", "2", "3" }, rows.Select(r => r[1]).Where(c => c != ""));
             }
         }
