@@ -287,7 +287,7 @@ namespace AddIn.Tests
                 Assert.Equal("Beta", extract.Name);
                 Assert.Equal(new[] { "Id|Vendor", "2|Beta", "4|Beta" }, Filled(extract).Select(r => string.Join("|", r.Take(2))));
                 var note = ((Range)extract.Cells[1, 1]).Comment.Text();
-                Assert.Contains(bench.App.ActiveWorkbook.Name + " " + source.Name, note);
+                Assert.Contains(bench.App.ActiveWorkbook.Name + " / " + source.Name, note);
                 Assert.Contains("'Vendor Beta'", note);
                 Assert.False((bool)source.AutoFilterMode);
             }
