@@ -59,7 +59,7 @@ namespace TeamMateVSTO.Model
         {
             public const string Title = "Tool";
             public const string Date = "Date";
-            public const string Source = "Source: {0} / {1} {2}";
+            public const string Source = "{2}: {0} / {1}";
             public const string Separator = "\n";
             public const string LocationDelimiter = "!";
         }
