@@ -79,7 +79,7 @@ namespace AddIn.Tests
                 var sheets = bench.App.ActiveWorkbook.Worksheets;
                 var written = Workbench.Rows((Microsoft.Office.Interop.Excel.Worksheet)sheets[sheets.Count]).Single();
                 Assert.Equal(new[] { "Duplicate invoices", "Invoices entered twice: the same vendor, invoice number and amount.", "Accounts payable" }, written.Take(3));
-                Assert.Contains("Invoice listing Every invoice posted in the period Vendor,Invoice,Amount Date The audit period", written[5]);
+                Assert.Contains("Report: Invoice listing; Description: Every invoice posted in the period; Required fields: Vendor,Invoice,Amount; Desired fields: Date; Period covered: The audit period", written[5]);
             }
         }
             /// <summary>

@@ -143,7 +143,7 @@ namespace AddIn.Tests
                 Assert.True(form.TryRun(null, true));
                 Assert.Equal(new[] { "A", "1" }, new[] { bench.Range("C2").Text, bench.Range("D2").Text });
                 Assert.Equal(new[] { "B", "22" }, new[] { bench.Range("C3").Text, bench.Range("D3").Text });
-                Assert.StartsWith("Split", (string)bench.Range("C1").Text);
+                Assert.Equal(new[] { "Code part 1", "Code part 2" }, new[] { bench.Range("C1").Text, bench.Range("D1").Text });
             }
         }
 
