@@ -43,6 +43,27 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void RandomSampleSheetIsOfferedForExtensionWithItsSizeAndSeed()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var form = new RandomSampleForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<Control>(form, "ownTextBoxSamples").Text = "3";
+                Field<Control>(form, "ownTextBoxStartSeed").Text = "42";
+                Assert.True(form.TryRun(null, true));
+                // Extending: the sample sheet is found by its A1 comment, which gives back size and seed.
+                form = new RandomSampleForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<CheckBox>(form, "addSample").Checked = true;
+                Assert.Equal(new object[] { bench.Sheet.Name }, Field<ComboBox>(form, "ownComboBoxWorksheet").Items.Cast<object>());
+                Assert.Equal("3", Field<Control>(form, "ownTextBoxSamples").Text);
+                Assert.Equal("42", Field<Control>(form, "ownTextBoxStartSeed").Text);
+                Assert.Empty(bench.Dialogs);
+            }
+        }
+
+        [Fact]
         public void RandomSampleRefusesAMissingSampleSize()
         {
             using (var bench = new Workbench(Ledger))
