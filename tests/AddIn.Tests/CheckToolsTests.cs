@@ -5,13 +5,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using TeamMateVSTO.Controls;
-using TeamMateVSTO.Forms.CustomModules;
-using TeamMateVSTO.Forms.CustomModules.TestLibrary;
 using TeamMateVSTO.Forms.GeneralToolbar;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
-using TeamMateVSTO.SuperModules.ViewModels;
 using Xunit;
 using static AddIn.Tests.Workbench;
 
@@ -293,32 +290,6 @@ namespace AddIn.Tests
                 Assert.Contains(bench.App.ActiveWorkbook.Name + " / " + source.Name, note);
                 Assert.Contains("'Vendor Beta'", note);
                 Assert.False((bool)source.AutoFilterMode);
-            }
-        }
-
-        [Fact]
-        public void AGapsModuleStepAcceptsAMaskOfLettersThenDigits()
-        {
-            using (var bench = new Workbench("Invoice,Amount\nINV001,10\nINV002,20\nINV004,40\nINV005,50\n"))
-            {
-                // A data source of this sheet followed by a gaps step (test 17), made as ModuleTests makes its steps.
-                var source = new TestNodeViewModelBase { NodeID = 1, TestID = 40, OrderNode = 1, Test = new CustomTestItem { TestID = 40, idxControl = 1 } };
-                source.Test.FieldItems2 = Workbench.Rows(bench.Sheet)[0].Select((name, i) => new CustomColumn { ID = "c" + i, Name = name, ColumnName = name, ColumnIndex = i + 1 }).ToList();
-                var step = new TestNodeViewModelBase { NodeID = 2, TestID = 17, OrderNode = 2, Test = new CustomTestItem { TestID = 17, idxControl = 2 } };
-                var module = new CModule { ModuleID = "m1", moduleName = "Invoices", dataDiagram = new SMDiagramData { NodeViews = new List<TestNodeViewModelBase> { source, step }, Links = new List<SMNodeLink> { new SMNodeLink { SourceNodeID = 1, TargetNodeID = 2 } } } };
-                using (var run = new ModuleSMRunForm(module, -1))
-                {
-                    Assert.True(run.Init(bench.Model, false, true, null));
-                    source.Frm = new CurrentWorksheetTest { test = source.Test, runTimeMode = true };
-                    var gaps = new GapsTest { test = step.Test, runTimeMode = true };
-                    step.Frm = gaps;
-                    Assert.True(gaps.UpdateFields(step.Test, true));
-                    // The mask box checks each character as it is typed. The step's run stops here before it reads a value:
-                    // PrepareRun's CModule.GetDestinationData finds the source node through ToolbarTestLibrary, whose WPF brushes Mono cannot load.
-                    var mask = Field<OwnTextBox>(gaps, "tbAllOnly");
-                    mask.Text = "CCCNNN";
-                    Assert.Equal(OwnColors.ValidValue, mask.BackColor);
-                }
             }
         }
 

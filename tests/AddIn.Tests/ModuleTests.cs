@@ -78,6 +78,29 @@ namespace AddIn.Tests
             }
         }
 
+        [Fact]
+        public void AGapsStepAcceptsAMaskOfLettersThenDigits()
+        {
+            using (var bench = new Workbench("Invoice,Amount\nINV001,10\nINV002,20\nINV004,40\nINV005,50\n"))
+            {
+                // A data source followed by a gaps step, set up as in the tests above.
+                var module = Module(bench, 17, out var source, out var step);
+                using (var run = new ModuleSMRunForm(module, -1))
+                {
+                    Assert.True(run.Init(bench.Model, false, true, null));
+                    source.Frm = new CurrentWorksheetTest { test = source.Test, runTimeMode = true };
+                    var gaps = new GapsTest { test = step.Test, runTimeMode = true };
+                    step.Frm = gaps;
+                    Assert.True(gaps.UpdateFields(step.Test, true));
+                    // The mask box checks each character as it is typed. The step's run stops before it reads a value:
+                    // PrepareRun's CModule.GetDestinationData finds the source node through ToolbarTestLibrary, whose WPF brushes Mono cannot load.
+                    var mask = Field<OwnTextBox>(gaps, "tbAllOnly");
+                    mask.Text = "CCCNNN";
+                    Assert.Equal(OwnColors.ValidValue, mask.BackColor);
+                }
+            }
+        }
+
         /// <summary>A module of a data source whose fields the designer took from the sheet, linked to one step of the given test.</summary>
         private static CModule Module(Workbench bench, int testId, out TestNodeViewModelBase source, out TestNodeViewModelBase step)
         {
