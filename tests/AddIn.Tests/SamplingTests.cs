@@ -21,17 +21,23 @@ namespace AddIn.Tests
         private static string Records(int n) =>
             "Id,Amount\n" + string.Join("\n", Enumerable.Range(1, n).Select(i => i + "," + i * 10)) + "\n";
 
+        /// <summary>A random sample of 3 records with seed 42, made through the form.</summary>
+        private static void Sample(Workbench bench)
+        {
+            var form = new RandomSampleForm();
+            Assert.True(form.Init(bench.Model, true, true));
+            Field<Control>(form, "ownTextBoxSamples").Text = "3";
+            Field<Control>(form, "ownTextBoxStartSeed").Text = "42";
+            Assert.True(form.TryRun(null, true));
+        }
+
         [Fact]
         public void RandomSampleCopiesTheSourceRecordsToANewSheetInTheSeededOrder()
         {
             using (var bench = new Workbench(Ledger))
             {
                 var source = bench.Sheet;
-                var form = new RandomSampleForm();
-                Assert.True(form.Init(bench.Model, true, true));
-                Field<Control>(form, "ownTextBoxSamples").Text = "3";
-                Field<Control>(form, "ownTextBoxStartSeed").Text = "42";
-                Assert.True(form.TryRun(null, true));
+                Sample(bench);
                 Assert.NotSame(source, bench.Sheet);
                 // The record number and the sample marker rest on hidden text: every record is
                 // copied, after the sort on the seeded random numbers, beside its record column.
@@ -47,13 +53,9 @@ namespace AddIn.Tests
         {
             using (var bench = new Workbench(Ledger))
             {
-                var form = new RandomSampleForm();
-                Assert.True(form.Init(bench.Model, true, true));
-                Field<Control>(form, "ownTextBoxSamples").Text = "3";
-                Field<Control>(form, "ownTextBoxStartSeed").Text = "42";
-                Assert.True(form.TryRun(null, true));
+                Sample(bench);
                 // Extending: the sample sheet is found by its A1 comment, which gives back size and seed.
-                form = new RandomSampleForm();
+                var form = new RandomSampleForm();
                 Assert.True(form.Init(bench.Model, true, true));
                 Field<CheckBox>(form, "addSample").Checked = true;
                 Assert.Equal(new object[] { bench.Sheet.Name }, Field<ComboBox>(form, "ownComboBoxWorksheet").Items.Cast<object>());
