@@ -176,6 +176,37 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void ExportWritesTheValueTypedForAWildcardInItsPlace()
+        {
+            using (new TempAppData())
+            using (var bench = new Workbench("Date,Amount\n2020-01-01,10\n"))
+            using (var window = new Form { Width = 420, Height = 640 })
+            {
+                // A starred test as the test editor saves it (every text set), whose data requirement holds a wildcard.
+                // (The data request stops before its sheet here: its merged requirements get no field list.)
+                var panel = OpenPane(bench, window);
+                var test = panel.testLibrary.TestLibraryItems.First();
+                test.Star = 1;
+                test.Details = new DetailsTestLibraryItem { Description = "", Example = "", WhenandWhy = "", HowToStandalone = "", HowToCustomModule = "", Interpreting = "", Assertion = "", Tips = "" };
+                test.DataRequirements.Add(new TestDataRequirementsItem { ReportName = "Invoices of {entity}", ReportDescription = "Every invoice the entity posted", PeriodCovered = "The audit period", Fields = new List<TestField> { new TestField { Name = "Vendor", Required = true } } });
+                // "Acme" typed in the wildcard dialog's first row, OK; then the current workbook (the last button).
+                bench.OnDialog = d =>
+                {
+                    if (d is TeamMateVSTO.Forms.GeneralToolbar.InputForms.ReplaceWildcardsForm)
+                    {
+                        Workbench.Field<TextBox>(d, "txtDefaultValue").Text = "Acme";
+                        Workbench.Field<Button>(d, "okButton").PerformClick();
+                    }
+                    if (d is CustomButtonsDialogForm) All(d).OfType<Button>().Last().PerformClick();
+                };
+                Workbench.Invoke(panel, "exportButton__Click");
+                var sheets = bench.App.ActiveWorkbook.Worksheets;
+                var written = Workbench.Rows((Microsoft.Office.Interop.Excel.Worksheet)sheets[sheets.Count]).Single();
+                Assert.StartsWith("Report: Invoices of Acme; Description: Every invoice the entity posted; Required fields: Vendor;", written[5]);
+            }
+        }
+
+        [Fact]
         public void OptionsAddOpensTheTestEditorOnANewTestWithTheLibrarysReports()
         {
             using (var bench = new Workbench("Date,Amount\n2020-01-01,10\n"))

@@ -236,7 +236,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
             // lbWildcardDefaultValue
             // 
             resources.ApplyResources(this.lbWildcardDefaultValue, "lbWildcardDefaultValue");
-            this.lbWildcardDefaultValue.Name = "lbWildcardDefaultValue";
+            this.lbWildcardDefaultValue.Name = "lbWildcardName0";
             // 
             // lblWildcard
             // 
@@ -253,8 +253,8 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
             resources.ApplyResources(this.checkboxForReplacement, "checkboxForReplacement");
             this.checkboxForReplacement.Checked = true;
             this.checkboxForReplacement.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkboxForReplacement.Name = "checkboxForReplacement";
-            this.checkboxForReplacement.Tag = "";
+            this.checkboxForReplacement.Name = "checkboxForReplacement0";
+            this.checkboxForReplacement.Tag = 0;
             this.checkboxForReplacement.UseVisualStyleBackColor = true;
             // 
             // txtDefaultValue
@@ -263,7 +263,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
             this.txtDefaultValue.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
             this.txtDefaultValue.EnableOnForm = true;
             this.txtDefaultValue.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.txtDefaultValue.Name = "txtDefaultValue";
+            this.txtDefaultValue.Name = "txtDefault0";
             this.txtDefaultValue.Tag = "";
             this.txtDefaultValue.Type = TeamMateVSTO.Model.DataType.Text;
             this.txtDefaultValue.UseErrorProvider = true;
