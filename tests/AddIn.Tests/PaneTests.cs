@@ -176,18 +176,16 @@ namespace AddIn.Tests
         }
 
         [Fact]
-        public void ExportWritesTheValueTypedForAWildcardInItsPlace()
+        public void DataRequestWritesTheValueTypedForAWildcardInItsPlace()
         {
             using (new TempAppData())
             using (var bench = new Workbench("Date,Amount\n2020-01-01,10\n"))
             using (var window = new Form { Width = 420, Height = 640 })
             {
-                // A starred test as the test editor saves it (every text set), whose data requirement holds a wildcard.
-                // (The data request stops before its sheet here: its merged requirements get no field list.)
+                // A starred test whose data requirement holds a wildcard.
                 var panel = OpenPane(bench, window);
                 var test = panel.testLibrary.TestLibraryItems.First();
                 test.Star = 1;
-                test.Details = new DetailsTestLibraryItem { Description = "", Example = "", WhenandWhy = "", HowToStandalone = "", HowToCustomModule = "", Interpreting = "", Assertion = "", Tips = "" };
                 test.DataRequirements.Add(new TestDataRequirementsItem { ReportName = "Invoices of {entity}", ReportDescription = "Every invoice the entity posted", PeriodCovered = "The audit period", Fields = new List<TestField> { new TestField { Name = "Vendor", Required = true } } });
                 // "Acme" typed in the wildcard dialog's first row, OK; then the current workbook (the last button).
                 bench.OnDialog = d =>
@@ -199,10 +197,10 @@ namespace AddIn.Tests
                     }
                     if (d is CustomButtonsDialogForm) All(d).OfType<Button>().Last().PerformClick();
                 };
-                Workbench.Invoke(panel, "exportButton__Click");
+                Workbench.Invoke(panel, "DataReqButton__Click");
                 var sheets = bench.App.ActiveWorkbook.Worksheets;
-                var written = Workbench.Rows((Microsoft.Office.Interop.Excel.Worksheet)sheets[sheets.Count]).Single();
-                Assert.StartsWith("Report: Invoices of Acme; Description: Every invoice the entity posted; Required fields: Vendor;", written[5]);
+                var rows = Workbench.Rows((Microsoft.Office.Interop.Excel.Worksheet)sheets[sheets.Count]);
+                Assert.Contains(rows, r => r.Skip(1).Take(5).SequenceEqual(new[] { "Invoices of Acme", "Every invoice the entity posted", "Vendor", "", "The audit period" }));
             }
         }
 

@@ -143,7 +143,7 @@ namespace TeamMateVSTO.Controls.Panel
                                 if (!repeated.ContainsKey(key))
                                 {
                                     //new
-                                    repeated.Add(key, new TestDataRequirementsItem());
+                                    repeated.Add(key, new TestDataRequirementsItem() { Fields = new List<TestField>() });
                                     // Fields are copied into new TestField objects, so the merge
                                     // below never changes the requirements of the test library.
                                     var rep = repeated[key];
