@@ -198,5 +198,33 @@ namespace AddIn.Tests
                 Assert.Equal(1, bench.App.ActiveWorkbook.Worksheets.Count);
             }
         }
+
+        [Fact]
+        public void QuickStatisticsOfARightClickedSelectionFillTheCellMenuAndCopyAValue()
+        {
+            using (var bench = new Workbench("Amount\n10\n-4\n0\n2.5\n10\nx\n"))
+            {
+                var selection = bench.Range("A2:A7");
+                selection.Select();
+                var cancel = false;
+                var rightClick = (AppEvents_SheetBeforeRightClickEventHandler)typeof(_Application)
+                    .GetField("SheetBeforeRightClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bench.App);
+                rightClick(bench.Sheet, selection, ref cancel);
+                var worker = Field<System.ComponentModel.BackgroundWorker>(bench.Model.QuickStats, "_worker");
+                while (worker.IsBusy)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+                var popup = bench.App.CommandBars["Cell"].Controls.OfType<Microsoft.Office.Core.CommandBarPopup>().Single();
+                var buttons = popup.Controls.OfType<Microsoft.Office.Core.CommandBarButton>().ToList();
+                var captions = buttons.Select(b => b.Caption).ToList();
+                Assert.Contains("Sum: 18.5", captions);
+                Assert.Contains("Sample variance: 38.45", captions);
+                Assert.Contains("Numeric cells: 5", captions);
+                Assert.Contains("Text cells: 1", captions);
+                buttons.First(b => b.Caption == "Sum: 18.5").Execute();
+                Assert.Equal("18.5", Clipboard.GetText());
+            }
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace Microsoft.Office.Core
             get { return items_.Count; }
         }
 
-        // Index: 1-based position or the bar's name; an unknown name gives a new empty bar of that name.
+        // Index: 1-based position or the bar's name; an unknown name gives a new bar of that name (empty, but for Excel's context menus).
         public CommandBar this[object Index]
         {
             get
@@ -32,6 +32,11 @@ namespace Microsoft.Office.Core
                 {
                     bar = new CommandBar(name);
                     items_.Add(bar);
+                    // Excel's built-in context menus start with its own commands.
+                    foreach (var caption in name == "Cell" || name == "Row" || name == "Column" ? new[] { "Cut", "Copy", "Paste" } : new string[0])
+                    {
+                        bar.Controls.Add().Caption = caption;
+                    }
                 }
                 return bar;
             }
