@@ -95,7 +95,8 @@ namespace TeamMateVSTO
                     // and AddComment.
                     indexColon = splitted[0].Length + splitted[1].Length + 3;
                     range.Comment.Shape.TextFrame.Characters(indexTitle, indexTitle + indexColon).Font.Bold = true;
-                    range.Comment.Shape.TextFrame.Characters(indexTitle + text.Length - indexColon + 1, indexTitle + text.Length).Font.Bold = false;
+                    if (splitted.Count() > 2)
+                        range.Comment.Shape.TextFrame.Characters(indexTitle + indexColon, indexTitle + text.Length).Font.Bold = false;
                 }
 
                 // AutoSize is set a second time after the bold formatting so the box is refitted
