@@ -21,9 +21,9 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 zH1Zr0j6drJ = new List<Control>() { tgRZrpt41Vb, VahZrXwOrYY, KnXZrJXpkbv, bByZm8SeUne };
                 cLlZruX88Vv = new List<Control>() { tgRZrpt41Vb, VahZrXwOrYY, KnXZrJXpkbv, bByZm8SeUne, WQAZrflLrqL, C3MZrsll916 };
 
-                // Any sheet with no chart objects ends Init with false before the pane texts are
-                // set. This happens even when a new chart would be created.
-                if (Forms.BaseForm.model_.ExcelApplication.ActiveSheet.ChartObjects().Count == 0)
+                // A sheet with no chart objects ends Init with false before the pane texts are
+                // set only when an active chart is still set. Otherwise a new chart is created.
+                if (Forms.BaseForm.model_.ExcelApplication.ActiveSheet.ChartObjects().Count == 0 && UYqZrhMp6RD.ActiveChart != null)
                 {
                     return false;
                 }
