@@ -143,7 +143,7 @@ namespace TeamMateVSTO.Controls
             try
             {
                 XmlSerializer xmlSerializerResponse
-                    = XmlSerializer.FromTypes(new[] { typeof(SerializeAgingButton) })[0];
+                    = new XmlSerializer(typeof(SerializeAgingButton));
 
                 StringReader memStream = new StringReader(str);
                 SerializeAgingButton serializeAging = (SerializeAgingButton)
