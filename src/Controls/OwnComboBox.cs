@@ -284,6 +284,7 @@ namespace TeamMateVSTO.Controls
             }
             // The width only grows, never shrinks below the current DropDownWidth.
             this.DropDownWidth = width;
+            base.OnDropDown(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
