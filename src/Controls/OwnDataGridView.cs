@@ -71,8 +71,8 @@ namespace TeamMateVSTO.Controls
         protected override void OnDragOver(DragEventArgs e)
         {
             base.OnDragOver(e);
-            // The effect is always set to Move. OnDragDrop returns early on any other effect.
-            e.Effect = DragDropEffects.Move;
+            // The effect is Move only when a row is dragged. OnDragDrop returns early on any other effect.
+            e.Effect = e.Data.GetDataPresent(typeof(DataGridViewRow)) ? DragDropEffects.Move : DragDropEffects.None;
         }
 
         protected override void OnDragDrop(DragEventArgs e)
@@ -95,6 +95,8 @@ namespace TeamMateVSTO.Controls
 
             if (this.DataSource == null)
             {
+                if (rowIndexOfItemUnderMouseToDrop == -1)
+                    return;
                 this.Rows.RemoveAt(this.rowIndexFromMouseDown);
                 //insert s drag n drop rows
                 this.Rows.Insert(rowIndexOfItemUnderMouseToDrop, data);
