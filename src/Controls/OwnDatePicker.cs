@@ -504,7 +504,10 @@ namespace TeamMateVSTO.Controls
 
         private void datePicker1_ValueChanged(object sender, CheckDateEventArgs e)
         {
-            SetToDateTimeValue();
+            if (datePicker1.Value != DateTime.MinValue)
+            {
+                SetToDateTimeValue();
+            }
             SetBackColor();
             // The event is raised only when IsEnableEvent is set, so hosts can fill the control
             // without triggering their handlers.
