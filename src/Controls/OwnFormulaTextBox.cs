@@ -52,7 +52,7 @@ namespace TeamMateVSTO.Controls
 				}
 
 				Parent.SelectNextControl(this, true, true, true, true);
-				return false;
+				return true;
 			}
 
 			return base.ProcessCmdKey(ref msg, keyData);
