@@ -159,7 +159,7 @@ namespace TeamMateVSTO.Controls
 			{
 				Worksheet modelSheet = (Worksheet) Sh;
 				// _isAreas is forced true, so the else branch never runs and every area is listed
-				// as "[Sheet]$A$1:$B$2", joined by ", ".
+				// as "'Sheet'!$A$1:$B$2", joined by ", ".
 				_state._isAreas = true;
 				if (_state._isAreas)
 				{
@@ -170,7 +170,7 @@ namespace TeamMateVSTO.Controls
 							address += ", ";
 						}
 						Range range = (Range) obj;
-						address = address + "[" + range.Worksheet.Name + "]";
+						address = address + "'" + range.Worksheet.Name.Replace("'", "''") + "'!";
 						address += ExcelUtility.RangeInvoke<string>(range, "get_Address", new object[] { true, true, XlReferenceStyle.xlA1 });
 					}
 				}
