@@ -67,7 +67,7 @@ namespace TeamMateVSTO.Controls
 
                 // When the label sits directly on a form, its own location is used; otherwise the
                 // parent's location is used.
-                Point ptScreen = PointToScreen(parentForm.Location);
+                Point ptScreen = parentForm.Parent.PointToScreen(parentForm.Location);
 
                 _toolTip.SetTooltip(TooltipText);
 
