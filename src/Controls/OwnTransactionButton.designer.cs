@@ -129,7 +129,7 @@ namespace TeamMateVSTO.Controls
         {
             try
             {
-                var xsPrev = System.Xml.Serialization.XmlSerializer.FromTypes(new[] {typeof (Forms.CustomModules.TestLibrary.TransactionScoringSerialize)})[0];
+                var xsPrev = new System.Xml.Serialization.XmlSerializer(typeof (Forms.CustomModules.TestLibrary.TransactionScoringSerialize));
                 using (var textreader = new System.IO.StringReader(str))
                 {
                     items_=(Forms.CustomModules.TestLibrary.TransactionScoringSerialize)xsPrev.Deserialize(textreader);
