@@ -52,7 +52,7 @@ namespace TeamMateVSTO.Controls.Panel {
             DetailsPanel dpanel;
 
             // Each call replaces the sections of any previously shown item.
-            flp.Controls.Clear();
+            Clear();
 
             if (false == (string.IsNullOrEmpty(Details.Description))) {
                 dpanel = new DetailsPanel() { TabIndex = tabindex++ };
