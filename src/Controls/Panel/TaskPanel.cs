@@ -253,8 +253,8 @@ namespace TeamMateVSTO.Controls.Panel
 
                     Image1_ = Image.FromFile(path);
                     // Only icons of at most 16x16 are shown from the file; larger ones fall back
-                    // to the built-in office icon. The image loaded for this check is never
-                    // disposed, so the file handle stays open until collected.
+                    // to the built-in office icon. The image loaded for this check is disposed
+                    // right after it, so the file handle is released.
                     if (Image1_.Width <= 16 && Image1_.Height <= 16)
                     {
                         pictureBoxHuman_.ImageLocation = path;
@@ -263,6 +263,7 @@ namespace TeamMateVSTO.Controls.Panel
                     {
                         pictureBoxHuman_.Image = Resources.Office;
                     }
+                    Image1_.Dispose();
                 }                
                 else
                 {
