@@ -63,7 +63,7 @@ namespace TeamMateVSTO {
         
         [global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         public PictureHelper() : 
-                base(StringLiterals.ProgId) {
+                base(global::System.Guid.Empty.ToString()) {
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
