@@ -73,7 +73,7 @@ namespace TeamMateVSTO.Forms
 
             // When column 2's first cell is empty, a two-column sheet is treated as one column
             // wide.
-            if (columnCount == 2 && string.IsNullOrEmpty(((Excel.Range)sheet.Cells[1, 2]).Value2))
+            if (columnCount == 2 && string.IsNullOrEmpty(Convert.ToString((object)((Excel.Range)sheet.Cells[1, 2]).Value2)))
                 columnCount = 1;
 
             var tableStyle = BookHelper.GetDefaultTableStyle();
