@@ -124,7 +124,7 @@ namespace TeamMateVSTO.Forms {
 
             // Returns at most once; a used range of one row and one column whose top-left value is
             // null or empty counts as an empty sheet.
-            while (rowsNum <= 1 && columnNum == 1 && String.IsNullOrEmpty(val)) {
+            while (rowsNum <= 1 && columnNum == 1 && String.IsNullOrEmpty(Convert.ToString((object) val))) {
                 return true;
             }
 
