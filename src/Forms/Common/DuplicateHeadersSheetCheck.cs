@@ -46,7 +46,7 @@ namespace TeamMateVSTO.Forms.Common
                 var j = 2;
                 // The suffix is always built from the cell's own text. With "Name" and "Name 2"
                 // already seen, a third "Name" becomes "Name 3", not "Name 2 3".
-                while (found.Contains(newValue.ToUpper()))
+                while (newValue != null && found.Contains(newValue.ToUpper()))
                     newValue = string.Format("{0} {1}", currentValue, j++);
 
                 title.Value2 = newValue;
