@@ -31,6 +31,8 @@ namespace TeamMateVSTO.Forms.Common
             {
                 Range title = data.Sheet.Cells[1, i];
                 string value2 = title.Value2;
+                if (value2 == null)
+                    continue;
                 // Cutting to 254 brings the header under the 255 limit that IsValid rejects.
                 if (value2.Length >= 255)
                     value2 = value2.Substring(0, 254);
