@@ -53,10 +53,9 @@ namespace TeamMateVSTO.Forms.Common
             bool flag = false;
             if (p9ha11oD3y.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
             {
-                if (avUa7ZKM4y.Rows.Count > 0)
+                // An empty grid or one with no selected cell leaves nothing to copy.
+                if (avUa7ZKM4y.Rows.Count > 0 && avUa7ZKM4y.SelectedCells.Count > 0)
                 {
-                    // SelectedCells[0] throws when the grid has rows but no selected cell; the
-                    // row-count check guards only the empty case.
                     PropertyNomalisation propertyItem = (PropertyNomalisation)avUa7ZKM4y.Rows[avUa7ZKM4y.SelectedCells[0].RowIndex].DataBoundItem;
                     PropertyNomalisation newSelectedRule = (PropertyNomalisation)propertyItem.Clone();
                     // A cloned rule whose GroupName is already in the user list gets a numbered
@@ -83,7 +82,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             else if (p9ha11oD3y.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
             {
-                if (DM3aGQ4IWi.Rows.Count > 0)
+                if (DM3aGQ4IWi.Rows.Count > 0 && DM3aGQ4IWi.SelectedCells.Count > 0)
                 {
                     PropertyNomalisation propertyItem = (PropertyNomalisation)DM3aGQ4IWi.Rows[DM3aGQ4IWi.SelectedCells[0].RowIndex].DataBoundItem;
                     var newSelectedRule = (PropertyNomalisation)propertyItem.Clone();
@@ -104,7 +103,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             else if (p9ha11oD3y.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper())
             {
-                if (MGIan51LGs.Rows.Count > 0)
+                if (MGIan51LGs.Rows.Count > 0 && MGIan51LGs.SelectedCells.Count > 0)
                 {
                     PropertyNomalisation propertyItem = (PropertyNomalisation)MGIan51LGs.Rows[MGIan51LGs.SelectedCells[0].RowIndex].DataBoundItem;
                     var newSelectedRule = (PropertyNomalisation)propertyItem.Clone();
@@ -149,8 +148,9 @@ namespace TeamMateVSTO.Forms.Common
             bool flag = false;
             if (SfdaF4suJW.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
             {
-                // Unlike the normalisation handler, no row-count check comes first, so an empty
-                // grid makes Rows[...] or SelectedCells[0] throw.
+                // An empty grid or one with no selected cell leaves nothing to copy.
+                if (QXPaaEhQKN.Rows.Count <= 0 || QXPaaEhQKN.SelectedCells.Count == 0)
+                    return;
                 var dvgRow = QXPaaEhQKN.Rows[QXPaaEhQKN.SelectedCells[0].RowIndex];
                 FormulaItem selectedItem = (FormulaItem)dvgRow.DataBoundItem;
                 FormulaItem newSelectedItem = (FormulaItem)selectedItem.Clone();
@@ -174,6 +174,8 @@ namespace TeamMateVSTO.Forms.Common
             }
             else if (SfdaF4suJW.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
             {
+                if (jWjasrns18.Rows.Count <= 0 || jWjasrns18.SelectedCells.Count == 0)
+                    return;
                 var dvgRow = jWjasrns18.Rows[jWjasrns18.SelectedCells[0].RowIndex];
                 FormulaItem selectedItem = (FormulaItem)dvgRow.DataBoundItem;
                 FormulaItem newSelectedItem = (FormulaItem)selectedItem.Clone();
@@ -195,6 +197,8 @@ namespace TeamMateVSTO.Forms.Common
             }
             else if (SfdaF4suJW.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper())
             {
+                if (fDxapgHMtO.Rows.Count <= 0 || fDxapgHMtO.SelectedCells.Count == 0)
+                    return;
                 var dvgRow = fDxapgHMtO.Rows[fDxapgHMtO.SelectedCells[0].RowIndex];
                 FormulaItem selectedItem = (FormulaItem)dvgRow.DataBoundItem;
                 FormulaItem newSelectedItem = (FormulaItem)selectedItem.Clone();
