@@ -56,9 +56,9 @@ namespace TeamMateVSTO.Forms.Common
 
                 if (ViewsHelper.ShowMessage(string.Format(MessagesRes.Remove_List, list), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    foreach (DataGridViewCell itemRow in hBOTNqU47y.SelectedCells)
+                    foreach (DataGridViewRow itemRow in hBOTNqU47y.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow).Distinct().ToList())
                     {
-                        hBOTNqU47y.Rows.RemoveAt(itemRow.RowIndex);
+                        hBOTNqU47y.Rows.Remove(itemRow);
                     }
                 }
             }
@@ -88,7 +88,7 @@ namespace TeamMateVSTO.Forms.Common
             // ignores case. Only the selected row of the grid for the active tab is copied.
             if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
             {
-                if (tJOTo5dRUF.Rows.Count > 0)
+                if (tJOTo5dRUF.Rows.Count > 0 && tJOTo5dRUF.SelectedCells.Count > 0)
                 {
                     var cell = tJOTo5dRUF.SelectedCells[0];
                     var item = (PropertyNomalisation)tJOTo5dRUF.Rows[cell.RowIndex].DataBoundItem;
@@ -120,7 +120,7 @@ namespace TeamMateVSTO.Forms.Common
             }                
             else if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper())
             {
-                if (hBOTNqU47y.Rows.Count > 0)
+                if (hBOTNqU47y.Rows.Count > 0 && hBOTNqU47y.SelectedCells.Count > 0)
                 {
                     var cell = hBOTNqU47y.SelectedCells[0];
                     var item = (PropertyNomalisation)hBOTNqU47y.Rows[cell.RowIndex].DataBoundItem;
@@ -147,7 +147,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             else if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
             {
-                if (qmyTVglYKJ.Rows.Count > 0)
+                if (qmyTVglYKJ.Rows.Count > 0 && qmyTVglYKJ.SelectedCells.Count > 0)
                 {
                     var cell = qmyTVglYKJ.SelectedCells[0];
                     var item = (PropertyNomalisation)qmyTVglYKJ.Rows[cell.RowIndex].DataBoundItem;
@@ -246,21 +246,21 @@ namespace TeamMateVSTO.Forms.Common
             saveFileDialog.RestoreDirectory = true;
             if (saveFileDialog.ShowDialog() != DialogResult.OK)
                 return;
-            FileStream fileStream = File.Create(saveFileDialog.FileName);
+            FileStream fileStream = null;
             try
             {
-                // File.Create has already created or truncated the file at this point, so any
-                // choice other than the first filter leaves an empty file behind.
+                // The file is created only when there is XML to write, so any choice other than
+                // the first filter leaves an existing file untouched.
                 if (saveFileDialog.FilterIndex == 1)
                 {
                     ListPropertyMapping listPropertyMapping = new ListPropertyMapping();
                     if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper())
                     {
-                        foreach (DataGridViewCell item in hBOTNqU47y.SelectedCells)
+                        foreach (int rowIndex in SelectedRows(hBOTNqU47y))
                         {
                             // The bound item is cloned before Base64 encoding so the group shown
                             // in the grid keeps its plain-text name and rules.
-                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)hBOTNqU47y.Rows[item.RowIndex].DataBoundItem).Clone();
+                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)hBOTNqU47y.Rows[rowIndex].DataBoundItem).Clone();
                             propertyNormalized.GroupName = Utils.StringToBase64(propertyNormalized.GroupName);
                             foreach (DateData rule in propertyNormalized.LstRules)
                             {
@@ -272,9 +272,9 @@ namespace TeamMateVSTO.Forms.Common
                     }
                     else if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
                     {
-                        foreach (DataGridViewCell item in tJOTo5dRUF.SelectedCells)
+                        foreach (int rowIndex in SelectedRows(tJOTo5dRUF))
                         {
-                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)tJOTo5dRUF.Rows[item.RowIndex].DataBoundItem).Clone();
+                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)tJOTo5dRUF.Rows[rowIndex].DataBoundItem).Clone();
                             propertyNormalized.GroupName = Utils.StringToBase64(propertyNormalized.GroupName);
                             foreach (DateData rule in propertyNormalized.LstRules)
                             {
@@ -286,9 +286,9 @@ namespace TeamMateVSTO.Forms.Common
                     }
                     else if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
                     {
-                        foreach (DataGridViewCell item in qmyTVglYKJ.SelectedCells)
+                        foreach (int rowIndex in SelectedRows(qmyTVglYKJ))
                         {
-                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)qmyTVglYKJ.Rows[item.RowIndex].DataBoundItem).Clone();
+                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)qmyTVglYKJ.Rows[rowIndex].DataBoundItem).Clone();
                             propertyNormalized.GroupName = Utils.StringToBase64(propertyNormalized.GroupName);
                             foreach (DateData rule in propertyNormalized.LstRules)
                             {
@@ -299,11 +299,12 @@ namespace TeamMateVSTO.Forms.Common
                         }
                     }
                     // When nothing was collected for the current tab, nothing is serialized and
-                    // the file stays empty.
+                    // no file is written.
                     if (listPropertyMapping.listMapping.Count > 0)
                     {
-                        var serializer = XmlSerializer.FromTypes(new[] { typeof(ListPropertyMapping) });
-                        serializer[0].Serialize(fileStream, listPropertyMapping);
+                        fileStream = File.Create(saveFileDialog.FileName);
+                        var serializer = new XmlSerializer(typeof(ListPropertyMapping));
+                        serializer.Serialize(fileStream, listPropertyMapping);
                     }
                 }
             }
