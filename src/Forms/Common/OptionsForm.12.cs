@@ -102,8 +102,11 @@ namespace TeamMateVSTO.Forms.Common
             // example, with 5 existing rules and 3 imported, row 5 is selected and scrolled into
             // view. If every first-column cell was blank, nothing was added and this index may not
             // exist.
-            Ta1TuRmO70.Rows[lastIndex].Selected = true;
-            Ta1TuRmO70.FirstDisplayedScrollingRowIndex = lastIndex;
+            if (lastIndex < Ta1TuRmO70.Rows.Count)
+            {
+                Ta1TuRmO70.Rows[lastIndex].Selected = true;
+                Ta1TuRmO70.FirstDisplayedScrollingRowIndex = lastIndex;
+            }
 
             model_.ExcelApplication.ScreenUpdating = true;
         }
