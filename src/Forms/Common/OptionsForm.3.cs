@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows;
 using System.Windows.Forms;
@@ -221,9 +222,17 @@ namespace TeamMateVSTO.Forms.Common
                 if (ViewsHelper.ShowMessage(string.Format(MessagesRes.Remove_List, nameError)
                     , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    var rowsToRemove = new List<DataGridViewRow>();
                     foreach (DataGridViewCell cell in w1lvqSlMZg.SelectedCells)
                     {
-                        w1lvqSlMZg.Rows.RemoveAt(cell.RowIndex);
+                        if (!rowsToRemove.Contains(cell.OwningRow))
+                        {
+                            rowsToRemove.Add(cell.OwningRow);
+                        }
+                    }
+                    foreach (DataGridViewRow row in rowsToRemove)
+                    {
+                        w1lvqSlMZg.Rows.Remove(row);
                     }
                 }
             }
@@ -298,10 +307,9 @@ namespace TeamMateVSTO.Forms.Common
 
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    using (FileStream fs = File.Create(saveFileDialog1.FileName))
                     {
-                        // File.Create has already created or emptied the target file before this
-                        // check. Any other filter choice leaves the file with no content.
+                        // The target file is created only when there is XML to write. Any other
+                        // filter choice leaves the file untouched.
                         if (saveFileDialog1.FilterIndex == 1)
                         {
                             var groupDateCopy = new ListPropertyGroupDate();
@@ -311,12 +319,12 @@ namespace TeamMateVSTO.Forms.Common
                                 Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper();
                             if (checkTagEquals == TestLibraryType.USER.ToString().ToUpper())
                             {
-                                foreach (DataGridViewCell cell in w1lvqSlMZg.SelectedCells)
+                                foreach (int rowIndex in SelectedRows(w1lvqSlMZg))
                                 {
                                     // The bound item is cloned before encoding, so the grid keeps
                                     // showing the readable names. Encoding the bound object
                                     // directly would change what the user sees in the list.
-                                    var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)w1lvqSlMZg.Rows[cell.RowIndex].DataBoundItem).Clone();
+                                    var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)w1lvqSlMZg.Rows[rowIndex].DataBoundItem).Clone();
                                     // The group name and every date name are Base64-encoded so
                                     // that the exported XML carries them as plain Base64 text. The
                                     // flag set before serialising records this encoding.
@@ -334,9 +342,9 @@ namespace TeamMateVSTO.Forms.Common
                                     Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper();
                                 if (checkTagEquals == TestLibraryType.COMPANY.ToString().ToUpper())
                                 {
-                                    foreach (DataGridViewCell cell in bvB4bJjIb7.SelectedCells)
+                                    foreach (int rowIndex in SelectedRows(bvB4bJjIb7))
                                     {
-                                        var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)bvB4bJjIb7.Rows[cell.RowIndex].DataBoundItem).Clone();
+                                        var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)bvB4bJjIb7.Rows[rowIndex].DataBoundItem).Clone();
                                         groupDateListItem.GroupName = Utils.StringToBase64(groupDateListItem.GroupName);
                                         foreach (var date in groupDateListItem.LstDates)
                                         {
@@ -351,9 +359,9 @@ namespace TeamMateVSTO.Forms.Common
                                         Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper();
                                     if (checkTagEquals == TestLibraryType.TMA.ToString().ToUpper())
                                     {
-                                        foreach (DataGridViewCell cell in nxGa27Nukq.SelectedCells)
+                                        foreach (int rowIndex in SelectedRows(nxGa27Nukq))
                                         {
-                                            var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)nxGa27Nukq.Rows[cell.RowIndex].DataBoundItem).Clone();
+                                            var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)nxGa27Nukq.Rows[rowIndex].DataBoundItem).Clone();
                                             groupDateListItem.GroupName = Utils.StringToBase64(groupDateListItem.GroupName);
                                             foreach (var date in groupDateListItem.LstDates)
                                             {
@@ -364,8 +372,8 @@ namespace TeamMateVSTO.Forms.Common
                                     }
                                 }
                             }
-                            // An empty selection writes nothing into the created file and shows
-                            // the same message as having no selection at all.
+                            // An empty selection writes no file and shows the same message as
+                            // having no selection at all.
                             if (groupDateCopy.listGroupDate.Count > 0)
                             {
                                 groupDateCopy.ConvertBeforeSave();
@@ -376,7 +384,10 @@ namespace TeamMateVSTO.Forms.Common
                                 // can then tell them apart from plain-text names.
                                 groupDateCopy.IntputDatesNameFormatText = FormatText.Base64;
                                 var serializer = new XmlSerializer(typeof(ListPropertyGroupDate));
-                                serializer.Serialize(fs, groupDateCopy);
+                                using (FileStream fs = File.Create(saveFileDialog1.FileName))
+                                {
+                                    serializer.Serialize(fs, groupDateCopy);
+                                }
                             }
                             else
                             {
