@@ -206,6 +206,10 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 foreach (DataGridViewCell selectedCell in hSoaxViIbk.SelectedCells)
                 {
+                    if (selectedCell.RowIndex < 0)
+                    {
+                        continue;
+                    }
                     // Removing the last remaining row takes another path. It empties the word list
                     // source, clears the collection, and rebinds the word control's DataSource to
                     // LstWords on w5i673Vq1M.
