@@ -58,9 +58,7 @@ namespace TeamMateVSTO.Forms.Common
                     return;
                 }
 
-                // The file is created as soon as the dialog is confirmed, before any groups have
-                // been collected.
-                using (FileStream stream = File.Create(saveFileDialog.FileName))
+                // The file is created only after at least one group has been collected.
                 {
                     if (saveFileDialog.FilterIndex == 1)
                     {
@@ -88,9 +86,9 @@ namespace TeamMateVSTO.Forms.Common
 
                         if (gridView != null)
                         {
-                            foreach (DataGridViewCell cell in gridView.SelectedCells)
+                            foreach (int rowIndex in SelectedRows(gridView))
                             {
-                                PropertyComments source = (PropertyComments)gridView.Rows[cell.RowIndex].DataBoundItem;
+                                PropertyComments source = (PropertyComments)gridView.Rows[rowIndex].DataBoundItem;
                                 PropertyComments encoded = new PropertyComments();
                                 // Each name and word is encoded into a new object, so the bound
                                 // source objects are left unchanged.
@@ -108,7 +106,10 @@ namespace TeamMateVSTO.Forms.Common
                         if (list.listComments.Count > 0)
                         {
                             XmlSerializer serializer = new XmlSerializer(typeof(ListPropertyComments));
-                            serializer.Serialize(stream, list);
+                            using (FileStream stream = File.Create(saveFileDialog.FileName))
+                            {
+                                serializer.Serialize(stream, list);
+                            }
                             return;
                         }
                         ViewsHelper.ShowMessage(MessagesRes.Check_List);
