@@ -34,9 +34,9 @@ namespace TeamMateVSTO.Forms.Common
                 // the library unchanged.
                 if (ViewsHelper.ShowMessage(string.Format(MessagesRes.Remove_Test, title), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    foreach (DataGridViewCell cell in WN74D5N2il.SelectedCells)
+                    foreach (int rowIndex in WN74D5N2il.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Distinct().OrderByDescending(i => i).ToList())
                     {
-                        WN74D5N2il.Rows.RemoveAt(cell.RowIndex);
+                        WN74D5N2il.Rows.RemoveAt(rowIndex);
                     }
                 }
             }
@@ -172,16 +172,16 @@ namespace TeamMateVSTO.Forms.Common
             // The file is created, or emptied if it exists, before the format is checked.
             using (var stream = System.IO.File.Create(saveFileDialog.FileName))
             {
-                // Only the first filter, XML, writes content; choosing the text filter leaves an
-                // empty file.
-                if (saveFileDialog.FilterIndex == 1)
+                // Both the XML and the text filter write the library as XML, matching how import
+                // reads either file type.
+                if (saveFileDialog.FilterIndex == 1 || saveFileDialog.FilterIndex == 2)
                 {
                     TestLibrary testLibrary = new TestLibrary();
                     foreach (var item in testForm.SelectedTestLibraryItem)
                     {
                         testLibrary.TestLibraryItems.Add(item);
                     }
-                    var serializer = XmlSerializer.FromTypes(new[] { typeof(TestLibrary) })[0];
+                    var serializer = new XmlSerializer(typeof(TestLibrary));
                     serializer.Serialize(stream, testLibrary);
                 }
             }
@@ -192,6 +192,7 @@ namespace TeamMateVSTO.Forms.Common
             Excel.Worksheet sheet = model_.ExcelApplication.ActiveSheet;
             foreach (Excel.Shape item in sheet.Shapes)
             {
+                if (item.HasChart != Microsoft.Office.Core.MsoTriState.msoTrue || !item.Chart.HasTitle) continue;
                 var txt = item.TextFrame2;
                 item.Chart.ChartTitle.Select();
                 var range = model_.ExcelApplication.Selection;
