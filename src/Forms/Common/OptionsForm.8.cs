@@ -160,12 +160,11 @@ namespace TeamMateVSTO.Forms.Common
 
                     if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        // File.Create runs before the filter check, so choosing any filter other
-                        // than the first still creates or truncates the target file but writes
-                        // nothing into it.
+                        // The XML and text filters both write the same XML content, which the
+                        // import reads back for either filter.
                         using (var stream = File.Create(fileDialog.FileName))
                         {
-                            if (fileDialog.FilterIndex == 1)
+                            if (fileDialog.FilterIndex == 1 || fileDialog.FilterIndex == 2)
                             {
                                 var xmlSerializer = XmlSerializer.FromTypes(new[] { typeof(FormulaExport) })[0];
                                 FormulaExport formulaItems = new FormulaExport();
@@ -206,7 +205,7 @@ namespace TeamMateVSTO.Forms.Common
                     {
                         using (var stream = File.Create(fileDialog.FileName))
                         {
-                            if (fileDialog.FilterIndex == 1)
+                            if (fileDialog.FilterIndex == 1 || fileDialog.FilterIndex == 2)
                             {
                                 var xmlSerializer = XmlSerializer.FromTypes(new[] { typeof(FormulaExport) })[0];
                                 FormulaExport formulaItems = new FormulaExport();
@@ -246,7 +245,7 @@ namespace TeamMateVSTO.Forms.Common
                     {
                         using (var stream = File.Create(fileDialog.FileName))
                         {
-                            if (fileDialog.FilterIndex == 1)
+                            if (fileDialog.FilterIndex == 1 || fileDialog.FilterIndex == 2)
                             {
                                 var xmlSerializer = XmlSerializer.FromTypes(new[] { typeof(FormulaExport) })[0];
                                 FormulaExport formulaItems = new FormulaExport();
