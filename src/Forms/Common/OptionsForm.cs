@@ -390,7 +390,7 @@ namespace TeamMateVSTO.Forms.Common
         {
             if (canSaveTests)
             {
-                // A failure here is swallowed without notice. If the write fails, no pane is
+                // A failure here is shown to the user. If the write fails, no pane is
                 // reloaded. If a reload fails, the panes after it are skipped.
                 try
                 {
@@ -416,8 +416,9 @@ namespace TeamMateVSTO.Forms.Common
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
