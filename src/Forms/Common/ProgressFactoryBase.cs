@@ -100,6 +100,7 @@ namespace TeamMateVSTO.Forms.Common
                     mutex = new Mutex(true);
 
                     // Thread object
+                    progress = null;
                     progressThread = new Thread(new ThreadStart(LaunchProgress));
 
                     // Start the thread.
