@@ -138,16 +138,15 @@ namespace TeamMateVSTO.Forms.CustomModules
                 oldSourceTest.TestID = 40;
                 TestForm form = TestForm.GetTestForm(oldSourceTest.TestID, false);
                 oldSourceTest.InitPropertiesControls(form, form);
-                oldSourceTest.SetValue("PropertyKey1", "2296");
-                oldSourceTest.SetValue("PropertyKey2", "1028");
+                oldSourceTest.SetValue("PropertyKey1", "1028");
+                oldSourceTest.SetValue("PropertyKey2", "2296");
                 oldSourceTest.SetValue("PropertyKey3", "1028");
                 oldSourceTest.TableName = MessagesRes.Mus_Sheet_Source_data;
                 oldSourceTest.IsIncludeTable = true;
                 oldSourceTest.FieldItems2 = (List<CustomColumn>)Utils.Clone<CustomColumn>(oldSourceTest.FieldItems2);
                 oldSourceTest.SetValue(SQLite.config.DELIMSET, oldSourceTest.GetValue(SQLite.config.DELIMSET));
-                // Here RECORD_ID uses the highest idxControl among all steps, not this step's own
-                // index as the other branches do.
-                oldSourceTest.RECORD_ID = string.Format("0x{0:X8}", maxIdx);
+                // Here RECORD_ID uses this step's own idxControl, as the other branches do.
+                oldSourceTest.RECORD_ID = string.Format("0x{0:X8}", oldSourceTest.idxControl);
                 // This replaces the cloned list assigned above with the value read back from the
                 // "FieldItems2" property.
                 oldSourceTest.FieldItems2 = oldSourceTest.GetObjectValue<List<CustomColumn>>("FieldItems2");
