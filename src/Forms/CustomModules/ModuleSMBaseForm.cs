@@ -1788,7 +1788,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             foreach (OwnComboBox cbo in test.bindSource.Keys)
             {
                 var cc = (CustomColumn)cbo.SelectedItem;
-                if (cc.IsOriginalCalc)
+                if (cc == null || cc.IsOriginalCalc)
                     continue;
 
                 if (!columns.Any(x => x.ID == cc.ID) & cbo.SelectedIndex > 0)
