@@ -34,9 +34,11 @@ namespace TeamMateVSTO.Forms.CustomModules
       // The groups are split by type before importing so that the final list can be rebuilt with
       // user groups first and all other groups after them.
       SectionModules2 otherGroups = new SectionModules2();
-      otherGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType != TestLibraryType.USER).ToList());
+      if (M01Zoy53gK4 != null && M01Zoy53gK4.lstGroupModule != null)
+        otherGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType != TestLibraryType.USER).ToList());
       SectionModules2 userGroups = new SectionModules2();
-      userGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
+      if (M01Zoy53gK4 != null && M01Zoy53gK4.lstGroupModule != null)
+        userGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
 
       if (M01Zoy53gK4 != null)
       {
@@ -56,7 +58,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             {
               // A new group gets a fresh random id, so ids stored in the file are never kept.
               item.id = rId.Next();
-              item.lstModules.ForEach(q => q.GroupModuleType = TestLibraryType.USER);
+              if (item.lstModules != null) item.lstModules.ForEach(q => q.GroupModuleType = TestLibraryType.USER);
               userGroups.lstGroupModule.Add(item);
               lastImportedGroupModule = item;
             }
@@ -113,8 +115,11 @@ namespace TeamMateVSTO.Forms.CustomModules
             {
               AddNewGroup();
               userGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
-              userGroups.lstGroupModule.FirstOrDefault().lstModules.AddRange(moduleExport.Modules);
-              lastImportedGroupModule = userGroups.lstGroupModule.Last();
+              if (userGroups.lstGroupModule.Count > 0)
+              {
+                userGroups.lstGroupModule.FirstOrDefault().lstModules.AddRange(moduleExport.Modules);
+                lastImportedGroupModule = userGroups.lstGroupModule.Last();
+              }
             }
             else if (Count == 1)
             {
@@ -163,8 +168,11 @@ namespace TeamMateVSTO.Forms.CustomModules
               {
                 AddNewGroup();
                 userGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
-                userGroups.lstGroupModule.FirstOrDefault().lstModules.AddRange(cModules);
-                lastImportedGroupModule = userGroups.lstGroupModule.Last();
+                if (userGroups.lstGroupModule.Count > 0)
+                {
+                  userGroups.lstGroupModule.FirstOrDefault().lstModules.AddRange(cModules);
+                  lastImportedGroupModule = userGroups.lstGroupModule.Last();
+                }
               }
               else if (Count == 1)
               {
@@ -262,7 +270,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         if (existGroupModule == null)
         {
           item.id = rId.Next();
-          item.lstModules.ForEach(q => q.GroupModuleType = TestLibraryType.USER);
+          if (item.lstModules != null) item.lstModules.ForEach(q => q.GroupModuleType = TestLibraryType.USER);
           sectionModuleWithUser.lstGroupModule.Add(item);
           groupModuleLastImport = item;
           continue;
