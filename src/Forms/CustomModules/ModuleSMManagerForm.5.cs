@@ -95,9 +95,9 @@ namespace TeamMateVSTO.Forms.CustomModules
                     bool ok = AddNewGroup();
                     if (!ok)
                         return;
-                    // Groups with modules are read again after AddNewGroup, because the list
-                    // captured above was taken before the new group existed.
-                    usergrp.lstGroupModule.AddRange(_customModules.lstGroupModule.Where((i) => i.lstModules.Count > 0).ToList());
+                    // Groups not captured in otherGrp are read again after AddNewGroup, because the
+                    // lists captured above were taken before the new group existed.
+                    usergrp.lstGroupModule.AddRange(_customModules.lstGroupModule.Where((i) => !otherGrp.lstGroupModule.Contains(i)).ToList());
                     usergrp.lstGroupModule[0].lstModules.Add(grpModule);
                     _customModules.lstGroupModule.Clear();
                     _customModules.lstGroupModule.AddRange(usergrp.lstGroupModule);
@@ -285,8 +285,8 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         private void treeView_DragEnter(object sender, DragEventArgs e)
         {
-            // Any drag entering the tree is accepted as a move, whatever its data.
-            e.Effect = DragDropEffects.Move;
+            // The effect is Move only when a tree node is dragged; the drop reads the dragged node.
+            e.Effect = e.Data.GetDataPresent(typeof(TreeNode)) ? DragDropEffects.Move : DragDropEffects.None;
         }
     }
 }
