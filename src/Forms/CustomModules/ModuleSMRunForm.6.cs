@@ -167,15 +167,20 @@ namespace TeamMateVSTO.Forms.CustomModules
                             if (module_.dbProperty.NeedDelete && !deletedDbFiles.Contains(fileName))
                                 deletedDbFiles.Add(fileName);
                         }
-                        TryRun(inputsControls, true);
-                        // Temporary database files are deleted only after TryRun returns, and its
-                        // result is not checked, so they are removed even when the run fails.
+                        bool runSucceeded = TryRun(inputsControls, true);
+                        // Temporary database files are deleted only after TryRun returns, before its
+                        // result is checked, so they are removed even when the run fails.
                         foreach (var file in deletedDbFiles)
                         {
                             if (string.IsNullOrEmpty(file))
                                 continue;
                             if (File.Exists(file))
                                 File.Delete(file);
+                        }
+                        if (!runSucceeded)
+                        {
+                            SchedulerHelper.SetCodeError(CodeErrorEnum.TMAError);
+                            return;
                         }
                     }
                 }
