@@ -221,8 +221,8 @@ namespace TeamMateVSTO.Forms.CustomModules
                 return;
 
             List<WorsheetOrderItem> list = module_.GetWorksheetItems(false);
-            // Lists of two or fewer items return without any reordering.
-            if (list.Count <= 2)
+            // Lists of fewer than two items return without any reordering.
+            if (list.Count < 2)
                 return;
 
             // Walking from the highest Order down and moving each sheet to position 1 leaves the
