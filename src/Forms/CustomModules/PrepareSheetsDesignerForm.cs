@@ -60,15 +60,6 @@ namespace TeamMateVSTO.Forms.CustomModules
             }
         }
 
-        /// <summary>
-        /// The hidden workbook is created in Init and released here.
-        /// </summary>
-        protected override void Dispose()
-        {
-            modelTable.Dispose();
-            base.Dispose();
-        }
-
         #region Properties
         public CModule Module { get; set; }
         public List<CustomColumn> FieldItems
@@ -577,6 +568,9 @@ namespace TeamMateVSTO.Forms.CustomModules
             {
                 components.Dispose();
             }
+            // The hidden workbook is created in Init and released here.
+            if (disposing)
+                modelTable?.Dispose();
             base.Dispose(disposing);
         }
 
