@@ -139,7 +139,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                     toolTip1.SetToolTip(c, MessagesRes.CustomModule_ToolTip_XFieldButton);
                 }
 
-                if (c.Name.Contains("dataTypeComboBox"))
+                if (c.Name.Contains("textBox_"))
                     c.TextChanged += new EventHandler(control_TextChanged);
             }
             // levels keeps the baseIndex of each row in display order. Its last entry is always
