@@ -232,6 +232,8 @@ namespace TeamMateVSTO.Forms.CustomModules
                         {
                             foreach (OwnComboBox combo in _combosDate)
                                 combo.Items.Add(new ColumnHeaderData(field.Name, fieldIndex));
+                            foreach (OwnComboBox combo in _combosTime)
+                                combo.Items.Add(new ColumnHeaderData(field.Name, fieldIndex));
                             foreach (OwnComboBox combo in _combosNumeric)
                                 combo.Items.Add(new ColumnHeaderData(field.Name, fieldIndex));
                         }
@@ -296,10 +298,10 @@ namespace TeamMateVSTO.Forms.CustomModules
             {
                 List<Fields> possibleFields = new List<Fields>();
 
-                // These checks mirror the type rules in InitCombos. Date combos take DateTime
+                // These checks mirror the type rules in InitCombos. Date and time combos take DateTime
                 // columns, numeric combos take DateTime and Numeric columns, and text combos take
                 // every column.
-                if (_combosDate.Contains(field))
+                if (_combosDate.Contains(field) || _combosTime.Contains(field))
                 {
                     possibleFields.AddRange(filds.Where(x => x.dataType == DataType.DateTime));
                 }
