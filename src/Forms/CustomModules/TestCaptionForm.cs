@@ -105,7 +105,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 				string text2 = text;
 				if (item.Enabled)
 				{
-					text2 = string.Format(MessagesRes.CustomModule_TestName, (object)text2);
+					text2 = text;
 				}
 				// The form height is read before any rows are added, so the final height is that
 				// value plus one row step per added caption.
