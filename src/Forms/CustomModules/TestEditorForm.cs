@@ -629,6 +629,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                     item.testDataRequirementsItem.ReportDescription = form.Description;
                     item.testDataRequirementsItem.PeriodCovered = form.PeriodCovered;
                     item.IsChecked = true;
+                    libraryItems.Add(item);
                     dataRequirements.Add(item);
                 }
                 checkedListBox_.SelectedIndex = checkedListBox_.Items.Count - 1;
