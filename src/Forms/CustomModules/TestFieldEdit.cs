@@ -62,7 +62,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 {
                     Desired = false;
                 }
-                OnPropertyChanged(@"Desired");
+                OnPropertyChanged(@"Required");
             }
         }
         public bool Desired
