@@ -135,7 +135,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string removePeriod(string num)
         {
-            return num.Replace(".", string.Empty);
+            return num.Replace(".", string.Empty).Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, string.Empty);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
