@@ -96,6 +96,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             if (File.Exists(this.FilenameTextBox_T.Text))
             {
+                this.FilenameTextBox_T.UpdateStatus(false);
                 module_.dbProperty.FileName = FilenameTextBox_T.Text;
             }
             else
