@@ -75,7 +75,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         {
                             for (int j = 1; j <= sourceWorkbook.ActiveSheet.ListObjects.Count; j++)
                             {
-                                sourceWorkbook.ActiveSheet.ListObjects[j].QueryTable.Refresh(false);
+                                if (sourceWorkbook.ActiveSheet.ListObjects[j].QueryTable != null)
+                                    sourceWorkbook.ActiveSheet.ListObjects[j].QueryTable.Refresh(false);
                             }
                         }
                         //сhanging to false!!!
@@ -135,7 +136,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         bool begin = false;
                         foreach (TestNodeViewModelBase testNode in module_.GetSourceNodes())
                         {
-                            if (Utils.ToBoolean(test.GetValue(prmUpTestNavigationMoved)))
+                            if (Utils.ToBoolean(testNode.Test.GetValue(prmUpTestNavigationMoved)))
                                 continue;
 
                             // Nodes are compared only once the current test's node has been
