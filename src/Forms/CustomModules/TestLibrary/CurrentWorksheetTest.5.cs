@@ -71,7 +71,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 var messageText = MessagesRes.SM_Cell_MISSING;
                 // The loop is capped at the smaller of this row-based count and the number of
                 // values read, so it never indexes past the values held.
-                int maxCount = Math.Min(SheetHelper.GetLastRowIndex(ActiveSheet) - range.Column + 1, cellValues.Length);
+                int maxCount = Math.Min(SheetHelper.GetLastRowIndex(ActiveSheet) - range.Row + 1, cellValues.Length);
                 for (int i = 1; i <= maxCount; i++)
                 {
                     // Only cells whose value equals the empty string are counted and overwritten
