@@ -93,6 +93,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             // The import model is released here, so the reader thread must already have finished
             // with it.
+            tr.Join();
             importModel.Dispose();
             importModel = null;
         }
