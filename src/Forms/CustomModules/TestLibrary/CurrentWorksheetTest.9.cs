@@ -145,11 +145,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                             count = 1;
                         }
 
-                        // One line is taken off for the header, while the config keeps the full
-                        // line count.
+                        // One line is taken off for the header, in the config as well.
                         test.SourceData.CountRows = count - 1;
                         test.DestinationData.CountRows = count - 1;
-                        test.SetValue(SQLite.config.CountRows, Utils.ToString(count));
+                        test.SetValue(SQLite.config.CountRows, Utils.ToString(count - 1));
                     }
                 }
             }
