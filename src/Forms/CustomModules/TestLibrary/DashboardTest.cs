@@ -368,14 +368,15 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 // Every filled slot needs a matching entry in Ranges. ValidateLayout marks the
                 // layout button invalid when the layout has fewer ranges than the filled slots.
                 var rangeItem = layoutDashboard.Ranges[i];
-                foreach (Shape s in BookHelper.GetWorksheetByName(BaseForm.model_, col.Name).Shapes)
+                var chartIndex = 0;
+                foreach (Shape s in BookHelper.GetWorksheetByName(BaseForm.model_, col.Name).Shapes.Cast<Shape>().ToList())
                 {
                     if (s.HasChart != Microsoft.Office.Core.MsoTriState.msoTrue)
                         continue;
 
                     // The chart gets a known name before it is moved, so GetShape can find it
                     // again on the result sheet.
-                    var resultSheetName = $"DashBoard{i}";
+                    var resultSheetName = $"DashBoard{i}_{chartIndex++}";
                     s.Name = resultSheetName;
                     // Location moves the chart onto the result sheet as an embedded object, so it
                     // no longer sits on its source sheet.
