@@ -93,7 +93,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
             if (!(textbox.Visible)) {
                 return textbox.Text;
             }
-            string action = WTUZAFQeJ4A[index].SelectedItem as string;
+            string action = WTUZAFQeJ4A[index].SelectedItem is KeyValuePair<string, int> ? ((KeyValuePair<string, int>)WTUZAFQeJ4A[index].SelectedItem).Key : null;
             if (action == MessagesRes.ExceptionExtractionForm_Action_Is_between
                 || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_between) {
                 decimal decimalValue;
