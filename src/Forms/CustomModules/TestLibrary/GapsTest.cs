@@ -252,7 +252,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 if (Cancel(false, true))
                     return;
 
-                SortedList<long, int> sortedIndexJnlN = new SortedList<long, int>();
+                SortedList<Tuple<string, long>, int> sortedIndexJnlN = new SortedList<Tuple<string, long>, int>();
 
                 if (Cancel(false, true))
                     return;
@@ -275,9 +275,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         {
                             numberIndex = index;
                         }
-                        if (!sortedIndexJnlN.ContainsKey(numberItem.Number))
+                        var jnlKey = Tuple.Create(onlyNumber ? string.Empty : Convert.ToString(source[index, num]).Substring(0, firstIndickMask), numberItem.Number);
+                        if (!sortedIndexJnlN.ContainsKey(jnlKey))
                         {
-                            sortedIndexJnlN.Add(numberItem.Number, index);
+                            sortedIndexJnlN.Add(jnlKey, index);
                         }
                     }
                 }
@@ -309,10 +310,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 if (Cancel(false, true))
                     return;
 
-                // Iterating sortedIndexJnlN visits each distinct number once in ascending order.
-                // Duplicate numbers keep only the first row seen, so they never create a negative
-                // or zero gap.
-                foreach (KeyValuePair<long, int> kvp in sortedIndexJnlN)
+                // Iterating sortedIndexJnlN visits each distinct prefix and number once, by prefix
+                // and then in ascending number order. Duplicates keep only the first row seen, so
+                // they never create a negative or zero gap.
+                foreach (KeyValuePair<Tuple<string, long>, int> kvp in sortedIndexJnlN)
                 {
                     int index = kvp.Value;
                     string currJnl = Convert.ToString(source[index, num]);
@@ -368,7 +369,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     prevJnlSuf = currJnlSuf;
                 }
 
-                Utils.Release<SortedList<long, int>>(ref sortedIndexJnlN);
+                Utils.Release<SortedList<Tuple<string, long>, int>>(ref sortedIndexJnlN);
                 resultWorksheet = BookHelper.AddWorksheet(module_.GetDestinationData(test).Workbook);
                 resultWorksheet.Name = test.GetText((Control)this.labelAll, null);
 
@@ -471,9 +472,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         for (int j = 0; j < item.missedRecords; j++)
                         {
                             // Values are clamped to the largest number that fits the mask width,
-                            // e.g. a width of 3 caps at 999, so PadLeft never produces a value
-                            // wider than the mask.
-                            long indexMask = Math.Min(item.prevJnlN + 1L + j, Convert.ToInt64(Math.Pow(10.0, maskLength) - 1.0));
+                            // e.g. a width of 3 caps at 999, or to 18 digits for an all-numeric mask.
+                            long indexMask = Math.Min(item.prevJnlN + 1L + j, Convert.ToInt64(Math.Pow(10.0, onlyNumber ? 18.0 : maskLength) - 1.0));
                             cellValue[indexRow++, 1] = "'" + strPrefix + indexMask.ToString().PadLeft(maskLength, '0') + item.prevJnlSuf;
                         }
                     }
