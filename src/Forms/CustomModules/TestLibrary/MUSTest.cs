@@ -336,7 +336,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // cell reference. The formulas are then replaced by their values so the sheet keeps no
             // dependency on the add-in function.
             Range destRange_ = reportSheet.Range[reportSheet.Cells[2, valueColumn + 1], reportSheet.Cells[r, valueColumn + 2]];
-            destRange_.FormulaR1C1 = "=MUSValueResult(RC[1])" + sampleFieldIndex_.ToString();
+            destRange_.FormulaR1C1 = "=MUSValueResult(RC[1]," + sampleFieldIndex_.ToString() + ")";
             SheetHelper.ReplaceFormulaByValues(destRange_);
             SetCellValue(reportSheet.Cells[1, valueColumn + 1], string.Format(MessagesRes.MusTest_Column_TC_BOOK_VALUE, column));
             SetCellValue(reportSheet.Cells[1, valueColumn + 2], string.Format(MessagesRes.MusTest_Column_TC_AUDIT_VALUE, column));
