@@ -233,7 +233,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                     // Excel cells are 1-based, and row 2 is the first data row below the caption
                     // row. The mask is built from that one sample value only.
-                    string mask = GetMask(activeSourceSheet.Cells[2, selectedColumnIndex].Value2);
+                    string mask = GetMask(Convert.ToString((object)activeSourceSheet.Cells[2, selectedColumnIndex].Value2));
 
                     MaskTextBox_T.Text = mask;
                 }
