@@ -247,8 +247,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
         public override void Run()
         {
-            // With the PivotTable option selected, nothing is produced here.
-            if (TeamMateVSTO.Model.Utils.ToBoolean(test.GetValue(outputRadioButton3)))
+            // With the None option selected, nothing is produced here.
+            if (TeamMateVSTO.Model.Utils.ToBoolean(test.GetValue(outputRadioButton1)))
                 return;
 
             string calculatedField = test.GetText(resultColumnNameLabel);
