@@ -109,22 +109,22 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// </summary>
         protected override bool OnInit()
         {
-            this.BindCombobox(this.AmountFieldComboBox_T, this.NumberFields, true);
+            this.BindCombobox(this.amountComboBox, this.NumberFields, true);
 
             if (!this.IsInit)
             {
                 //--Two-States
-                Group1RadionButton.Add(TenRadioButton_T);
-                Group1RadionButton.Add(HundredRadioButton_T);
-                Group1RadionButton.Add(ThousandRadioButton_T);
-                Group1RadionButton.Add(TenThouRadioButton_T);
-                Group1RadionButton.Add(HunThouRadioButton_T);
-                Group1RadionButton.Add(MillionRadioButton_T);
-                Group1RadionButton.Add(roundedCustomRadioButton_T);
+                Group1RadionButton.Add(roundTo10RadioButton);
+                Group1RadionButton.Add(roundTo100RadioButton);
+                Group1RadionButton.Add(roundTo1000RadioButton);
+                Group1RadionButton.Add(roundTo10000RadioButton);
+                Group1RadionButton.Add(roundTo100000RadioButton);
+                Group1RadionButton.Add(roundTo1000000RadioButton);
+                Group1RadionButton.Add(roundToCustomRadioButton);
                 //--Three-States
-                Group2RadionButton.Add(PivotRadioButton_T);
-                Group2RadionButton.Add(ReportRadioButton_T);
-                Group2RadionButton.Add(NoneRadioButton_T);
+                Group2RadionButton.Add(pivotOutputRadioButton);
+                Group2RadionButton.Add(reportOutputRadioButton);
+                Group2RadionButton.Add(noOutputRadioButton);
 
                 //--Two-States
                 foreach (RadioButton rb in Group1RadionButton)
@@ -167,7 +167,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// </summary>
         public override void UpdateForm()
         {
-            this.customOwnTextBox_T.Enabled = roundedCustomRadioButton_T.Checked;
+            this.customValueTextBox.Enabled = roundToCustomRadioButton.Checked;
         }
 
         /// <summary>
