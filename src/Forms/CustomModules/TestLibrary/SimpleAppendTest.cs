@@ -128,7 +128,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             }
             else
             {
-              notValid = isIncludeCalcColmuns || count == parents.Count;
+              notValid = notValid || isIncludeCalcColmuns || count == parents.Count;
             }
           }
         }
