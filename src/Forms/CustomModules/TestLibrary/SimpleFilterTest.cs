@@ -230,9 +230,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                             }
                             else if (or3 & and2)
                             {
-                                // Here the OR binds tighter than the AND. Field 1 must always
-                                // match, and then either field 2 or field 3 must match.
-                                isMatch = match1 && (match2 | match3);
+                                // Here the conditions are read left to right. Fields 1 and 2
+                                // must both match, or else field 3 must match.
+                                isMatch = (match1 & match2) | match3;
                             }
                             else if (and3 & and2)
                             {
@@ -241,8 +241,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                             else if (and3 & or2)
                             {
                                 // Here the first two conditions are ORed, and the result is ANDed
-                                // with condition 3. This is the reverse grouping of the
-                                // OR-then-AND case above.
+                                // with condition 3. This is the same left-to-right grouping as
+                                // the AND-then-OR case above.
                                 isMatch = (match1 | match2) & match3;
                             }
                             else if (or2)
