@@ -120,8 +120,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             String tmpColumn1 = test.GetValue(cmbColumn1);
 
             // FindOutputColumnsForGroupTest can return an empty list, for example when function 1
-            // is "not used"; then this index is -1 and the access below throws.
+            // is "not used"; then this index is -1 and no column is scored.
             int lastIndexInList = lstColumnsForOps_ThirdColumn.Count - 1;
+            if (lastIndexInList < 0)
+                return tmpTransactionScoreItems;
 
             // The last output column is always scored. The one before it is scored too when column
             // 2 is set. With two functions the list holds two columns: [Func1, Func2]. Index 1 is
