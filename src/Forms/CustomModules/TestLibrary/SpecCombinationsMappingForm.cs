@@ -123,7 +123,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             // The saved value is written to the row last entered in the grid; a field marked
             // invalid leaves Account unchanged.
-            if (selectedRowIndex_ >= 0)
+            if (selectedRowIndex_ >= 0 && selectedRowIndex_ < mappingDataGridSource_.Count)
             {
                 if (accountTextBox_.BackColor != OwnColors.InvalidValue)
                     mappingDataGridSource_[selectedRowIndex_].Account = accountTextBox_.Text;
