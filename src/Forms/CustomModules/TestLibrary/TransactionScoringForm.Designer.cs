@@ -54,7 +54,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                             resultTS.Result = tsi.IsBlank ? "" : tsi.Name;
                             resultTS.ResultName = tsi.Name;
 
-                            if (chk != null)
+                            if (chk != null && i < chk.Results.Count)
                             {
                                 resultTS.Score = chk.Results[i++].Score;
                             }
