@@ -343,6 +343,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 return;
             }
             CustomColumn column = (CustomColumn)XAxisComboBox_T.SelectedItem;
+            if (column == null)
+            {
+                return;
+            }
             // Picks the X grouping by field type: Date selects 2, Time 3, Numeric 1 and type 0
             // selects 0; other types keep the current choice.
             if (column.Type2 == DataTypeTest.Date)
