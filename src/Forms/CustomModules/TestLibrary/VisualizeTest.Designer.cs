@@ -736,6 +736,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
