@@ -244,9 +244,9 @@ namespace TeamMateVSTO.Forms {
 				finderColumnName = SheetHelper.SetColumnName(ActiveSheet, lastColumnIndex + 2, finderColumnName);
 				markColumnName = SheetHelper.SetColumnName(ActiveSheet, lastColumnIndex + 3, markColumnName);
 				string finderFormula = "";
-				// In whole-row mode the finder value is built from every data column from column 2
+				// In whole-row mode the finder value is built from every data column from column 1
 				// up to the last one.
-				for (int column = 2; column <= lastColumnIndex; column++) {
+				for (int column = 1; column <= lastColumnIndex; column++) {
 					if (Cancel(false, true))
 						return;
 					finderFormula = finderFormula + "" + column.ToString();
