@@ -50,9 +50,9 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 							AccessibleName = tooltipString
 						};
 						// The checkbox text is the glyph to display, and it is drawn in the
-						// Wingdings font. The tooltip and accessible name carry the readable
+						// checkbox's own font family. The tooltip and accessible name carry the readable
 						// description.
-						checkbox.Font = new System.Drawing.Font("Wingdings", checkbox.Font.Size);
+						checkbox.Font = new System.Drawing.Font(checkbox.Font.FontFamily, checkbox.Font.Size);
 
 						_charactersGroupCheckBoxMap[charId] = checkbox;
 						ttMain.SetToolTip(checkbox, tooltipString);
@@ -125,7 +125,19 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 			// Cell characters above 255 are never removed. The check c <= 255 must stay ahead of
 			// the dictionary lookup, because the dictionary only has keys 0..255 and a higher code
 			// would throw.
-			model_.ManipulateTextHelper.ForEachCell(s => ManipulateTextHelper.RemoveCharacters(s, c => c <= 255 && args.isRemoveCharDict[c]), model_.UseAddinUndo);
+			try
+			{
+				model_.ManipulateTextHelper.ForEachCell(s => ManipulateTextHelper.RemoveCharacters(s, c => c <= 255 && args.isRemoveCharDict[c]), model_.UseAddinUndo);
+			}
+			catch
+			{
+				// A failed write ends the compound undo step before the error goes on.
+				if (model_.UseAddinUndo)
+				{
+					model_.EndCompoundDo();
+				}
+				throw;
+			}
 
 			DialogResult = DialogResult.OK;
 
