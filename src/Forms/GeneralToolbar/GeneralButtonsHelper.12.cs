@@ -17,6 +17,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
       using (var excelChanges = new ExcelChanges(model_.ExcelApplication))
       {
         EventLogHelper.LogActivity(EventLogHelper.AnalyticsActivity.ConvertFormulasToValues, true);
+        bool compoundBegun = false;
 
         try
         {
@@ -37,6 +38,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 
           if (model_.UseAddinUndo)
             model_.BeginCompoundDo(Localization.ToolbarsRes.FormulastoValues_Text);
+          compoundBegun = model_.UseAddinUndo;
 
           // The earlier check guarantees exactly one area here, so this loop runs once.
           foreach (Excel.Range selection in ((Excel.Range)model_.ExcelApplication.Selection).Areas)
@@ -64,6 +66,8 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
         }
         catch (Exception ex)
         {
+          if (compoundBegun)
+            model_.EndCompoundDo();
           EventLogHelper.LogException(ex, model_.ExcelApplication.ActiveWorkbook.Title);
         }
       }
@@ -74,12 +78,14 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
     /// </summary>
     public void Tick()
     {
+      bool compoundBegun = false;
       try
       {
         if (Validate() == false) return;
 
         if (model_.UseAddinUndo)
           model_.BeginCompoundDo(Localization.ToolbarsRes.InsertTick_Text);
+        compoundBegun = model_.UseAddinUndo;
 
         EventLogHelper.LogActivity(EventLogHelper.AnalyticsActivity.TickCross, true);
         foreach (Excel.Range selection in ((Excel.Range)model_.ExcelApplication.Selection).Areas)
@@ -98,8 +104,9 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
       }
       catch (Exception ex)
       {
-        // An exception thrown after BeginCompoundDo skips EndCompoundDo, because the catch only
-        // logs.
+        // A compound undo step already begun is ended before the exception is logged.
+        if (compoundBegun)
+          model_.EndCompoundDo();
         EventLogHelper.LogException(ex, model_.ExcelApplication.ActiveWorkbook.Title);
       }
     }
@@ -109,6 +116,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
     /// </summary>
     public void Cross()
     {
+      bool compoundBegun = false;
       try
       {
         if (Validate() == false) return;
@@ -117,6 +125,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
         // list.
         if (model_.UseAddinUndo)
           model_.BeginCompoundDo(Localization.ToolbarsRes.InsertTick_Text);
+        compoundBegun = model_.UseAddinUndo;
 
         EventLogHelper.LogActivity(EventLogHelper.AnalyticsActivity.TickCross, true);
         foreach (Excel.Range selection in ((Excel.Range)model_.ExcelApplication.Selection).Areas)
@@ -133,6 +142,8 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
       }
       catch (Exception ex)
       {
+        if (compoundBegun)
+          model_.EndCompoundDo();
         EventLogHelper.LogException(ex, model_.ExcelApplication.ActiveWorkbook.Title);
       }
     }
