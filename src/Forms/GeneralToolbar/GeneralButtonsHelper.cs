@@ -208,7 +208,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                 // needed to call it empty.
                 if (indexFirstRow == 1 &&
                     indexFirstCol == 1 &&
-                    String.IsNullOrEmpty(firstCell.Cells[1, 1].Value2))
+                    String.IsNullOrEmpty(Convert.ToString((object)firstCell.Cells[1, 1].Value2)))
                 {
                     return true;
                 }
