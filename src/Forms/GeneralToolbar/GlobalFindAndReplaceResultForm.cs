@@ -203,6 +203,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                                     // Cancel abandons this workbook and every one after it.
                                     // Workbooks handled earlier keep their replacements and
                                     // backups.
+                                    workbookData.EndWorkWithWorkbook(true);
                                     return;
                                 }
                             }
@@ -220,6 +221,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                                 }
                                 else if (folderResult == DialogResult.Cancel)
                                 {
+                                    workbookData.EndWorkWithWorkbook(true);
                                     return;
                                 }
                             }
