@@ -30,7 +30,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
                     return $"{num:0.000}";
             }
 
-            return $"{-num}";
+            return $"{num}";
         }
 
         protected override bool OnInit()
