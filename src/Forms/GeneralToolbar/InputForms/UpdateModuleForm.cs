@@ -59,6 +59,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
             if (dataGridView1.RowCount - Count > ml.Count)
             {
                 ViewsHelper.ShowMessage(MessagesRes.UpdateModuleForm_Warning, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                DialogResult = DialogResult.None;
                 return;
             }
             else
