@@ -149,6 +149,11 @@ namespace TeamMateVSTO.Forms
 			// place of the direct refresh, so the else branch calls UpdateButtons itself.
 			if ((columnComboBox.SelectedIndex > 0) & (pageFieldComboBox1.SelectedIndex < 0) & (pageFieldComboBox2.SelectedIndex < 0))
 			{
+				if (countCheckBox.Checked)
+				{
+					UpdateButtons(sender, e);
+				}
+
 				countCheckBox.Checked = true;
 			}
 			else
