@@ -182,9 +182,9 @@ namespace TeamMateVSTO.Forms.ImportWizard
                                             // ChangedSetting, which would write the spinner values
                                             // into the field list while the scan is still running.
                                             using (var du = new EventSuppressor(startUpDown_))
-                                                startUpDown_.Value = fields.start;
+                                                startUpDown_.Value = curInvalidField.start;
                                             using (var du = new EventSuppressor(lenghtUpDown_))
-                                                lenghtUpDown_.Value = fields.length;
+                                                lenghtUpDown_.Value = curInvalidField.length;
                                             markerRow.Text = string.Format(Res.CheckForMissedForm_Preview,
                                                 curInvalidField);
                                             LoadBinary(this, args);
@@ -322,6 +322,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
 
         private void cancelButton__Click(object sender, EventArgs e)
         {
+            UndoChanges();
             origList = null;
             Close();
         }
