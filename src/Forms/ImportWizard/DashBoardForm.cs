@@ -188,18 +188,25 @@ namespace TeamMateVSTO.Forms.ImportWizard
                 e.Cancel = true;
             else
             {
-                // The item's position and size are updated from the parsed range before the bounds
-                // checks, so they change even when the edit is then cancelled.
-                item.column = range.Column;
-                item.row = range.Row;
-                item.columnCount = range.Columns.Count;
-                item.rowCount = range.Rows.Count;
+                // The item's position and size are read from the parsed range and stored on the
+                // item only when the bounds checks pass.
+                int column = range.Column;
+                int row = range.Row;
+                int columnCount = range.Columns.Count;
+                int rowCount = range.Rows.Count;
                 // A range that extends past the 24 by 24 area is rejected. The row check below
                 // compares against maxColumn, which works only while both limits are equal.
-                if (item.column + item.columnCount - 1 > maxColumn)
+                if (column + columnCount - 1 > maxColumn)
                     e.Cancel = true;
-                if (item.row + item.rowCount - 1 > maxColumn)
+                if (row + rowCount - 1 > maxColumn)
                     e.Cancel = true;
+                if (!e.Cancel)
+                {
+                    item.column = column;
+                    item.row = row;
+                    item.columnCount = columnCount;
+                    item.rowCount = rowCount;
+                }
             }
 
             if (e.Cancel)
