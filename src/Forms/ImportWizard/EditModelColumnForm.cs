@@ -122,8 +122,8 @@ namespace TeamMateVSTO.Forms.ImportWizard
                     if (treeView.SelectedNode.Tag is Fields)
                     {
                         // Once the field has been selected, these lines disable the filter and
-                        // column controls, but the selectedMarker branch below turns them on
-                        // again.
+                        // column controls, and the selectedMarker branch below keeps them off
+                        // for a field.
                         selectedField = (Fields)treeView.SelectedNode.Tag;
                         selectedMarker = __model_.GetMarkerByNo(selectedField.markerNo);
                         FilterTextBox.Enabled = false;
@@ -137,8 +137,9 @@ namespace TeamMateVSTO.Forms.ImportWizard
                 copyButton.Enabled = true;
                 deleteButton.Enabled = true;
                 addFieldsButton.Enabled = true;
-                FilterTextBox.Enabled = true;
-                ColumnMarkerUpDown.Enabled = true;
+                bool markerNodeSelected = treeView.SelectedNode == null || !(treeView.SelectedNode.Tag is Fields);
+                FilterTextBox.Enabled = markerNodeSelected;
+                ColumnMarkerUpDown.Enabled = markerNodeSelected;
             }
             else
             {
@@ -524,11 +525,13 @@ namespace TeamMateVSTO.Forms.ImportWizard
                 dialog.RestoreDirectory = true;
                 if (dialog.ShowDialog() != DialogResult.OK) return;
                 __model_.XmlFileName = dialog.FileName;
-                __model_.IsNewTemplate = false;
             }
             // Once a file name is set, an invalid model is not saved, without any message here.
             if (__model_.IsValid())
+            {
                 __model_.Save();
+                __model_.IsNewTemplate = false;
+            }
         }
         void treeView_DoubleClick(object sender, EventArgs e)
         {
