@@ -430,7 +430,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         {
             if (start < 1)
                 start = 1;
-            int lastrow = Math.Min(start + count - 1, _model.Lines.Count + 1);
+            int lastrow = Math.Min(start + count - 1, _model.Lines.Count);
             string text = string.Empty;
 
             int row = start;
@@ -743,9 +743,8 @@ namespace TeamMateVSTO.Forms.ImportWizard
         }
 
         /// <summary>
-        /// A new template asks for a file name once. The flag is cleared even if the dialog is
-        /// cancelled, so later saves do not ask again. Only a valid model is written, and only then
-        /// is IsChanged reset.
+        /// A new template asks for a file name until a valid model is written; only then are the
+        /// flag and IsChanged reset.
         /// </summary>
         private void SaveTemplate()
         {
@@ -760,11 +759,11 @@ namespace TeamMateVSTO.Forms.ImportWizard
                 {
                     _model.XmlFileName = saveFileDialog.FileName;
                 }
-                _model.IsNewTemplate = false;
             }
             if (_model.IsValid())
             {
                 _model.Save();
+                _model.IsNewTemplate = false;
                 this._model.IsChanged = false;
             }
         }
