@@ -75,7 +75,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         /// <param name="e">Cell data.</param>
         private void previewGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (_previewTable == null) return;
+            if (_previewTable == null || e.ColumnIndex < 0) return;
             // Columns without a DataType extended property keep the grid's default formatting. A
             // value that is not a Model.DataType makes the cast below throw.
             if (_previewTable.Columns[e.ColumnIndex].ExtendedProperties["DataType"] == null)
