@@ -78,9 +78,9 @@ namespace TeamMateVSTO.Forms.Sampling
 			string reliabilityText = evaluationSheet_.Range["", Type.Missing].Value;
 
 			// TInv is two-tailed, so doubling (1 - level) gives the one-sided quantile. For
-			// example, 0.95 passes 0.10. The degrees of freedom are errors - 1, so this call
-			// depends on the error count found above.
-			double tInv = excelApplication_.WorksheetFunction.TInv((1 - reliabilityLevel) * 2, errors - 1) * belowHvtValue;
+			// example, 0.95 passes 0.10. The degrees of freedom are the item count minus one,
+			// which is sampleSize_ - 2.
+			double tInv = excelApplication_.WorksheetFunction.TInv((1 - reliabilityLevel) * 2, sampleSize_ - 2) * belowHvtValue;
 			// Precision is t times the below-threshold value times the ratio standard deviation,
 			// divided by the square root of the item count.
 			double precision = tInv * Math.Sqrt(function_.Var(sampleSheet.Range[sampleSheet.Cells[2, lastColumn_ + 1], sampleSheet.Cells[sampleSize_, lastColumn_ + 1]])) / Math.Sqrt(sampleSize_ - 1);
@@ -206,7 +206,7 @@ namespace TeamMateVSTO.Forms.Sampling
 			resultSheet.Range["", Type.Missing].FormulaR1C1 = mostLikelyError + highValueErrorValue;
 			resultSheet.Range["", Type.Missing].FormulaR1C1 = maximumError + highValueErrorValue;
 			// This summary sentence repeats the population totals written just above.
-			resultSheet.Cells[6, 3].FormulaR1C1 = string.Format(MessagesRes.MusEvaluationForm_EvaluationOver20_Summary, BaseForm.Format(mostLikelyError + highValueErrorValue, ""), BaseForm.Format(reliabilityLevel, "Currency [0]"), BaseForm.Format(maximumError + highValueErrorValue, ""));
+			resultSheet.Cells[6, 3].FormulaR1C1 = string.Format(MessagesRes.MusEvaluationForm_EvaluationOver20_Summary, BaseForm.Format(mostLikelyError + highValueErrorValue, ""), BaseForm.Format(reliabilityLevel, "0.##%"), BaseForm.Format(maximumError + highValueErrorValue, ""));
 
 			// When both kinds of ratio occur, only the combined warning is written. The
 			// single-kind warnings are skipped.
