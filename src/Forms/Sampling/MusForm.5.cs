@@ -67,7 +67,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 {
                     XlFormatConditionType.xlCellValue,
                     XlFormatConditionOperator.xlNotEqual,
-                    Utils.ConvertR1C1toInternational2("=$E1<>$" + col + "1"),
+                    Utils.ConvertR1C1toInternational2("=$E1"),
                     Type.Missing
                 }) as FormatCondition;
 
@@ -77,7 +77,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 {
                     XlFormatConditionType.xlCellValue,
                     XlFormatConditionOperator.xlEqual,
-                    Utils.ConvertR1C1toInternational2("=$E1<>$" + col + "1"),
+                    Utils.ConvertR1C1toInternational2("=$E1"),
                     Type.Missing
                 }) as FormatCondition;
 
