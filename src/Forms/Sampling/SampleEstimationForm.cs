@@ -363,10 +363,13 @@ namespace TeamMateVSTO.Forms.Sampling
 			string _name;
 			string _comment;
 			Excel.Range rg, rgS;
+			source = null;
 			if ( simpleRadioButton.Checked )
 				RunSimple();
 			else
 				RunSystemate();
+			if ( source == null )
+				return;
 			lastRowIndex = SheetHelper.GetLastRowIndex(source);
 			colLast = SheetHelper.GetLastColumnIndex(source);
 			_name = MessagesRes.SampleEstimationForm_SampleEstimationExctraction;
@@ -423,7 +426,7 @@ namespace TeamMateVSTO.Forms.Sampling
 			TryParseInt(sampleTextBox.Text, out sampleSize);
 			// For example, a last row of 102 and a sample of 10 give interval 10. A random start
 			// of 3 then gives count 1 + (101-3)/10 = 10.
-			interval = (int)function_.RoundUp((lastRowIndex - 2) / sampleSize, 0);
+			interval = (int)function_.RoundUp((double)(lastRowIndex - 2) / sampleSize, 0);
 			rndValue = new Random().NextDouble();
 			start = (int)function_.RoundUp(interval * rndValue, 0);
 			count = 1 + (lastRowIndex - 1 - start) / interval;
