@@ -63,9 +63,9 @@ namespace TeamMateVSTO.Forms.Sampling
                 {
                     foreach (DataRow row in lbTr8cKhfi.Rows)
                     {
-                        // A row is matched by its column 3 against the dictionary key, which was
-                        // filled from column 0.
-                        if (Convert.ToDouble(row[3]) == Convert.ToDouble(pair.Key))
+                        // A group row is matched by its column 0 against the dictionary key, which
+                        // was filled from column 0.
+                        if (lbTr8cKhfi.Rows.IndexOf(row) < lbTr8cKhfi.Rows.Count - 1 && Convert.ToDouble(row[0]) == Convert.ToDouble(pair.Key))
                         {
                             // A group only takes one more item while its column 6 is above its
                             // current sample, and the first such matching row gets it.
@@ -236,7 +236,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 {
                     foreach (DataRow row in lbTr8cKhfi.Rows)
                     {
-                        if (Convert.ToDouble(row[3]) == Convert.ToDouble(pair.Key))
+                        if (lbTr8cKhfi.Rows.IndexOf(row) < lbTr8cKhfi.Rows.Count - 1 && Convert.ToDouble(row[0]) == Convert.ToDouble(pair.Key))
                         {
                             if (Convert.ToDouble(row[6]) > Convert.ToDouble(row[7]))
                             {
