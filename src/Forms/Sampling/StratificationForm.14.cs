@@ -215,10 +215,9 @@ namespace TeamMateVSTO.Forms.Sampling
                 StratifyColumn5ComboBox.Enabled = false;
                 StratifyColumn5ComboBox.SelectedItem = MessagesRes.QuickSummaryForm_not_used;
             }
-            else if (_showNote)
+            else
             {
-                // The second picker is re-enabled only when _showNote is set; otherwise its
-                // enabled state is left unchanged.
+                // The second picker is re-enabled whenever a real column is chosen.
                 StratifyColumn2ComboBox.Enabled = true;
             }
 
