@@ -51,7 +51,7 @@ namespace TeamMateVSTO.Forms.Sampling
             // This starts at 1 because column 0 is never removed. Each optional column that is
             // added shifts the later ones one place to the right.
             int ColIndex = 1;
-            if (!string.IsNullOrEmpty((xColumnComboBox.SelectedItem).ToString()))
+            if (!string.IsNullOrEmpty(xColumnComboBox.SelectedItem?.ToString()))
             {
                 gridView.Columns.Insert(ColIndex++, new DataGridViewTextBoxColumn
                 {
@@ -306,19 +306,21 @@ namespace TeamMateVSTO.Forms.Sampling
                         if (YearcomboBox4.SelectedIndex > -1 & !rb_fixedMonth.Checked)
                         {
                             TryParseInt(dateStepTextBox.Text, out int step);
+                            if (step <= 0)
+                                return;
                             DateTime start = startDatePicker.Value;
                             DateTime min = DateTime.FromOADate((double)minValue.Value);
                             DateTime end = DateTime.FromOADate((double)maxValue.Value);
                             DateTime dt;
                             // When the data starts before the chosen start date, stepping begins
-                            // one day after the start and walks back by whole steps until it
+                            // at the start and walks back by whole steps until it
                             // reaches or passes the minimum. Take a start of Mar 10, a 7-day step
-                            // and a minimum of Feb 20: the walk goes Mar 11, Mar 4, Feb 25, Feb
-                            // 18. The first band then begins on or before the minimum, on the
+                            // and a minimum of Feb 20: the walk goes Mar 3, Feb 24, Feb
+                            // 17. The first band then begins on or before the minimum, on the
                             // start date's step grid.
                             if (min < start)
                             {
-                                dt = start.AddDays(1);
+                                dt = start;
                                 do
                                 {
                                     // Each step moves by whole months or whole days, depending on
@@ -394,6 +396,8 @@ namespace TeamMateVSTO.Forms.Sampling
                     {
                         decimal lower = Utils.ToDecimal(startTextBox.Text);
                         decimal width = Utils.ToDecimal(binWidth.Text);
+                        if (width <= 0)
+                            return;
                         // Moves the start down by whole widths until it reaches or passes the
                         // minimum. For a start of 50, a width of 20 and a minimum of 5, the start
                         // goes 30, 10, then -10.
