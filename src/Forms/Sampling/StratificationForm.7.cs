@@ -285,16 +285,15 @@ namespace TeamMateVSTO.Forms.Sampling
                 int length = lbTr8cKhfi.Rows.Count;
 
                 // Shifts the limits up one row from the removed band. Rows.Count - 1 is the
-                // reserved last row, so the highest row filled is Count - 3 and row Count - 2 is
-                // emptied next.
-                for (int i = selectedRow; i < length - 2; i++)
+                // reserved last row; it is shifted up as well and then emptied.
+                for (int i = selectedRow; i < length - 1; i++)
                 {
                     lbTr8cKhfi.Rows[i][1] = lbTr8cKhfi.Rows[i + 1][1];
                     lbTr8cKhfi.Rows[i][2] = lbTr8cKhfi.Rows[i + 1][2];
                 }
 
-                lbTr8cKhfi.Rows[length - 2][1] = DBNull.Value;
-                lbTr8cKhfi.Rows[length - 2][2] = DBNull.Value;
+                lbTr8cKhfi.Rows[length - 1][1] = DBNull.Value;
+                lbTr8cKhfi.Rows[length - 1][2] = DBNull.Value;
 
                 E4nrYZ8Bxq.DataSource = gvgru7BItm;
                 E4nrYZ8Bxq.DataMember = "BandsTable";
