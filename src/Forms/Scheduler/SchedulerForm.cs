@@ -316,11 +316,11 @@ namespace TeamMateVSTO.Forms.Scheduler
             // With no rows or no selected cell, every per-task button is disabled. This also keeps
             // the code below from reading a null task.
             if (_tasks.Count == 0 || _dg1.SelectedCells.Count == 0){
-                modifyButton_.Enabled = deleteButton_.Enabled = runButton_.Enabled = pauseButton_.Enabled = false;
+                modifyButton_.Enabled = deleteButton_.Enabled = runButton_.Enabled = pauseButton_.Enabled = cLogbutton_.Enabled = false;
             }
             else
             {
-                modifyButton_.Enabled = deleteButton_.Enabled = true;
+                modifyButton_.Enabled = deleteButton_.Enabled = cLogbutton_.Enabled = true;
                 pauseButton_.Enabled = runButton_.Enabled = task.Task != null;
 
                 // Run is allowed only for a task that exists in the Windows scheduler and is
