@@ -123,10 +123,9 @@ namespace TeamMateVSTO.Forms
                 new_tab_name = Convert.ToString(it);
                 SetStep(string.Format(MessagesRes.SplitForm_Step_Extracting_item, new_tab_name), true);
 
-                // Slashes are stripped from the value before searching the pivot sheet, so a value
-                // that contains "\" or "/" is looked up without them; the tab is still named from
-                // the unstripped value.
-                find_value = new_tab_name.Replace("\\", "").Replace("/", "");
+                // The value is searched for on the pivot sheet as listed, slashes included; the
+                // tab is named from the same value.
+                find_value = new_tab_name;
 
                 // The search matches the whole cell against formulas across the whole pivot sheet,
                 // so the value must appear there exactly as listed.
@@ -331,10 +330,10 @@ namespace TeamMateVSTO.Forms
                     {
                         Range formatRange = range.Cells[it.Col, 1];
                         // A double whose number format contains "d" is treated as a date serial
-                        // and shown in the long time pattern; any other double is listed as it is.
+                        // and shown in the short date pattern; any other double is listed as it is.
                         if (formatRange.NumberFormat.ToString().Contains("d"))
                         {
-                            it.Value = DateTime.FromOADate((double)it.Value).ToString(BaseForm.model_.GetCurrentCultureInfo().DateTimeFormat.LongTimePattern);
+                            it.Value = DateTime.FromOADate((double)it.Value).ToString(BaseForm.model_.GetCurrentCultureInfo().DateTimeFormat.ShortDatePattern);
                         }
                     }
 
