@@ -337,7 +337,7 @@ namespace TeamMateVSTO.Forms
             if (countColumn == 0)
             {
                 isSearchColumsCount = true;
-                countSeparators = maxColumsCount - 1;
+                countSeparators = Math.Max(maxColumsCount - 1, 0);
             }
 
             arrIndexesFound = new int[countSeparators];
@@ -391,7 +391,7 @@ namespace TeamMateVSTO.Forms
                 searchedLenght[k] = firstLength;
                 arrIndexesFound[k] = firstIndex;
                 // The search resumes after the whole matched separator, so a multi-character
-                // separator such as a line break is not matched twice.
+                // separator is not matched twice.
                 startIndex = firstIndex + firstLength;
                 k++;
             }
@@ -447,9 +447,8 @@ namespace TeamMateVSTO.Forms
                     return "-";
 
                 case DelimiterFullEnum.LineBreak:
-                    // Environment.NewLine is the two-character CR LF sequence on Windows, so only
-                    // that exact sequence matches.
-                    return Environment.NewLine;
+                    // Excel stores a line break inside a cell as a single line feed character.
+                    return "\n";
 
                 case DelimiterFullEnum.Semicolon:
                     return ";";
