@@ -227,7 +227,7 @@ namespace TeamMateVSTO.Forms.Standalone
           if (obj is double)
           {
             DateTime sourceDate = DateTime.FromOADate(Convert.ToDouble(obj));
-            cellValues2[key, 1] = TeamMateVSTO.Model.Utils.ULC2DMY(TeamMateVSTO.Localization.MessagesRes.AddDateColumnForm_FiscalYearCaption) + FormatDate(sourceDate);
+            cellValues2[key, 1] = FormatDate(sourceDate);
           }
         }
       }
