@@ -230,7 +230,7 @@ namespace TeamMateVSTO.Forms.Standalone
 
                 if (!string.IsNullOrEmpty(query))
                     query += ", ";
-                query += string.Format("(filter{0})(@)", filter1ComboBox__.Text);
+                query += string.Format("(@)[{0}]", filter1ComboBox__.Text);
             }
 
             if (Cancel(false, true))
