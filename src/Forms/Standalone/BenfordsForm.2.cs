@@ -199,7 +199,7 @@ namespace TeamMateVSTO.Forms.Standalone {
                 cell.Formula = string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(26476), actualAddress, expectedAddress);
                 SheetHelper.ReplaceFormulaByValues(cell);
                 cell.NumberFormat = dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(26480);
-                if ((double)cell.Value2 < chiCritical) {
+                if ((double)cell.Value2 < (double)significance) {
                     ((Excel.Range)reportSheet.Cells[row, 5]).Interior.ColorIndex = ColorIndex.Red;
                 }
                 row++;
@@ -368,8 +368,8 @@ namespace TeamMateVSTO.Forms.Standalone {
             ((Excel.Axis)chart.Axes(Excel.XlAxisType.xlValue, Excel.XlAxisGroup.xlPrimary)).AxisTitle.Format.TextFrame2.TextRange.Font.Fill.ForeColor.RGB = ColorTranslator.ToOle(Color.FromArgb(89, 89, 89));
             ((Excel.Axis)chart.Axes(Excel.XlAxisType.xlCategory, Excel.XlAxisGroup.xlPrimary)).AxisBetweenCategories = false;
             chart.Legend.Format.TextFrame2.TextRange.Font.Fill.ForeColor.RGB = ColorTranslator.ToOle(Color.FromArgb(89, 89, 89));
-            ((Excel.Axis)chart.Axes(Excel.XlAxisType.xlCategory, Excel.XlAxisGroup.xlPrimary)).MajorGridlines.Format.Line.ForeColor.RGB = Color.FromArgb(217, 217, 217).ToArgb();
-            ((Excel.Axis)chart.Axes(Excel.XlAxisType.xlValue, Excel.XlAxisGroup.xlPrimary)).MajorGridlines.Format.Line.ForeColor.RGB = Color.FromArgb(217, 217, 217).ToArgb();
+            ((Excel.Axis)chart.Axes(Excel.XlAxisType.xlCategory, Excel.XlAxisGroup.xlPrimary)).MajorGridlines.Format.Line.ForeColor.RGB = ColorTranslator.ToOle(Color.FromArgb(217, 217, 217));
+            ((Excel.Axis)chart.Axes(Excel.XlAxisType.xlValue, Excel.XlAxisGroup.xlPrimary)).MajorGridlines.Format.Line.ForeColor.RGB = ColorTranslator.ToOle(Color.FromArgb(217, 217, 217));
             chart.SetElement(Office.MsoChartElementType.msoElementLegendBottom);
             chart.SetElement(Office.MsoChartElementType.msoElementPrimaryCategoryGridLinesMajor);
 
