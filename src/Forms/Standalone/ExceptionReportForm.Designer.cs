@@ -157,7 +157,7 @@ namespace TeamMateVSTO.Forms.Standalone
             bool visible = condition2FirstRadioButton.Checked || condition2SecondRadioButton.Checked;
             condition3JoinGroupBox.Visible = visible;
 
-            if (!condition2Panel.Visible)
+            if (!visible)
             {
                 condition3DefaultRadioButton.Checked = true;
             }
