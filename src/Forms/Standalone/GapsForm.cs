@@ -204,7 +204,10 @@ namespace TeamMateVSTO.Forms.Standalone
             for (var i = 1; i <= cells.Length; i++)
             {
                 if (Cancel(false, true))
+                {
+                    recordsRangeKey_ = null;
                     return;
+                }
 
                 var tag = GetGapsCellValue(Convert.ToString(cells[i, 1]), startIndex, endIndex);
 
@@ -219,7 +222,10 @@ namespace TeamMateVSTO.Forms.Standalone
             gapCells_.Sort();
 
             if (Cancel(false, true))
+            {
+                recordsRangeKey_ = null;
                 return;
+            }
             
             if (gapCells_.Count == 0)
             { 
