@@ -169,9 +169,13 @@ namespace TeamMateVSTO.Forms.Standalone
 			{
 				Ag1fjjavXJ.Hide();
 				qgUfeTjtBy.Hide();
+				bfMfDMFAyj.Hide();
+				bnef5C35W4.Hide();
 
 				Reset(Ag1fjjavXJ);
 				Reset(qgUfeTjtBy);
+				Reset(bfMfDMFAyj);
+				Reset(bnef5C35W4);
 			}
 
 			// Each visible extra key row adds 20 pixels. The lower panel and the form grow or
