@@ -81,6 +81,7 @@ namespace TeamMateVSTO.Forms.Standalone
 				spWC9LGAs3.Hide();
 				BouCkyuE5m.Hide();
 				Reset(spWC9LGAs3);
+				Reset(BouCkyuE5m);
 			}
 
 			// Shift the controls below and the form height by one scaled 27-pixel row for each
