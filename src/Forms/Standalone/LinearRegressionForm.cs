@@ -38,15 +38,15 @@ namespace TeamMateVSTO.Forms.Standalone
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetDoublewWithSign(double num, bool needSign = true)
         {
-            // Negative values are passed as their magnitude, so the sign shown depends only on the
-            // format string. Non-negative values use DblToStr2 only when needSign is false.
+            // A non-negative value is written after a "+" when needSign is true, and to three
+            // decimals otherwise. A negative value keeps its own minus sign.
             if (needSign && num >= 0)
             {
                 return String.Format(DblToStrCN, num);
             }
             else if (num < 0)
             {
-                return String.Format(DblToStrCN, -num);
+                return String.Format("{0}", num);
             }
             else
             {
