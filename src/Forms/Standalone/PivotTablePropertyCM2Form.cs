@@ -92,17 +92,17 @@ namespace TeamMateVSTO.Forms.Standalone
                 if (!string.IsNullOrEmpty(ptField.Name))
                 {
                     MissedID = ptField.Name;
-                    // Fields that are not in the active list are looked up in the full list. The
-                    // first such match decides the result alone, and later fields are not checked.
+                    // Fields that are not in the active list are looked up in the full list. A
+                    // match there fails the check only when it is unavailable.
                     var cc = ActiveColumnList.FirstOrDefault(x => x.ID == ptField.Name);
 
                     if (cc == null)
                     {
                         cc = ColumnList.FirstOrDefault(x => x.ID == ptField.Name);
 
-                        if (cc != null)
+                        if (cc != null && !cc.IsAvailable)
                         {
-                            return cc.IsAvailable;
+                            return false;
                         }
 
                         continue;
