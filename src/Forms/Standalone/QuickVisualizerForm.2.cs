@@ -69,7 +69,9 @@ namespace TeamMateVSTO.Forms.Standalone
 
                             // hide everything so that it is rebuilt in the correct order
                             PivotFields fields = (PivotFields)pivotTable_.PivotFields(Type.Missing);
-                            ((PivotField)pivotTable_.PivotFields(dataField.Comment)).Orientation = XlPivotFieldOrientation.xlHidden;
+                            PivotFields dataFields = (PivotFields)pivotTable_.DataFields;
+                            for (int i = dataFields.Count; i >= 1; i--)
+                                ((PivotField)dataFields.Item(i)).Orientation = XlPivotFieldOrientation.xlHidden;
                             ((PivotField)pivotTable_.PivotFields(rowField.Name)).Orientation = XlPivotFieldOrientation.xlHidden;
                             // Hides every field still shown, so the data field and row field are
                             // re-added with nothing else in the layout.
@@ -175,14 +177,14 @@ namespace TeamMateVSTO.Forms.Standalone
                                         // Open-ended group labels get an offset so their sort key
                                         // differs from a plain group that starts at the same
                                         // number. For example, ">=100" sorts as 99 and "<0" sorts
-                                        // as 1.
+                                        // as -1.
                                         if (itemName.Contains(RP.GreaterThanEqual))
                                         {
                                             offset = -1.0;
                                         }
                                         if (itemName.Contains(RP.LesserThan))
                                         {
-                                            offset = +1.0;
+                                            offset = -1.0;
                                         }
 
                                         itemName = itemName.Replace(RP.GreaterThanEqual, "").Replace(RP.LesserThan, "");
