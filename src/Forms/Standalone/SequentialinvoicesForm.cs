@@ -97,12 +97,12 @@ namespace TeamMateVSTO.Forms.Standalone
         /// </summary>
         public CellInfo GetMask(List<CellInfo> lst)
         {
-            var mask = "";
+            string mask = null;
             var count = 0;
 
             for (var i = 0; i < lst.Count; i++)
             {
-                if (!mask.Equals(lst[i].Mask))
+                if (!string.Equals(mask, lst[i].Mask))
                 {
                     mask = lst[i].Mask;
                     count = 0;
