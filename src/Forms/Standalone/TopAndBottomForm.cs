@@ -134,7 +134,6 @@ namespace TeamMateVSTO.Forms.Standalone
                 rowsByGroup[groupKey].Add(row);
             }
 
-            values.DisposeAllCollumn();
             // Reused for each group and cleared before use, so ranks never leak from one group
             // into the next.
             Dictionary<double, int> ranks = new Dictionary<double, int>();
@@ -236,6 +235,7 @@ namespace TeamMateVSTO.Forms.Standalone
                 maxBottomCount = Math.Max(maxBottomCount, bottomCount);
             }
 
+            values.DisposeAllCollumn();
             flags.DisposeAllCollumn();
             string columnName = columnComboBox.SelectedItem.ToString();
 
@@ -288,7 +288,7 @@ namespace TeamMateVSTO.Forms.Standalone
                 {
                     BookHelper.SetSheetName(resultMinSheet, model_, columnName + string.Format(MessagesRes.TopAndBottomForm_SheetBottomPostfix, bottomWanted), progress_);
                     resultMinSheet.Range[resultMinSheet.Cells[1, 1], resultMinSheet.Cells[lastRow, SheetHelper.GetLastColumnIndex(resultMinSheet)]].Sort(
-                        resultMinSheet.Cells[1, column + 2], XlSortOrder.xlAscending, Type.Missing, Type.Missing, XlSortOrder.xlAscending,
+                        resultMinSheet.Cells[1, column], XlSortOrder.xlAscending, Type.Missing, Type.Missing, XlSortOrder.xlAscending,
                         Type.Missing, XlSortOrder.xlAscending, XlYesNoGuess.xlYes, 1, false, XlSortOrientation.xlSortColumns);
                     if (Cancel()) return;
                     resultMinSheet.Range[resultMinSheet.Cells[1, lastColumn + 1], resultMinSheet.Cells[1, lastColumn + 2]].EntireColumn.Delete(XlDeleteShiftDirection.xlShiftToLeft);
