@@ -548,7 +548,7 @@ namespace TeamMateVSTO.Model
                     each.Value = Settings.ConvertDates(each.Value, InputDateFormat, DateFormats.Default);
                 }
             }
-            InputDateFormat = DateFormats.STD;
+            InputDateFormat = DateFormats.Default;
         }
     }
 
