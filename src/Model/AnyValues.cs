@@ -73,8 +73,8 @@ namespace TeamMateVSTO.Model
             // The old column wrappers are released before the wider range replaces them, so the
             // previous ranges are not left holding references after cellValues is reassigned.
             cellValues.DisposeAllCollumn();
-            // range from the first data row to the last row of the new column
-            Excel.Range range = xlWorksheet.Range[xlWorksheet.Cells[2, 1], xlWorksheet.Cells[Lenght_x, Width_y]];
+            // range from the title row to the last row of the new column
+            Excel.Range range = xlWorksheet.Range[xlWorksheet.Cells[1, 1], xlWorksheet.Cells[Lenght_x, Width_y]];
             cellValues = new CellValuesByColumn(range, true);
             cellValues[1, Width_y] = name;
             return Width_y;
