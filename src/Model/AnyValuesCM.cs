@@ -44,6 +44,10 @@ namespace TeamMateVSTO.Model
             // cleared.
             foreach (var item in DataValuesArrayThreadSafe)
             {
+                if (ThreadsList.ContainsKey(item.Key))
+                {
+                    ThreadsList[item.Key].Join();
+                }
                 FlushData(item.Key);
             }
             // After clearing, later FlushData calls for these names throw unless the entries are
@@ -258,6 +262,7 @@ namespace TeamMateVSTO.Model
                     // The width is one less than the number of columns inserted.
                     width = j - 1;
                     dValues.Init();
+                    dValues.needUpdateLength = true;
                 }
 
 
@@ -435,7 +440,7 @@ namespace TeamMateVSTO.Model
                 }
                 if (IsDataBaseData)
                 {
-                    return Length;
+                    return dValues.Length;
                 }
 
                 return 0;
@@ -496,7 +501,7 @@ namespace TeamMateVSTO.Model
                             SheetHelper.SortColumn(WorkSheetToSave, sortIndex, XlSortOrder.xlAscending);
                         }
 
-                        ((Worksheet)WorkSheetToSave).Columns.EntireColumn.Insert(Type.Missing, Type.Missing);
+                        ((Range)((Worksheet)WorkSheetToSave).Columns[1]).EntireColumn.Insert(Type.Missing, Type.Missing);
 
                         // The inserted first column takes the record ID name as its header in row
                         // 1.
