@@ -43,7 +43,7 @@ namespace TeamMateVSTO.Model
             {
                 // A header cell that is empty or not text fails to match. A header that repeats in
                 // row 1 is copied once for each time it appears.
-                string field = RangeToCopy.Cells[1, col].Value2;
+                string field = RangeToCopy.Cells[1, col].Value2 as string;
                 if (lstCopyColumn.Contains(field))
                 {
                     CopyFromSheet(originalWorksheet, col, originalLastRow);
