@@ -15,7 +15,12 @@ namespace TeamMateVSTO.Model
             Excel2.Worksheet targetSheet;
             // Passing Missing as Before and the last worksheet as After places the copy at the
             // end.
+            Excel2.XlSheetVisibility sourceVisibility = sourceSheet.Visible;
+            if (sourceVisibility != Excel2.XlSheetVisibility.xlSheetVisible)
+                sourceSheet.Visible = Excel2.XlSheetVisibility.xlSheetVisible;
             sourceSheet.Copy(System.Type.Missing, sourceSheet.Parent.Worksheets[sourceSheet.Parent.Worksheets.Count]);
+            if (sourceVisibility != Excel2.XlSheetVisibility.xlSheetVisible)
+                sourceSheet.Visible = sourceVisibility;
             int i = sourceSheet.Parent.Worksheets.Count;
             targetSheet = sourceSheet.Parent.Worksheets[i];
             // Steps back from the last index until a visible sheet is found, skipping hidden
