@@ -66,16 +66,17 @@ namespace TeamMateVSTO.Model
                     for (int offset = 0; offset < areaRowsCount; offset += chunkRows)
                     {
                         chunkRows = Math.Min(chunkSize, areaRowsCount - offset);
-                        // Chunk cells are addressed relative to sourceRange, so row offset + 1 is
-                        // the first row of this chunk inside the selection.
-                        srcChunk = srcSheet.Range[sourceRange.Cells[offset + 1, 1], sourceRange.Cells[offset + chunkRows, width]];
-                        // The destination rows use the same offset for every area, so each area
-                        // starts writing at destStartRow.
+                        // Chunk cells are addressed relative to the current area, so row offset + 1 is
+                        // the first row of this chunk inside the area.
+                        srcChunk = srcSheet.Range[sourceRange.Areas[i].Cells[offset + 1, 1], sourceRange.Areas[i].Cells[offset + chunkRows, width]];
+                        // The destination rows start at destStartRow, which moves past each area
+                        // once it is written, so the areas are stacked.
                         Microsoft.Office.Interop.Excel.Range destChunk = destSheet.Range[destSheet.Cells[destStartRow + offset, destStartCol], destSheet.Cells[destStartRow + offset - 1 + chunkRows, destEndCol]];
                         // Assigning Value copies values only; formulas and formats are not carried
                         // over on this path.
                         destChunk.Value = srcChunk.Value;
                     }
+                    destStartRow += areaRowsCount;
                 }
 
                 return true;
