@@ -183,9 +183,14 @@ namespace TeamMateVSTO.Model
                     }
                     name = string.Format("{0}{1}", name, index != 1 ? $"{index}" : string.Empty);
 
+                    // A name that repeats an earlier one in the same list takes a higher number
+                    // of its own, cut the same way as on later passes.
+                    for (int n = index + 1; checkedNames.Select(c => c.ToUpper()).Contains(name.ToUpper()); n++)
+                        name = (sheetName.Length > 27 - n.ToString().Length ? sheetName.Substring(0, 27 - n.ToString().Length) : sheetName) + n;
+
                     // Sheet names are compared case-insensitively against both existing and
-                    // reserved names. One clash anywhere makes the whole list retry with the next
-                    // number, so every name in a batch carries the same suffix.
+                    // reserved names. One clash with those makes the whole list retry with the
+                    // next number.
                     if (existSheets.Select(c => c.ToUpper()).Contains(name.ToUpper()) 
                         || badSheetNames.Select(c => c.ToUpper()).Contains(name.ToUpper()) 
                         || string.IsNullOrEmpty(name))
