@@ -130,8 +130,8 @@ namespace TeamMateVSTO.Model
                 if (IsSortedByWarning)
                 {
                     ReportProperty rp = node.Frm.GetReportProperty(null);
-                    // A match counts only when the sort is ascending.
-                    if (rp.SortAsc && columnName.Equals(rp.Column))
+                    // A match counts whether the sort is ascending or descending.
+                    if (columnName.Equals(rp.Column))
                     {
                         return true;
                     }
