@@ -28,7 +28,7 @@ namespace TeamMateVSTO.Model
       /// <param name="valuesWrite">Destination cell values</param>
       public bool CopyTo(CellValuesByColumn valuesWrite, bool copyNumberFormat = false)
       {
-         if (valuesWrite.Length != Length && valuesWrite.Width != Width)
+         if (valuesWrite.Length != Length || valuesWrite.Width != Width)
             return false;
 
          for (int x = 1; x <= Width; x++)
@@ -82,8 +82,8 @@ namespace TeamMateVSTO.Model
 
       public static bool IsErrorValue(double value)
       {
-         // Accepts only values strictly between these two bounds.
-         return value < -2146826219 && value > -2146826280;
+         // Accepts values from the lower bound (inclusive) up to the upper bound (exclusive).
+         return value < -2146826219 && value >= -2146826288;
       }
 
       public object this[int x, int y]
