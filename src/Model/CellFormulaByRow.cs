@@ -99,8 +99,8 @@ namespace TeamMateVSTO.Model {
                 {
                     // The getter keeps at most three blocks cached, evicting the lowest key first,
                     // which writes that block back if it was modified.
+                    while (_values.Count >= 3) DisposeFirstGroup();
                     AddRows(idx);
-                    while (_values.Count > 3) DisposeFirstGroup();
                 }
                 return _values[idx][x - idx * _groupSize, y];
             }
@@ -116,7 +116,7 @@ namespace TeamMateVSTO.Model {
                 {
                     string val = value.ToString();
                     if (val.Length > 0 && val[0] == '=')
-                        _values[idx][x - idx * _groupSize, y] = "=" + value;
+                        _values[idx][x - idx * _groupSize, y] = value;
                     else
                         _values[idx][x - idx * _groupSize, y] = value;
                 }
@@ -154,7 +154,7 @@ namespace TeamMateVSTO.Model {
             if (_values.ContainsKey(idx))
             {
                 if (_Initilized.Contains(idx))
-                    rng.Range[rng.Cells[idx * _groupSize + 1, 1], rng.Cells[(idx + 1) * _groupSize, _rng_ColumnsCount]].Formula = isOneCell ? _values[idx][1, 1] : _values[idx];
+                    rng.Range[rng.Cells[idx * _groupSize + 1, 1], rng.Cells[Math.Min((idx + 1) * _groupSize, _range_RowsCount), _rng_ColumnsCount]].Formula = isOneCell ? _values[idx][1, 1] : _values[idx];
                 _values[idx] = null;
                 _values.Remove(idx);
             }
