@@ -49,9 +49,8 @@ namespace TeamMateVSTO.Model
 
         public bool CopyTo(CellValuesByColumn valuesWrite,bool copyNumberFormat=false)
     {
-        // The copy is refused only when length and width both differ; if just one of them matches,
-        // it still goes ahead.
-        if(valuesWrite.Length != Length && valuesWrite.Width != Width)
+        // The copy is refused when either length or width differs.
+        if(valuesWrite.Length != Length || valuesWrite.Width != Width)
         {
             return false;
         }
@@ -76,7 +75,7 @@ namespace TeamMateVSTO.Model
         //So if you have an error in a cell, the value is of type Double,
         //with a value of -2146826259, for any error. 
         //If you read the value as a *string*, however, you get the actual error value, #NAME? or whatever.
-        public static bool IsErrorValue(double value) => (value < -2146826259 && value > -2146826270);//not sure the edges are in the right place;
+        public static bool IsErrorValue(double value) => (value >= -2146826288 && value <= -2146826246);//covers #NULL! through #N/A;
 
         public int Length => mLength;
         public int Width => mWidth;
@@ -107,9 +106,9 @@ namespace TeamMateVSTO.Model
                 // row count here only because each column buffer is one wide.
                 if (x > mData[y].Length)
                 {
-                    // The column is grown to the last used row of the parent sheet, and existing
-                    // values are kept.
-                    mData[y] = Utils.ResizeArray<object>(mData[y], (int)Utils.GetLastRow(myWorksheetRange.Parent), 1);
+                    // The column is grown to the requested row or the last used row of the parent
+                    // sheet, whichever is larger, and existing values are kept.
+                    mData[y] = Utils.ResizeArray<object>(mData[y], Math.Max(x, (int)Utils.GetLastRow(myWorksheetRange.Parent)), 1);
                 }
 
                 return mData[y][x, 1];
@@ -126,7 +125,7 @@ namespace TeamMateVSTO.Model
 
                 if (x > mData[y].Length)
                 {
-                    mData[y] = Utils.ResizeArray<object>(mData[y], (int)Utils.GetLastRow(myWorksheetRange.Parent), 1);
+                    mData[y] = Utils.ResizeArray<object>(mData[y], Math.Max(x, (int)Utils.GetLastRow(myWorksheetRange.Parent)), 1);
                 }
 
                 // Flags are zero-based while column indexes start at 1, so column 1 uses slot 0.
@@ -140,11 +139,11 @@ namespace TeamMateVSTO.Model
                 //have to fix the =Convert(15000000000.99M) bug
                 if (!("" == value.ToString()))
                 {
-                    // Strings that start with '=' are stored with a second '=' in front, and all
+                    // Strings that start with '=' are stored as formula text, and all
                     // other strings, including the empty string, are stored unchanged.
                     if ('=' == value.ToString()[0])
                         mData[y][x, 1] = String.Format(
-                        "={0}", value);
+                        "{0}", value);
                     else
                     {
                         mData[y][x, 1] = value;
@@ -176,9 +175,10 @@ namespace TeamMateVSTO.Model
                     AddColumn(y);
                 }
 
-                // Replacing a whole column marks it for write-back, but MaxUsedRowIndex is left as
-                // it was.
+                // Replacing a whole column marks it for write-back and raises MaxUsedRowIndex to
+                // cover its rows.
                 mNeedsWriteBack[y - 1] = true;
+                MaxUsedRowIndex = Math.Max(MaxUsedRowIndex, value.GetLength(0));
                 mData[y] = value;
             }
         }
@@ -220,8 +220,8 @@ namespace TeamMateVSTO.Model
                 return;
             }
 
-            // This indexes the flag with y, while the other members use y-1 for column y.
-            if (mNeedsWriteBack[y])
+            // Flags are zero-based, so column y uses slot y-1.
+            if (mNeedsWriteBack[y - 1])
             {
                 // A one-row buffer is written as its single value rather than as a 1x1 array.
                 myWorksheetRange.Range[myWorksheetRange.Cells[1, y], myWorksheetRange.Cells[mLength, y]].Value =
