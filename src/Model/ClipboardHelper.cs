@@ -92,6 +92,8 @@ namespace TeamMateVSTO.Model
                 // Each pass hands the previous dock window as the start point, so FindWindowEx
                 // moves on to the next sibling; the loop ends when none is left or the button is
                 // found.
+                dockHandle = IntPtr.Zero;
+                buttonHandle = IntPtr.Zero;
                 do
                 {
                     dockHandle = FindWindowEx(excelHandle, dockHandle, dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(18020), string.Empty);
