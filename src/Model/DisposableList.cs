@@ -20,7 +20,10 @@ namespace TeamMateVSTO.Model
 
         protected virtual void Dispose(bool disposing)
         {
-            ReleaseUnmanagedResources();
+            if (disposing)
+            {
+                ReleaseUnmanagedResources();
+            }
         }
 
         public void Dispose()
@@ -31,7 +34,7 @@ namespace TeamMateVSTO.Model
 
         ~DisposableList()
         {
-            // The finalizer also disposes the controls.
+            // The finalizer leaves the controls alone; only Dispose() disposes them.
             Dispose(false);
         }
     }
