@@ -666,6 +666,7 @@ namespace TeamMateVSTO.Model
             if (_o.HasYearEnd())
             {
                 this.YearEnd = _o.YearEnd;
+                this.YearEndWild = _o.YearEndWild;
             }
 
             if (_o.HasMaterialityThreshold())
