@@ -327,7 +327,7 @@ namespace TeamMateVSTO.Model
             [Description("MusEvaluation")]
             MusEvaluation,                      // 1151
             [Description("Schedule manager")]
-            SchedulerManager,                   // 1152
+            SchedulerManager = 1154,            // 1154
             #endregion
 
             /// <summary>
