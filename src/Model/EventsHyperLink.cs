@@ -113,14 +113,14 @@ namespace TeamMateVSTO.Model
 
                     int Col = 0;
                     int columnIndex = 0;
-                    // Col counts only header cells that hold a value, so it is the position among
-                    // non-empty headers, not the sheet column number. With headers "A", empty,
-                    // "B", searching "B" gives 2, not 3. If a name repeats, the last match wins.
+                    // Col counts every header cell, empty or not, so it is the sheet column
+                    // number. With headers "A", empty, "B", searching "B" gives 3. If a name
+                    // repeats, the last match wins.
                     foreach (Range range in SheetHelper.GetColumnRange(_Worksheet))
                     {
-                        if (range.Value2 == null) continue;
-
                         columnIndex++;
+
+                        if (range.Value2 == null) continue;
 
                         if (range.Value2.ToString() == param1)
                             Col = columnIndex;
@@ -309,7 +309,12 @@ namespace TeamMateVSTO.Model
             string sheetName = "";
             Worksheet existing_ws = null;
 
-            if (rows.Count == 0) return string.Empty;
+            if (rows.Count == 0)
+            {
+                model_.ExcelApplication.DisplayAlerts = true;
+                model_.ExcelApplication.ScreenUpdating = true;
+                return string.Empty;
+            }
 
 
             // A sheet with the target name is renamed first, which frees the name for the new
