@@ -113,9 +113,9 @@ namespace TeamMateVSTO.Model
                     {
                         foreach (Window window in _workbook.Application.Windows)
                         {
-                            // The window is found by its caption compared with the upper-cased
-                            // file name and is hidden, so the workbook stays in the background.
-                            if (!window.Caption.Equals(Path.GetFileName(FileName.ToUpper()))) continue;
+                            // The window is found by its caption compared with the file name,
+                            // ignoring case, and is hidden, so the workbook stays in the background.
+                            if (!string.Equals(Convert.ToString(window.Caption), Path.GetFileName(FileName), StringComparison.OrdinalIgnoreCase)) continue;
                             window.Visible = false;
                             break;
                         }
@@ -159,7 +159,7 @@ namespace TeamMateVSTO.Model
                 if (_useTestWorkbook)
                     fileName = Test.GetValue("fmts");
                 else
-                    fileName = (_moduleProperty.module_.ActiveSheet != null ? _moduleProperty.module_.ActiveSheet.Parent : "").ToString();
+                    fileName = _moduleProperty.module_.ActiveSheet != null ? ((Workbook)_moduleProperty.module_.ActiveSheet.Parent).FullName : "";
 
                 if (!_useSheetName)
                     _sheetName = _moduleProperty.module_.ActiveSheet == null ? "" : _moduleProperty.module_.ActiveSheet.Name;
