@@ -519,9 +519,9 @@ namespace TeamMateVSTO.Model
                     if (fields.multLineMarker == MultiLineEndEnum.Any)
                     {
                         next = GetNextRowMarker(row, null);
-                        // If the marker search lands on this same row, the block runs to the last
-                        // line.
-                        if (next == row)
+                        // If the marker search finds no row after this one, the block runs to the
+                        // last line.
+                        if (next <= row)
                         {
                             next = Lines.Count + 1;
                         }
