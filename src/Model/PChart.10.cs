@@ -53,9 +53,9 @@ namespace TeamMateVSTO.Model
             int rowIndex = SheetHelper.GetLastRowIndex(ActiveSheet);
             int columnIndex = SheetHelper.GetLastColumnIndex(ActiveSheet);
 
-            // The source mixes an A1 prefix with an R1C1 range built from the last used row and
-            // column, e.g. 120 rows by 6 columns gives "A1:Data!R120C6".
-            TableName = "A1:" + ActiveSheet.Name + "!R" + rowIndex.ToString() + "C" + columnIndex.ToString();
+            // The source is an R1C1 range from the first cell to the last used row and
+            // column, e.g. 120 rows by 6 columns gives "Data!R1C1:R120C6".
+            TableName = ActiveSheet.Name + "!R1C1:R" + rowIndex.ToString() + "C" + columnIndex.ToString();
             PivotTable Pivot = baseForm.CreatePivotTable(TableName,
                 BookHelper.GetSheetName(TeamMateVSTO.Localization.MessagesRes.PChart_Visualize_WK));
 
