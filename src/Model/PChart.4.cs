@@ -143,12 +143,10 @@ namespace TeamMateVSTO.Model
                 this.isDateGrouped = false;
                 break;
               }
-              // With three items or fewer this returns with IsErrorParse still true, so
-              // groupEndDate is not read.
-              if (pivotItems.Count - 1 <= 2)
-                return;
+              // With three items or fewer the next pass already reads the last item.
               // Skip the middle items so that the next pass reads the last item as the end date.
-              index = pivotItems.Count - 1;
+              if (pivotItems.Count - 1 > 2)
+                index = pivotItems.Count - 1;
             }
           }
         }
