@@ -37,8 +37,9 @@ namespace TeamMateVSTO.Model
 					if (XAxisName == null)
 					{
 						// This return is inside the using blocks but comes before the final
-						// ManualUpdate = false and IsAviabable = true, so with no category column
-						// the pivot table is left in manual update mode.
+						// ManualUpdate = false and IsAviabable = true, so manual update mode is
+						// switched off here before returning.
+						PivotTable.ManualUpdate = false;
 						return;
 					}
 					IsAviabable = false;
@@ -50,7 +51,7 @@ namespace TeamMateVSTO.Model
 						{
 							Pfd = new PivotFieldDescr(column.Name, XlPivotFieldOrientation.xlRowField, ShowAll: false, HideSubtotals: true)
 						};
-						if (YAxisName.IsColumn)
+						if (YAxisName != null && YAxisName.IsColumn)
 						{
 							itemVisualizer.Pdfd = new PivotDataFieldDescr(YAxisName.ToString(), string.Format(MessagesRes.AdvancedSummaryForm_Function_of_Column, YAxisFunc, YAxisName), YAxisFunc);
 						}
@@ -128,7 +129,7 @@ namespace TeamMateVSTO.Model
 							{
 								// Index 1 of the field's subtotals is the automatic subtotal, so
 								// setting it to false removes the subtotal rows from the chart.
-								pivotFields3[1] = false;
+								pivotFields3.Subtotals[1] = false;
 							}
 							if (itemVisualizer.Pfd.SortDescending)
 							{
