@@ -103,7 +103,7 @@ namespace TeamMateVSTO.Model
             // it. The plain sheet name is tried first, then Lang.Chart_TemplateName filled with
             // the sheet name and a counter starting at 1. So if "Sales" is taken, the next try is
             // the template with ("Sales", 1), then ("Sales", 2), and so on until one is free.
-            while (Charts.Where(a => a.chart.ChartTitle.Text == tmpName).Count() > 0)
+            while (Charts.Where(a => a.chart.HasTitle && a.chart.ChartTitle.Text == tmpName).Count() > 0)
             {
                 tmpName = string.Format(Lang.Chart_TemplateName, sheetName, i);
                 i++;
@@ -304,7 +304,7 @@ namespace TeamMateVSTO.Model
 
                 // Only a field marked IsColumn is moved into the column orientation. Otherwise the
                 // reset is all that happens before the refresh.
-                if (BarsName.IsColumn)
+                if (BarsName != null && BarsName.IsColumn)
                 {
                     try
                     {
