@@ -20,7 +20,10 @@ namespace TeamMateVSTO.Model
 
         public void ReadXml(XmlReader reader)
         {
-            this._string = reader.ReadString();
+            byte[] byData = Convert.FromBase64String(reader.ReadString());
+            char[] chData = new char[byData.Length / sizeof(char)];
+            Buffer.BlockCopy(byData, 0, chData, 0, chData.Length * sizeof(char));
+            this._string = new string(chData);
         }
 
         public void WriteXml(XmlWriter writer)
@@ -64,8 +67,7 @@ namespace TeamMateVSTO.Model
         {
             get
             {
-                _words = new BindingList<string>(_words.OrderBy(x => x).ToList());
-                return _words;
+                return new BindingList<string>(_words.OrderBy(x => x).ToList());
             }
             set
             {
