@@ -130,9 +130,9 @@ namespace TeamMateVSTO.Model
         /// <param name="wb">Excel workbook file.</param>
         public void Init(Workbook wb)
         {
-            Sheets.Clear();
+            Sheets?.Clear();
             // Clearing before reassigning empties the old list object, so any caller still holding
-            // the previous Sheets list sees it emptied too. A null Sheets throws here before the
+            // the previous Sheets list sees it emptied too. A null Sheets is skipped and the
             // new list is fetched.
             Sheets = BookHelper.GetExistSheets(wb, false);
         }
