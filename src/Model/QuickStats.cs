@@ -385,10 +385,10 @@ namespace TeamMateVSTO.Model
             {
                 try
                 {
-                    Range targetRange = _model.ExcelApplication.Selection;
+                    Range targetRange = (Range) doWorkEventArgs.Argument;
                     BackgroundWorker worker = sender as BackgroundWorker;
                     int maxParentColumns = targetRange.Parent.UsedRange.Columns.Count;
-                    int maxParentRows = targetRange.Parent.UsedRange.Rows.Count;
+                    int maxParentRows = targetRange.Parent.UsedRange.Row + targetRange.Parent.UsedRange.Rows.Count - 1;
 
                     double sum = 0;
                     double absoluteSum = 0;
@@ -407,10 +407,11 @@ namespace TeamMateVSTO.Model
                     {
                         int rows = area.Rows.Count;
                         int columns = area.Columns.Count;
-                        // The area's row and column counts are capped to the size of the sheet's
-                        // used range, so a whole-column or whole-row selection does not walk every
-                        // empty cell. For example, a full column of 1,048,576 rows with a used
-                        // range of 200 rows is read as 200 rows. A cap of 0 means no cap. The cap
+                        // The area's row count is capped to the sheet's last used row and its
+                        // column count to the used range's width, so a whole-column or whole-row
+                        // selection does not walk every empty cell. For example, a full column of
+                        // 1,048,576 rows with a used range ending at row 200 is read as 200 rows.
+                        // A cap of 0 means no cap. The cap
                         // applies to the count, so the block still starts at the area's own first
                         // cell.
                         rows = (rows > maxParentRows) && (maxParentRows > 0) ? maxParentRows : rows;
