@@ -24,7 +24,6 @@ namespace TeamMateVSTO.Model
 
         ~SectionModules2()
         {
-            lstGroupModule?.Clear();
             lstGroupModule = null;
         }
 
