@@ -177,8 +177,8 @@ namespace TeamMateVSTO.Model
                     {
                     }
 
-                    // Rows on the source sheet less the header row.
-                    count = SheetHelper.GetLastRowIndex(sheet) - 1;
+                    // Rows on the new sheet less the header row.
+                    count = SheetHelper.GetLastRowIndex(newSheet) - 1;
 
                     msg = "'" + newSheetName + "'!A1";
                 }
@@ -291,7 +291,7 @@ namespace TeamMateVSTO.Model
                         }
                     }
                     if (cache == null)
-                        cache = pivotCaches.Create(XlPivotTableSourceType.xlDatabase, srcRange, PivotVersion);
+                        cache = pivotCaches.Create(XlPivotTableSourceType.xlDatabase, "'" + srcSheet.Name + "'!" + srcRange.Substring(srcRange.LastIndexOf('!') + 1), PivotVersion);
 
                     // create new datasheet with the pivot table
                     sheet2 = BookHelper.AddWorksheet(module_.GetDestinationData(test).Workbook);
@@ -1151,12 +1151,12 @@ namespace TeamMateVSTO.Model
 
                 foreach (PivotCommonFieldDescr d in cur.Fields.Where(x => x.GetType() == typeof(PivotDataFieldDescr)))
                 {
-                    // Clamps pos to the last index, so inserting after the list has shrunk never
-                    // throws; it places the item before the current last entry, not after it.
-                    // Example: with 3 fields left and pos 5, pos becomes 2.
-                    if (pos > prev.Fields.Count - 1)
+                    // Clamps pos to the list's length, so inserting after the list has shrunk never
+                    // throws; it places the item after the current last entry.
+                    // Example: with 3 fields left and pos 5, pos becomes 3.
+                    if (pos > prev.Fields.Count)
                     {
-                        pos = prev.Fields.Count - 1;
+                        pos = prev.Fields.Count;
                     }
 
                     // New defaults go in consecutively from pos, in the order they have in the
@@ -1182,9 +1182,9 @@ namespace TeamMateVSTO.Model
 
                 foreach (PivotCommonFieldDescr pt in cur.Fields.Where(x => x.GetType() == typeof(PivotFieldDescr) && ((PivotFieldDescr)x).Orientation == orientation))
                 {
-                    if (pos > prev.Fields.Count - 1)
+                    if (pos > prev.Fields.Count)
                     {
-                        pos = prev.Fields.Count - 1;
+                        pos = prev.Fields.Count;
                     }
 
                     prev.Fields.Insert(pos++, pt);
