@@ -134,9 +134,8 @@ namespace TeamMateVSTO.Model
                     dd.Value = ConvertDates(dd.Value, InputDateFormat, DateFormats.Default);
                 }
             }
-            // Sets the input format to STD even though the values were just converted to the
-            // default format.
-            InputDateFormat = DateFormats.STD;
+            // Records that the values are now in the default format.
+            InputDateFormat = DateFormats.Default;
         }
 
         public void ChangeInputDateFormat(DateFormats oldFormats)
