@@ -110,8 +110,8 @@ namespace TeamMateVSTO.Model
         return;
       // The escape strings are rebuilt only when Quote differs from the one they were built with.
       if (escapeString == null || escapeString[0] != Quote) {
-        escapeString = String.Format("{0}{0}", Quote);
-        escapeReplacement = String.Format("{0}{0}{0}{0}", Quote);
+        escapeString = String.Format("{0}", Quote);
+        escapeReplacement = String.Format("{0}{0}", Quote);
         // The doubled braces leave a {0} placeholder, so a field is written wrapped in Quote.
         escapeAndQuote = String.Format("{0}{{0}}{0}", Quote);
       }
