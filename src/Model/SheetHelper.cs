@@ -29,7 +29,9 @@ namespace TeamMateVSTO.Model
             // recalculated before values are fixed.
             if (!worksheet.EnableCalculation)
             {
+                worksheet.EnableCalculation = true;
                 worksheet.Calculate();
+                worksheet.EnableCalculation = false;
             }
             ReplaceFormulaByValues(range, false);
         }
