@@ -75,7 +75,8 @@ namespace TeamMateVSTO.Model {
 
                 // The database side caps rows in the query itself rather than deleting them
                 // afterwards.
-                commandText += string.Format(MessagesRes.LimitRows, rProperty.MaxRow);
+                if (rProperty.MaxRow > 0)
+                    commandText += string.Format(MessagesRes.LimitRows, rProperty.MaxRow);
 
                 // Spaces are stripped from the form name before it goes into the connection name.
                 string name = Name.Replace(" ", "");
