@@ -44,22 +44,24 @@ namespace TeamMateVSTO.Model
                 PivotField pivotField = null;
 
                 string pivotTableFileName = ((_Worksheet)pivotSheet).PivotTables(1).SourceData;
-                // SourceData may carry a workbook or path prefix before "!"; only the part after
-                // it names the source sheet.
+                // SourceData names the source sheet before "!"; the cell part after it is dropped.
                 int tttt = pivotTableFileName.IndexOf("!");
                 if (tttt > 0)
                 {
-                    pivotTableFileName = pivotTableFileName.Substring(tttt + 1);
+                    pivotTableFileName = pivotTableFileName.Substring(0, tttt).Trim('\'');
                 }
+                else
+                {
                 // Keeps the text before the first "$" and strips brackets, so the source must be a
                 // sheet reference with absolute cells; without a "$" Substring throws.
                 pivotTableFileName = pivotTableFileName.Substring(0, pivotTableFileName.IndexOf("$"))
                     .Replace("[", "")
                     .Replace("]", "");
+                }
                 Worksheet sheetToPivot = BookHelper.GetWorksheetByName(module_.GetDestinationData(test).Workbook, pivotTableFileName);
-                // The loop starts at 0, and only the first row field is used. If no row field is
+                // The loop starts at 1, and only the first row field is used. If no row field is
                 // found, pivotField stays null and reading its Name fails.
-                for (int j = 0; j <= pivotFields.Count; j++)
+                for (int j = 1; j <= pivotFields.Count; j++)
                 {
                     PivotField pf = pivotFields.Item(j);
                     if (pf.Orientation == XlPivotFieldOrientation.xlRowField)
