@@ -154,7 +154,7 @@ namespace TeamMateVSTO.Model
                         var selectedItem = source.FirstOrDefault(_ => _.Name.Equals(oldValue.Name));
                         if (selectedItem != null)
                             cb.SelectedItem = selectedItem;
-                        else
+                        else if (cb.Items.Count > 0)
                             cb.SelectedIndex = 0;
                     }
                     else
@@ -186,7 +186,7 @@ namespace TeamMateVSTO.Model
                         var selectedItem = source.FirstOrDefault(_ => _.Name.Equals(oldValue.Name));
                         if (selectedItem != null)
                             cb.SelectedItem = selectedItem;
-                        else
+                        else if (cb.Items.Count > 0)
                             cb.SelectedIndex = 0;
                     }
                     else
@@ -414,10 +414,10 @@ namespace TeamMateVSTO.Model
                         if (!it.IsCalc)
                             continue;
 
-                        // The lookup compares references, which only works because output-sheet
-                        // sources are bound with the list items themselves. That means the IsUsed
-                        // values set earlier are seen here.
-                        var j = VisualTestSheetsFields.FirstOrDefault(_ => _ == it);
+                        // The lookup matches by name, because output-sheet sources are bound with
+                        // clones of the list items. That means the IsUsed values set earlier on
+                        // the list items are seen here.
+                        var j = VisualTestSheetsFields.FirstOrDefault(_ => _.Name == it.Name);
                         // The entry currently selected in a combo moves from used-here (1) to used
                         // (2). If it is already used by another dashboard (2), it is removed and
                         // the combo falls back to its first item.
