@@ -122,7 +122,18 @@ namespace TeamMateVSTO.Model
                 Range range = sheet.Range[sheet.Cells[1, 1], sheet.Cells[num2, num]];
                 // SpecialCells counts visible cells in the used block. When every cell is visible,
                 // no prompt is shown.
-                if (range.SpecialCells(XlCellType.xlCellTypeVisible).Count == range.Count)
+                int visibleCount;
+                try
+                {
+                    visibleCount = range.SpecialCells(XlCellType.xlCellTypeVisible).Count;
+                }
+                catch (Exception)
+                {
+                    // SpecialCells throws when no visible cell is found.
+                    visibleCount = 0;
+                }
+
+                if (visibleCount == range.Count)
                 {
                     return true;
                 }
@@ -133,8 +144,15 @@ namespace TeamMateVSTO.Model
                     return false;
                 }
 
-                sheet.Rows.Hidden = false;
-                sheet.Columns.Hidden = false;
+                try
+                {
+                    sheet.Rows.Hidden = false;
+                    sheet.Columns.Hidden = false;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
                 // ShowAllData clears an active filter. Without a filter it can throw, which the
                 // catch below absorbs while still returning true.
                 sheet.ShowAllData();
