@@ -272,17 +272,16 @@ namespace TeamMateVSTO.Model
             int startIndex = 0;
 
             // loop through expression string
-            for (int index = 0; index < expression.Length - 1; index++)
+            for (int index = 0; index < expression.Length; index++)
             {
                 // check for qualifier
-                if (!string.IsNullOrEmpty(qualifier) && (string.Compare(expression.Substring(index, qualifier.Length), qualifier, ignoreCase) == 0))
+                if (!string.IsNullOrEmpty(qualifier) && (string.Compare(expression, index, qualifier, 0, qualifier.Length, ignoreCase) == 0))
                 {
-                    // The loop stops before the last character, so a qualifier or delimiter in the
-                    // final position is never examined.
+                    // Every position is examined, including the final character.
                     inQuote = !inQuote;
                 }
                 // check for ending delimiter
-                else if (inQuote == false && delimiter != null && string.Compare(expression.Substring(index, delimiter.Length), delimiter, ignoreCase) == 0)
+                else if (inQuote == false && delimiter != null && string.Compare(expression, index, delimiter, 0, delimiter.Length, ignoreCase) == 0)
                 {
                     // add in quote value
                     array.Add(expression.Substring(startIndex, index - startIndex));
@@ -293,10 +292,11 @@ namespace TeamMateVSTO.Model
             }
 
             // add remaining value
-            if (startIndex < expression.Length)
+            if (startIndex < expression.Length || array.Count > 0)
             {
-                // This adds the text after the last delimiter found. For empty input nothing is
-                // added and the result is an empty array.
+                // This adds the text after the last delimiter found, which is empty after a
+                // trailing delimiter. For empty input nothing is added and the result is an
+                // empty array.
                 array.Add(expression.Substring(startIndex, (expression.Length - startIndex)));
             }
 
@@ -465,7 +465,7 @@ namespace TeamMateVSTO.Model
             // When nothing matches, the first item is selected instead of clearing the selection.
             if (ok)
                 cb.SelectedIndex = i;
-            else
+            else if (cb.Items.Count > 0)
                 cb.SelectedIndex = 0;
             // This forces a repaint so the new selection shows at once.
             cb.Invalidate();
