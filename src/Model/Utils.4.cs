@@ -195,8 +195,8 @@ namespace TeamMateVSTO.Model
             {
                 if (string.IsNullOrEmpty(rangetxt))
                     return null;
-                // Only "Sheet!Address" text resolves to a range; anything else, or any exception,
-                // yields null.
+                // "Sheet!Address" text, or a plain address on the active sheet, resolves to a range;
+                // anything else, or any exception, yields null.
                 var strs = rangetxt.Split('!');
                 if (strs.Length == 2)
                 {
@@ -206,7 +206,7 @@ namespace TeamMateVSTO.Model
                     return range;
                 }
                 else if (strs.Length == 1)
-                    model.ExcelApplication.ActiveSheet.Name(strs[0], Type.Missing);
+                    return ((Worksheet)model.ExcelApplication.ActiveSheet).get_Range(strs[0]);
             }
             catch { }
             return null;
@@ -226,7 +226,7 @@ namespace TeamMateVSTO.Model
                     var sn = rn.Substring(0, rn.IndexOf("!"));
                     // RefersTo starts with "=", so the sheet prefix is compared with and without
                     // quotes.
-                    if (sn == "=" + sheet.Name || sn == "=''" + sheet.Name + "'")
+                    if (sn == "=" + sheet.Name || sn == "='" + sheet.Name + "'")
                         list.Add(name.Name);
                 }
             }
