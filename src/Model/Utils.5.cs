@@ -171,10 +171,9 @@ namespace TeamMateVSTO.Model
                 if (count >= 5)
                     return false;
                 // Each outer retry runs the inner attempts again, so a locked clipboard can cause
-                // many attempts. Once the first try fails, the return value is true whatever the
-                // retries do.
-                ClipboardPaste(pasteString, count + 1);
-                return true;
+                // many attempts. Once the first try fails, the return value is the result of the
+                // retries.
+                return ClipboardPaste(pasteString, count + 1);
             }
         }
 
@@ -354,7 +353,7 @@ namespace TeamMateVSTO.Model
                 // A null input gives default(T) without serializing anything.
                 if (orig == null)
                     return default(T);
-                XmlSerializer xmlSerializer = XmlSerializer.FromTypes(new[] { typeof(T) })[0];
+                XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
                 xmlSerializer.Serialize(writer, orig);
                 using (TextReader reader = new StringReader(writer.ToString()))
                 {
@@ -373,7 +372,7 @@ namespace TeamMateVSTO.Model
                 if (string.IsNullOrEmpty(s))
                     return default(T);
 
-                XmlSerializer xmlSerializer = XmlSerializer.FromTypes(new[] { typeof(T) })[0];
+                XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
 
 
                 using (TextReader reader = new StringReader(s))
@@ -392,7 +391,7 @@ namespace TeamMateVSTO.Model
         {
             using (StringWriter writer = new StringWriter())
             {
-                XmlSerializer xmlSerializer = XmlSerializer.FromTypes(new[] { typeof(T) })[0];
+                XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
 
                 xmlSerializer.Serialize(writer, orig);
 
@@ -426,7 +425,7 @@ namespace TeamMateVSTO.Model
         {
             using (StringWriter writer = new StringWriter())
             {
-                XmlSerializer xmlSerializer = XmlSerializer.FromTypes(new[] { typeof(List<CustomTestItem>) })[0];
+                XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<CustomTestItem>));
                 xmlSerializer.Serialize(writer, orig);
                 using (TextReader reader = new StringReader(writer.ToString()))
                 {
@@ -500,12 +499,13 @@ namespace TeamMateVSTO.Model
             {
                 string form = range.NumberFormat;
                 // A double is read as a date when the cell's number format contains the date
-                // marker, and it is then formatted with Excel's format string as a .NET pattern.
+                // marker, and it is then formatted with Excel's format string, with month tokens
+                // adapted, as a .NET pattern.
                 // Other doubles use the culture's number format.
                 if (form.Contains(MagicLib.ExcelDate.GetMagic071()))
                 {
                     DateTime dt = DateTime.FromOADate((double)o);
-                    val = dt.ToString(form);
+                    val = dt.ToString(ExcelDateFormatToNet(form));
                 }
                 else
                 {
@@ -515,6 +515,30 @@ namespace TeamMateVSTO.Model
             }
 
             return val;
+        }
+
+        private static string ExcelDateFormatToNet(string form)
+        {
+            char[] chars = form.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (chars[i] != 'm')
+                    continue;
+                int end = i;
+                while (end < chars.Length && chars[end] == 'm')
+                    end++;
+                string before = new string(chars, 0, i).TrimEnd(' ', ':', '.');
+                string after = new string(chars, end, chars.Length - end).TrimStart(' ', ':', '.');
+                bool minutes = (before.Length > 0 && char.ToLower(before[before.Length - 1]) == 'h')
+                    || (after.Length > 0 && char.ToLower(after[0]) == 's');
+                if (!minutes)
+                {
+                    for (int j = i; j < end; j++)
+                        chars[j] = 'M';
+                }
+                i = end - 1;
+            }
+            return new string(chars);
         }
 
 
