@@ -76,14 +76,18 @@ namespace TeamMateVSTO.Model
 		public static double GetExcelVersion() //Возращает текущую версию excel
 		{
 			string val = string.Empty;
-			// Returns the first non-empty subkey name parsed as a number; a name that is not
-			// numeric in the user culture yields 0. Throws if the key is missing.
+			// Returns the major file version of the excel.exe registered under App Paths; yields 0
+			// if none is registered. Throws if the key is missing.
 			string[] dirs = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths").GetSubKeyNames();
 			for (int i = 0; i < dirs.Length; i++)
 			{
 				val = dirs[i];
-				if (!string.IsNullOrEmpty(val))
-					return Utils.ToDouble(val, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands);
+				if (string.Equals(val, "excel.exe", StringComparison.OrdinalIgnoreCase))
+				{
+					string path = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths\" + val)?.GetValue(string.Empty) as string;
+					if (!string.IsNullOrEmpty(path))
+						return System.Diagnostics.FileVersionInfo.GetVersionInfo(path.Trim('"')).FileMajorPart;
+				}
 			}
 
 			return 0;
