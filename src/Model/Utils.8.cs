@@ -130,7 +130,7 @@ namespace TeamMateVSTO.Model
 				if (df == DateFormats.DMY)
 				{
 					CultureInfo culture = new CultureInfo("fr-CA", false);
-					return (Utils.TryParseDate(str, culture.DateTimeFormat.FullDateTimePattern, out dt));
+					return (Utils.TryParseDate(str, culture.DateTimeFormat.ShortDatePattern, out dt));
 				}
 				else if (df == DateFormats.STD)
 				{
@@ -139,7 +139,7 @@ namespace TeamMateVSTO.Model
 				else if (df == DateFormats.MDY)
 				{
 					CultureInfo culture = new CultureInfo("en-US", false);
-					return (Utils.TryParseDate(str, culture.DateTimeFormat.FullDateTimePattern, out dt));
+					return (Utils.TryParseDate(str, culture.DateTimeFormat.ShortDatePattern, out dt));
 				}
 			}
 			// Reached when df is null, or is a format with no branch above. The parse uses
@@ -353,10 +353,10 @@ namespace TeamMateVSTO.Model
 				return dt.ToString(usCulture.DateTimeFormat.LongTimePattern, usCulture);
 			}
 
-			// Under a Taiwan calendar the year would print as an era year, so a culture with the
-			// same name but a Gregorian calendar is built once, cached and reused for all later
+			// Under a Thai Buddhist or Taiwan calendar the year would print as an era year, so a culture
+			// with the same name but a Gregorian calendar is built once, cached and reused for all later
 			// calls.
-			if (CultureInfo.Calendar.GetType() == typeof(TaiwanCalendar))
+			if (CultureInfo.Calendar.GetType() == typeof(ThaiBuddhistCalendar) || CultureInfo.Calendar.GetType() == typeof(TaiwanCalendar))
 			{
 				if (thaiCulture == null)
 				{
