@@ -94,7 +94,7 @@ namespace TeamMateVSTO.Model
         }
         public static string CheckCommandInjection(string value)
         {
-            return value.Replace("/", "&#x002f;").Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
+            return value.Replace("&", "&amp;").Replace("/", "&#x002f;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
         
         public static int GetYearBetween(DateTime from, DateTime to)
@@ -260,7 +260,7 @@ namespace TeamMateVSTO.Model
         public static void SerializeToFile<T>(string filemame, T orig)
         {
             FileStream fs = new FileStream(filemame, FileMode.Create);
-            XmlSerializer sr = XmlSerializer.FromTypes(new[] { typeof(T) })[0];
+            XmlSerializer sr = new XmlSerializer(typeof(T));
             try
             {
                 sr.Serialize(fs, orig);
@@ -317,7 +317,7 @@ namespace TeamMateVSTO.Model
 
                     using (FileStream fs = new FileStream(FileName_, FileMode.Open))
                     {
-                        XmlSerializer sr = XmlSerializer.FromTypes(new[] { typeof(T) })[0];
+                        XmlSerializer sr = new XmlSerializer(typeof(T));
                         ret = (T)sr.Deserialize(fs);
                         return ret;
                     }
