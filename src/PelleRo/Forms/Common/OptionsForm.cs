@@ -36,6 +36,13 @@ namespace TeamMateVSTO.Forms.Common
                 return;
             }
 
+            int updateDays = -1;
+            if (checkForUpdatesCheckBox_.Checked && !TryParseInt(autoUpdateDaysTextBox_.Text, out updateDays))
+            {
+                DialogResult = DialogResult.None;
+                return;
+            }
+
             Settings tmpSettings = model_.Settings;
 
             // Row limits accept signs, decimals and thousands separators, and the cast drops any
@@ -84,10 +91,9 @@ namespace TeamMateVSTO.Forms.Common
             tmpSettings.CheckTMIntegration = enableTMCheck_.Checked ? 1 : 0;
             tmpSettings.CheckDataConnectIntegration = enableDataConnetcCheck_.Checked ? 1 : 0;
 
-            // Unchecking update checks stores -1 to mean never check. When checked, int.Parse
-            // throws on text that is not a whole number; the text box colour only warns and does
-            // not block this line.
-            tmpSettings.CheckUpdateInterval = !checkForUpdatesCheckBox_.Checked ? -1 : int.Parse(autoUpdateDaysTextBox_.Text);
+            // Unchecking update checks stores -1 to mean never check. When checked, text that is
+            // not a whole number keeps the dialog open before anything is saved.
+            tmpSettings.CheckUpdateInterval = !checkForUpdatesCheckBox_.Checked ? -1 : updateDays;
             tmpSettings.HeaderImagePath = imagePath.Text;
             tmpSettings.DisableSheetChecker = disableSheetCheckerCheckBox__.Checked;
 
