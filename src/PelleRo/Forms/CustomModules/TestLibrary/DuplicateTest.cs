@@ -466,7 +466,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                             {
                                 // Values are compared through ToString, so two values whose text
                                 // is the same count as equal even when their types differ.
-                                if (first2.ToString() != valuesKey[i].ToString())
+                                if (Utils.ToString(first2) != Utils.ToString(valuesKey[i]))
                                 {
                                     hasDuplicateValues = true;
                                     break;
@@ -547,8 +547,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
         public override void Run()
         {
-            // With pivot output chosen, Run does nothing. The pivot is built elsewhere.
-            if (Utils.ToBoolean(test.GetValue(this.pivotRadioButton)))
+            // With table output chosen, Run does nothing.
+            if (Utils.ToBoolean(test.GetValue(this.tableRadioButton)))
                 return;
 
             bool report = Utils.ToBoolean(test.GetValue(this.reportRadioButton));
