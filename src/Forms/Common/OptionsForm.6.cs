@@ -69,11 +69,13 @@ namespace TeamMateVSTO.Forms.Common
 				}
 				if (ViewsHelper.ShowMessage(string.Format(MessagesRes.Remove_List, listNamesToRemove), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
-					// Each selected cell removes its own row by index, so this relies on the
-					// selection covering one cell per row.
-					foreach (DataGridViewCell cell in MGIan51LGs.SelectedCells)
+					// Each selected row is removed once, from the last one up, so the indices
+					// still to be removed do not shift.
+					List<int> rows = SelectedRows(MGIan51LGs);
+					rows.Reverse();
+					foreach (int rowIndex in rows)
 					{
-						MGIan51LGs.Rows.RemoveAt(cell.RowIndex);
+						MGIan51LGs.Rows.RemoveAt(rowIndex);
 					}
 				}
 			}
@@ -92,10 +94,9 @@ namespace TeamMateVSTO.Forms.Common
 				dialog.RestoreDirectory = true;
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
-					using (FileStream ms = File.Create(dialog.FileName))
 					{
-						// Only the XML filter writes anything; choosing the TXT filter leaves the
-						// newly created file empty.
+						// Only the XML filter writes anything; the file is created only when
+						// there is XML to write.
 						if (dialog.FilterIndex == 1)
 						{
 							ListPropertyNormalisation listSettings = new ListPropertyNormalisation();
@@ -103,11 +104,11 @@ namespace TeamMateVSTO.Forms.Common
 								// Only the grid matching the selected tab's Tag (USER, COMPANY or
 								// TMA) is exported; selections in the other two grids are ignored
 								// here even though they pass the check above.
-								foreach( DataGridViewCell cell in MGIan51LGs.SelectedCells )
+								foreach( int rowIndex in SelectedRows(MGIan51LGs) )
 								{
 									// Each row is cloned before encoding, so the Base64 conversion
 									// below never alters the list still bound to the grid.
-									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)MGIan51LGs.Rows[ cell.RowIndex ].DataBoundItem).Clone();
+									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)MGIan51LGs.Rows[ rowIndex ].DataBoundItem).Clone();
 									pn.GroupName=Utils.StringToBase64(pn.GroupName);
 									foreach(DateData dd in pn.LstRules){
 										dd.Name=Utils.StringToBase64(dd.Name);
@@ -117,9 +118,9 @@ namespace TeamMateVSTO.Forms.Common
 								}
 							}
 							else if(p9ha11oD3y.SelectedTab.Tag.ToString().ToUpper()==TestLibraryType.COMPANY.ToString().ToUpper()){
-								foreach( DataGridViewCell cell in avUa7ZKM4y.SelectedCells )
+								foreach( int rowIndex in SelectedRows(avUa7ZKM4y) )
 								{
-									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)avUa7ZKM4y.Rows[ cell.RowIndex ].DataBoundItem).Clone();
+									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)avUa7ZKM4y.Rows[ rowIndex ].DataBoundItem).Clone();
 									pn.GroupName=Utils.StringToBase64(pn.GroupName);
 									foreach(DateData dd in pn.LstRules){
 										dd.Name=Utils.StringToBase64(dd.Name);
@@ -129,9 +130,9 @@ namespace TeamMateVSTO.Forms.Common
 								}
 							}
 							else if(p9ha11oD3y.SelectedTab.Tag.ToString().ToUpper()==TestLibraryType.TMA.ToString().ToUpper()){
-								foreach( DataGridViewCell cell in DM3aGQ4IWi.SelectedCells )
+								foreach( int rowIndex in SelectedRows(DM3aGQ4IWi) )
 								{
-									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)DM3aGQ4IWi.Rows[ cell.RowIndex ].DataBoundItem).Clone();
+									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)DM3aGQ4IWi.Rows[ rowIndex ].DataBoundItem).Clone();
 									pn.GroupName=Utils.StringToBase64(pn.GroupName);
 									foreach(DateData dd in pn.LstRules){
 										dd.Name=Utils.StringToBase64(dd.Name);
@@ -140,13 +141,14 @@ namespace TeamMateVSTO.Forms.Common
 									listSettings.listNormalisation.Add(pn);
 								}
 							}
-							// When nothing was collected, the created file is left empty rather
-							// than holding an empty list.
+							// When nothing was collected, no file is written rather than one
+							// holding an empty list.
 							if(listSettings.listNormalisation.Count>0){
 								Type type = typeof(ListPropertyNormalisation);
-								XmlSerializer xmlSerializer = XmlSerializer.FromTypes(new[] { type })[0];
+								XmlSerializer xmlSerializer = new XmlSerializer(type);
 
-								xmlSerializer.Serialize(ms, listSettings);
+								using (FileStream ms = File.Create(dialog.FileName))
+									xmlSerializer.Serialize(ms, listSettings);
 							}
 						}
 					}
@@ -243,8 +245,11 @@ namespace TeamMateVSTO.Forms.Common
 			{
 				ViewsHelper.ShowMessage(MessagesRes.OptionForm_RangeFindIsBlank);
 			}
-			MAr4gPc2PF.Rows[currentRow].Selected = true;
-			MAr4gPc2PF.FirstDisplayedScrollingRowIndex = currentRow;
+			if (currentRow < MAr4gPc2PF.Rows.Count)
+			{
+				MAr4gPc2PF.Rows[currentRow].Selected = true;
+				MAr4gPc2PF.FirstDisplayedScrollingRowIndex = currentRow;
+			}
 			BaseForm.model_.ExcelApplication.ScreenUpdating = true;
 		}
 
