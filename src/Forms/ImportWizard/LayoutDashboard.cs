@@ -64,7 +64,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         {
             try
             {
-                XmlSerializer s = XmlSerializer.FromTypes(new[] { typeof(LayoutDashboard) })[0];
+                XmlSerializer s = new XmlSerializer(typeof(LayoutDashboard));
                 TextReader r = new StringReader(str);
                 // If the text fails to parse, this throws before any property below is copied, so
                 // this instance keeps its current values.
