@@ -62,10 +62,9 @@ namespace TeamMateVSTO.Forms.Common
             bool flag = false;
             if (this.Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
             {
-                // Rows.Count guards against an empty grid. SelectedCells[0] still assumes at least
-                // one cell is selected, and the bound item must be a PropertyGroupDate or the cast
-                // throws.
-                if (this.bvB4bJjIb7.Rows.Count > 0)
+                // An empty grid or one with no selected cell leaves nothing to copy; the bound
+                // item must be a PropertyGroupDate or the cast throws.
+                if (this.bvB4bJjIb7.Rows.Count > 0 && this.bvB4bJjIb7.SelectedCells.Count > 0)
                 {
                     PropertyGroupDate dataBoundItem = (PropertyGroupDate)this.bvB4bJjIb7.Rows[this.bvB4bJjIb7.SelectedCells[0].RowIndex].DataBoundItem;
                     // The clone keeps the source library's row unchanged when GroupName is renamed
@@ -93,7 +92,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             else if (this.Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
             {
-                if (this.nxGa27Nukq.Rows.Count > 0)
+                if (this.nxGa27Nukq.Rows.Count > 0 && this.nxGa27Nukq.SelectedCells.Count > 0)
                 {
                     PropertyGroupDate dataBoundItem = (PropertyGroupDate)this.nxGa27Nukq.Rows[this.nxGa27Nukq.SelectedCells[0].RowIndex].DataBoundItem;
                     PropertyGroupDate propertyGroupDate = (PropertyGroupDate)dataBoundItem.Clone();
@@ -113,7 +112,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             else if (this.Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper())
             {
-                if (this.w1lvqSlMZg.Rows.Count > 0)
+                if (this.w1lvqSlMZg.Rows.Count > 0 && this.w1lvqSlMZg.SelectedCells.Count > 0)
                 {
                     PropertyGroupDate dataBoundItem = (PropertyGroupDate)this.w1lvqSlMZg.Rows[this.w1lvqSlMZg.SelectedCells[0].RowIndex].DataBoundItem;
                     PropertyGroupDate propertyGroupDate = (PropertyGroupDate)dataBoundItem.Clone();
@@ -194,7 +193,7 @@ namespace TeamMateVSTO.Forms.Common
             bool flag = false;
             if (this.iMXa3aCIV8.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
             {
-                if (this.g8NaYgaQ4I.Rows.Count > 0)
+                if (this.g8NaYgaQ4I.Rows.Count > 0 && this.g8NaYgaQ4I.SelectedCells.Count > 0)
                 {
                     PropertyComments dataBoundItem = (PropertyComments)this.g8NaYgaQ4I.Rows[this.g8NaYgaQ4I.SelectedCells[0].RowIndex].DataBoundItem;
                     PropertyComments propertyGroupWord = (PropertyComments)dataBoundItem.Clone();
@@ -217,7 +216,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             else if (this.iMXa3aCIV8.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
             {
-                if (this.rEDaHftwjx.Rows.Count > 0)
+                if (this.rEDaHftwjx.Rows.Count > 0 && this.rEDaHftwjx.SelectedCells.Count > 0)
                 {
                     PropertyComments dataBoundItem = (PropertyComments)this.rEDaHftwjx.Rows[this.rEDaHftwjx.SelectedCells[0].RowIndex].DataBoundItem;
                     PropertyComments propertyGroupWord = (PropertyComments)dataBoundItem.Clone();
@@ -235,7 +234,7 @@ namespace TeamMateVSTO.Forms.Common
                     flag = true;
                 }
             }
-            else if (this.iMXa3aCIV8.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper() && this.hSoaxViIbk.Rows.Count > 0)
+            else if (this.iMXa3aCIV8.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper() && this.hSoaxViIbk.Rows.Count > 0 && this.hSoaxViIbk.SelectedCells.Count > 0)
             {
                 PropertyComments dataBoundItem = (PropertyComments)this.hSoaxViIbk.Rows[this.hSoaxViIbk.SelectedCells[0].RowIndex].DataBoundItem;
                 PropertyComments propertyGroupWord = (PropertyComments)dataBoundItem.Clone();
