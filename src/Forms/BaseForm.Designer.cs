@@ -42,7 +42,7 @@ namespace TeamMateVSTO.Forms
 			int lastColumn2 = SheetHelper.GetLastColumnIndex( sheet );
 			if ( lastRow2 != 0 && lastColumn2 != 0 )
 			{
-				if ( lastColumn2 == 2 && string.IsNullOrEmpty( ( (Excel.Range)sheet.Cells[ 1, 2 ] ).Value2 ) )
+				if ( lastColumn2 == 2 && string.IsNullOrEmpty( Convert.ToString( (object)( (Excel.Range)sheet.Cells[ 1, 2 ] ).Value2 ) ) )
 				{
 					lastColumn2 = 1;
 				}
