@@ -277,6 +277,19 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void SheetCheckerFixAllRenamesRepeatedAndCutsLongHeadersPastABlankHeader()
+        {
+            var longHeader = new string('x', 300);
+            using (var bench = new Workbench("Name,,Name," + longHeader + "\na,1,b,c\n"))
+            {
+                var form = new SheetCheckerForm();
+                Assert.False(form.Init(bench.Model, true, true, null));
+                Invoke(form, "OnFixAllButtonClick");
+                Assert.Equal(new[] { "Name", "", "Name 2", longHeader.Substring(0, 254) }, Row(bench, 1, 4));
+            }
+        }
+
+        [Fact]
         public void SheetCheckerPassesAClearSheetAndWarnsOfMissingHeaders()
         {
             using (var bench = new Workbench("Name,Amount\na,1\nb,2\n"))
