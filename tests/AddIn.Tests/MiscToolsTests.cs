@@ -281,6 +281,21 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void ChartWizardOnASheetWithoutChartsAsksBeforeCreatingTheFirstChart()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                string question = null;
+                using (OnDialog<CustomButtonsDialogForm>(bench, d => { question = d.Text; Click(Buttons(d).Last()); }))
+                {
+                    using (var pane = new ChartWizardPane()) Assert.False(pane.Init());
+                }
+                Assert.NotNull(question);
+                Assert.Equal(0, ((ChartObjects)bench.Sheet.ChartObjects()).Count);
+            }
+        }
+
+        [Fact]
         public void ModulePasswordDialogLetsTheModuleOpenOnlyWithItsPassword()
         {
             using (var bench = new Workbench(Ledger))
