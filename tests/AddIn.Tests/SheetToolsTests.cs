@@ -349,6 +349,26 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void SplitOfATwoColumnSheetWithAYearAsSecondHeaderMakesItsTables()
+        {
+            using (var bench = new Workbench("Region,2026\nNorth,10\nSouth,20\nNorth,30\n"))
+            {
+                bench.StartAddIn();
+                bool error = false;
+                bench.OnDialog = dialog => error |= dialog is TeamMateVSTO.Forms.Common.ErrorForm;
+                // The sheet checker warns of the number in the header; the user goes on.
+                bench.Answer = DialogResult.OK;
+                var form = OpenSplit(bench);
+                Field<Button>(form, "addAllButton").PerformClick();
+                Assert.True(form.TryRun(null, true), string.Join("\n", bench.Dialogs));
+                Assert.False(error, string.Join("\n", bench.Dialogs));
+                var north = (Worksheet)bench.App.ActiveWorkbook.Worksheets["North"];
+                Assert.Equal(3, Workbench.Rows(north).Count);
+                Assert.Equal(1, north.ListObjects.Count);
+            }
+        }
+
+        [Fact]
         public void SplitWithNoValueChosenTellsTheUserAndMakesNoSheet()
         {
             using (var bench = new Workbench("Region,Amount\nNorth,10\nSouth,20\n"))
