@@ -25,6 +25,18 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void BenfordsLawOpensOnASheetHoldingOneNumber()
+        {
+            using (var bench = new Workbench("42\n"))
+            {
+                bool error = false;
+                bench.OnDialog = dialog => error |= dialog is TeamMateVSTO.Forms.Common.ErrorForm;
+                Assert.True(new BenfordsForm().Init(bench.Model, true, true), string.Join("\n", bench.Dialogs));
+                Assert.False(error);
+            }
+        }
+
+        [Fact]
         public void SequentialInvoicesExceptionsListGapsAndSoloRecords()
         {
             using (var bench = new Workbench("Branch,Invoice\nA,INV-001\nA,INV-002\nA,INV-005\nB,X7\nA,INV-003\n"))
