@@ -226,6 +226,32 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void TestEditorKeepsAReportAddedByTheUserWhenTheShippedReportsAreShownOrHidden()
+        {
+            using (var bench = new Workbench("Date,Amount\n2020-01-01,10\n"))
+            {
+                // The editor on a new test, as in the test above.
+                var library = new TestLibrary();
+                library.TestLibraryItems.Add(new TestLibraryItem { ID = 7, Title = "Duplicate invoices", DataRequirements = new List<TestDataRequirementsItem> { new TestDataRequirementsItem { ReportName = "Invoice listing", PeriodCovered = "The audit period", Fields = new List<TestField>() } } });
+                var items = new BindingList<TestLibraryItem>(library.TestLibraryItems);
+                var editor = new TestEditorForm(items.AddNew(), library);
+                Assert.False(editor.Init(bench.Model));
+                // Add report: "Bank statements", OK; then the show-reports box is toggled, which rebuilds the list.
+                bench.OnDialog = d =>
+                {
+                    Workbench.Field<TextBox>(d, "reportNameTextBox").Text = "Bank statements";
+                    Workbench.Field<Button>(d, "okButton").PerformClick();
+                };
+                Workbench.Invoke(editor, "addReportButton__Click");
+                var show = Workbench.Field<CheckBox>(editor, "showReportCheckBox_");
+                show.Checked = !show.Checked;
+                var reports = Workbench.Field<CheckedListBox>(editor, "checkedListBox_");
+                Assert.Equal(new[] { "Bank statements", "Invoice listing" }, reports.Items.Cast<object>().Select(reports.GetItemText).OrderBy(x => x));
+                Assert.Equal(new[] { "Bank statements" }, reports.CheckedItems.Cast<object>().Select(reports.GetItemText));
+            }
+        }
+
+        [Fact]
         public void OptionsAddOpensTheFormulaBuilderOnANewFormulaAndOkKeepsItWithItsInput()
         {
             using (var bench = new Workbench("Id,Amount\n1,100\n"))
