@@ -40,6 +40,31 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void TheImportWizardSourcesSheetDesignerAddsAnEmptyRowOnceTheLastRowIsTypedIn()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                // The data source of the test above, with its record ID column, in the designer that an import-wizard source opens.
+                var module = Module(bench, 7, out var source, out var step);
+                using (var run = new ModuleSMRunForm(module, -1))
+                using (var designer = new PrepareSheetsIWDesignerForm())
+                {
+                    Assert.True(run.Init(bench.Model, false, true, null));
+                    source.Frm = new CurrentWorksheetTest { test = source.Test, runTimeMode = true };
+                    source.Test.FieldItems2.Add(new CustomColumn { ID = "r", Name = source.Test.RECORD_ID_NAME, ColumnName = source.Test.RECORD_ID_NAME, IsRECORD_ID = true });
+                    designer.Init(module, source.Test);
+                    // One row per field and an empty last row are laid out; Init then stops where it opens the source's
+                    // import model, which this step has not got (its message is a hidden string).
+                    Assert.False(designer.Init(bench.Model, true));
+                    var rows = Field<Panel>(designer, "pnlFieldHolder").Controls.OfType<TextBox>();
+                    Assert.Equal(new[] { "Id", "Amount", "Vendor", "" }, rows.Where(r => r.Name != "textBox_").Select(r => r.Text));
+                    rows.Last().Text = "Date";
+                    Assert.Equal(new[] { "Id", "Amount", "Vendor", "Date", "" }, rows.Where(r => r.Name != "textBox_").Select(r => r.Text));
+                }
+            }
+        }
+
+        [Fact]
         public void AStepsPivotDialogBuildsItsPivotWithTheChosenRowAndDataFields()
         {
             using (var bench = new Workbench(Ledger))
