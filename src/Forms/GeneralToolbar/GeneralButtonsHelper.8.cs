@@ -231,6 +231,10 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 				// Screen updating is turned back on here too, because the exception skips the
 				// normal restore.
 				excelApplication_.ScreenUpdating = true;
+				if (model_.UseAddinUndo)
+				{
+					model_.EndCompoundDo();
+				}
 				EventLogHelper.LogException(ex, model_.ExcelApplication.ActiveWorkbook.Title);
 			}
 		}
