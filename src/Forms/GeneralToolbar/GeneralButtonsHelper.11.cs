@@ -214,6 +214,10 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                 // Screen updating is turned back on even on failure, otherwise Excel would stop
                 // redrawing.
                 excelApplication_.ScreenUpdating = true;
+                if (model_.UseAddinUndo)
+                {
+                    model_.EndCompoundDo();
+                }
                 EventLogHelper.LogException(ex, model_.ExcelApplication.ActiveWorkbook.Title, null);
             }
         }
@@ -284,6 +288,10 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
             {
                 // Restores redrawing that was turned off above before the failure is logged.
                 excelApplication_.ScreenUpdating = true;
+                if (model_.UseAddinUndo)
+                {
+                    model_.EndCompoundDo();
+                }
                 EventLogHelper.LogException(ex, model_.ExcelApplication.ActiveWorkbook.Title, null);
             }
 
