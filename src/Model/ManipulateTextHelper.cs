@@ -46,6 +46,10 @@ namespace TeamMateVSTO.Model
             }
             catch (Exception ex)
             {
+                if (model_.UseAddinUndo)
+                {
+                    model_.EndCompoundDo();
+                }
                 EventLogHelper.LogException(ex, Application.ActiveWorkbook != null ? Application.ActiveWorkbook.Title : string.Empty, null);
             }
             finally
