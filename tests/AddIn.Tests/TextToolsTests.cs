@@ -170,6 +170,17 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void ReversePolarityNegatesTheOnlyCellOfASheetWhenItHoldsANumber()
+        {
+            using (var bench = new Workbench("5\n"))
+            {
+                bench.Range("A1").Select();
+                bench.Model.GeneralButtonsHelper.ReversePolarity();
+                Assert.Equal(-5.0, bench.Range("A1").Value2);
+            }
+        }
+
+        [Fact]
         public void MinusSignMovesFromTheEndToTheFront()
         {
             using (var bench = new Workbench("Amount\n12.5-\n7\n"))
