@@ -99,6 +99,37 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void CheckForMissedCharactersWidensAFieldThatCutsAWord()
+        {
+            var report = WriteSource(".txt", "001 Alpha        100\n002 Beta      200.50\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var model = OpenWizard(bench, report, SourceFileType.Fixed).importModel;
+                    var marker = RecordMarker(model);
+                    // The name field starts inside "Alpha" (at "pha"): the check proposes start 4, length 5.
+                    var name = model.AddFields(marker, 0, 6, 3);
+                    // The editor's button opens the check as EditModelForm does; it stops at the first field that cuts a word.
+                    var check = new CheckForMissedForm();
+                    check.LoadBinary += (s, e) => { };
+                    check.UpdateTextView += (s, e) => { };
+                    Assert.True(check.Init(bench.Model, false, true, null));
+                    check.InitForm(model);
+                    check.Show();
+                    Assert.Equal("4 5", name.start + " " + name.length);
+                    // Cancel takes the field back to where it was before the check.
+                    Invoke(check, "cancelButton__Click");
+                    Assert.Equal("6 3", name.start + " " + name.length);
+                }
+                finally
+                {
+                    File.Delete(report);
+                }
+            }
+        }
+
+        [Fact]
         public void AmountsInBracketsOrWithATrailingMinusReadAsNegative()
         {
             var report = WriteSource(".txt", "001 (12.50)  7.25-\n");
