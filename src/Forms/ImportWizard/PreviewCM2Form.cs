@@ -138,7 +138,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         {
             // Only columns that carry a DataType under Constants.TYPE are reformatted. All other
             // cells show the raw text.
-            if (this.previewTable_ != null
+            if (this.previewTable_ != null && e.ColumnIndex >= 0
               && this.previewTable_.Columns[e.ColumnIndex].ExtendedProperties[Constants.TYPE] != null)
             {
                 DataType type = (DataType)this.previewTable_.Columns[e.ColumnIndex].ExtendedProperties[Constants.TYPE];
