@@ -259,6 +259,12 @@ namespace AddIn.Tests
                 Field<Button>(form, "populateUniformSizeButton").PerformClick();
                 Assert.Equal(new[] { "1", "3" }, new[] { bands.Rows[0][7].ToString(), bands.Rows[1][7].ToString() });
                 Assert.Contains(bench.Dialogs, text => text.Contains(string.Format(MessagesRes.StratificationForm_SampleSelected, 4)));
+
+                // A sample of 3 gives shares of 0.75 and 2.25: the one left over after 0 and 2 goes to the
+                // first band, which has the larger remainder.
+                Field<Control>(form, "FLEmhmt1jl").Text = "3";
+                Field<Button>(form, "populateUniformSizeButton").PerformClick();
+                Assert.Equal(new[] { "1", "2" }, new[] { bands.Rows[0][7].ToString(), bands.Rows[1][7].ToString() });
             }
         }
 
