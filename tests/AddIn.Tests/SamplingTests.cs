@@ -131,6 +131,25 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void SampleEstimationSystematicSampleOfHalfTheRecordsTakesEverySecondOne()
+        {
+            using (var bench = new Workbench(Records(2100)))
+            {
+                var form = new SampleEstimationForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<Control>(form, "R_acceptableTextBox").Text = "5";
+                Field<Control>(form, "tolerableRateTextBox").Text = "5";
+                Field<Control>(form, "expectedDeviationTextBox").Text = "1";
+                Field<RadioButton>(form, "systemateRadioButton").Checked = true;
+                // 2,100 records in a sample of 1,050: every second record, not every one.
+                Field<Control>(form, "sampleTextBox").Text = "1050";
+                Invoke(form, "OnOkButtonClick");
+                var sample = (Worksheet)bench.App.ActiveWorkbook.Worksheets[bench.App.ActiveWorkbook.Worksheets.Count];
+                Assert.Equal(1050, Column(sample, 1).Length);
+            }
+        }
+
+        [Fact]
         public void SampleEstimationOfAKnownPopulationNeedsFewerItemsThanTheBinomial()
         {
             using (var bench = new Workbench(Records(2100)))
