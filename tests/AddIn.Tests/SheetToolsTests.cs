@@ -147,6 +147,26 @@ namespace AddIn.Tests
             }
         }
 
+        [Fact]
+        public void SplitTextColumnSplitsCellsAtTheirLineBreaksIntoAsManyColumnsAsTheLongestNeeds()
+        {
+            using (var bench = new Workbench("Code,Amount\nA,10\nB,20\n"))
+            {
+                bench.Range("A2").Value2 = "A\n1";
+                bench.Range("A3").Value2 = "B\n22\nX";
+                var form = new SplitTextColumnForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Field<ComboBox>(form, "ColumnsComboBox").SelectedItem = "Code";
+                var separators = Field<ComboBox>(form, "separator1ComboBox");
+                separators.SelectedItem = separators.Items.Cast<object>().Single(item => TeamMateVSTO.Model.Utils.GetEnumValue(item) == (int)TeamMateVSTO.Model.DelimiterFullEnum.LineBreak);
+                // No column count given.
+                Assert.True(form.TryRun(null, true));
+                Assert.Equal(new[] { "A", "1", "" }, new[] { bench.Range("C2").Text, bench.Range("D2").Text, bench.Range("E2").Text });
+                Assert.Equal(new[] { "B", "22", "X" }, new[] { bench.Range("C3").Text, bench.Range("D3").Text, bench.Range("E3").Text });
+            }
+        }
+
         private static Join2SheetsForm OpenJoin(Workbench bench)
         {
             AddSheet(bench, "Left", new object[] { "Id", "Name" }, new object[] { 1, "Ann" }, new object[] { 2, "Bob" }, new object[] { 3, "Cy" });
