@@ -138,6 +138,27 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void QuickVisualizerCreateChartChartsTheSumChosenAfterThePreviewCounted()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                var source = bench.Sheet;
+                var form = new QuickVisualizerForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<ComboBox>(form, "columnComboBox").SelectedItem = Field<ComboBox>(form, "columnComboBox").Items.Cast<object>().Single(c => c.ToString() == "Vendor");
+                Field<RadioButton>(form, "countRadioButton").Checked = true;
+                form.Show();
+                // The preview counts; the sum of Amount chosen next is first built by Create Chart.
+                Field<RadioButton>(form, "sumRadioButton").Checked = true;
+                Field<ComboBox>(form, "filterValuesComboBox").SelectedItem = Field<ComboBox>(form, "filterValuesComboBox").Items.Cast<object>().Single(c => c.ToString() == "Amount");
+                Field<Button>(form, "createChartButton").PerformClick();
+                var chartSheet = Sheets(bench).Single(s => s != source);
+                var series = (Series)((ChartObjects)chartSheet.ChartObjects()).Cast<ChartObject>().Single().Chart.SeriesCollection(1);
+                Assert.Equal(new[] { "195", "550", "410" }, Texts((Range)series.Values));
+            }
+        }
+
+        [Fact]
         public void QuickVisualizerWithNoColumnChosenCreatesNoChart()
         {
             using (var bench = new Workbench(Ledger))
