@@ -56,6 +56,25 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void SequentialInvoicesFindsTheCategoryPatternWhenItsFirstRowHasNoInvoice()
+        {
+            using (var bench = new Workbench("Branch,Invoice\nA,\nA,INV-001\nA,INV-002\nA,INV-005\n"))
+            {
+                bench.Answer = DialogResult.OK;
+                var form = new SequentialinvoicesForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Field<OwnComboBox>(form, "categoryComboBox").SelectedItem = "Branch";
+                Field<OwnComboBox>(form, "invoiceNumberComboBox").SelectedItem = "Invoice";
+                Field<RadioButton>(form, "exceptionsRadioButton").Checked = true;
+                Field<CheckBox>(form, "nonSequentialCheckBox").Checked = true;
+                Assert.True(form.TryRun(null, true));
+                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.ActiveSheet).Select(r => string.Join("|", r.Take(2))).Where(r => r != "|");
+                // The blank first row does not hide the pattern of the rows after it, so the gap is listed.
+                Assert.Equal(new[] { "Branch|Invoice", "A|INV-005" }, rows);
+            }
+        }
+
+        [Fact]
         public void ColumnStatisticsAddsASheetHeadedByTheSourceColumns()
         {
             using (var bench = new Workbench("Id,Amount,Vendor\n1,100,Acme\n2,250,Beta\n3,100,Acme\n4,50,Gamma\n5,75,Beta\n"))
