@@ -257,5 +257,29 @@ namespace AddIn.Tests
                 Assert.Equal("18.5", Clipboard.GetText());
             }
         }
+
+        [Fact]
+        public void QuickStatisticsOfAWholeColumnReadTheDataBelowEmptyTopRows()
+        {
+            // The used range starts at row 3, so it is 4 rows high while the data ends at row 6.
+            using (var bench = new Workbench("\n\nAmount\n10\n20\n30\n"))
+            {
+                var selection = bench.Range("A:A");
+                selection.Select();
+                var cancel = false;
+                var rightClick = (AppEvents_SheetBeforeRightClickEventHandler)typeof(_Application)
+                    .GetField("SheetBeforeRightClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bench.App);
+                rightClick(bench.Sheet, selection, ref cancel);
+                var worker = Field<System.ComponentModel.BackgroundWorker>(bench.Model.QuickStats, "_worker");
+                while (worker.IsBusy)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+                var popup = bench.App.CommandBars["Cell"].Controls.OfType<Microsoft.Office.Core.CommandBarPopup>().Single();
+                var captions = popup.Controls.OfType<Microsoft.Office.Core.CommandBarButton>().Select(b => b.Caption).ToList();
+                Assert.Contains("Sum: 60", captions);
+                Assert.Contains("Numeric cells: 3", captions);
+            }
+        }
     }
 }
