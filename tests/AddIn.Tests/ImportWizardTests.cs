@@ -130,6 +130,32 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void AFieldSplitAgainOnItsOwnDelimiterReadsItsPartBeforeATrailingDelimiter()
+        {
+            var report = WriteSource(".txt", "001 Alpha;Beta;\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var model = OpenWizard(bench, report, SourceFileType.Fixed).importModel;
+                    var marker = RecordMarker(model);
+                    // The field's settings split it on ";" and keep its second part.
+                    var second = model.AddFields(marker, 0, 4, 11);
+                    second.delimiter = ";";
+                    second.delimFieldNo = 2;
+
+                    model.ReadMarkerRows(false);
+
+                    Assert.Equal("Beta", model.GetFirstElement(second));
+                }
+                finally
+                {
+                    File.Delete(report);
+                }
+            }
+        }
+
+        [Fact]
         public void AmountsInBracketsOrWithATrailingMinusReadAsNegative()
         {
             var report = WriteSource(".txt", "001 (12.50)  7.25-\n");
