@@ -230,23 +230,30 @@ namespace AddIn.Tests
             }
         }
 
+        // Selects the range, raises the application's right-click on it as Excel does, waits for the quick statistics and
+        // returns their popup in the Cell menu.
+        private static Microsoft.Office.Core.CommandBarPopup RightClickForQuickStatistics(Workbench bench, string address)
+        {
+            var selection = bench.Range(address);
+            selection.Select();
+            var cancel = false;
+            var rightClick = (AppEvents_SheetBeforeRightClickEventHandler)typeof(_Application)
+                .GetField("SheetBeforeRightClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bench.App);
+            rightClick(bench.Sheet, selection, ref cancel);
+            var worker = Field<System.ComponentModel.BackgroundWorker>(bench.Model.QuickStats, "_worker");
+            while (worker.IsBusy)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+            return bench.App.CommandBars["Cell"].Controls.OfType<Microsoft.Office.Core.CommandBarPopup>().Single();
+        }
+
         [Fact]
         public void QuickStatisticsOfARightClickedSelectionFillTheCellMenuAndCopyAValue()
         {
             using (var bench = new Workbench("Amount\n10\n-4\n0\n2.5\n10\nx\n"))
             {
-                var selection = bench.Range("A2:A7");
-                selection.Select();
-                var cancel = false;
-                var rightClick = (AppEvents_SheetBeforeRightClickEventHandler)typeof(_Application)
-                    .GetField("SheetBeforeRightClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bench.App);
-                rightClick(bench.Sheet, selection, ref cancel);
-                var worker = Field<System.ComponentModel.BackgroundWorker>(bench.Model.QuickStats, "_worker");
-                while (worker.IsBusy)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                }
-                var popup = bench.App.CommandBars["Cell"].Controls.OfType<Microsoft.Office.Core.CommandBarPopup>().Single();
+                var popup = RightClickForQuickStatistics(bench, "A2:A7");
                 var buttons = popup.Controls.OfType<Microsoft.Office.Core.CommandBarButton>().ToList();
                 var captions = buttons.Select(b => b.Caption).ToList();
                 Assert.Contains("Sum: 18.5", captions);
@@ -264,18 +271,7 @@ namespace AddIn.Tests
             // The used range starts at row 3, so it is 4 rows high while the data ends at row 6.
             using (var bench = new Workbench("\n\nAmount\n10\n20\n30\n"))
             {
-                var selection = bench.Range("A:A");
-                selection.Select();
-                var cancel = false;
-                var rightClick = (AppEvents_SheetBeforeRightClickEventHandler)typeof(_Application)
-                    .GetField("SheetBeforeRightClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bench.App);
-                rightClick(bench.Sheet, selection, ref cancel);
-                var worker = Field<System.ComponentModel.BackgroundWorker>(bench.Model.QuickStats, "_worker");
-                while (worker.IsBusy)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                }
-                var popup = bench.App.CommandBars["Cell"].Controls.OfType<Microsoft.Office.Core.CommandBarPopup>().Single();
+                var popup = RightClickForQuickStatistics(bench, "A:A");
                 var captions = popup.Controls.OfType<Microsoft.Office.Core.CommandBarButton>().Select(b => b.Caption).ToList();
                 Assert.Contains("Sum: 60", captions);
                 Assert.Contains("Numeric cells: 3", captions);
