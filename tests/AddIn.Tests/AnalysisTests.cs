@@ -39,7 +39,7 @@ namespace AddIn.Tests
         [Fact]
         public void SequentialInvoicesExceptionsListGapsAndSoloRecords()
         {
-            using (var bench = new Workbench("Branch,Invoice\nA,INV-001\nA,INV-002\nA,INV-005\nB,X7\nA,INV-003\n"))
+            using (var bench = new Workbench("Branch,Invoice\nA,INV-001\nA,INV-002\nA,INV-005\nB,X7\nA,INV-003\nC,\nC,INV-101\nC,INV-102\nC,INV-104\n"))
             {
                 bench.Answer = DialogResult.OK;
                 var form = new SequentialinvoicesForm();
@@ -51,26 +51,8 @@ namespace AddIn.Tests
                 Field<CheckBox>(form, "soloRecordCheckBox").Checked = true;
                 Assert.True(form.TryRun(null, true));
                 var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.ActiveSheet).Select(r => string.Join("|", r.Take(2))).ToList();
-                Assert.Equal(new[] { "Branch|Invoice", "A|INV-005", "B|X7" }, rows);
-            }
-        }
-
-        [Fact]
-        public void SequentialInvoicesFindsTheCategoryPatternWhenItsFirstRowHasNoInvoice()
-        {
-            using (var bench = new Workbench("Branch,Invoice\nA,\nA,INV-001\nA,INV-002\nA,INV-005\n"))
-            {
-                bench.Answer = DialogResult.OK;
-                var form = new SequentialinvoicesForm();
-                Assert.True(form.Init(bench.Model, true, true));
-                Field<OwnComboBox>(form, "categoryComboBox").SelectedItem = "Branch";
-                Field<OwnComboBox>(form, "invoiceNumberComboBox").SelectedItem = "Invoice";
-                Field<RadioButton>(form, "exceptionsRadioButton").Checked = true;
-                Field<CheckBox>(form, "nonSequentialCheckBox").Checked = true;
-                Assert.True(form.TryRun(null, true));
-                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.ActiveSheet).Select(r => string.Join("|", r.Take(2))).Where(r => r != "|");
-                // The blank first row does not hide the pattern of the rows after it, so the gap is listed.
-                Assert.Equal(new[] { "Branch|Invoice", "A|INV-005" }, rows);
+                // C's first row has no invoice; the rows after it still give its pattern, so its gap is listed.
+                Assert.Equal(new[] { "Branch|Invoice", "A|INV-005", "B|X7", "C|INV-104" }, rows);
             }
         }
 
