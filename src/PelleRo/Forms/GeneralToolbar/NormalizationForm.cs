@@ -149,7 +149,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                             {
                                 val = Utils.ReplaceWholeWord(val, extractPair.Name, extractPair.Value);
                             }
-                            else
+                            else if (!string.IsNullOrEmpty(extractPair.Name))
                             {
                                 string valUpper = val.ToUpper();
                                 // Partial mode matches case-insensitively by searching an

@@ -315,6 +315,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                                     value = Utils.ReplaceWholeWord(value, rules.Name, rules.Value);
                                     continue;
                                 }
+                                if (string.IsNullOrEmpty(rules.Name)) { continue; }
                                 var upper = value.ToUpper();
                                 int index = 0;
                                 do
@@ -345,9 +346,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                                         }
                                         // The search resumes after the inserted text, so a
                                         // replacement that contains the rule name is not matched
-                                        // again. If the name is empty, IndexOf finds it at every
-                                        // position and each pass inserts the replacement after the
-                                        // previous one.
+                                        // again. Rules with an empty name are skipped before this
+                                        // loop.
                                         index += rules.Value.Length;
                                     }
                                 } while (index >= 0);
