@@ -360,8 +360,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 			string smatchCol22 = test.GetValue(rightMatch2ComboBox);
 			string smatchCol23 = test.GetValue(rightMatch3ComboBox);
 			string smatchCol21 = test.GetValue(rightMatch1ComboBox);
-			Dictionary<int, List<int>> leftKeys = new Dictionary<int, List<int>>();
-			Dictionary<int, List<int>> rightKeys = new Dictionary<int, List<int>>();
+			Dictionary<string, List<int>> leftKeys = new Dictionary<string, List<int>>();
+			Dictionary<string, List<int>> rightKeys = new Dictionary<string, List<int>>();
 			// Input columns 0 and 1 are the two sides. -1 gives the combined output list, whose
 			// ParentID links each entry back to its source column.
 			List<CustomColumn> activeOutputColumns = GetActiveOutputColumns(0, false, true);
@@ -517,7 +517,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 					}
 					// Each part of the key is prefixed with the separator, and a null cell becomes
 					// an empty part. For example, values 7 and "x" give "<sep>7<sep>x". Rows are
-					// grouped by the key's hash code.
+					// grouped by the key string.
 					string leftKey = string.Concat(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(25968), leftValues[leftRow, leftIndex1]?.ToString());
 					if (leftIndex2 > 0)
 					{
@@ -527,9 +527,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 					{
 						leftKey = string.Concat(leftKey, dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(25968), leftValues[leftRow, leftIndex3]?.ToString());
 					}
-					// Several source rows can share one hash. The list keeps every row number,
+					// Several source rows can share one key. The list keeps every row number,
 					// starting at 1, in reading order.
-					int leftHash = leftKey.GetHashCode();
+					string leftHash = leftKey;
 					if (!leftKeys.ContainsKey(leftHash))
 					{
 						leftKeys.Add(leftHash, new List<int>());
@@ -551,7 +551,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 					{
 						rightKey = string.Concat(rightKey, dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(25968), rightValues[rightRow, rightIndex3]?.ToString());
 					}
-					int rightHash = rightKey.GetHashCode();
+					string rightHash = rightKey;
 					if (!rightKeys.ContainsKey(rightHash))
 					{
 						rightKeys.Add(rightHash, new List<int>());
@@ -559,19 +559,19 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 					rightKeys[rightHash].Add(rightRow);
 				}
 				// A left-outer join filtered to default pairs keeps only the right keys that have
-				// no left partner. A default KeyValuePair has Key 0.
+				// no left partner. A default KeyValuePair has Key null.
 				var rightOnly = rightJoin
 					? from item2 in rightKeys
 					  join item1 in leftKeys on item2.Key equals item1.Key into joined
 					  from t2 in joined.DefaultIfEmpty()
-					  where t2.Key == 0
+					  where t2.Key == null
 					  select new { x1 = t2, x2 = item2 }
 					: null;
 				var leftOnly = leftJoin
 					? from item1 in leftKeys
 					  join item2 in rightKeys on item1.Key equals item2.Key into joined
 					  from t2 in joined.DefaultIfEmpty()
-					  where t2.Key == 0
+					  where t2.Key == null
 					  select new { x1 = item1, x2 = t2 }
 					: null;
 				var matched = innerJoin
@@ -582,9 +582,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary{
 				// The row count is computed before anything is written so the result buffer can be
 				// sized up front. Matched rows count once per left row. For example, 3 left-only,
 				// 2 right-only and 4 matched left rows give 9.
-				int resultCount = (leftOnly != null) ? leftOnly.Select(x => x.x1).Sum((KeyValuePair<int, List<int>> x) => x.Value.Count) : 0;
-				resultCount += (rightOnly != null) ? rightOnly.Select(x => x.x2).Sum((KeyValuePair<int, List<int>> x) => x.Value.Count) : 0;
-				resultCount += (matched != null) ? matched.Select(x => x.x1).Sum((KeyValuePair<int, List<int>> x) => x.Value.Count) : 0;
+				int resultCount = (leftOnly != null) ? leftOnly.Select(x => x.x1).Sum((KeyValuePair<string, List<int>> x) => x.Value.Count) : 0;
+				resultCount += (rightOnly != null) ? rightOnly.Select(x => x.x2).Sum((KeyValuePair<string, List<int>> x) => x.Value.Count) : 0;
+				resultCount += (matched != null) ? matched.Select(x => x.x1).Sum((KeyValuePair<string, List<int>> x) => x.Value.Count) : 0;
 				foreach (CustomColumn item3 in activeOutputColumns)
 				{
 					if (activeOutputColumns3.FirstOrDefault((CustomColumn x) => x.ParentID == item3.ID) == null)
