@@ -90,7 +90,7 @@ namespace TeamMateVSTO.Forms.Scheduler
 
             if (nameTasksLst == null)
             {
-                nameTasksLst = new List<string>();
+                NameTasksLst = nameTasksLst = new List<string>();
             }
             else
             {
@@ -220,6 +220,7 @@ namespace TeamMateVSTO.Forms.Scheduler
         public void CreateScheduledTask()
         {
             UpdateHashFolder();
+            nameText.Text = nameText.Text.Trim();
             SchedulerTask.Name = nameText.Text;
             SchedulerTask.ResultFolder = folderTextBox.Text;
             SchedulerTask.EmailTo = emailsTextBox.Text;
