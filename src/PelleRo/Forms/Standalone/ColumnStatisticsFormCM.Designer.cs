@@ -162,7 +162,7 @@ namespace TeamMateVSTO.Forms.Standalone
 								statistic_.FieldInfo_NofTextCells.Add(q);
 							}
 						}
-						else if (String.IsNullOrEmpty(t.ToString()))
+						else if (String.IsNullOrEmpty(Convert.ToString(t)))
 						{
 							statistic_.FieldInfo_NofEmptyCells.Add(q);
 						}
@@ -336,9 +336,9 @@ namespace TeamMateVSTO.Forms.Standalone
 						continue;
 					}
 					SetStep(string.Format(MessagesRes.Statics_Step_Save, savedStep++), true);
-					if (node2.Name.Contains("DateAnalysis"))
+					if (node1.Name == "Date_Analysis")
 					{
-						row = SetValueDict(resSheet, row, node2.Name, node2.Text, newSheet, column);
+						row = SetValueDict(resSheet, row, "DateAnalysis_" + (node2.Name == "Day" ? "Dayofweek" : node2.Name), node2.Text, newSheet, column);
 					}
 					else
 					{
