@@ -404,7 +404,7 @@ namespace TeamMateVSTO.Forms.Standalone
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetTimeMask(List<string> lstDates)
     {
-      string[] masks = new string[] { "hh:mm", "hh:mm:ss", "hh:mm:ss.fffffff", "hh:mm:ss.ffffff", "hh:mm:ss.fffff", "hh:mm:ss.ffff", "hh:mm:ss.fff", "hh:mm:ss.ff", "hh:mm:ss.fffffff" };
+      string[] masks = new string[] { "HH:mm", "HH:mm:ss", "HH:mm:ss.fffffff", "HH:mm:ss.ffffff", "HH:mm:ss.fffff", "HH:mm:ss.ffff", "HH:mm:ss.fff", "HH:mm:ss.ff", "HH:mm:ss.fffffff" };
 
       string[] tempArr = new string[1];
       Dictionary<string, int> dictMaskResults = new Dictionary<string, int>();
