@@ -159,7 +159,16 @@ namespace TeamMateVSTO
                                     responseString = MessagesRes.QuickBook_HTML_Success;
 
                                     //Performing a token call using authorization code received once permission is given by the user to the authcode. Token call is a setp which must be done before makign other API calls.
-                                    PerformCodeExchange();
+                                    try
+                                    {
+                                        PerformCodeExchange().GetAwaiter().GetResult();
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        this.Code = null;
+                                        responseString = MessagesRes.QuickBook_Html_Warning;
+                                        ViewsHelper.ShowMessage(ex.Message);
+                                    }
                                 }
                                 byte[] buffer = System.Text.Encoding.UTF8.GetBytes(responseString);
                                 httpResponse.ContentLength64 = buffer.Length;
