@@ -233,7 +233,7 @@ namespace TeamMateVSTO
                 else if (!string.IsNullOrEmpty(item.ToString()) && !item.ToString().Equals("Accounts Receivable Balance"))
                 {
                     allNulls = true;
-                    sheet.Cells[currentRow, column] = string.Format("{0}", Convert.ToString(sheet.Cells[currentRow, column].NumberFormat), item.ToString());
+                    sheet.Cells[currentRow, column] = string.Format("{1}", Convert.ToString(sheet.Cells[currentRow, column].NumberFormat), item.ToString());
                 }
 
                 // Each data row repeats the current group names in the level columns.
