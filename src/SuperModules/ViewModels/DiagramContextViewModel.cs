@@ -319,13 +319,13 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                     if (ViewsHelper.ShowMessage(string.Format(MessagesRes.DiagramContextViewModel_CheckSoure, sourceNode.NameNode), MessageBoxButtons.YesNo,
                     System.Windows.Forms.MessageBoxIcon.Question) != DialogResult.Yes)
                     {
-                        sourceNode.Test.SetValue("EmptyID", "0");
+                        sourceNode.Test.SetValue("EmptyID", "1");
                         continue;
                     }
                     else
                         (sourceNode.Frm as CurrentWorksheetTest).PrepareSheet(sourceNode.Test, true, false);
 
-                    sourceNode.Test.SetValue("EmptyID", "0");
+                    sourceNode.Test.SetValue("EmptyID", "1");
             }
         }
 
