@@ -113,8 +113,8 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             // is 0.5.
             num1 = 42.0 / diagramShape.Height;
 
-            num2 = 1 / (count + 1) * num1;
-            num3 = 0 * num1;
+            num2 = 1.0 / (count + 1) * num1;
+            num3 = 1.0 / (count + 1) * num1;
             // Index runs from 1 to count, so the connectors are named InConnector1 and
             // InConnector2.
             for (index = 1; index <= count; index++)
