@@ -43,7 +43,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 else
                 {
                     nodes.Add(n);
-                    if (n.NodeID == ndSource.NodeID)
+                    if (ndSource != null && n.NodeID == ndSource.NodeID)
                         break;
 
                     NodeID = n.NodeID;
