@@ -72,9 +72,9 @@ namespace TeamMateVSTO.SuperModules.ViewModels.SQLite
         dir = Directory.GetFiles(module_.dbProperty.FolderName).ToList();
         int nn = 1;
         string shortName = Path.GetFileName(module_.dbProperty.ShortDBFileName);
-        // The counter starts at 1 and rises until no file in the folder ends with the candidate
-        // name plus ext.
-        while (dir.Count(x => x.EndsWith(tmpName + ext)) > 0)
+        // The counter starts at 1 and rises until no file in the folder has the candidate name,
+        // the name FullPathDb is given below.
+        while (dir.Count(x => Path.GetFileName(x).Equals(tmpName, StringComparison.OrdinalIgnoreCase)) > 0)
           {
           tmpName = string.Format("{0}_{1}", shortName.Replace(ext, ""), nn);
           nn++;
@@ -109,7 +109,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels.SQLite
       if (isPivotQuery)
         return @"metadata=res://*/SuperModules.CPivotModel.csdl|res://*/SuperModules.CPivotModel.ssdl|res://*/SuperModules.CPivotModel.msl"
         + @";provider=System.Data.SQLite.EF6;provider connection string="
-        + @"'Data Source=" + @";Compress=True'";
+        + @"'Data Source=" + fileName + @";Compress=True'";
 
       return @"metadata=res://*/ViewModels.SQLite.DGModel.csdl|res://*/ViewModels.SQLite.DGModel.ssdl|res://*/ViewModels.SQLite.DGModel.msl"
          + @";provider=System.Data.SQLite.EF6;provider connection string="
