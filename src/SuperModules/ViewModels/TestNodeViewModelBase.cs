@@ -25,12 +25,11 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         }
 
         /// <summary>
-        /// The finalizer also releases the form so that a node which is never disposed does not
-        /// keep its form open.
+        /// The finalizer does not release the form, because the form belongs to the UI thread.
         /// </summary>
         ~TestNodeViewModelBase()
         {
-            ReleaseUnmanagedResources();
+            Dispose(false);
         }
 
         private CustomTestItem _test;
@@ -332,8 +331,8 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         {  
             if (_frm != null)
                 _frm.Dispose();
-            // The fields are cleared so that a second release, from Dispose and later from the
-            // finalizer, does not dispose the form twice.
+            // The fields are cleared so that a second release from Dispose does not dispose the
+            // form twice.
             _frm = null;
             Test = null;
         }
