@@ -98,7 +98,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
                     return i;
                 }
             }
-            return i;
+            return -1;
         }
 
         /// <summary>
