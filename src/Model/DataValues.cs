@@ -425,7 +425,19 @@ namespace TeamMateVSTO.Model
             // remains.
             if (mapping.Count > 0)
             {
-                dbReader.UpdateData(mapping);
+                try
+                {
+                    dbReader.UpdateData(mapping);
+                }
+                catch
+                {
+                    // A failed write still releases the columns and the reader, so that the next
+                    // FlushAllData does not repeat it and fail every later run.
+                    DisposeAllCollumn();
+                    dbReader.Dispose();
+                    dbReader = null;
+                    throw;
+                }
             }
 
             items = mapping.Select(x => x.Key).ToList();

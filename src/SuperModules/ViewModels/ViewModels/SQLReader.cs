@@ -186,7 +186,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
                 }
                 catch(Exception ex)
                 {
-
+                    throw;
                 }
             }
         }
@@ -585,10 +585,10 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
                 if (!columnWhatIsInGroupBy)
                 {
                     GroupByColumsn.Add(groupByColumns[i]);
-                    groupby_sql += dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(3540) + groupByColumns[i].ColumnName + dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(3544);
-
-                    if (i + 1 < groupByColumns.Count && !String.IsNullOrEmpty(groupByColumns[i].ColumnName))
+                    if (!String.IsNullOrEmpty(groupby_sql))
                         groupby_sql += dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(464);
+
+                    groupby_sql += dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(3540) + groupByColumns[i].ColumnName + dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(3544);
                 }
 
             }
@@ -750,6 +750,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
         {
             GC.Collect();
             GC.WaitForPendingFinalizers();
+            bulk?.Flush();
             if (connect != null)
             {
                 connect.Dispose();
@@ -760,7 +761,6 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
                     }
                 }
             }
-            bulk?.Flush();
             bulk = null;
         }
     }
