@@ -70,6 +70,11 @@ namespace ThemeColorPicker
                             num = MsoLineDashStyle.msoLineLongDashDot;
                             break;
                         }
+                    case 6:
+                        {
+                            num = MsoLineDashStyle.msoLineSquareDot;
+                            break;
+                        }
                     default:
                         {
                             num = MsoLineDashStyle.msoLineLongDashDotDot;
@@ -111,6 +116,11 @@ namespace ThemeColorPicker
                         case MsoLineDashStyle.msoLineLongDashDot:
                             {
                                 base.SelectedIndex = 4;
+                                break;
+                            }
+                        case MsoLineDashStyle.msoLineSquareDot:
+                            {
+                                base.SelectedIndex = 6;
                                 break;
                             }
                         default:

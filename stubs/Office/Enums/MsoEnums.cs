@@ -15,7 +15,7 @@ namespace Microsoft.Office.Core
 
     public enum MsoLineDashStyle
     {
-        msoLineSolid = 1, msoLineDash = 4, msoLineDashDot = 5, msoLineDashDotDot = 6, msoLineLongDashDot = 8,
+        msoLineSolid = 1, msoLineSquareDot = 2, msoLineDash = 4, msoLineDashDot = 5, msoLineDashDotDot = 6, msoLineLongDashDot = 8,
         msoLineLongDashDotDot = 9
     }
 
