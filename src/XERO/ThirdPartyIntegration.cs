@@ -48,8 +48,8 @@ namespace TeamMateVSTO.XERO
             InitializeComponent();
             quickBook = new QuickBook();
             quickBook.SuccessLogin += SuccessQBLogin;
-            // These handlers subscribe to static events, and the form's own code never
-            // unsubscribes them.
+            // These handlers subscribe to static events, and are unsubscribed when the form
+            // closes.
             XeroEvents.SuccessXeroLoginCallback += SuccessXeroLogin;
             QuickBookEvents.SuccessQBLoginCallback += SuccessQBLogin;
         }
@@ -410,6 +410,8 @@ namespace TeamMateVSTO.XERO
             // The field is disposed here but not cleared. Dispose() later disposes the same
             // instance again unless it was cleared elsewhere.
             quickBook?.Dispose();
+            XeroEvents.SuccessXeroLoginCallback -= SuccessXeroLogin;
+            QuickBookEvents.SuccessQBLoginCallback -= SuccessQBLogin;
         }
 
         #region Designer code
