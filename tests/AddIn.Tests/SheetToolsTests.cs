@@ -337,6 +337,25 @@ namespace AddIn.Tests
             }
         }
 
+        [Fact]
+        public void NormalizationSubstitutionPassesOverARuleWhoseFindIsEmpty()
+        {
+            using (var bench = new Workbench("Id,Name\n1,1 Main St\n"))
+            {
+                var form = OpenNormalization(bench);
+                Field<CheckBox>(form, "substituteCheckBox").Checked = true;
+                // A list of the options whose first rule had its Find cell cleared in the grid.
+                var list = new TeamMateVSTO.Model.PropertyNomalisation { GroupName = "Streets" };
+                list.LstRules.Add(new TeamMateVSTO.Model.DateData { Name = "", Value = "" });
+                list.LstRules.Add(new TeamMateVSTO.Model.DateData { Name = "St", Value = "Street" });
+                Field<ListBox>(form, "groupsListBox").Items.Add(list);
+                var run = new System.Threading.Thread(() => form.TryRun(null, true)) { IsBackground = true };
+                run.Start();
+                Assert.True(run.Join(20000), "the run never ended");
+                Assert.Equal("1 Main Street", bench.Range("B2").Text);
+            }
+        }
+
         private static SplitForm OpenSplit(Workbench bench)
         {
             var form = new SplitForm();
