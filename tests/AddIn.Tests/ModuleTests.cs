@@ -126,6 +126,31 @@ namespace AddIn.Tests
             }
         }
 
+        [Fact]
+        public void ACsvSourceMatchesItsTimeFieldToAColumnOf24HourTimes()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                string csv = System.IO.Path.GetTempFileName();
+                System.IO.File.WriteAllText(csv, "Id,Start\n1,09:15\n2,13:45\n");
+                // A data source set to a CSV file whose Start field the designer typed as a time, as the run form's load matches it.
+                var module = Module(bench, 7, out var source, out _);
+                using (var run = new ModuleSMRunForm(module, -1))
+                {
+                    Assert.True(run.Init(bench.Model, false, true, null));
+                    var form = new CurrentWorksheetTest { test = source.Test, runTimeMode = true };
+                    source.Frm = form;
+                    source.Test.FieldItems2 = new List<CustomColumn> { new CustomColumn { ID = "r", Name = source.Test.RECORD_ID_NAME, IsRECORD_ID = true }, new CustomColumn { ID = "c1", Name = "Start", Type2 = DataTypeTest.Time } };
+                    source.Test.SetValue(Field<Control>(form, "rangeOption1"), 1);
+                    source.Test.SetValue(Field<Control>(form, "columnsText"), csv);
+                    source.Test.SetObjectValue(TeamMateVSTO.SuperModules.ViewModels.SQLite.config.DELIMSET, new DelimitedSetting { Encoding = EncodingEnum.UTF8 });
+                    Assert.True(form.AutoGenerateMatchingColumns());
+                    Assert.Equal(1, source.Test.FieldItems2.Single(c => c.Name == "Start").ColumnIndex);
+                }
+                System.IO.File.Delete(csv);
+            }
+        }
+
         /// <summary>A module of a data source whose fields the designer took from the sheet, linked to one step of the given test.</summary>
         private static CModule Module(Workbench bench, int testId, out TestNodeViewModelBase source, out TestNodeViewModelBase step)
         {
