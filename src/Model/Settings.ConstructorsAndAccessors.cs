@@ -71,7 +71,7 @@ namespace TeamMateVSTO.Model
         private string fjI11ohPkm { get => text11; set => text11 = value; }
         private string BZ91KYpr9e { get => text12; set => text12 = value; }
 
-        // The names SerializeXml (PelleRo/Model/Settings.cs) reads.
+        // The names SerializeXml (Settings.SerializeXml.cs) reads.
         private List<IEngagementData> companies => engagementDataList;
         private List<string> itemList => stringList1;
         private List<string> fields => stringList2;
