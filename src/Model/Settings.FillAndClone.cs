@@ -190,102 +190,102 @@ namespace TeamMateVSTO.Model
             int hash = 0;
             
             if(HasActiveEngagementIndex())
-                hash += PXtEaoaMap.GetHashCode();
+                hash += activeEngagementIndex.GetHashCode();
 
             // For list fields this adds the list object's own hash, which depends on the list
             // reference, not on its items.
             if(HasEngagements())
-                hash += wsOETVHFPb.GetHashCode();
+                hash += companies.GetHashCode();
 
             if(HasNumberFormat())
-                hash += cctEtH2hjd.GetHashCode();
+                hash += numberFormat.GetHashCode();
 
             if(HasDateFormat())
-                hash += bYXEmeenVx.GetHashCode();
+                hash += dateFormatText.GetHashCode();
 
             if(HasCurrencyFormat())
-                hash += bxTElZ9Jlr.GetHashCode();
+                hash += currencyFormat.GetHashCode();
 
             if(HasPreparerName())
-                hash += zVSECpInDx.GetHashCode();
+                hash += preparerName.GetHashCode();
 
             if(HasHeaderCompanyName())
-                hash += wPMEfPvvQV.GetHashCode();
+                hash += headerCompanyName.GetHashCode();
 
             if(HasHeaderImagePath())
-                hash += RblEOQwtiy.GetHashCode();
+                hash += headerImagePath.GetHashCode();
 
             if(HasHeaderUseCompanyName())
-                hash += Rg2EMZGV2B.GetHashCode();
+                hash += headerUseCompanyName.GetHashCode();
 
             if(HasDates())
-                hash += P6iEeJxdIU.GetHashCode();
+                hash += dates.GetHashCode();
 
             if(HasComments())
-                hash += Gj9EjDHwSZ.GetHashCode();
+                hash += itemList.GetHashCode();
 
             if(HasRenameShowDetailsReport())
-                hash += oelEQnOsT3.GetHashCode();
+                hash += renameShowDetailsReport.GetHashCode();
 
             if(HasCurrencySymbol())
-                hash += WHOE5WokGv.GetHashCode();
+                hash += currencySymbol.GetHashCode();
 
             if(HasCheckUpdateInterval())
-                hash += ifgEDwe2JV.GetHashCode();
+                hash += checkUpdateInterval.GetHashCode();
 
             if(HasCheckTMIntegration())
-                hash += RD7Egoq1pP.GetHashCode();
+                hash += checkTMIntegration.GetHashCode();
 
             if(HasLastCheckUpdate())
-                hash += TtqEUF73oL.GetHashCode();
+                hash += lastCheckUpdate.GetHashCode();
 
             if(HasTurnOffSplashScreen())
-                hash += bSLEk3ueDf.GetHashCode();
+                hash += turnOffSplashScreen.GetHashCode();
 
             if(HasDisableSheetChecker())
-                hash += w12E9TlXZn.GetHashCode();
+                hash += disableSheetChecker.GetHashCode();
 
             if(HasDisabledSheetCheckerTests())
-                hash += NPXEJfq8Gv.GetHashCode();
+                hash += fields.GetHashCode();
 
             if(HasSearchTMA())
-                hash += Hu212jppIE.GetHashCode();
+                hash += searchTMA.GetHashCode();
 
             if(HasSearchUser())
-                hash += hYuEz0Yqwy.GetHashCode();
+                hash += searchUser.GetHashCode();
 
             if(HasSearchCompany())
-                hash += kZXEbRlLh1.GetHashCode();
+                hash += searchCompany.GetHashCode();
 
             if(HasSortColumnOnDoubleClick())
-                hash += S1TEXZDcB3.GetHashCode();
+                hash += sortColumnOnDoubleClick.GetHashCode();
 
             if(HasAddScreenshot())
-                hash += KFG1Z05UWp.GetHashCode();
+                hash += addScreenshot.GetHashCode();
 
             if(HasSortColumnOnDoubleClickConfirmed())
-                hash += Ict13YsCKy.GetHashCode();
+                hash += sortColumnOnDoubleClickConfirmed.GetHashCode();
 
             if(HasShowQuickStats())
-                hash += JCZ1ohHlH9.GetHashCode();
+                hash += showQuickStats.GetHashCode();
 
             if(HasShowValidation())
-                hash += N4k1Vtm97i.GetHashCode();
+                hash += showValidation.GetHashCode();
 
             if(HasShowDisplayExcelTables())
-                hash += hHK1x5CHCG.GetHashCode();
+                hash += displayExcelTables.GetHashCode();
 
             if(HasShowAdvancedTables())
-                hash += oMN1095NB0.GetHashCode();
+                hash += showAdvanced.GetHashCode();
 
             if(HasUICulture())
-                hash += l6l1YRAASo.GetHashCode();
+                hash += uiCulture.GetHashCode();
 
             if(HasAddinUndo())
-                hash += aI31IXhCZd.GetHashCode();
+                hash += useAddinUndo.GetHashCode();
 
             if(HasShowDatabaseConnectionGuideHelp())
-                hash += QsG1EnKxrh.GetHashCode();
+                hash += showDatabaseConnectionGuideHelp.GetHashCode();
 
             return hash;
         }

@@ -15,16 +15,16 @@ namespace TeamMateVSTO.Model {
             get {
                 // Example: on a fresh instance the field is null. HideTutorial returns 0, and
                 // HasHideTutorials changes from false to true.
-                if ((this.uwvEPiq4nr.HasValue == false)) {
-                    this.uwvEPiq4nr = ((int)(0));
+                if ((this.hideTutorial.HasValue == false)) {
+                    this.hideTutorial = ((int)(0));
                 }
-                return this.uwvEPiq4nr.Value;
+                return this.hideTutorial.Value;
             }
             // Assigning any value, including 0, makes the option present.
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.uwvEPiq4nr = value;
+                this.hideTutorial = value;
             }
         }
 
@@ -34,13 +34,13 @@ namespace TeamMateVSTO.Model {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearCheckUpdateInterval() {
-            this.ifgEDwe2JV = null;
+            this.checkUpdateInterval = null;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearCheckTMIntegration() {
-            this.RD7Egoq1pP = null;
+            this.checkTMIntegration = null;
         }
         
         /// <summary>
@@ -49,43 +49,43 @@ namespace TeamMateVSTO.Model {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasCheckUpdateInterval() {
-            return (this.ifgEDwe2JV.HasValue == true);
+            return (this.checkUpdateInterval.HasValue == true);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasCheckTMIntegration() {
-            return (this.RD7Egoq1pP.HasValue == true);
+            return (this.checkTMIntegration.HasValue == true);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasCheckDataConnectIntegration() {
-            return (this.s4jEdaVhkj.HasValue == true);
+            return (this.checkDataConnectIntegration.HasValue == true);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasLimitRows() {
-            return (this.U0U1ulnyuE.HasValue == true);
+            return (this.limitRows.HasValue == true);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasPivotMaxRows() {
-            return (this.NkV1HhBjD8.HasValue == true);
+            return (this.pivotMaxRows.HasValue == true);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasReportMaxRows() {
-            return (this.nEd18M90sd.HasValue == true);
+            return (this.reportMaxRows.HasValue == true);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasHideTutorials() {
-            return (this.uwvEPiq4nr.HasValue == true);
+            return (this.hideTutorial.HasValue == true);
         }
         
         /// <summary>
@@ -96,15 +96,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
-                if ((this.TtqEUF73oL.HasValue == false)) {
-                    this.TtqEUF73oL = ((int)(0));
+                if ((this.lastCheckUpdate.HasValue == false)) {
+                    this.lastCheckUpdate = ((int)(0));
                 }
-                return this.TtqEUF73oL.Value;
+                return this.lastCheckUpdate.Value;
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.TtqEUF73oL = value;
+                this.lastCheckUpdate = value;
             }
         }
         
@@ -115,15 +115,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
-                if ((this.by0EiZDRxQ.HasValue == false)) {
-                    this.by0EiZDRxQ = ((int)(0));
+                if ((this.lastDomainCheck.HasValue == false)) {
+                    this.lastDomainCheck = ((int)(0));
                 }
-                return this.by0EiZDRxQ.Value;
+                return this.lastDomainCheck.Value;
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.by0EiZDRxQ = value;
+                this.lastDomainCheck = value;
             }
         }
         
@@ -133,19 +133,19 @@ namespace TeamMateVSTO.Model {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearLastCheckUpdate() {
-            this.TtqEUF73oL = null;
+            this.lastCheckUpdate = null;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasLastCheckUpdate() {
-            return (this.TtqEUF73oL.HasValue == true);
+            return (this.lastCheckUpdate.HasValue == true);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasLastDomainCheck() {
-            return (this.by0EiZDRxQ.HasValue == true);
+            return (this.lastDomainCheck.HasValue == true);
         }
         
         /// <summary>
@@ -160,26 +160,26 @@ namespace TeamMateVSTO.Model {
                 // An unset byte reads as false, and the getter writes 0 back into the field. After
                 // the first read HasTurnOffSplashScreen returns true even though nothing assigned
                 // the option.
-                if ((this.bSLEk3ueDf == 255)) {
-                    this.bSLEk3ueDf = 0;
+                if ((this.turnOffSplashScreen == 255)) {
+                    this.turnOffSplashScreen = 0;
                 }
                 // Any byte other than 1 reads as false. The shown code only ever stores 0, 1 or
                 // 255.
-                return (this.bSLEk3ueDf == 1);
+                return (this.turnOffSplashScreen == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
                 // The setter only ever writes 0 or 1, never 255, so assigning always makes the
                 // option present. Convert.ToByte on 0 or 1 cannot overflow.
-                this.bSLEk3ueDf = System.Convert.ToByte(value ? 1 : 0);
+                this.turnOffSplashScreen = System.Convert.ToByte(value ? 1 : 0);
             }
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearTurnOffSplashScreen() {
-            this.bSLEk3ueDf = ((byte)(255));
+            this.turnOffSplashScreen = ((byte)(255));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -187,7 +187,7 @@ namespace TeamMateVSTO.Model {
         public bool HasTurnOffSplashScreen() {
             // Compare against the 255 sentinel rather than 0, because 0 is a stored false and
             // still counts as present.
-            return (this.bSLEk3ueDf != 255);
+            return (this.turnOffSplashScreen != 255);
         }
 
         public bool DisableSheetChecker
@@ -196,17 +196,17 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get
             {
-                if ((this.w12E9TlXZn == 255))
+                if ((this.disableSheetChecker == 255))
                 {
-                    this.w12E9TlXZn = 0;
+                    this.disableSheetChecker = 0;
                 }
-                return (this.w12E9TlXZn == 1);
+                return (this.disableSheetChecker == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set
             {
-                this.w12E9TlXZn = System.Convert.ToByte(value ? 1 : 0);
+                this.disableSheetChecker = System.Convert.ToByte(value ? 1 : 0);
             }
         }
 
@@ -214,14 +214,14 @@ namespace TeamMateVSTO.Model {
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearDisableSheetChecker()
         {
-            this.w12E9TlXZn = ((byte)(255));
+            this.disableSheetChecker = ((byte)(255));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasDisableSheetChecker()
         {
-            return (this.w12E9TlXZn != 255);
+            return (this.disableSheetChecker != 255);
         }
 
         /// <summary>
@@ -238,11 +238,11 @@ namespace TeamMateVSTO.Model {
             {
                 // Callers never get null back, even after the option is cleared or null is
                 // assigned.
-                if ((this.NPXEJfq8Gv == null))
+                if ((this.fields == null))
                 {
-                    this.NPXEJfq8Gv = new System.Collections.Generic.List<string>();
+                    this.fields = new System.Collections.Generic.List<string>();
                 }
-                return this.NPXEJfq8Gv;
+                return this.fields;
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
@@ -250,7 +250,7 @@ namespace TeamMateVSTO.Model {
             {
                 // Assigning null leaves the option unset. The next read replaces it with a new
                 // empty list.
-                this.NPXEJfq8Gv = value;
+                this.fields = value;
             }
         }
 
@@ -258,7 +258,7 @@ namespace TeamMateVSTO.Model {
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearDisabledSheetCheckerTests()
         {
-            this.NPXEJfq8Gv = null;
+            this.fields = null;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -268,7 +268,7 @@ namespace TeamMateVSTO.Model {
             // Presence is non-null, not non-empty. Example: after one read of
             // DisabledSheetCheckerTests with no entries added, this returns true. The string
             // options below treat empty as absent.
-            return (this.NPXEJfq8Gv != null);
+            return (this.fields != null);
         }
 
         /// <summary>
@@ -281,15 +281,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
                 // Default for an unset byte is 1 here, not 0.
-                if ((this.Hu212jppIE == 255)) {
-                    this.Hu212jppIE = 1;
+                if ((this.searchTMA == 255)) {
+                    this.searchTMA = 1;
                 }
-                return (this.Hu212jppIE == 1);
+                return (this.searchTMA == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.Hu212jppIE = System.Convert.ToByte(value ? 1 : 0);
+                this.searchTMA = System.Convert.ToByte(value ? 1 : 0);
             }
         }
         
@@ -298,15 +298,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
                 // Unset reads as true and is stored as 1.
-                if ((this.hYuEz0Yqwy == 255)) {
-                    this.hYuEz0Yqwy = 1;
+                if ((this.searchUser == 255)) {
+                    this.searchUser = 1;
                 }
-                return (this.hYuEz0Yqwy == 1);
+                return (this.searchUser == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.hYuEz0Yqwy = System.Convert.ToByte(value ? 1 : 0);
+                this.searchUser = System.Convert.ToByte(value ? 1 : 0);
             }
         }
         
@@ -315,15 +315,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
                 // Unset reads as true and is stored as 1.
-                if ((this.kZXEbRlLh1 == 255)) {
-                    this.kZXEbRlLh1 = 1;
+                if ((this.searchCompany == 255)) {
+                    this.searchCompany = 1;
                 }
-                return (this.kZXEbRlLh1 == 1);
+                return (this.searchCompany == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.kZXEbRlLh1 = System.Convert.ToByte(value ? 1 : 0);
+                this.searchCompany = System.Convert.ToByte(value ? 1 : 0);
             }
         }
         
@@ -335,15 +335,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
-                if ((this.S1TEXZDcB3 == 255)) {
-                    this.S1TEXZDcB3 = 0;
+                if ((this.sortColumnOnDoubleClick == 255)) {
+                    this.sortColumnOnDoubleClick = 0;
                 }
-                return (this.S1TEXZDcB3 == 1);
+                return (this.sortColumnOnDoubleClick == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.S1TEXZDcB3 = System.Convert.ToByte(value ? 1 : 0);
+                this.sortColumnOnDoubleClick = System.Convert.ToByte(value ? 1 : 0);
             }
         }
         
@@ -354,15 +354,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
-                if ((this.KFG1Z05UWp == 255)) {
-                    this.KFG1Z05UWp = 0;
+                if ((this.addScreenshot == 255)) {
+                    this.addScreenshot = 0;
                 }
-                return (this.KFG1Z05UWp == 1);
+                return (this.addScreenshot == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.KFG1Z05UWp = System.Convert.ToByte(value ? 1 : 0);
+                this.addScreenshot = System.Convert.ToByte(value ? 1 : 0);
             }
         }
 
@@ -375,17 +375,17 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get
             {
-                if ((this.t9u1N7Lo8C == 255))
+                if ((this.forceDb == 255))
                 {
-                    this.t9u1N7Lo8C = 0;
+                    this.forceDb = 0;
                 }
-                return (this.t9u1N7Lo8C == 1);
+                return (this.forceDb == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set
             {
-                this.t9u1N7Lo8C = System.Convert.ToByte(value ? 1 : 0);
+                this.forceDb = System.Convert.ToByte(value ? 1 : 0);
             }
         }
 
@@ -398,18 +398,18 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get
             {
-                if ((this.nRm1hVMx1F == 255))
+                if ((this.defineColumns == 255))
                 {
                     // Unset reads as true and is stored as 1.
-                    this.nRm1hVMx1F = 1;
+                    this.defineColumns = 1;
                 }
-                return (this.nRm1hVMx1F == 1);
+                return (this.defineColumns == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set
             {
-                this.nRm1hVMx1F = System.Convert.ToByte(value ? 1 : 0);
+                this.defineColumns = System.Convert.ToByte(value ? 1 : 0);
             }
         }
         
@@ -417,90 +417,90 @@ namespace TeamMateVSTO.Model {
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearSortColumnOnDoubleClick() {
             // Back to 255, so the next read applies the false default again.
-            this.S1TEXZDcB3 = ((byte)(255));
+            this.sortColumnOnDoubleClick = ((byte)(255));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasSortColumnOnDoubleClick() {
-            return (this.S1TEXZDcB3 != 255);
+            return (this.sortColumnOnDoubleClick != 255);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearAddScreenshot() {
-            this.KFG1Z05UWp = ((byte)(255));
+            this.addScreenshot = ((byte)(255));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearForceDb()
         {
-            this.t9u1N7Lo8C = ((byte)(255));
+            this.forceDb = ((byte)(255));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearDefineColumns()
         {
-            this.nRm1hVMx1F = ((byte)(255));
+            this.defineColumns = ((byte)(255));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasAddScreenshot() {
-            return (this.KFG1Z05UWp != 255);
+            return (this.addScreenshot != 255);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasForceDb()
         {
-            return (this.t9u1N7Lo8C != 255);
+            return (this.forceDb != 255);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasDefineColumns()
         {
-            return (this.nRm1hVMx1F != 255);
+            return (this.defineColumns != 255);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearSearchTMA() {
             // Back to 255, so the next read of SearchTMA stores and returns true.
-            this.Hu212jppIE = ((byte)(255));
+            this.searchTMA = ((byte)(255));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasSearchTMA() {
-            return (this.Hu212jppIE != 255);
+            return (this.searchTMA != 255);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearSearchUser() {
-            this.hYuEz0Yqwy = ((byte)(255));
+            this.searchUser = ((byte)(255));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearSearchCompany() {
-            this.kZXEbRlLh1 = ((byte)(255));
+            this.searchCompany = ((byte)(255));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasSearchUser() {
-            return (this.hYuEz0Yqwy != 255);
+            return (this.searchUser != 255);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasSearchCompany() {
-            return (this.kZXEbRlLh1 != 255);
+            return (this.searchCompany != 255);
         }
 
         /// <summary>
@@ -512,17 +512,17 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get
             {
-                if ((this.Ict13YsCKy == 255))
+                if ((this.sortColumnOnDoubleClickConfirmed == 255))
                 {
-                    this.Ict13YsCKy = 0;
+                    this.sortColumnOnDoubleClickConfirmed = 0;
                 }
-                return (this.Ict13YsCKy == 1);
+                return (this.sortColumnOnDoubleClickConfirmed == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set
             {
-                this.Ict13YsCKy = System.Convert.ToByte(((value) ? 1 : 0));
+                this.sortColumnOnDoubleClickConfirmed = System.Convert.ToByte(((value) ? 1 : 0));
             }
         }
 
@@ -530,14 +530,14 @@ namespace TeamMateVSTO.Model {
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearSortColumnOnDoubleClickConfirmed()
         {
-            this.Ict13YsCKy = ((byte)(255));
+            this.sortColumnOnDoubleClickConfirmed = ((byte)(255));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasSortColumnOnDoubleClickConfirmed()
         {
-            return (this.Ict13YsCKy != 255);
+            return (this.sortColumnOnDoubleClickConfirmed != 255);
         }
 
         /// <summary>
@@ -549,17 +549,17 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get
             {
-                if ((this.JCZ1ohHlH9 == 255))
+                if ((this.showQuickStats == 255))
                 {
-                    this.JCZ1ohHlH9 = 0;
+                    this.showQuickStats = 0;
                 }
-                return (this.JCZ1ohHlH9 == 1);
+                return (this.showQuickStats == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set
             {
-                this.JCZ1ohHlH9 = System.Convert.ToByte(value ? 1 : 0);
+                this.showQuickStats = System.Convert.ToByte(value ? 1 : 0);
             }
         }
 
@@ -572,17 +572,17 @@ namespace TeamMateVSTO.Model {
 			[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 			get
 			{
-				if ((this.oMN1095NB0 == 255))
+				if ((this.showAdvanced == 255))
 				{
-					this.oMN1095NB0 = 0;
+					this.showAdvanced = 0;
 				}
-				return (this.oMN1095NB0 == 1);
+				return (this.showAdvanced == 1);
 			}
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 			set
 			{
-				this.oMN1095NB0 = System.Convert.ToByte(value ? 1 : 0);
+				this.showAdvanced = System.Convert.ToByte(value ? 1 : 0);
 			}
 		}
 
@@ -595,18 +595,18 @@ namespace TeamMateVSTO.Model {
 			[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 			get
 			{
-				if ((this.N4k1Vtm97i == 255))
+				if ((this.showValidation == 255))
 				{
 					// Unset reads as true and is stored as 1.
-					this.N4k1Vtm97i = 1;
+					this.showValidation = 1;
 				}
-				return (this.N4k1Vtm97i == 1);
+				return (this.showValidation == 1);
 			}
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 			set
 			{
-				this.N4k1Vtm97i = System.Convert.ToByte(value ? 1 : 0);
+				this.showValidation = System.Convert.ToByte(value ? 1 : 0);
 			}
 		}
 
@@ -619,17 +619,17 @@ namespace TeamMateVSTO.Model {
 			[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 			get
 			{
-				if ((this.hHK1x5CHCG == 255))
+				if ((this.displayExcelTables == 255))
 				{
-					this.hHK1x5CHCG = 0;
+					this.displayExcelTables = 0;
 				}
-				return (this.hHK1x5CHCG == 1);
+				return (this.displayExcelTables == 1);
 			}
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 			set
 			{
-				this.hHK1x5CHCG = System.Convert.ToByte(value ? 1 : 0);
+				this.displayExcelTables = System.Convert.ToByte(value ? 1 : 0);
 			}
 		}
 
@@ -637,33 +637,33 @@ namespace TeamMateVSTO.Model {
 		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 		public bool HasShowAdvancedTables()
 		{
-			return !(this.oMN1095NB0 == 255);
+			return !(this.showAdvanced == 255);
 		}
 
 		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 		public bool HasShowValidation()
 		{
-			return !(this.N4k1Vtm97i == 255);
+			return !(this.showValidation == 255);
 		}
 
 		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 		public void ClearShowAdvancedTables()
 		{
-			this.oMN1095NB0 = ((byte)(255));
+			this.showAdvanced = ((byte)(255));
 		}
 		
 		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 		public void ClearShowValidation()
 		{
-			this.N4k1Vtm97i = ((byte)(255));
+			this.showValidation = ((byte)(255));
 		}
 		[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 		public void ClearShowQuickStats() {
-            this.JCZ1ohHlH9 = ((byte)(255));
+            this.showQuickStats = ((byte)(255));
         }
 
         public bool ShowDisplayExcelTables
@@ -672,13 +672,13 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get
             {
-                return this.veW1n9eQlG;
+                return this.showDisplayExcelTables;
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set
             {
-                this.veW1n9eQlG = value;
+                this.showDisplayExcelTables = value;
             }
         }
 
@@ -688,32 +688,32 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get
             {
-                return this.Udm1L3PIOt;
+                return this.showAdvancedTables;
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set
             {
-                this.Udm1L3PIOt = value;
+                this.showAdvancedTables = value;
             }
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
 		public bool HasShowQuickStats() {
-            return (this.JCZ1ohHlH9 != 255);
+            return (this.showQuickStats != 255);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasShowDisplayExcelTables() {
-            return (this.hHK1x5CHCG != 255);
+            return (this.displayExcelTables != 255);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearShowDisplayExcelTables() {
-            this.hHK1x5CHCG = ((byte)(255));
+            this.displayExcelTables = ((byte)(255));
         }
 
         /// <summary>
@@ -725,17 +725,17 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
-                if ((this.l6l1YRAASo == null)) {
-                    this.l6l1YRAASo = "";
+                if ((this.uiCulture == null)) {
+                    this.uiCulture = "";
                 }
-                return this.l6l1YRAASo;
+                return this.uiCulture;
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
                 // Assigning "" gives the same Has result as clearing. Only a non-empty string
                 // counts as present.
-                this.l6l1YRAASo = value;
+                this.uiCulture = value;
             }
         }
         
@@ -743,7 +743,7 @@ namespace TeamMateVSTO.Model {
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearUICulture() {
             // After clearing, UICulture still returns "" rather than null.
-            this.l6l1YRAASo = null;
+            this.uiCulture = null;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -751,8 +751,8 @@ namespace TeamMateVSTO.Model {
         public bool HasUICulture() {
             // Example: after UICulture = "", this returns false and the getter returns "". After
             // UICulture is set to any non-empty string, this returns true.
-            return ((this.l6l1YRAASo != null) 
-                        && (this.l6l1YRAASo.Length > 0));
+            return ((this.uiCulture != null) 
+                        && (this.uiCulture.Length > 0));
         }
 
         /// <summary>
@@ -763,15 +763,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
-                if ((this.aI31IXhCZd == 255)) {
-                    this.aI31IXhCZd = 0;
+                if ((this.useAddinUndo == 255)) {
+                    this.useAddinUndo = 0;
                 }
-                return (this.aI31IXhCZd == 1);
+                return (this.useAddinUndo == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.aI31IXhCZd = System.Convert.ToByte(value ? 1 : 0);
+                this.useAddinUndo = System.Convert.ToByte(value ? 1 : 0);
             }
         }
 
@@ -782,15 +782,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
-                if ((this.QsG1EnKxrh == 255)) {
-                    this.QsG1EnKxrh = 0;
+                if ((this.showDatabaseConnectionGuideHelp == 255)) {
+                    this.showDatabaseConnectionGuideHelp = 0;
                 }
-                return (this.QsG1EnKxrh == 1);
+                return (this.showDatabaseConnectionGuideHelp == 1);
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.QsG1EnKxrh = System.Convert.ToByte(value ? 1 : 0);
+                this.showDatabaseConnectionGuideHelp = System.Convert.ToByte(value ? 1 : 0);
             }
         }
         
@@ -800,25 +800,25 @@ namespace TeamMateVSTO.Model {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearUseUndo() {
-            this.aI31IXhCZd = ((byte)(255));
+            this.useAddinUndo = ((byte)(255));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasAddinUndo() {
-            return (this.aI31IXhCZd != 255);
+            return (this.useAddinUndo != 255);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasShowDatabaseConnectionGuideHelp() {
-            return (this.QsG1EnKxrh != 255);
+            return (this.showDatabaseConnectionGuideHelp != 255);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public void ClearShowDatabaseConnectionGuideHelp() {
-            this.QsG1EnKxrh = ((byte)(255));
+            this.showDatabaseConnectionGuideHelp = ((byte)(255));
         }
         
         /// <summary>
@@ -829,15 +829,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
-                if ((this.fjI11ohPkm == null)) {
-                    this.fjI11ohPkm = "";
+                if ((this.thousandSeparator == null)) {
+                    this.thousandSeparator = "";
                 }
-                return this.fjI11ohPkm;
+                return this.thousandSeparator;
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.fjI11ohPkm = value;
+                this.thousandSeparator = value;
             }
         }
         
@@ -848,15 +848,15 @@ namespace TeamMateVSTO.Model {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             get {
-                if ((this.BZ91KYpr9e == null)) {
-                    this.BZ91KYpr9e = "";
+                if ((this.decimalSeparator == null)) {
+                    this.decimalSeparator = "";
                 }
-                return this.BZ91KYpr9e;
+                return this.decimalSeparator;
             }
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
             set {
-                this.BZ91KYpr9e = value;
+                this.decimalSeparator = value;
             }
         }
         
@@ -865,15 +865,15 @@ namespace TeamMateVSTO.Model {
         public bool HasDecimalSeparator() {
             // Both null and "" count as no separator. Callers that need a fallback should test
             // this first, not the getter, which returns "" in both cases.
-            return ((this.BZ91KYpr9e != null) 
-                        && (this.BZ91KYpr9e.Length > 0));
+            return ((this.decimalSeparator != null) 
+                        && (this.decimalSeparator.Length > 0));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1081:AvoidExplicitNullDelegateArguments")]
         public bool HasThousandSeparator() {
-            return ((this.fjI11ohPkm != null) 
-                        && (this.fjI11ohPkm.Length > 0));
+            return ((this.thousandSeparator != null) 
+                        && (this.thousandSeparator.Length > 0));
         }
         
         /// <summary>

@@ -146,7 +146,7 @@ namespace TeamMateVSTO.Model
                 {
                     // The target is the current input format, so that must already be set to the
                     // new format before this is called.
-                    dd.Value = ConvertDates(dd.Value, oldFormats, gjjE4y9qaL);
+                    dd.Value = ConvertDates(dd.Value, oldFormats, dateFormat);
                 }
             }
         }
@@ -158,110 +158,110 @@ namespace TeamMateVSTO.Model
             {
                 // A missing index reads as 0 and is stored, so after the first read
                 // HasActiveEngagementIndex returns true.
-                if (!PXtEaoaMap.HasValue)
+                if (!activeEngagementIndex.HasValue)
                 {
-                    PXtEaoaMap = 0;
+                    activeEngagementIndex = 0;
                 }
-                return PXtEaoaMap.Value;
+                return activeEngagementIndex.Value;
             }
-            set => PXtEaoaMap = value;
+            set => activeEngagementIndex = value;
         }
 
         public void ClearActiveEngagementIndex()
         {
-            PXtEaoaMap = null;
+            activeEngagementIndex = null;
         }
 
         public bool HasActiveEngagementIndex()
         {
-            return PXtEaoaMap.HasValue;
+            return activeEngagementIndex.HasValue;
         }
         public System.Collections.Generic.List<IEngagementData> Engagements
         {
             // Reading creates and keeps an empty list, so HasEngagements becomes true after any
             // read even with no engagements.
-            get => wsOETVHFPb ?? (wsOETVHFPb = new System.Collections.Generic.List<IEngagementData>(0));
-            set => wsOETVHFPb = value;
+            get => companies ?? (companies = new System.Collections.Generic.List<IEngagementData>(0));
+            set => companies = value;
         }
 
         public void ClearEngagements()
         {
-            wsOETVHFPb = null;
+            companies = null;
         }
 
         public bool HasEngagements()
         {
-            return wsOETVHFPb != null;
+            return companies != null;
         }
         public string NumberFormat
         {
-            get => cctEtH2hjd ?? (cctEtH2hjd = "");
-            set => cctEtH2hjd = value;
+            get => numberFormat ?? (numberFormat = "");
+            set => numberFormat = value;
         }
 
         public void ClearNumberFormat()
         {
-            cctEtH2hjd = null;
+            numberFormat = null;
         }
 
         public bool HasNumberFormat()
         {
             // Unlike the list members, an empty string counts as absent here.
-            return cctEtH2hjd != null && cctEtH2hjd.Length > 0;
+            return numberFormat != null && numberFormat.Length > 0;
         }
         public string LargeFileCellsOver
         {
-            get => IpsEcF48si ?? (IpsEcF48si = "");
-            set => IpsEcF48si = value;
+            get => largeFileCellsOver ?? (largeFileCellsOver = "");
+            set => largeFileCellsOver = value;
         }
         public string DefaultDatabaseFolder
         {
             get
             {
-                if (string.IsNullOrEmpty(VLJEs7GMo7))
+                if (string.IsNullOrEmpty(defaultDatabaseFolder))
                 {
                     // Defaults to a folder under the user's Documents folder, named by a localized
                     // resource. Once a value is stored it is kept.
-                    VLJEs7GMo7 = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + Localization.MessagesRes.TMA;
+                    defaultDatabaseFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + Localization.MessagesRes.TMA;
                 }
-                return VLJEs7GMo7;
+                return defaultDatabaseFolder;
             }
-            set => VLJEs7GMo7 = value;
+            set => defaultDatabaseFolder = value;
         }
         public int LargeFileEnabled
         {
-            get => dxWErHYUsp;
-            set => dxWErHYUsp = value;
+            get => largeFileEnabled;
+            set => largeFileEnabled = value;
         }
         public FormatText IntputDatesNameFormatText
         {
             get
             {
                 // An unset value reads as FormatText.None and is stored.
-                if (!iDsERyJZMv.HasValue)
+                if (!inputDatesNameFormatText.HasValue)
                 {
-                    iDsERyJZMv = FormatText.None;
+                    inputDatesNameFormatText = FormatText.None;
                 }
-                return iDsERyJZMv.Value;
+                return inputDatesNameFormatText.Value;
             }
-            set => iDsERyJZMv = value;
+            set => inputDatesNameFormatText = value;
         }
         public string DateFormat
         {
-            get => bYXEmeenVx ?? (bYXEmeenVx = String.Empty);
-            set => bYXEmeenVx = value;
+            get => dateFormatText ?? (dateFormatText = String.Empty);
+            set => dateFormatText = value;
         }
 
         public DateFormats InputDateFormat
         {
-            get => gjjE4y9qaL;
+            get => dateFormat;
             set
             {
                 // The input format is mirrored into InputPublicDateFormat on every set, even when
                 // the value is unchanged.
-                if (gjjE4y9qaL != value)
+                if (dateFormat != value)
                 {
-                    gjjE4y9qaL = value;
+                    dateFormat = value;
                 }
                 InputPublicDateFormat = value;
             }
@@ -269,99 +269,99 @@ namespace TeamMateVSTO.Model
 
         public void ClearDateFormat()
         {
-            bYXEmeenVx = null;
+            dateFormatText = null;
         }
 
         public bool HasDateFormat()
         {
-            return bYXEmeenVx != null && bYXEmeenVx.Length > 0;
+            return dateFormatText != null && dateFormatText.Length > 0;
         }
         public string CurrencyFormat
         {
-            get => bxTElZ9Jlr ?? (bxTElZ9Jlr = "");
-            set => bxTElZ9Jlr = value;
+            get => currencyFormat ?? (currencyFormat = "");
+            set => currencyFormat = value;
         }
 
         public void ClearCurrencyFormat()
         {
-            bxTElZ9Jlr = null;
+            currencyFormat = null;
         }
 
         public bool HasCurrencyFormat()
         {
-            return bxTElZ9Jlr != null && bxTElZ9Jlr.Length > 0;
+            return currencyFormat != null && currencyFormat.Length > 0;
         }
         public string PreparerName
         {
-            get => zVSECpInDx ?? (zVSECpInDx = "");
-            set => zVSECpInDx = value;
+            get => preparerName ?? (preparerName = "");
+            set => preparerName = value;
         }
 
         public int ReportMaxRows
         {
             get
             {
-                if (!nEd18M90sd.HasValue)
+                if (!reportMaxRows.HasValue)
                 {
                     // Defaults to 50000 rows when unset.
-                    nEd18M90sd = 50000;
+                    reportMaxRows = 50000;
                 }
-                return nEd18M90sd.Value;
+                return reportMaxRows.Value;
             }
-            set => nEd18M90sd = value;
+            set => reportMaxRows = value;
         }
 
         public int PivotMaxRows
         {
             get
             {
-                if (!NkV1HhBjD8.HasValue)
+                if (!pivotMaxRows.HasValue)
                 {
-                    NkV1HhBjD8 = 50000;
+                    pivotMaxRows = 50000;
                 }
-                return NkV1HhBjD8.Value;
+                return pivotMaxRows.Value;
             }
-            set => NkV1HhBjD8 = value;
+            set => pivotMaxRows = value;
         }
 
         public void ClearPreparerName()
         {
-            zVSECpInDx = null;
+            preparerName = null;
         }
 
         public bool HasPreparerName()
         {
-            return zVSECpInDx != null && zVSECpInDx.Length > 0;
+            return preparerName != null && preparerName.Length > 0;
         }
         public string HeaderCompanyName
         {
-            get => wPMEfPvvQV ?? (wPMEfPvvQV = "");
-            set => wPMEfPvvQV = value;
+            get => headerCompanyName ?? (headerCompanyName = "");
+            set => headerCompanyName = value;
         }
 
         public void ClearHeaderCompanyName()
         {
-            wPMEfPvvQV = null;
+            headerCompanyName = null;
         }
 
         public bool HasHeaderCompanyName()
         {
-            return wPMEfPvvQV != null && wPMEfPvvQV.Length > 0;
+            return headerCompanyName != null && headerCompanyName.Length > 0;
         }
         public string HeaderImagePath
         {
-            get => RblEOQwtiy ?? (RblEOQwtiy = "");
-            set => RblEOQwtiy = value;
+            get => headerImagePath ?? (headerImagePath = "");
+            set => headerImagePath = value;
         }
 
         public void ClearHeaderImagePath()
         {
-            RblEOQwtiy = null;
+            headerImagePath = null;
         }
 
         public bool HasHeaderImagePath()
         {
-            return RblEOQwtiy != null && RblEOQwtiy.Length > 0;
+            return headerImagePath != null && headerImagePath.Length > 0;
         }
         public bool HeaderUseCompanyName
         {
@@ -369,147 +369,147 @@ namespace TeamMateVSTO.Model
             {
                 // byte.MaxValue marks "not set"; 1 is true and 0 false. A read of an unset value
                 // stores 0, so it then counts as set.
-                if (Rg2EMZGV2B == byte.MaxValue)
+                if (headerUseCompanyName == byte.MaxValue)
                 {
-                    Rg2EMZGV2B = 0;
+                    headerUseCompanyName = 0;
                 }
-                return Rg2EMZGV2B == 1;
+                return headerUseCompanyName == 1;
             }
-            set => Rg2EMZGV2B = value ? (byte)1 : (byte)0;
+            set => headerUseCompanyName = value ? (byte)1 : (byte)0;
         }
 
         public void ClearHeaderUseCompanyName()
         {
             // Resets to the unset marker rather than to false.
-            Rg2EMZGV2B = byte.MaxValue;
+            headerUseCompanyName = byte.MaxValue;
         }
 
         public bool HasHeaderUseCompanyName()
         {
-            return Rg2EMZGV2B != byte.MaxValue;
+            return headerUseCompanyName != byte.MaxValue;
         }
 
         public System.Collections.Generic.List<IDateData> Dates
         {
-            get => P6iEeJxdIU ?? (P6iEeJxdIU = new System.Collections.Generic.List<IDateData>(0));
-            set => P6iEeJxdIU = value;
+            get => dates ?? (dates = new System.Collections.Generic.List<IDateData>(0));
+            set => dates = value;
         }
 
         public void ClearDates()
         {
-            P6iEeJxdIU = null;
+            dates = null;
         }
 
         public bool HasDates()
         {
-            return P6iEeJxdIU != null;
+            return dates != null;
         }
 
         public System.Collections.Generic.List<string> Comments1
         {
-            get => Gj9EjDHwSZ ?? (Gj9EjDHwSZ = new System.Collections.Generic.List<string>(0));
-            set => Gj9EjDHwSZ = value;
+            get => itemList ?? (itemList = new System.Collections.Generic.List<string>(0));
+            set => itemList = value;
         }
 
         public void ClearComments()
         {
-            Gj9EjDHwSZ = null;
+            itemList = null;
         }
 
         public bool HasComments()
         {
-            return Gj9EjDHwSZ != null;
+            return itemList != null;
         }
 
         public bool RenameShowDetailsReport
         {
             get
             {
-                if (oelEQnOsT3 == byte.MaxValue)
+                if (renameShowDetailsReport == byte.MaxValue)
                 {
-                    oelEQnOsT3 = 0;
+                    renameShowDetailsReport = 0;
                 }
-                return oelEQnOsT3 == 1;
+                return renameShowDetailsReport == 1;
             }
-            set => oelEQnOsT3 = value ? (byte)1 : (byte)0;
+            set => renameShowDetailsReport = value ? (byte)1 : (byte)0;
         }
 
         public void ClearRenameShowDetailsReport()
         {
-            oelEQnOsT3 = byte.MaxValue;
+            renameShowDetailsReport = byte.MaxValue;
         }
 
         public bool HasRenameShowDetailsReport()
         {
-            return oelEQnOsT3 != byte.MaxValue;
+            return renameShowDetailsReport != byte.MaxValue;
         }
         public string CurrencySymbol
         {
-            get => WHOE5WokGv ?? (WHOE5WokGv = "");
-            set => WHOE5WokGv = value;
+            get => currencySymbol ?? (currencySymbol = "");
+            set => currencySymbol = value;
         }
 
         public void ClearCurrencySymbol()
         {
-            WHOE5WokGv = null;
+            currencySymbol = null;
         }
 
         public bool HasCurrencySymbol()
         {
-            return WHOE5WokGv != null && WHOE5WokGv.Length > 0;
+            return currencySymbol != null && currencySymbol.Length > 0;
         }
         public int CheckUpdateInterval
         {
             get
             {
-                if (!ifgEDwe2JV.HasValue)
+                if (!checkUpdateInterval.HasValue)
                 {
-                    ifgEDwe2JV = 0;
+                    checkUpdateInterval = 0;
                 }
-                return ifgEDwe2JV.Value;
+                return checkUpdateInterval.Value;
             }
-            set => ifgEDwe2JV = value;
+            set => checkUpdateInterval = value;
         }
 
         public int CheckTMIntegration
         {
             get
             {
-                if (!RD7Egoq1pP.HasValue)
+                if (!checkTMIntegration.HasValue)
                 {
-                    RD7Egoq1pP = 0;
+                    checkTMIntegration = 0;
                 }
-                return RD7Egoq1pP.Value;
+                return checkTMIntegration.Value;
             }
-            set => RD7Egoq1pP = value;
+            set => checkTMIntegration = value;
         }
 
         public int CheckDataConnectIntegration
         {
             get
             {
-                if (!s4jEdaVhkj.HasValue)
+                if (!checkDataConnectIntegration.HasValue)
                 {
                     // Unlike the other integration checks, this one defaults to 1.
-                    s4jEdaVhkj = 1;
+                    checkDataConnectIntegration = 1;
                 }
-                return s4jEdaVhkj.Value;
+                return checkDataConnectIntegration.Value;
             }
-            set => s4jEdaVhkj = value;
+            set => checkDataConnectIntegration = value;
         }
 
         public int LimitRows
         {
             get
             {
-                if (!U0U1ulnyuE.HasValue)
+                if (!limitRows.HasValue)
                 {
                     // Defaults to 1000 rows when unset.
-                    U0U1ulnyuE = 1000;
+                    limitRows = 1000;
                 }
-                return U0U1ulnyuE.Value;
+                return limitRows.Value;
             }
-            set => U0U1ulnyuE = value;
+            set => limitRows = value;
         }
         #endregion
     }
