@@ -70,8 +70,8 @@ namespace TeamMateVSTO.Model
             // touched.
             if (ChartType == ChartTypeEnum.Pie)
             {
-                QgDuApXCsf = false;
-                Y8KYJXM1Zv = GridLinesEnum.xAxis_yAxis;
+                _hasGridLines = false;
+                _gridLines = GridLinesEnum.xAxis_yAxis;
                 return;
             }
 
@@ -88,22 +88,22 @@ namespace TeamMateVSTO.Model
             bool IsYAxis = !IsNull(Axis_Y.MajorGridlines);
 
             // The flag is assumed on and switched back off only when neither axis has major
-            // gridlines. In that case Y8KYJXM1Zv keeps its old value.
-            QgDuApXCsf = true;
+            // gridlines. In that case _gridLines keeps its old value.
+            _hasGridLines = true;
 
             if (IsXAxis && IsYAxis)
             {
-                Y8KYJXM1Zv = GridLinesEnum.xAxis_yAxis; return;
+                _gridLines = GridLinesEnum.xAxis_yAxis; return;
             }
             if (IsXAxis && IsYAxis == false)
             {
-                Y8KYJXM1Zv = GridLinesEnum.xAxis_only; return;
+                _gridLines = GridLinesEnum.xAxis_only; return;
             }
             if (IsYAxis)
             {
-                Y8KYJXM1Zv = GridLinesEnum.yAxis_only; return;
+                _gridLines = GridLinesEnum.yAxis_only; return;
             }
-            QgDuApXCsf = false;
+            _hasGridLines = false;
         }
 
         /// <summary>
@@ -163,9 +163,9 @@ namespace TeamMateVSTO.Model
                 UpdateGrid();
                 UpdateLegend();
 
-                IncludeBlanks = oINuEYy2Tj;
+                IncludeBlanks = includeBlanks;
 
-                Title = Fs2uFjhfUk;
+                Title = _Title;
 
                 UpdateSeriesFillWidthStyle(false);
 
@@ -186,10 +186,10 @@ namespace TeamMateVSTO.Model
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ReadLegend()
         {
-            cdwuGFROm2 = ActiveChart.HasLegend;
-            // Without a legend, Cs5u18aMPO keeps its previous value and only the on/off flag is
+            _hasLegend = ActiveChart.HasLegend;
+            // Without a legend, _legend keeps its previous value and only the on/off flag is
             // refreshed.
-            if (cdwuGFROm2)
+            if (_hasLegend)
             {
                 XlLegendPosition lp = ActiveChart.Legend.Position;
                 bool flagIn = ActiveChart.Legend.IncludeInLayout;
@@ -197,12 +197,12 @@ namespace TeamMateVSTO.Model
                 // IncludeInLayout does not change the result. Left and right map to the same value
                 // whether or not the legend overlays the plot, so the overlay options are never
                 // read back.
-                if (lp == XlLegendPosition.xlLegendPositionLeft && !flagIn) Cs5u18aMPO = LegendEnum.Left;
-                if (lp == XlLegendPosition.xlLegendPositionBottom) Cs5u18aMPO = LegendEnum.Bottom;
-                if (lp == XlLegendPosition.xlLegendPositionLeft && flagIn) Cs5u18aMPO = LegendEnum.Left;
-                if (lp == XlLegendPosition.xlLegendPositionRight && flagIn) Cs5u18aMPO = LegendEnum.Right;
-                if (lp == XlLegendPosition.xlLegendPositionTop) Cs5u18aMPO = LegendEnum.Top;
-                if (lp == XlLegendPosition.xlLegendPositionRight && !flagIn) Cs5u18aMPO = LegendEnum.Right;
+                if (lp == XlLegendPosition.xlLegendPositionLeft && !flagIn) _legend = LegendEnum.Left;
+                if (lp == XlLegendPosition.xlLegendPositionBottom) _legend = LegendEnum.Bottom;
+                if (lp == XlLegendPosition.xlLegendPositionLeft && flagIn) _legend = LegendEnum.Left;
+                if (lp == XlLegendPosition.xlLegendPositionRight && flagIn) _legend = LegendEnum.Right;
+                if (lp == XlLegendPosition.xlLegendPositionTop) _legend = LegendEnum.Top;
+                if (lp == XlLegendPosition.xlLegendPositionRight && !flagIn) _legend = LegendEnum.Right;
             }
         }
 

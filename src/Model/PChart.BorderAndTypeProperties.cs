@@ -25,16 +25,16 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.uTcun1H9h7;
+				return this._lineDashStyle;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				// Each styled setter updates the live chart only when the value really changes,
 				// which avoids extra calls into Excel.
-				if (this.uTcun1H9h7 != value)
+				if (this._lineDashStyle != value)
 				{
-					this.uTcun1H9h7 = value;
+					this._lineDashStyle = value;
 					this.UpdateLine(false);
 				}
 			}
@@ -45,14 +45,14 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.OdeYMl2K01;
+				return this._borderColor;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				if (this.OdeYMl2K01 != value)
+				if (this._borderColor != value)
 				{
-					this.OdeYMl2K01 = value;
+					this._borderColor = value;
 					this.UpdateBorder(false);
 				}
 			}
@@ -63,14 +63,14 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.XIDuLEZotI;
+				return this._markerForeColor;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				if (this.XIDuLEZotI != value)
+				if (this._markerForeColor != value)
 				{
-					this.XIDuLEZotI = value;
+					this._markerForeColor = value;
 					this.UpdateMarkerBorder(false);
 				}
 			}
@@ -81,14 +81,14 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.Eg8YeF23b5;
+				return this._borderDashStyle;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				if (this.Eg8YeF23b5 != value)
+				if (this._borderDashStyle != value)
 				{
-					this.Eg8YeF23b5 = value;
+					this._borderDashStyle = value;
 					this.UpdateBorder(false);
 				}
 			}
@@ -99,14 +99,14 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.rfZuSNlXnI;
+				return this._markerLineDashStyle;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				if (this.rfZuSNlXnI != value)
+				if (this._markerLineDashStyle != value)
 				{
-					this.rfZuSNlXnI = value;
+					this._markerLineDashStyle = value;
 					this.UpdateMarkerBorder(false);
 				}
 			}
@@ -121,12 +121,12 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.O1surXPClp;
+				return this._formatingVaryMarkerFill;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				this.O1surXPClp = value;
+				this._formatingVaryMarkerFill = value;
 			}
 		}
 
@@ -135,14 +135,14 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.UGIYkY189k;
+				return this._formatingVaryFill;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				if (this.UGIYkY189k != value)
+				if (this._formatingVaryFill != value)
 				{
-					this.UGIYkY189k = value;
+					this._formatingVaryFill = value;
 					this.UpdateFillColor(false);
 				}
 			}
@@ -153,14 +153,14 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.HMtYg0FbTi;
+				return this._fillColor;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				if (this.HMtYg0FbTi != value)
+				if (this._fillColor != value)
 				{
-					this.HMtYg0FbTi = value;
+					this._fillColor = value;
 					this.UpdateFillColor(false);
 				}
 			}
@@ -171,13 +171,13 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.KIKuWR0BGg;
+				return this._subTypeChart;
 			}
 			// This setter, like ChartType, updates the chart type even when the value is the same.
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				this.KIKuWR0BGg = value;
+				this._subTypeChart = value;
 				this.UpdateChartType();
 			}
 		}
@@ -187,12 +187,12 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.owdYQZxrhA;
+				return this._chartType;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				this.owdYQZxrhA = value;
+				this._chartType = value;
 				this.UpdateChartType();
 			}
 		}
@@ -213,12 +213,12 @@ namespace TeamMateVSTO.Model
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.FpRumhTg0A;
+				return this._isValid;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				this.FpRumhTg0A = value;
+				this._isValid = value;
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace TeamMateVSTO.Model
 			this.ReadLegend();
 			// Marks the settings as loaded so a later SetDefaultValue keeps them and does not
 			// reset them to defaults.
-			this.y8qucf8daw = true;
+			this._settingsRead = true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -241,87 +241,87 @@ namespace TeamMateVSTO.Model
 		{
 			// Defaults for the whole chart are filled in only once, and never after ReadSetting
 			// has taken them from the live chart; the per-type rules below run on every call.
-			if (!this.y8qucf8daw)
+			if (!this._settingsRead)
 			{
-				this.y8qucf8daw = true;
-				this.c7pYOlZGij = tColumns.NotUsed;
-				this.FAbu41oeB0 = tColumns.NotUsed;
-				this.FwHupR7GKd = tColumns.NotUsed;
-				this.u55uv1OE7i = Microsoft.Office.Interop.Excel.XlConsolidationFunction.xlCount;
+				this._settingsRead = true;
+				this.rowFields = tColumns.NotUsed;
+				this.colFields = tColumns.NotUsed;
+				this.aggregate = tColumns.NotUsed;
+				this.aggregateType = Microsoft.Office.Interop.Excel.XlConsolidationFunction.xlCount;
 				this.S5UYbFGEZ7 = (this.SjJYzxLwoq = (this.WsQu2wyrl8 = true));
-				this.JyduuJr4Vr = DateTime.MinValue;
-				this.V9VuZcHl59 = DateTime.MinValue;
-				this.Bfou8Vbedh = "";
-				this.qYLuNc3Nfc = "";
-				this.geVuH2DPK9 = "";
+				this.groupStartDate = DateTime.MinValue;
+				this.groupEndDate = DateTime.MinValue;
+				this.groupMin = "";
+				this.groupMax = "";
+				this.groupInterval = "";
 				this.dCGuhSsZrM = "";
 				this.sEhuYoISuW = "";
-				this.AS6uIq9gjF = false;
-				this.dsDuxJjxV0 = false;
-				this.QniYXLkSbF = false;
-				this.HRAYD5qqmc = DataLabelContainEnum.Value;
-				this.Vs4Y5QCQsl = DataLabelEnum.Outside_end;
+				this.isCustomGrouped = false;
+				this.isDateGrouped = false;
+				this.isNumberGrouped = false;
+				this._dataLabelContain = DataLabelContainEnum.Value;
+				this._dataLabel = DataLabelEnum.Outside_end;
 				this._needDataLabel = false;
-				this.b26u3mrKlY = false;
-				this.Bt1uodkP7I = false;
-				this.RnCu05kO6l = false;
-				this.WWZuV5TRgi = false;
-				this.UGIYkY189k = (this.CPeY9HRI1A = true);
-				this.Fs2uFjhfUk = "";
-				this.Cs5u18aMPO = LegendEnum.Right;
-				this.cdwuGFROm2 = false;
-				this.QgDuApXCsf = false;
+				this.isNumberInterval = false;
+				this.isLetterInterval = false;
+				this.isDigitInterval = false;
+				this.isSingleDigitInterval = false;
+				this._formatingVaryFill = (this.CPeY9HRI1A = true);
+				this._Title = "";
+				this._legend = LegendEnum.Right;
+				this._hasLegend = false;
+				this._hasGridLines = false;
 			}
 			// Every chart type other than Pie turns a percentage data label back into a value
 			// label. Pie keeps it and also sets its own flag.
-			switch (this.owdYQZxrhA)
+			switch (this._chartType)
 			{
 			case ChartTypeEnum.Area:
-				this.i2wuwQ7cns = 2;
-				this.QgDuApXCsf = false;
-				this.Cs5u18aMPO = LegendEnum.Right;
-				this.Fs2uFjhfUk = "";
-				if (this.HRAYD5qqmc == DataLabelContainEnum.Percentage)
+				this._chartStyleIndex = 2;
+				this._hasGridLines = false;
+				this._legend = LegendEnum.Right;
+				this._Title = "";
+				if (this._dataLabelContain == DataLabelContainEnum.Percentage)
 				{
-					this.HRAYD5qqmc = DataLabelContainEnum.Value;
+					this._dataLabelContain = DataLabelContainEnum.Value;
 				}
 				break;
 			case ChartTypeEnum.Radar:
-				this.i2wuwQ7cns = 2;
-				this.QgDuApXCsf = false;
-				if (this.HRAYD5qqmc == DataLabelContainEnum.Percentage)
+				this._chartStyleIndex = 2;
+				this._hasGridLines = false;
+				if (this._dataLabelContain == DataLabelContainEnum.Percentage)
 				{
-					this.HRAYD5qqmc = DataLabelContainEnum.Value;
+					this._dataLabelContain = DataLabelContainEnum.Value;
 				}
-				this.Cs5u18aMPO = LegendEnum.Right;
+				this._legend = LegendEnum.Right;
 				break;
 			// Column and Bar also clear the data label need, which the other types leave
 			// unchanged.
 			case ChartTypeEnum.Column:
 			case ChartTypeEnum.Bar:
-				this.i2wuwQ7cns = 2;
+				this._chartStyleIndex = 2;
 				this._needDataLabel = false;
-				this.Cs5u18aMPO = LegendEnum.Right;
-				if (this.HRAYD5qqmc == DataLabelContainEnum.Percentage)
+				this._legend = LegendEnum.Right;
+				if (this._dataLabelContain == DataLabelContainEnum.Percentage)
 				{
-					this.HRAYD5qqmc = DataLabelContainEnum.Value;
+					this._dataLabelContain = DataLabelContainEnum.Value;
 				}
 				break;
 			case ChartTypeEnum.Line:
-				this.i2wuwQ7cns = 2;
-				this.QgDuApXCsf = false;
-				this.Cs5u18aMPO = LegendEnum.Right;
-				if (this.HRAYD5qqmc == DataLabelContainEnum.Percentage)
+				this._chartStyleIndex = 2;
+				this._hasGridLines = false;
+				this._legend = LegendEnum.Right;
+				if (this._dataLabelContain == DataLabelContainEnum.Percentage)
 				{
-					this.HRAYD5qqmc = DataLabelContainEnum.Value;
+					this._dataLabelContain = DataLabelContainEnum.Value;
 				}
 				break;
 			case ChartTypeEnum.Pie:
-				this.i2wuwQ7cns = 2;
-				this.QgDuApXCsf = false;
-				this.cdwuGFROm2 = true;
-				this.Cs5u18aMPO = LegendEnum.Right;
-				this.Fs2uFjhfUk = "";
+				this._chartStyleIndex = 2;
+				this._hasGridLines = false;
+				this._hasLegend = true;
+				this._legend = LegendEnum.Right;
+				this._Title = "";
 				break;
 			}
 		}

@@ -40,7 +40,7 @@ namespace TeamMateVSTO.Model
         public bool SelectChart(Chart chart)
         {
             SetActiveChart(chart);
-            y8qucf8daw = false;
+            _settingsRead = false;
             ReadSetting();
             return true;
         }
@@ -49,7 +49,7 @@ namespace TeamMateVSTO.Model
         {
             string TableName;
 
-            y8qucf8daw = false;
+            _settingsRead = false;
             int rowIndex = SheetHelper.GetLastRowIndex(ActiveSheet);
             int columnIndex = SheetHelper.GetLastColumnIndex(ActiveSheet);
 

@@ -113,7 +113,7 @@ namespace TeamMateVSTO.Model
                     else
                     {
                         serieses.Item(i).Format.Fill.Visible = MsoTriState.msoCTrue;
-                        serieses.Item(i).Format.Fill.ForeColor.RGB = Utils.ColorToRGB(HMtYg0FbTi);
+                        serieses.Item(i).Format.Fill.ForeColor.RGB = Utils.ColorToRGB(_fillColor);
                     }
                 }
                 if (!notClear)
@@ -127,8 +127,8 @@ namespace TeamMateVSTO.Model
         /// </summary>
         public void SetChartType(ChartTypeEnum ct, SubTypeChartEnum sct)
         {
-            KIKuWR0BGg = sct;
-            owdYQZxrhA = ct;
+            _subTypeChart = sct;
+            _chartType = ct;
             UpdateChartType();
             SetDefaultValue();
         }
@@ -140,67 +140,67 @@ namespace TeamMateVSTO.Model
         {
             // Reset first so any Excel type not listed below leaves both at None instead of
             // keeping the previous values.
-            KIKuWR0BGg = SubTypeChartEnum.None;
-            owdYQZxrhA = ChartTypeEnum.None;
+            _subTypeChart = SubTypeChartEnum.None;
+            _chartType = ChartTypeEnum.None;
             Microsoft.Office.Interop.Excel.XlChartType type = ActiveChart.ChartType;
             switch (type)
             {
                 case Microsoft.Office.Interop.Excel.XlChartType.xlArea:
-                    KIKuWR0BGg = SubTypeChartEnum.Area;
-                    owdYQZxrhA = ChartTypeEnum.Area;
+                    _subTypeChart = SubTypeChartEnum.Area;
+                    _chartType = ChartTypeEnum.Area;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlAreaStacked:
-                    KIKuWR0BGg = SubTypeChartEnum.Stacked;
-                    owdYQZxrhA = ChartTypeEnum.Area;
+                    _subTypeChart = SubTypeChartEnum.Stacked;
+                    _chartType = ChartTypeEnum.Area;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlAreaStacked100:
-                    KIKuWR0BGg = SubTypeChartEnum.Stacked100;
-                    owdYQZxrhA = ChartTypeEnum.Area;
+                    _subTypeChart = SubTypeChartEnum.Stacked100;
+                    _chartType = ChartTypeEnum.Area;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlBarClustered:
-                    KIKuWR0BGg = SubTypeChartEnum.Clustered;
-                    owdYQZxrhA = ChartTypeEnum.Bar;
+                    _subTypeChart = SubTypeChartEnum.Clustered;
+                    _chartType = ChartTypeEnum.Bar;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlBarStacked:
-                    KIKuWR0BGg = SubTypeChartEnum.Stacked;
-                    owdYQZxrhA = ChartTypeEnum.Bar;
+                    _subTypeChart = SubTypeChartEnum.Stacked;
+                    _chartType = ChartTypeEnum.Bar;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlBarStacked100:
-                    KIKuWR0BGg = SubTypeChartEnum.Stacked100;
-                    owdYQZxrhA = ChartTypeEnum.Bar;
+                    _subTypeChart = SubTypeChartEnum.Stacked100;
+                    _chartType = ChartTypeEnum.Bar;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlColumnClustered:
-                    KIKuWR0BGg = SubTypeChartEnum.Clustered;
-                    owdYQZxrhA = ChartTypeEnum.Column;
+                    _subTypeChart = SubTypeChartEnum.Clustered;
+                    _chartType = ChartTypeEnum.Column;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlColumnStacked:
-                    KIKuWR0BGg = SubTypeChartEnum.Stacked;
-                    owdYQZxrhA = ChartTypeEnum.Column;
+                    _subTypeChart = SubTypeChartEnum.Stacked;
+                    _chartType = ChartTypeEnum.Column;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlColumnStacked100:
-                    KIKuWR0BGg = SubTypeChartEnum.Stacked100;
-                    owdYQZxrhA = ChartTypeEnum.Column;
+                    _subTypeChart = SubTypeChartEnum.Stacked100;
+                    _chartType = ChartTypeEnum.Column;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlLine:
-                    KIKuWR0BGg = SubTypeChartEnum.Line;
-                    owdYQZxrhA = ChartTypeEnum.Line;
+                    _subTypeChart = SubTypeChartEnum.Line;
+                    _chartType = ChartTypeEnum.Line;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlLineStacked:
-                    KIKuWR0BGg = SubTypeChartEnum.Stacked;
-                    owdYQZxrhA = ChartTypeEnum.Line;
+                    _subTypeChart = SubTypeChartEnum.Stacked;
+                    _chartType = ChartTypeEnum.Line;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlLineStacked100:
-                    KIKuWR0BGg = SubTypeChartEnum.Stacked100;
-                    owdYQZxrhA = ChartTypeEnum.Line;
+                    _subTypeChart = SubTypeChartEnum.Stacked100;
+                    _chartType = ChartTypeEnum.Line;
                     break;
                 // Pie and radar have no stacked or clustered variants, so the subtype is None.
                 case Microsoft.Office.Interop.Excel.XlChartType.xlPie:
-                    KIKuWR0BGg = SubTypeChartEnum.None;
-                    owdYQZxrhA = ChartTypeEnum.Pie;
+                    _subTypeChart = SubTypeChartEnum.None;
+                    _chartType = ChartTypeEnum.Pie;
                     break;
                 case Microsoft.Office.Interop.Excel.XlChartType.xlRadar:
-                    KIKuWR0BGg = SubTypeChartEnum.None;
-                    owdYQZxrhA = ChartTypeEnum.Radar;
+                    _subTypeChart = SubTypeChartEnum.None;
+                    _chartType = ChartTypeEnum.Radar;
                     break;
 
             }

@@ -30,25 +30,25 @@ namespace TeamMateVSTO.Model
             {
                 baseForm = new TeamMateVSTO.Forms.BaseForm();
                 baseForm.Visible = false;
-                HQvuTPT5ir = System.Drawing.Color.FromArgb(74, 126, 187);
+                _baseColor = System.Drawing.Color.FromArgb(74, 126, 187);
             }
             IsValid = true;
             canUpdate_ = true;
             YtouylRQEX = 2;
-            uTcun1H9h7 = MsoLineDashStyle.msoLineSolid;
-            rfZuSNlXnI = MsoLineDashStyle.msoLineSolid;
-            Eg8YeF23b5 = MsoLineDashStyle.msoLineSolid;
-            Y8KYJXM1Zv = GridLinesEnum.yAxis_only;
-            Vs4Y5QCQsl = DataLabelEnum.Above;
-            Cs5u18aMPO = LegendEnum.Bottom;
+            _lineDashStyle = MsoLineDashStyle.msoLineSolid;
+            _markerLineDashStyle = MsoLineDashStyle.msoLineSolid;
+            _borderDashStyle = MsoLineDashStyle.msoLineSolid;
+            _gridLines = GridLinesEnum.yAxis_only;
+            _dataLabel = DataLabelEnum.Above;
+            _legend = LegendEnum.Bottom;
             // All five colors take the base color, so they change with it.
-            HMtYg0FbTi = HQvuTPT5ir;
-            bq7uKSUs8V = HQvuTPT5ir;
-            OdeYMl2K01 = HQvuTPT5ir;
-            XIDuLEZotI = HQvuTPT5ir;
-            pj6uB8Ny0N = HQvuTPT5ir;
+            _fillColor = _baseColor;
+            bq7uKSUs8V = _baseColor;
+            _borderColor = _baseColor;
+            _markerForeColor = _baseColor;
+            pj6uB8Ny0N = _baseColor;
             rx2YUjdMOl = true;
-            UGIYkY189k = true;
+            _formatingVaryFill = true;
             CPeY9HRI1A = true;
             T8WYiVedEf = true;
             sb8YdMhYSS = true;
