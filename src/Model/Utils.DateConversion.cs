@@ -257,26 +257,26 @@ namespace TeamMateVSTO.Model
 				case System.DayOfWeek.Monday:
 					// Each weekday name is read from resources once and then cached. An empty
 					// resource string is read again on every call.
-					if (string.IsNullOrEmpty(Yuv8QnGu11)) { Yuv8QnGu11 = MessagesRes.Exp_Monday; }
-					return Yuv8QnGu11;
+					if (string.IsNullOrEmpty(mondayName)) { mondayName = MessagesRes.Exp_Monday; }
+					return mondayName;
 				case System.DayOfWeek.Tuesday:
-					if (string.IsNullOrEmpty(OZD8dOCCkh)) { OZD8dOCCkh = MessagesRes.Exp_Tuesday; }
-					return OZD8dOCCkh;
+					if (string.IsNullOrEmpty(tuesdayName)) { tuesdayName = MessagesRes.Exp_Tuesday; }
+					return tuesdayName;
 				case System.DayOfWeek.Wednesday:
-					if (string.IsNullOrEmpty(ycx8UR0lfj)) { ycx8UR0lfj = MessagesRes.Exp_Wednesday; }
-					return ycx8UR0lfj;
+					if (string.IsNullOrEmpty(wednesdayName)) { wednesdayName = MessagesRes.Exp_Wednesday; }
+					return wednesdayName;
 				case System.DayOfWeek.Thursday:
-					if (string.IsNullOrEmpty(L4g8gnJTkV)) { L4g8gnJTkV = MessagesRes.Exp_Thursday; }
-					return L4g8gnJTkV;
+					if (string.IsNullOrEmpty(thursdayName)) { thursdayName = MessagesRes.Exp_Thursday; }
+					return thursdayName;
 				case System.DayOfWeek.Friday:
-					if (string.IsNullOrEmpty(A3F8jjWl8F)) { A3F8jjWl8F = MessagesRes.Exp_Friday; }
-					return A3F8jjWl8F;
+					if (string.IsNullOrEmpty(fridayName)) { fridayName = MessagesRes.Exp_Friday; }
+					return fridayName;
 				case System.DayOfWeek.Saturday:
-					if (string.IsNullOrEmpty(ujt85bCvo8)) { ujt85bCvo8 = MessagesRes.Exp_Saturday; }
-					return ujt85bCvo8;
+					if (string.IsNullOrEmpty(saturdayName)) { saturdayName = MessagesRes.Exp_Saturday; }
+					return saturdayName;
 				case System.DayOfWeek.Sunday:
-					if (string.IsNullOrEmpty(BVg8DN0ohr)) { BVg8DN0ohr = MessagesRes.Exp_Sunday; }
-					return BVg8DN0ohr;				
+					if (string.IsNullOrEmpty(sundayName)) { sundayName = MessagesRes.Exp_Sunday; }
+					return sundayName;				
 			}
 			return string.Empty;
 		}
@@ -378,7 +378,7 @@ namespace TeamMateVSTO.Model
 				OwnTextBox ctrlT = (OwnTextBox)ctrl;
 				// Only text boxes whose validation type is in this set are converted. All other
 				// controls keep oldValue.
-				if (Ek68bW7fwl.Contains(ctrlT.ValidationType))
+				if (ValidationTypes.Contains(ctrlT.ValidationType))
 				{
 					double value = Utils.ToDoubleInternational(oldValue);
 					retVal = value.ToString(CultureInfo);

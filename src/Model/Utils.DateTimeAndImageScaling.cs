@@ -274,10 +274,10 @@ namespace TeamMateVSTO.Model
         }
 
         /// <summary>
-        /// The scale comes from xQL899jruf over the 96 DPI baseline, not from a specific control.
+        /// The scale comes from windowsDpi over the 96 DPI baseline, not from a specific control.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Image ScaleImage(Image image) => ScaleImage(image, (float)(xQL899jruf.Value / 96.0d));
+        public static Image ScaleImage(Image image) => ScaleImage(image, (float)(windowsDpi.Value / 96.0d));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static Image ScaleImage(Image image, float dpiScale)
@@ -376,7 +376,7 @@ namespace TeamMateVSTO.Model
         {
             // The result is computed once and cached for the rest of the session, so driver or
             // add-in changes made later are not seen.
-            if (Qgv8JvVRVD.HasValue) return Qgv8JvVRVD.Value;
+            if (dbBackEndCanUse.HasValue) return dbBackEndCanUse.Value;
             var driverList = GetSystemDriverList();
             // All three must hold: the IsHigherExcel2016 check, the 64-bit ODBC Excel 12 driver
             // being registered, and the helper add-in being detected.
@@ -384,13 +384,13 @@ namespace TeamMateVSTO.Model
                 && driverList.Contains(ODBC_EXCEL_12_DRIVER_64)
                 && BaseForm.model_.HelperAddinDetect(false))
             {
-                Qgv8JvVRVD = true;
+                dbBackEndCanUse = true;
             }
             else
             {
-                Qgv8JvVRVD = false;
+                dbBackEndCanUse = false;
             }
-            return Qgv8JvVRVD.Value;
+            return dbBackEndCanUse.Value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

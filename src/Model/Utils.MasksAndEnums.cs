@@ -177,7 +177,7 @@ namespace TeamMateVSTO.Model
             {
                 // Each character maps to one of two marker strings, depending on whether it parses
                 // as a decimal digit, so the mask length equals the input length.
-                text += (TryParseDecimal(str.Substring(i, 1), out decimal _) ? CXiH2Vyn7g : DgM8zJ8Jby);
+                text += (TryParseDecimal(str.Substring(i, 1), out decimal _) ? MessagesRes.GapsForm_Mask_N : MessagesRes.GapsForm_Mask_C);
             }
 
             return text.ToUpper();

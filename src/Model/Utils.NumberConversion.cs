@@ -15,8 +15,8 @@ namespace TeamMateVSTO.Model
 		{
 			get
 			{
-				if (U0p8ORr9TR != null)
-					return U0p8ORr9TR;
+				if (culture != null)
+					return culture;
 
 				// Drop cached regional data so the worker thread below reads the current Windows
 				// settings, not a copy cached earlier.
@@ -24,7 +24,7 @@ namespace TeamMateVSTO.Model
 				State state = new State();
 				// A new thread starts with the user's default culture, so reading it there gives
 				// the regional settings even if this thread's culture was changed. The result is
-				// cached in U0p8ORr9TR for the process lifetime.
+				// cached in culture for the process lifetime.
 				Thread ethread = new Thread(obj => //Создавание потока
 				{
 					((State)obj).Result = System.Threading.Thread.CurrentThread.CurrentCulture;
@@ -32,8 +32,8 @@ namespace TeamMateVSTO.Model
 				ethread.Start(state);
 				// Join before reading state.Result; without it the result could still be unset.
 				ethread.Join();
-				U0p8ORr9TR = state.Result;
-				return U0p8ORr9TR;
+				culture = state.Result;
+				return culture;
 			}
 		}
 

@@ -16,28 +16,20 @@ namespace TeamMateVSTO.Model
         private const string ODBC_DRIVERS_REGISTRY = "ODBC Drivers";
         private const string ODBC_EXCEL_12_DRIVER_64 = "Microsoft Excel Driver (*.xls, *.xlsx, *.xlsm, *.xlsb)";
 
-        // The cached values whose uses name them by these names.
-        private static CultureInfo U0p8ORr9TR { get => culture; set => culture = value; }
-        private static CultureInfo WyP8M40Clc { get => cultureUS; set => cultureUS = value; }
-        private static double? xQL899jruf { get => lcDouble; set => lcDouble = value; }
-        private static bool? Qgv8JvVRVD { get => lcBool; set => lcBool = value; }
-        private static List<OwnTextBoxValidationType> Ek68bW7fwl => ValidationTypes;
+        // The key and initialisation vector Crypt encrypts with.
         private static byte[] CdTH3c3sp9 => keyBytes;
         private static byte[] m2FHhFyPv3 => ivBytes;
-        // The symbols of a digit and of any other character in a value's mask, as the gaps test writes them.
-        private static string CXiH2Vyn7g => MessagesRes.GapsForm_Mask_N;
-        private static string DgM8zJ8Jby => MessagesRes.GapsForm_Mask_C;
         // The date-mask letters and their upper/lower-case form, loaded once from the resources.
-        private static string W578igkWqs;
-        private static string kEe8kjKBNy;
+        private static string dmyLetters;
+        private static string ulcLetters;
         // The localized day names, loaded once from the resources.
-        private static string Yuv8QnGu11;
-        private static string OZD8dOCCkh;
-        private static string ycx8UR0lfj;
-        private static string L4g8gnJTkV;
-        private static string A3F8jjWl8F;
-        private static string ujt85bCvo8;
-        private static string BVg8DN0ohr;
+        private static string mondayName;
+        private static string tuesdayName;
+        private static string wednesdayName;
+        private static string thursdayName;
+        private static string fridayName;
+        private static string saturdayName;
+        private static string sundayName;
 
         /// <summary>Whether the quick statistics are on; QuickStats.RefreshStatsState sets it from the settings.</summary>
         public static bool DesignTime { get; set; }

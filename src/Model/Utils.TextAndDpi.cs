@@ -126,12 +126,12 @@ namespace TeamMateVSTO.Model
             if (string.IsNullOrEmpty(mask))
                 return string.Empty;
             // Both mapping strings are loaded once from resources and kept for later calls.
-            if (string.IsNullOrEmpty(W578igkWqs))
-                W578igkWqs = MessagesRes.Utils_dDmMyY;
-            if (string.IsNullOrEmpty(kEe8kjKBNy))
-                kEe8kjKBNy = MessagesRes.Utils_ULC_dDmMyY;
-            var rm = kEe8kjKBNy;
-            var m = W578igkWqs;
+            if (string.IsNullOrEmpty(dmyLetters))
+                dmyLetters = MessagesRes.Utils_dDmMyY;
+            if (string.IsNullOrEmpty(ulcLetters))
+                ulcLetters = MessagesRes.Utils_ULC_dDmMyY;
+            var rm = ulcLetters;
+            var m = dmyLetters;
             // Character i of the first string is swapped for character i of the second, one
             // character at a time and in order, so a later pair can rewrite a character produced
             // by an earlier one. The second string must be at least as long as the first.
@@ -142,12 +142,12 @@ namespace TeamMateVSTO.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ULC2DMY(string mask)
         {
-            if (string.IsNullOrEmpty(W578igkWqs))
-                W578igkWqs = MessagesRes.Utils_dDmMyY;
-            if (string.IsNullOrEmpty(kEe8kjKBNy))
-                kEe8kjKBNy = MessagesRes.Utils_ULC_dDmMyY;
-            var rm = W578igkWqs;
-            var m = kEe8kjKBNy;
+            if (string.IsNullOrEmpty(dmyLetters))
+                dmyLetters = MessagesRes.Utils_dDmMyY;
+            if (string.IsNullOrEmpty(ulcLetters))
+                ulcLetters = MessagesRes.Utils_ULC_dDmMyY;
+            var rm = dmyLetters;
+            var m = ulcLetters;
             // Inverse of DMY2ULC, with the same per-character order rule; unlike DMY2ULC, a null
             // or empty mask is not checked first.
             for (int i = 0; i < m.Length; i++)
@@ -164,9 +164,9 @@ namespace TeamMateVSTO.Model
         {
             try
             {
-                if (WyP8M40Clc == null)
-                    WyP8M40Clc = CultureInfo.CreateSpecificCulture("en-US");
-                return ToolbarsRes.ResourceManager.GetString(name, WyP8M40Clc);
+                if (cultureUS == null)
+                    cultureUS = CultureInfo.CreateSpecificCulture("en-US");
+                return ToolbarsRes.ResourceManager.GetString(name, cultureUS);
             }
             catch (Exception) { return string.Empty; }
         }
@@ -237,12 +237,12 @@ namespace TeamMateVSTO.Model
         {
             if (cii == null)
             {
-                if (WyP8M40Clc == null)
-                    WyP8M40Clc = CultureInfo.CreateSpecificCulture("en-US");
+                if (cultureUS == null)
+                    cultureUS = CultureInfo.CreateSpecificCulture("en-US");
                 // With no culture given, the value goes through decimal to avoid exponent
                 // notation; values outside the decimal range throw OverflowException.
                 var val = (decimal)d;
-                return val.ToString(WyP8M40Clc);
+                return val.ToString(cultureUS);
             }
             else
                 return d.ToString(cii);
@@ -312,14 +312,14 @@ namespace TeamMateVSTO.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double GetWindowsDPI(Control ctrl)
         {
-            if (xQL899jruf == null)
+            if (windowsDpi == null)
             {
                 if (ctrl != null)
                 {
                     using (Graphics graphics = ctrl.CreateGraphics())
                     {
 
-                        xQL899jruf = graphics.DpiX;
+                        windowsDpi = graphics.DpiX;
 
                     }
                 }
@@ -329,7 +329,7 @@ namespace TeamMateVSTO.Model
             // The DPI is read from the first control that can create a Graphics and cached for the
             // process; later calls ignore their argument. Without a control and before the cache
             // is filled, 96 is returned and nothing is cached.
-            return (double)xQL899jruf;
+            return (double)windowsDpi;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

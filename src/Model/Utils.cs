@@ -31,8 +31,8 @@ namespace TeamMateVSTO.Model
         private static string CHECKBOX_TEXT = string.Empty;
         private static string DATAGRIDVIEW_TEXT = string.Empty;
         private static string LINKLABEL_TEXT = string.Empty;
-        private static double? lcDouble;
-        private static bool? lcBool;
+        private static double? windowsDpi;
+        private static bool? dbBackEndCanUse;
         private static System.Random random;
 
         public static readonly System.Globalization.CultureInfo ukCulture;
