@@ -9,8 +9,8 @@ namespace TeamMateVSTO.Model
         /// <summary>Put between the column name and the value in the name of a sheet of extracted rows.</summary>
         public const string NEW_WORKSHEET_SUFFIX = "_";
 
-        // Set by the static constructor; their uses name them so.
-        private static DateTime CncHxJk2yN;
+        // Set by the static constructor: the time the class was loaded, and a flag nothing reads.
+        private static DateTime loadedAt;
         private static bool z0mHV6oT1g;
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace TeamMateVSTO.Model
     public static partial class BookHelper
     {
         static BookHelper() {
-            CncHxJk2yN = DateTime.Now;
+            loadedAt = DateTime.Now;
             z0mHV6oT1g = false;
             NeedClearClipboard = false;
         }
