@@ -12,7 +12,7 @@ namespace TeamMateVSTO.Model
     {
         public List<GroupModule> lstGroupModule;
 
-        [XmlIgnore]//CM3-86
+        [XmlIgnore]
         public GroupModule ActiveGroupModule;
 
         public string XmlName { get; set; }
@@ -86,7 +86,6 @@ namespace TeamMateVSTO.Model
             ThisAddIn.model_.SectionModules = this;
         }
 
-        //CM3-96
         public static string GetNameRange(string FieldName, string ModuleID)
         {
             return $"CM3_{Utils.ConvertName(FieldName)}_{ModuleID}";
@@ -129,14 +128,12 @@ namespace TeamMateVSTO.Model
             return userFirst = userFirst + 1;
         }
 
-        // CM3-86 CM3-87
         public int RemoveGroupModule(int idx)
         {
             lstGroupModule.Remove(lstGroupModule.FirstOrDefault(x => x.id == idx));
             return idx;
         }
 
-        //CM3-86
         public bool SetModule(CModule sourceModule, CModule defModule)
         {
             foreach (GroupModule gm in lstGroupModule)
@@ -157,7 +154,6 @@ namespace TeamMateVSTO.Model
             return false;
         }
 
-        //CM3-86
         public SectionModules2 ShallowCopy()
         {
             return (SectionModules2)this.MemberwiseClone();
