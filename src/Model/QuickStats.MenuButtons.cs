@@ -12,9 +12,9 @@ namespace TeamMateVSTO.Model
         /// </summary>
         public void RefreshStatsState()
         {
-            Utils.DesignTime = _model.Settings.ShowQuickStats;
+            Utils.QuickStatsEnabled = _model.Settings.ShowQuickStats;
             _model.ExcelApplication.SheetBeforeRightClick -= OnExcelApplicationSheetBeforeRightClick;
-            if (Utils.DesignTime)
+            if (Utils.QuickStatsEnabled)
                 _model.ExcelApplication.SheetBeforeRightClick += OnExcelApplicationSheetBeforeRightClick;
         }
 

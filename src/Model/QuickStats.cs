@@ -137,7 +137,7 @@ namespace TeamMateVSTO.Model
             Justification = "Complexity of code is too high, but readability is good.")]
         private void AddStats(CommandBar commandBar)
         {
-            if (!Utils.DesignTime)
+            if (!Utils.QuickStatsEnabled)
             {
                 return;
             }
@@ -260,7 +260,7 @@ namespace TeamMateVSTO.Model
              Justification = "Complexity of code is too high, but readability is good.")]
         private void OnExcelApplicationSheetBeforeRightClick(object sh, Range target, ref bool cancel)
         {
-            if (Utils.DesignTime)
+            if (Utils.QuickStatsEnabled)
             {
                 try
                 {
@@ -381,7 +381,7 @@ namespace TeamMateVSTO.Model
 
         private void OnWorkerDoWork(object sender, DoWorkEventArgs doWorkEventArgs)
         {
-            if (Utils.DesignTime)
+            if (Utils.QuickStatsEnabled)
             {
                 try
                 {

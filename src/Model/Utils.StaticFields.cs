@@ -32,7 +32,7 @@ namespace TeamMateVSTO.Model
         private static string sundayName;
 
         /// <summary>Whether the quick statistics are on; QuickStats.RefreshStatsState sets it from the settings.</summary>
-        public static bool DesignTime { get; set; }
+        public static bool QuickStatsEnabled { get; set; }
 
         static Utils()
         {
