@@ -172,10 +172,10 @@ namespace AddIn.Tests
         {
             var form = new MusForm();
             Assert.True(form.Init(bench.Model, true, true));
-            Field<Control>(form, "UaCREN6CnL").Text = "95";
+            Field<Control>(form, "textBoxConfidenceLevel").Text = "95";
             Field<Control>(form, "textBoxTolerableError").Text = tolerable;
             Field<Control>(form, "textBoxExpectedError").Text = expected;
-            Field<Control>(form, "puSR8Bhvt0").Text = population;
+            Field<Control>(form, "textBoxPositiveTotal").Text = population;
             Invoke(form, "OnEstimateButtonClick");
             return form;
         }
@@ -215,10 +215,10 @@ namespace AddIn.Tests
                 // Choosing the column sums its values under a criterion that is hidden text (empty here),
                 // which the stand-in's Max refuses as a number: the population value is typed instead.
                 Assert.Throws<System.FormatException>(() => Field<ComboBox>(form, "comboBox_column_").SelectedItem = "Amount");
-                Field<Control>(form, "UaCREN6CnL").Text = "95";
+                Field<Control>(form, "textBoxConfidenceLevel").Text = "95";
                 Field<Control>(form, "textBoxTolerableError").Text = "5000";
                 Field<Control>(form, "textBoxExpectedError").Text = "0";
-                Field<Control>(form, "puSR8Bhvt0").Text = "100000";
+                Field<Control>(form, "textBoxPositiveTotal").Text = "100000";
                 // The user leaves each box, which checks it; the results and the boxes nothing checks are skipped.
                 Invoke(form, "OnConfLevelTextBoxLeave");
                 Invoke(form, "OnTolerableTextBoxLeave");
@@ -241,8 +241,8 @@ namespace AddIn.Tests
             using (var bench = new Workbench(Ledger))
             {
                 var form = Mus(bench, "5000", "0", "100000");
-                Field<CheckBox>(form, "U0SRFhw2Lk").Checked = true;
-                Field<Control>(form, "gYvRyeXJfP").Text = "1700";
+                Field<CheckBox>(form, "checkBoxHighThresholdMod").Checked = true;
+                Field<Control>(form, "textBoxHighThreshold").Text = "1700";
                 Invoke(form, "OnExtractButtonClick");
                 Assert.Contains(bench.Dialogs, text => text.Contains(MessagesRes.MUSForm_high));
                 Assert.Equal(1, bench.App.Workbooks.Count);

@@ -115,23 +115,23 @@ namespace TeamMateVSTO.Forms.Sampling
         private void bbpCheckBox__CheckedChanged(object sender, EventArgs e)
         {
             // Each input's Enabled state follows its checkbox.
-            masRLpvYbE.Enabled = cfrRKNIS90.Checked;
+            textBoxTolerableWrittenOffAmount.Enabled = checkBoxBPP_.Checked;
 
-            gYvRyeXJfP.Enabled = U0SRFhw2Lk.Checked;
-            if (!U0SRFhw2Lk.Checked)
+            textBoxHighThreshold.Enabled = checkBoxHighThresholdMod.Checked;
+            if (!checkBoxHighThresholdMod.Checked)
             {
                 // When unchecked, the text is reset to the stored value. The "R" round-trip format
                 // keeps the value parseable back to the same number in the current culture.
-                gYvRyeXJfP.Text = g9sqQop9mO.ToString("R", CultureInfo.CurrentCulture);
+                textBoxHighThreshold.Text = estimatedSamplingInterval.ToString("R", CultureInfo.CurrentCulture);
             }
         }
 
         protected override void Dispose(bool disposing)
         {
             // The component is disposed only on explicit disposal, not from the finalizer path.
-            if (disposing && (this.S6cqXA43UX != null))
+            if (disposing && (this.components != null))
             {
-                this.S6cqXA43UX.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

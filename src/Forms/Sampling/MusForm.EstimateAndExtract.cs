@@ -23,16 +23,16 @@ namespace TeamMateVSTO.Forms.Sampling
 		{
 			decimal val;
 			Color color = TeamMateVSTO.Model.OwnColors.InvalidValue;
-			if (TryParseDecimal(ysER1P5r5U.Text, out val) && val > 0m)
+			if (TryParseDecimal(textBoxTolerableError.Text, out val) && val > 0m)
 			{
 				color = TeamMateVSTO.Model.OwnColors.ValidValue;
 			}
 
-			ysER1P5r5U.BackColor = color;
+			textBoxTolerableError.BackColor = color;
 			// Any edited input makes the shown sample size and interval stale, so they are marked
 			// invalid until Estimate runs again.
-			EqjRSxxlS4.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
-			rY3RBftUfT.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+			textBoxSampleSize.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+			textBoxSamplingInterval.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
 		}
 
 		/// <summary>
@@ -45,14 +45,14 @@ namespace TeamMateVSTO.Forms.Sampling
 		{
 			decimal val;
 			Color color = TeamMateVSTO.Model.OwnColors.InvalidValue;
-			if (TryParseDecimal(LJjRnZN1Lb.Text, out val) && val >= 0m)
+			if (TryParseDecimal(textBoxExpectedError.Text, out val) && val >= 0m)
 			{
 				color = TeamMateVSTO.Model.OwnColors.ValidValue;
 			}
 
-			LJjRnZN1Lb.BackColor = color;
-			EqjRSxxlS4.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
-			rY3RBftUfT.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+			textBoxExpectedError.BackColor = color;
+			textBoxSampleSize.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+			textBoxSamplingInterval.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
 		}
 
 		/// <summary>
@@ -65,8 +65,8 @@ namespace TeamMateVSTO.Forms.Sampling
 		{
 			// The combo box holds MUSReliability items. The selected item's value fills the
 			// confidence field that Estimate reads.
-			MUSReliability levelsTable = (MUSReliability)KSaRWgZ6sa.SelectedItem;
-			UaCREN6CnL.Text = levelsTable.Value.ToString(Utils.CultureInfo);
+			MUSReliability levelsTable = (MUSReliability)comboBoxConfidenceLevel.SelectedItem;
+			textBoxConfidenceLevel.Text = levelsTable.Value.ToString(Utils.CultureInfo);
 		}
 
 		/// <summary>
@@ -79,14 +79,14 @@ namespace TeamMateVSTO.Forms.Sampling
 		{
 			decimal val;
 			Color color = TeamMateVSTO.Model.OwnColors.InvalidValue;
-			if (TryParseDecimal(masRLpvYbE.Text, out val) && val > 0m)
+			if (TryParseDecimal(textBoxTolerableWrittenOffAmount.Text, out val) && val > 0m)
 			{
 				color = TeamMateVSTO.Model.OwnColors.ValidValue;
 			}
 
-			masRLpvYbE.BackColor = color;
-			EqjRSxxlS4.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
-			rY3RBftUfT.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+			textBoxTolerableWrittenOffAmount.BackColor = color;
+			textBoxSampleSize.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+			textBoxSamplingInterval.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
 		}
 
 		/// <summary>
@@ -108,30 +108,30 @@ namespace TeamMateVSTO.Forms.Sampling
 			double previousSampleSize = 0;
 
 			// Precision and confidence are entered as percents and stored as fractions.
-			Fqbq9jrl1n = Utils.ToDouble(masRLpvYbE.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, (CultureInfo)null) / 100;
-			oVVqiG7sNe = Utils.ToDouble(ysER1P5r5U.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
-			jl1qkGvqMv = Utils.ToDouble(LJjRnZN1Lb.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
-			xlEqUocVoi = Utils.ToDouble(UaCREN6CnL.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo) / 100;
-			UxSqOtNlJs = s0pqb0LiIf.Text;
+			basicPrecision = Utils.ToDouble(textBoxTolerableWrittenOffAmount.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, (CultureInfo)null) / 100;
+			tolerableError = Utils.ToDouble(textBoxTolerableError.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
+			expectedError = Utils.ToDouble(textBoxExpectedError.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
+			confidenceLevel = Utils.ToDouble(textBoxConfidenceLevel.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo) / 100;
+			fieldSampled = comboBox_column_.Text;
 
-			if (ruqR2AaTiN.Checked)
+			if (radioButtonPositive.Checked)
 			{
-				wE7q5G64NF = Utils.ToDouble(puSR8Bhvt0.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
-				XpHqf5q2Sf = MessagesRes.MusForm_Positive_Values;
+				populationValue = Utils.ToDouble(textBoxPositiveTotal.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
+				valuesSampled = MessagesRes.MusForm_Positive_Values;
 			}
-			else if (mFBRZxLcoq.Checked)
+			else if (radioButtonNegative.Checked)
 			{
-				wE7q5G64NF = Utils.ToDouble(UZyRH2us25.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
-				XpHqf5q2Sf = MessagesRes.MusForm_Negative_Values;
+				populationValue = Utils.ToDouble(textBoxNegativeTotal.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
+				valuesSampled = MessagesRes.MusForm_Negative_Values;
 			}
-			else if (Wf0RNwAKXf.Checked)
+			else if (radioButtonAbsolute.Checked)
 			{
-				wE7q5G64NF = Utils.ToDouble(zM2RI8GRjb.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
-				XpHqf5q2Sf = MessagesRes.MusForm_Absolute_Values;
+				populationValue = Utils.ToDouble(textBoxAbsoluteTotal.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
+				valuesSampled = MessagesRes.MusForm_Absolute_Values;
 			}
 
 			// The tolerable error cannot exceed the population value of the chosen sign mode.
-			if (oVVqiG7sNe > wE7q5G64NF)
+			if (tolerableError > populationValue)
 			{
 				TeamMateVSTO.Model.ViewsHelper.ShowMessage(TeamMateVSTO.Localization.MessagesRes.MusForm_tolerable_error_is_greater_than_the_total_population_value, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -139,7 +139,7 @@ namespace TeamMateVSTO.Forms.Sampling
 
 			// The expected error must be at most half the tolerable error, or the search would
 			// need very large samples.
-			if (jl1qkGvqMv > 0.5 * oVVqiG7sNe)
+			if (expectedError > 0.5 * tolerableError)
 			{
 				TeamMateVSTO.Model.ViewsHelper.ShowMessage(TeamMateVSTO.Localization.MessagesRes.MusForm_expected_error_is_greater_than_half_the_tolerable_error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -161,12 +161,12 @@ namespace TeamMateVSTO.Forms.Sampling
 					double cumulativeProbabilityOfAnAcceptableAuditRisk = 0;
 					for (double occurrences = 0; occurrences <= errors; occurrences++)
 					{
-						cumulativeProbabilityOfAnAcceptableAuditRisk += function_.Hypgeomdist(occurrences, size, oVVqiG7sNe, wE7q5G64NF);
+						cumulativeProbabilityOfAnAcceptableAuditRisk += function_.Hypgeomdist(occurrences, size, tolerableError, populationValue);
 					}
 
 					// The first size where this probability falls to 1 minus the confidence level
 					// is the required sample size.
-					if (cumulativeProbabilityOfAnAcceptableAuditRisk <= 1.0 - xlEqUocVoi)
+					if (cumulativeProbabilityOfAnAcceptableAuditRisk <= 1.0 - confidenceLevel)
 					{
 						break;
 					}
@@ -182,7 +182,7 @@ namespace TeamMateVSTO.Forms.Sampling
 				// Stops once the count-to-size ratio reaches the expected error as a share of the
 				// population. The zero-count step never stops the loop, so at least two pairs
 				// always exist. With expected error 0 it stops at count 1.
-				if (errors != 0 && errors / size >= jl1qkGvqMv / wE7q5G64NF)
+				if (errors != 0 && errors / size >= expectedError / populationValue)
 				{
 					break;
 				}
@@ -190,24 +190,24 @@ namespace TeamMateVSTO.Forms.Sampling
 				errors++;
 			}
 
-			double expectedProportionOfOccurrences = jl1qkGvqMv / wE7q5G64NF;
+			double expectedProportionOfOccurrences = expectedError / populationValue;
 			// Linear interpolation between the last two (count, size) pairs, at the point where
 			// count equals size times the expected proportion p. Example: pairs (100, 1) and (150,
 			// 2) with p = 0.015 give (200 - 150) / (1.5 - 2.25 - 1 + 2) = 50 / 0.25 = 200. With p
 			// = 0 the result is the sample size found for zero misstatements.
-			kXVqjwTXbf = (previousSampleSize * misstatementsCount - sampleSize * previousMisstatementsCount) / (previousSampleSize * expectedProportionOfOccurrences - sampleSize * expectedProportionOfOccurrences - previousMisstatementsCount + misstatementsCount);
+			approximateSampleSize = (previousSampleSize * misstatementsCount - sampleSize * previousMisstatementsCount) / (previousSampleSize * expectedProportionOfOccurrences - sampleSize * expectedProportionOfOccurrences - previousMisstatementsCount + misstatementsCount);
 			// The size is rounded up to a whole item, scaled by the precision factor, then rounded
 			// down. Example: 200 with 90% precision gives 180.
-			kXVqjwTXbf = excelApplication_.WorksheetFunction.RoundDown(excelApplication_.WorksheetFunction.RoundUp(kXVqjwTXbf, 0) * Fqbq9jrl1n, 0);
+			approximateSampleSize = excelApplication_.WorksheetFunction.RoundDown(excelApplication_.WorksheetFunction.RoundUp(approximateSampleSize, 0) * basicPrecision, 0);
 
-			EqjRSxxlS4.Text = kXVqjwTXbf.ToString(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(18760), Utils.CultureInfo);
+			textBoxSampleSize.Text = approximateSampleSize.ToString(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(18760), Utils.CultureInfo);
 			// The sampling interval is the population value divided by the sample size.
-			g9sqQop9mO = wE7q5G64NF / kXVqjwTXbf;
-			rY3RBftUfT.Text = g9sqQop9mO.ToString(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(23936), Utils.CultureInfo);
-			gYvRyeXJfP.Text = g9sqQop9mO.ToString(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(24340));
+			estimatedSamplingInterval = populationValue / approximateSampleSize;
+			textBoxSamplingInterval.Text = estimatedSamplingInterval.ToString(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(23936), Utils.CultureInfo);
+			textBoxHighThreshold.Text = estimatedSamplingInterval.ToString(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(24340));
 
-			EqjRSxxlS4.BackColor = TeamMateVSTO.Model.OwnColors.ValidValue;
-			rY3RBftUfT.BackColor = TeamMateVSTO.Model.OwnColors.ValidValue;
+			textBoxSampleSize.BackColor = TeamMateVSTO.Model.OwnColors.ValidValue;
+			textBoxSamplingInterval.BackColor = TeamMateVSTO.Model.OwnColors.ValidValue;
 		}
 
 		/// <summary>
@@ -218,7 +218,7 @@ namespace TeamMateVSTO.Forms.Sampling
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnStartSeedTextBoxTextChanged(object sender, EventArgs e)
 		{
-			JMeR7XGB5y.BackColor = TryParseInt(JMeR7XGB5y.Text) ? TeamMateVSTO.Model.OwnColors.ValidValue : TeamMateVSTO.Model.OwnColors.InvalidValue;
+			textBoxSeed.BackColor = TryParseInt(textBoxSeed.Text) ? TeamMateVSTO.Model.OwnColors.ValidValue : TeamMateVSTO.Model.OwnColors.InvalidValue;
 		}
 
 		/// <summary>
@@ -231,7 +231,7 @@ namespace TeamMateVSTO.Forms.Sampling
 		{
 			// A user-entered interval larger than the computed one, compared at 2 decimals, would
 			// give fewer items than estimated, so extraction is refused.
-			if (U0SRFhw2Lk.Checked && TeamMateVSTO.Model.Utils.ToDouble(gYvRyeXJfP.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, (CultureInfo)null) > Math.Round(g9sqQop9mO, 2))
+			if (checkBoxHighThresholdMod.Checked && TeamMateVSTO.Model.Utils.ToDouble(textBoxHighThreshold.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, (CultureInfo)null) > Math.Round(estimatedSamplingInterval, 2))
 			{
 				TeamMateVSTO.Model.ViewsHelper.ShowMessage(TeamMateVSTO.Localization.MessagesRes.MUSForm_high);
 				return;
