@@ -255,14 +255,14 @@ namespace AddIn.Tests
                 Field<Button>(form, "calculateButton").PerformClick();
                 // 20 and 60 below 75, the other 6 records above: a sample of 4 is shared 1 and 3.
                 Field<CheckBox>(form, "splitSampleAcrossGroupsCheckBox").Checked = true;
-                Field<Control>(form, "FLEmhmt1jl").Text = "4";
+                Field<Control>(form, "splitSampleSizeTextBox").Text = "4";
                 Field<Button>(form, "populateUniformSizeButton").PerformClick();
                 Assert.Equal(new[] { "1", "3" }, new[] { bands.Rows[0][7].ToString(), bands.Rows[1][7].ToString() });
                 Assert.Contains(bench.Dialogs, text => text.Contains(string.Format(MessagesRes.StratificationForm_SampleSelected, 4)));
 
                 // A sample of 3 gives shares of 0.75 and 2.25: the one left over after 0 and 2 goes to the
                 // first band, which has the larger remainder.
-                Field<Control>(form, "FLEmhmt1jl").Text = "3";
+                Field<Control>(form, "splitSampleSizeTextBox").Text = "3";
                 Field<Button>(form, "populateUniformSizeButton").PerformClick();
                 Assert.Equal(new[] { "1", "2" }, new[] { bands.Rows[0][7].ToString(), bands.Rows[1][7].ToString() });
             }

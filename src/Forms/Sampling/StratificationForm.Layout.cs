@@ -26,9 +26,9 @@ namespace TeamMateVSTO.Forms.Sampling
             mainAmounts = new List<double>();
             minimalAmounts = new List<double>();
             textBandsTable_ = new DataTable();
-            emtrC038yI = new DataTable();
-            emtrC038yI.Columns.Add();
-            emtrC038yI.Columns.Add();
+            columnStatsTable = new DataTable();
+            columnStatsTable.Columns.Add();
+            columnStatsTable.Columns.Add();
             comboBoxes_ = new List<ComboBox> { stratifyColumnComboBox, groupColumnComboBox1, groupColumnComboBox2, groupColumnComboBox3, groupColumnComboBox4, groupColumnComboBox5 };
             // The pivot's sheet, the working copy of the data with the band column, the sample.
             sheetNames_.AddRange(new[] { Localization.MessagesRes.StratificationForm_Stratification, Localization.MessagesRes.StratificationForm_Sheet_Stratification_WK, Localization.MessagesRes.StratificationForm_Sheet_Stratification_Sample });
@@ -113,29 +113,29 @@ namespace TeamMateVSTO.Forms.Sampling
             Stack(sortOrderPanel, 220, sortOrderLabel, ascendingRadioButton, descendingRadioButton);
 
             // The sample, interval and output settings whose captions are lost.
-            BLjrTf8Et6 = new Panel();
-            ArMrxh4n1P = new Panel();
-            I2trmF6uC0 = new Panel();
-            NWTrSUhxxR = new Panel();
-            cahm1x5R4y = new Panel();
-            LUArcVVHIH = new OwnTextBox();
-            Af2rBDhMU7 = new OwnTextBox();
-            yLir7BSWe4 = new OwnTextBox();
-            FLEmhmt1jl = new OwnTextBox();
-            JYHra75y09 = new OwnTextBox();
-            Y35rrxJM0N = new OwnTextBox();
-            tTRrqeL8VW = new OwnTextBox();
-            octmVlBtH5 = new OwnComboBox();
-            BfWmZ7GQ0k = new OwnComboBox();
-            Ujhm2gJyJJ = new OwnComboBox();
-            WwNm0pFBT5 = new Label();
-            DDPrb1iOep = new Label();
-            a93r4Lv9NK = new Label();
-            togmN87wro = new Label();
-            E5Smx4MqBb = new Label();
-            ohUm8Vnywd = new Label();
-            EsRmHFsrxu = new RadioButton();
-            hI1moLZ6Mj = new OwnCheckBox();
+            numberColumnPanel1 = new Panel();
+            numberColumnPanel2 = new Panel();
+            numberColumnPanel3 = new Panel();
+            dateColumnPanel = new Panel();
+            textColumnPanel = new Panel();
+            numberBoundTextBox = new OwnTextBox();
+            datePeriodTextBox = new OwnTextBox();
+            dateIntervalTextBox = new OwnTextBox();
+            splitSampleSizeTextBox = new OwnTextBox();
+            equalSampleSizeTextBox = new OwnTextBox();
+            dateBoundTextBox = new OwnTextBox();
+            dateStartTextBox = new OwnTextBox();
+            monthDayComboBox = new OwnComboBox();
+            sampleAllocationComboBox = new OwnComboBox();
+            sampleSizeTypeComboBox = new OwnComboBox();
+            datePeriodLabel = new Label();
+            monthDayLabel = new Label();
+            equalSampleSizeLabel = new Label();
+            splitSampleSizeLabel = new Label();
+            splitSampleByLabel = new Label();
+            sampleAllocationLabel = new Label();
+            sampleByCountRadioButton = new RadioButton();
+            manualSampleCheckBox = new OwnCheckBox();
             ydateNumComboBox = new OwnComboBox();
             XcomboBox2 = new OwnComboBox();
             XcomboBox3 = new OwnComboBox();
@@ -195,10 +195,10 @@ namespace TeamMateVSTO.Forms.Sampling
             flow.Controls.AddRange(new Control[]
             {
                 settingsGroupBox, randomStartGroupBox, groupingGroupBox, sortOrderPanel,
-                BLjrTf8Et6, ArMrxh4n1P, I2trmF6uC0, NWTrSUhxxR, cahm1x5R4y,
-                LUArcVVHIH, Af2rBDhMU7, yLir7BSWe4, FLEmhmt1jl, JYHra75y09, Y35rrxJM0N, tTRrqeL8VW,
-                octmVlBtH5, BfWmZ7GQ0k, Ujhm2gJyJJ, WwNm0pFBT5, DDPrb1iOep, a93r4Lv9NK, togmN87wro, E5Smx4MqBb, ohUm8Vnywd,
-                EsRmHFsrxu, hI1moLZ6Mj,
+                numberColumnPanel1, numberColumnPanel2, numberColumnPanel3, dateColumnPanel, textColumnPanel,
+                numberBoundTextBox, datePeriodTextBox, dateIntervalTextBox, splitSampleSizeTextBox, equalSampleSizeTextBox, dateBoundTextBox, dateStartTextBox,
+                monthDayComboBox, sampleAllocationComboBox, sampleSizeTypeComboBox, datePeriodLabel, monthDayLabel, equalSampleSizeLabel, splitSampleSizeLabel, splitSampleByLabel, sampleAllocationLabel,
+                sampleByCountRadioButton, manualSampleCheckBox,
                 ydateNumComboBox, XcomboBox2, XcomboBox3, yDateIntcomboBox2, yDateIntcomboBox3, stratTypeComboBox,
                 LB_IntervalCount, textbox1stColStrat, dateStepTextBox, stepTextBox, startDatePicker, intervalPanel,
                 createSampleCheckBox, createPivotCheckBox, keepDataSheetCheckBox, firstSampleOptionCheckBox, secondSampleOptionCheckBox, thirdSampleOptionCheckBox,
@@ -207,7 +207,7 @@ namespace TeamMateVSTO.Forms.Sampling
             foreach (Control control in flow.Controls)
                 if (!(control is Panel || control is GroupBox))
                     control.Size = new Size(220, control.Height);
-            foreach (Control control in new Control[] { BLjrTf8Et6, ArMrxh4n1P, I2trmF6uC0, NWTrSUhxxR, cahm1x5R4y })
+            foreach (Control control in new Control[] { numberColumnPanel1, numberColumnPanel2, numberColumnPanel3, dateColumnPanel, textColumnPanel })
                 control.Size = new Size(220, 4);
 
             stratifyColumnComboBox.SelectedIndexChanged += OnStratifyColumnComboBoxSelectedIndexChanged;
@@ -222,8 +222,8 @@ namespace TeamMateVSTO.Forms.Sampling
             bandSizeTextBox.TextChanged += bandSizeTextBox__TextChanged;
             splitSampleAcrossGroupsCheckBox.CheckedChanged += splitSampleAcrossGroups__CheckedChanged;
             equalSampleGroupCheckBox.CheckedChanged += OnExtractSampleCheckBoxCheckedChanged;
-            EsRmHFsrxu.CheckedChanged += customizedSampleRdb__CheckedChanged;
-            Ujhm2gJyJJ.SelectedIndexChanged += NumberPercCombo__CheckedChanged;
+            sampleByCountRadioButton.CheckedChanged += customizedSampleRdb__CheckedChanged;
+            sampleSizeTypeComboBox.SelectedIndexChanged += NumberPercCombo__CheckedChanged;
             generateBandsButton.Click += OnGenerateBansButtonClick;
             calculateButton.Click += CalcBandButton__Click;
             clearBandsButton.Click += OnClearBandsButtonClick;

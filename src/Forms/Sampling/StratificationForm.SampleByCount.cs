@@ -20,13 +20,13 @@ namespace TeamMateVSTO.Forms.Sampling
 
         private void splitSampleAcrossGroups__CheckedChanged(object sender, EventArgs e)
         {
-            bool isChecked = bVgm39mOds.Checked;
-            FLEmhmt1jl.Enabled = isChecked;
-            togmN87wro.Enabled = isChecked;
-            E5Smx4MqBb.Enabled = isChecked;
-            EsRmHFsrxu.Enabled = isChecked;
-            ohUm8Vnywd.Enabled = isChecked;
-            BfWmZ7GQ0k.Enabled = isChecked;
+            bool isChecked = splitSampleAcrossGroupsCheckBox.Checked;
+            splitSampleSizeTextBox.Enabled = isChecked;
+            splitSampleSizeLabel.Enabled = isChecked;
+            splitSampleByLabel.Enabled = isChecked;
+            sampleByCountRadioButton.Enabled = isChecked;
+            sampleAllocationLabel.Enabled = isChecked;
+            sampleAllocationComboBox.Enabled = isChecked;
             // Enabling or disabling happens before the reset, so the reset writes defaults to
             // controls that may already be disabled.
             ResetCtrlsWhenSelectionOptionChange();
@@ -40,31 +40,31 @@ namespace TeamMateVSTO.Forms.Sampling
 
         /// <summary>
         /// Clears only the inputs belonging to the option that is now off: the split-across-groups
-        /// inputs when nxarzrS3Z1 is on, the JYHra75y09 inputs when bVgm39mOds is on, and both sets
+        /// inputs when equalSampleGroupCheckBox is on, the equalSampleSizeTextBox inputs when splitSampleAcrossGroupsCheckBox is on, and both sets
         /// otherwise.
         /// </summary>
         private void ResetCtrlsWhenSelectionOptionChange()
         {
-            if (nxarzrS3Z1.Checked)
+            if (equalSampleGroupCheckBox.Checked)
             {
-                FLEmhmt1jl.Text = string.Empty;
-                EsRmHFsrxu.Checked = true;
-                BfWmZ7GQ0k.SelectedIndex = 0;
+                splitSampleSizeTextBox.Text = string.Empty;
+                sampleByCountRadioButton.Checked = true;
+                sampleAllocationComboBox.SelectedIndex = 0;
             }
 
-            else if (bVgm39mOds.Checked)
+            else if (splitSampleAcrossGroupsCheckBox.Checked)
             {
-                JYHra75y09.Text = string.Empty;
-                Ujhm2gJyJJ.SelectedIndex = 0;
+                equalSampleSizeTextBox.Text = string.Empty;
+                sampleSizeTypeComboBox.SelectedIndex = 0;
             }
 
             else
             {
-                FLEmhmt1jl.Text = string.Empty;
-                EsRmHFsrxu.Checked = true;
-                BfWmZ7GQ0k.SelectedIndex = 0;
-                JYHra75y09.Text = string.Empty;
-                Ujhm2gJyJJ.SelectedIndex = 0;
+                splitSampleSizeTextBox.Text = string.Empty;
+                sampleByCountRadioButton.Checked = true;
+                sampleAllocationComboBox.SelectedIndex = 0;
+                equalSampleSizeTextBox.Text = string.Empty;
+                sampleSizeTypeComboBox.SelectedIndex = 0;
             }
         }
 
@@ -74,37 +74,37 @@ namespace TeamMateVSTO.Forms.Sampling
         /// </summary>
         private void ResetSampleColumnInGrid()
         {
-            if (E4nrYZ8Bxq.DataSource == null)
+            if (bandsDataGridView.DataSource == null)
             {
                 return;
             }
 
-            for (int rowIndex = 0; rowIndex <= E4nrYZ8Bxq.Rows.Count - 1; rowIndex++)
+            for (int rowIndex = 0; rowIndex <= bandsDataGridView.Rows.Count - 1; rowIndex++)
             {
-                if (E4nrYZ8Bxq.Rows[rowIndex].Cells.Count > 2)
+                if (bandsDataGridView.Rows[rowIndex].Cells.Count > 2)
                 {
-                    E4nrYZ8Bxq.Rows[rowIndex].Cells[sample.Name].Value = 0;
+                    bandsDataGridView.Rows[rowIndex].Cells[sample.Name].Value = 0;
                 }
             }
         }
 
         /// <summary>
         /// Non-date columns clear the text and range inputs; date columns instead put today's date,
-        /// in Constants.DateFormatFour, into tTRrqeL8VW and clear the two bounds.
+        /// in Constants.DateFormatFour, into dateStartTextBox and clear the two bounds.
         /// </summary>
         private void ClearControls(bool isDateColumn)
         {
             if (!isDateColumn)
             {
-                Af2rBDhMU7.Text = System.String.Empty;
-                octmVlBtH5.SelectedIndex = 0;
-                yLir7BSWe4.ResetText();
+                datePeriodTextBox.Text = System.String.Empty;
+                monthDayComboBox.SelectedIndex = 0;
+                dateIntervalTextBox.ResetText();
                 return;
             }
 
-            tTRrqeL8VW.Text = DateTime.Now.ToString(Constants.DateFormatFour);
-            Y35rrxJM0N.Text = System.String.Empty;
-            LUArcVVHIH.Text = System.String.Empty;
+            dateStartTextBox.Text = DateTime.Now.ToString(Constants.DateFormatFour);
+            dateBoundTextBox.Text = System.String.Empty;
+            numberBoundTextBox.Text = System.String.Empty;
         }
 
         /// <summary>
@@ -120,21 +120,21 @@ namespace TeamMateVSTO.Forms.Sampling
             // When the counts sum to zero the shares become NaN or infinity, so the column should
             // hold positive counts.
             totalSampleRequiredByPopulation = SumOfNoOfCountColmnForText();
-            // The count column is one past QZARJi18lB and the result column is five past it;
+            // The count column is one past stratifyColumn1Idx_ and the result column is five past it;
             // SumOfNoOfCountColmnForText reads the same offset.
-            algorithmPopulationNumberOutputColumnIndex = this.QZARJi18lB + 1;
-            descriptionColumnIndex = this.QZARJi18lB + 5;
-            for (i = 0; i <= VIUR9t6tPY.Rows.Count - 1; i++)
+            algorithmPopulationNumberOutputColumnIndex = this.stratifyColumn1Idx_ + 1;
+            descriptionColumnIndex = this.stratifyColumn1Idx_ + 5;
+            for (i = 0; i <= textBandsTable_.Rows.Count - 1; i++)
             {
-                double algorithmCalculatedSampleRequiredByEachPop = Math.Ceiling(totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(this.VIUR9t6tPY.Rows[i][algorithmPopulationNumberOutputColumnIndex]));
-                if (algorithmCalculatedSampleRequiredByEachPop > Convert.ToDouble(this.VIUR9t6tPY.Rows[i][algorithmPopulationNumberOutputColumnIndex]))
+                double algorithmCalculatedSampleRequiredByEachPop = Math.Ceiling(totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(this.textBandsTable_.Rows[i][algorithmPopulationNumberOutputColumnIndex]));
+                if (algorithmCalculatedSampleRequiredByEachPop > Convert.ToDouble(this.textBandsTable_.Rows[i][algorithmPopulationNumberOutputColumnIndex]))
                 {
-                    this.VIUR9t6tPY.Rows[i][descriptionColumnIndex] = Convert.ToDouble(this.VIUR9t6tPY.Rows[i][algorithmPopulationNumberOutputColumnIndex]);
+                    this.textBandsTable_.Rows[i][descriptionColumnIndex] = Convert.ToDouble(this.textBandsTable_.Rows[i][algorithmPopulationNumberOutputColumnIndex]);
                 }
 
                 else
                 {
-                    this.VIUR9t6tPY.Rows[i][descriptionColumnIndex] = algorithmCalculatedSampleRequiredByEachPop;
+                    this.textBandsTable_.Rows[i][descriptionColumnIndex] = algorithmCalculatedSampleRequiredByEachPop;
                 }
             }
         }
@@ -150,18 +150,18 @@ namespace TeamMateVSTO.Forms.Sampling
             int algorithmCalculatedSampleRequiredByEachPop;
             int descriptionColumnIndex = 0;
             totalSampleRequiredByPopulation = SumOfNoOfCountColmnForText();
-            algorithmPopulationNumberOutputColumnIndex = this.QZARJi18lB + 1;
-            descriptionColumnIndex = this.QZARJi18lB + 5;
-            for (algorithmCalculatedSampleRequiredByEachPop = 0; algorithmCalculatedSampleRequiredByEachPop <= this.VIUR9t6tPY.Rows.Count - 1; algorithmCalculatedSampleRequiredByEachPop++)
+            algorithmPopulationNumberOutputColumnIndex = this.stratifyColumn1Idx_ + 1;
+            descriptionColumnIndex = this.stratifyColumn1Idx_ + 5;
+            for (algorithmCalculatedSampleRequiredByEachPop = 0; algorithmCalculatedSampleRequiredByEachPop <= this.textBandsTable_.Rows.Count - 1; algorithmCalculatedSampleRequiredByEachPop++)
             {
-                var originalAlgo = totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(this.VIUR9t6tPY.Rows[algorithmCalculatedSampleRequiredByEachPop][algorithmPopulationNumberOutputColumnIndex]);
-                if (Math.Floor(originalAlgo) > Convert.ToDouble(this.VIUR9t6tPY.Rows[algorithmCalculatedSampleRequiredByEachPop][algorithmPopulationNumberOutputColumnIndex]))
+                var originalAlgo = totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(this.textBandsTable_.Rows[algorithmCalculatedSampleRequiredByEachPop][algorithmPopulationNumberOutputColumnIndex]);
+                if (Math.Floor(originalAlgo) > Convert.ToDouble(this.textBandsTable_.Rows[algorithmCalculatedSampleRequiredByEachPop][algorithmPopulationNumberOutputColumnIndex]))
                 {
-                    this.VIUR9t6tPY.Rows[algorithmCalculatedSampleRequiredByEachPop][descriptionColumnIndex] = Convert.ToDouble(this.VIUR9t6tPY.Rows[algorithmCalculatedSampleRequiredByEachPop][algorithmPopulationNumberOutputColumnIndex]);
+                    this.textBandsTable_.Rows[algorithmCalculatedSampleRequiredByEachPop][descriptionColumnIndex] = Convert.ToDouble(this.textBandsTable_.Rows[algorithmCalculatedSampleRequiredByEachPop][algorithmPopulationNumberOutputColumnIndex]);
                 }
                 else
                 {
-                    this.VIUR9t6tPY.Rows[algorithmCalculatedSampleRequiredByEachPop][descriptionColumnIndex] = Math.Floor(originalAlgo);
+                    this.textBandsTable_.Rows[algorithmCalculatedSampleRequiredByEachPop][descriptionColumnIndex] = Math.Floor(originalAlgo);
                 }
             }
         }
@@ -177,18 +177,18 @@ namespace TeamMateVSTO.Forms.Sampling
             int descriptionColumnIndex = default;
             double algorithmCalculatedSampleRequiredByEachPop = default;
             totalSampleRequiredByPopulation = SumOfNoOfCountColmnForText();
-            algorithmPopulationNumberOutputColumnIndex = this.QZARJi18lB + 1;
-            descriptionColumnIndex = this.QZARJi18lB + 5;
-            for (var y = 0; y <= this.VIUR9t6tPY.Rows.Count - 1; y++)
+            algorithmPopulationNumberOutputColumnIndex = this.stratifyColumn1Idx_ + 1;
+            descriptionColumnIndex = this.stratifyColumn1Idx_ + 5;
+            for (var y = 0; y <= this.textBandsTable_.Rows.Count - 1; y++)
             {
-                algorithmCalculatedSampleRequiredByEachPop = Math.Round(totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(this.VIUR9t6tPY.Rows[y][algorithmPopulationNumberOutputColumnIndex]));
-                if (algorithmCalculatedSampleRequiredByEachPop > Convert.ToDouble(this.VIUR9t6tPY.Rows[y][algorithmPopulationNumberOutputColumnIndex]))
+                algorithmCalculatedSampleRequiredByEachPop = Math.Round(totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(this.textBandsTable_.Rows[y][algorithmPopulationNumberOutputColumnIndex]));
+                if (algorithmCalculatedSampleRequiredByEachPop > Convert.ToDouble(this.textBandsTable_.Rows[y][algorithmPopulationNumberOutputColumnIndex]))
                 {
-                    this.VIUR9t6tPY.Rows[y][descriptionColumnIndex] = Convert.ToDouble(this.VIUR9t6tPY.Rows[y][algorithmPopulationNumberOutputColumnIndex]);
+                    this.textBandsTable_.Rows[y][descriptionColumnIndex] = Convert.ToDouble(this.textBandsTable_.Rows[y][algorithmPopulationNumberOutputColumnIndex]);
                 }
                 else
                 {
-                    this.VIUR9t6tPY.Rows[y][descriptionColumnIndex] = algorithmCalculatedSampleRequiredByEachPop;
+                    this.textBandsTable_.Rows[y][descriptionColumnIndex] = algorithmCalculatedSampleRequiredByEachPop;
                 }
             }
         }
@@ -214,21 +214,21 @@ namespace TeamMateVSTO.Forms.Sampling
             int allocatedCount;
             double sampleRequiredByUserQuotient;
             totalSampleRequiredByPopulation = SumOfNoOfCountColmnForText();
-            algorithmPopulationNumberOutputColumnIndex = this.QZARJi18lB + 1;
-            descriptionColumnIndex = this.QZARJi18lB + 5;
+            algorithmPopulationNumberOutputColumnIndex = this.stratifyColumn1Idx_ + 1;
+            descriptionColumnIndex = this.stratifyColumn1Idx_ + 5;
             totalAllocatedSample = 0d;
             countForEachPop = new Dictionary<double, double>();
-            for (index = 0; index <= this.VIUR9t6tPY.Rows.Count - 1; index++)
+            for (index = 0; index <= this.textBandsTable_.Rows.Count - 1; index++)
             {
-                sampleRequiredByUserQuotient = totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(this.VIUR9t6tPY.Rows[index][algorithmPopulationNumberOutputColumnIndex]);
+                sampleRequiredByUserQuotient = totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(this.textBandsTable_.Rows[index][algorithmPopulationNumberOutputColumnIndex]);
                 algorithmCalculatedSampleRequiredByEachPop = Math.Floor(sampleRequiredByUserQuotient);
-                if (Convert.ToDouble(this.VIUR9t6tPY.Rows[index][algorithmPopulationNumberOutputColumnIndex]) > algorithmCalculatedSampleRequiredByEachPop)
+                if (Convert.ToDouble(this.textBandsTable_.Rows[index][algorithmPopulationNumberOutputColumnIndex]) > algorithmCalculatedSampleRequiredByEachPop)
                 {
-                    this.VIUR9t6tPY.Rows[index][descriptionColumnIndex] = algorithmCalculatedSampleRequiredByEachPop;
+                    this.textBandsTable_.Rows[index][descriptionColumnIndex] = algorithmCalculatedSampleRequiredByEachPop;
                 }
                 else
                 {
-                    this.VIUR9t6tPY.Rows[index][descriptionColumnIndex] = Convert.ToDouble(this.VIUR9t6tPY.Rows[index][algorithmPopulationNumberOutputColumnIndex]);
+                    this.textBandsTable_.Rows[index][descriptionColumnIndex] = Convert.ToDouble(this.textBandsTable_.Rows[index][algorithmPopulationNumberOutputColumnIndex]);
                 }
 
                 inputPercentForPop = sampleRequiredByUserQuotient - algorithmCalculatedSampleRequiredByEachPop;
@@ -237,7 +237,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 totalAllocatedSample += algorithmCalculatedSampleRequiredByEachPop;
                 // The key is the value in column 0 of each row, so two rows with the same column 0
                 // value make Add throw ArgumentException.
-                countForEachPop.Add(Convert.ToDouble(this.VIUR9t6tPY.Rows[index][0]), inputPercentForPop);
+                countForEachPop.Add(Convert.ToDouble(this.textBandsTable_.Rows[index][0]), inputPercentForPop);
             }
 
             countDifference = totalSampleRequiredByUser - totalAllocatedSample;
@@ -255,7 +255,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 // OrderByDescending, which is a stable sort.
                 foreach (var item in countForEachPop.OrderByDescending(r => r.Value))
                 {
-                    foreach (DataRow row in this.VIUR9t6tPY.Rows)
+                    foreach (DataRow row in this.textBandsTable_.Rows)
                     {
                         if (Convert.ToDouble(row[0]) != Convert.ToDouble(item.Key))
                         {
@@ -288,10 +288,10 @@ namespace TeamMateVSTO.Forms.Sampling
         private double SumOfNoOfCountColmnForText()
         {
             double totalCount = 0d;
-            int countColumnIndex = QZARJi18lB + 1;
-            for (int populationDataGridRowIndex = 0; populationDataGridRowIndex <= VIUR9t6tPY.Rows.Count - 1; populationDataGridRowIndex++)
+            int countColumnIndex = stratifyColumn1Idx_ + 1;
+            for (int populationDataGridRowIndex = 0; populationDataGridRowIndex <= textBandsTable_.Rows.Count - 1; populationDataGridRowIndex++)
             {
-                totalCount += Convert.ToDouble(VIUR9t6tPY.Rows[populationDataGridRowIndex][countColumnIndex]);
+                totalCount += Convert.ToDouble(textBandsTable_.Rows[populationDataGridRowIndex][countColumnIndex]);
             }
 
             return totalCount;
@@ -308,16 +308,16 @@ namespace TeamMateVSTO.Forms.Sampling
             countOfAllPopulation = SumOfNoOfCountColmn();
             // The loop stops one row short of Rows.Count, so the last row is skipped; the Text
             // variants use <= and cover every row.
-            for (indexOfPopulation = 0; indexOfPopulation < lbTr8cKhfi.Rows.Count - 1; indexOfPopulation++)
+            for (indexOfPopulation = 0; indexOfPopulation < bandsDataTable.Rows.Count - 1; indexOfPopulation++)
             {
-                double populationSampleRequiredUp = Math.Ceiling(totalSampleRequiredByUser / countOfAllPopulation * Convert.ToDouble(lbTr8cKhfi.Rows[indexOfPopulation][3]));
-                if (populationSampleRequiredUp > Convert.ToDouble(lbTr8cKhfi.Rows[indexOfPopulation][3]))
+                double populationSampleRequiredUp = Math.Ceiling(totalSampleRequiredByUser / countOfAllPopulation * Convert.ToDouble(bandsDataTable.Rows[indexOfPopulation][3]));
+                if (populationSampleRequiredUp > Convert.ToDouble(bandsDataTable.Rows[indexOfPopulation][3]))
                 {
-                    lbTr8cKhfi.Rows[indexOfPopulation][7] = Convert.ToDouble(lbTr8cKhfi.Rows[indexOfPopulation][3]);
+                    bandsDataTable.Rows[indexOfPopulation][7] = Convert.ToDouble(bandsDataTable.Rows[indexOfPopulation][3]);
                     continue;
                 }
 
-                lbTr8cKhfi.Rows[indexOfPopulation][7] = populationSampleRequiredUp;
+                bandsDataTable.Rows[indexOfPopulation][7] = populationSampleRequiredUp;
             }
         }
 
@@ -327,17 +327,17 @@ namespace TeamMateVSTO.Forms.Sampling
             int indexOfPopulation = 0;
             double populationSampleRequiredDown;
             countOfAllPopulation = SumOfNoOfCountColmn();
-            for (indexOfPopulation = 0; indexOfPopulation < lbTr8cKhfi.Rows.Count - 1; indexOfPopulation++)
+            for (indexOfPopulation = 0; indexOfPopulation < bandsDataTable.Rows.Count - 1; indexOfPopulation++)
             {
-                populationSampleRequiredDown = Math.Floor(totalSampleRequiredByUser / countOfAllPopulation * Convert.ToDouble(lbTr8cKhfi.Rows[indexOfPopulation][3]));
+                populationSampleRequiredDown = Math.Floor(totalSampleRequiredByUser / countOfAllPopulation * Convert.ToDouble(bandsDataTable.Rows[indexOfPopulation][3]));
 
-                if (populationSampleRequiredDown > Convert.ToDouble(lbTr8cKhfi.Rows[indexOfPopulation][3]))
+                if (populationSampleRequiredDown > Convert.ToDouble(bandsDataTable.Rows[indexOfPopulation][3]))
                 {
-                    lbTr8cKhfi.Rows[indexOfPopulation][7] = Convert.ToDouble(lbTr8cKhfi.Rows[indexOfPopulation][3]);
+                    bandsDataTable.Rows[indexOfPopulation][7] = Convert.ToDouble(bandsDataTable.Rows[indexOfPopulation][3]);
                     continue;
                 }
 
-                lbTr8cKhfi.Rows[indexOfPopulation][7] = populationSampleRequiredDown;
+                bandsDataTable.Rows[indexOfPopulation][7] = populationSampleRequiredDown;
             }
         }
 
@@ -347,16 +347,16 @@ namespace TeamMateVSTO.Forms.Sampling
             double algorithmCalculatedSampleRequiredByEachPop = default;
 
             totalSampleRequiredByPopulation = SumOfNoOfCountColmn();
-            for (var y = 0; y < lbTr8cKhfi.Rows.Count - 1; y++)
+            for (var y = 0; y < bandsDataTable.Rows.Count - 1; y++)
             {
-                algorithmCalculatedSampleRequiredByEachPop = Math.Round(totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(lbTr8cKhfi.Rows[y][3]));
-                if (algorithmCalculatedSampleRequiredByEachPop > Convert.ToDouble(lbTr8cKhfi.Rows[y][3]))
+                algorithmCalculatedSampleRequiredByEachPop = Math.Round(totalSampleRequiredByUser / totalSampleRequiredByPopulation * Convert.ToDouble(bandsDataTable.Rows[y][3]));
+                if (algorithmCalculatedSampleRequiredByEachPop > Convert.ToDouble(bandsDataTable.Rows[y][3]))
                 {
-                    lbTr8cKhfi.Rows[y][7] = Convert.ToDouble(lbTr8cKhfi.Rows[y][3]);
+                    bandsDataTable.Rows[y][7] = Convert.ToDouble(bandsDataTable.Rows[y][3]);
                     continue;
                 }
 
-                lbTr8cKhfi.Rows[y][7] = algorithmCalculatedSampleRequiredByEachPop;
+                bandsDataTable.Rows[y][7] = algorithmCalculatedSampleRequiredByEachPop;
             }
         }
     }

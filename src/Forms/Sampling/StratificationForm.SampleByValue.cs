@@ -22,22 +22,22 @@ namespace TeamMateVSTO.Forms.Sampling
             double remainFraction;
             // The last row of the table holds the totals, so every loop over it stops at
             // Rows.Count - 1 and groups only use the rows before it.
-            for (int i = 0; i < lbTr8cKhfi.Rows.Count - 1; i++)
+            for (int i = 0; i < bandsDataTable.Rows.Count - 1; i++)
             {
                 // Each group's exact share is the requested total times its item count over the
                 // summed count, for example 10 requested, counts 30 and 70 give shares of 3 and 7.
                 // If the summed count is zero the share is not a finite number.
-                count_Total = totalSampleRequiredByUser / sum * Convert.ToDouble(lbTr8cKhfi.Rows[i][3]);
+                count_Total = totalSampleRequiredByUser / sum * Convert.ToDouble(bandsDataTable.Rows[i][3]);
                 remainingFraction = Math.Floor(count_Total);
                 // A group never gets more than the item count it holds, so its floor is capped at
                 // column 3.
-                if (Convert.ToDouble(lbTr8cKhfi.Rows[i][3]) > remainingFraction)
+                if (Convert.ToDouble(bandsDataTable.Rows[i][3]) > remainingFraction)
                 {
-                    lbTr8cKhfi.Rows[i][7] = remainingFraction;
+                    bandsDataTable.Rows[i][7] = remainingFraction;
                 }
                 else
                 {
-                    lbTr8cKhfi.Rows[i][7] = Convert.ToDouble(lbTr8cKhfi.Rows[i][3]);
+                    bandsDataTable.Rows[i][7] = Convert.ToDouble(bandsDataTable.Rows[i][3]);
 
                 }
                 remainFraction = count_Total - remainingFraction;
@@ -46,7 +46,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 totalAllocated += remainingFraction;
                 // The key is column 0 of the row, and a second group with the same column 0 value
                 // makes Add throw.
-                dictRemainingFraction.Add(Convert.ToDouble(lbTr8cKhfi.Rows[i][0]), remainFraction);
+                dictRemainingFraction.Add(Convert.ToDouble(bandsDataTable.Rows[i][0]), remainFraction);
             }
 
 
@@ -61,11 +61,11 @@ namespace TeamMateVSTO.Forms.Sampling
      from entry in dictRemainingFraction orderby entry.Value descending select entry;
                 foreach (var pair in sortedDict)
                 {
-                    foreach (DataRow row in lbTr8cKhfi.Rows)
+                    foreach (DataRow row in bandsDataTable.Rows)
                     {
                         // A group row is matched by its column 0 against the dictionary key, which
                         // was filled from column 0.
-                        if (lbTr8cKhfi.Rows.IndexOf(row) < lbTr8cKhfi.Rows.Count - 1 && Convert.ToDouble(row[0]) == Convert.ToDouble(pair.Key))
+                        if (bandsDataTable.Rows.IndexOf(row) < bandsDataTable.Rows.Count - 1 && Convert.ToDouble(row[0]) == Convert.ToDouble(pair.Key))
                         {
                             // A group only takes one more item while its column 6 is above its
                             // current sample, and the first such matching row gets it.
@@ -102,10 +102,10 @@ namespace TeamMateVSTO.Forms.Sampling
         {
             double sum = 0;
             //skipping row of Total sample in row
-            for (int i = 0; i < lbTr8cKhfi.Rows.Count - 1; i++)
+            for (int i = 0; i < bandsDataTable.Rows.Count - 1; i++)
             {
                 {
-                    sum = sum + Convert.ToDouble(lbTr8cKhfi.Rows[i][3]);
+                    sum = sum + Convert.ToDouble(bandsDataTable.Rows[i][3]);
                 }
             }
             return sum;
@@ -118,19 +118,19 @@ namespace TeamMateVSTO.Forms.Sampling
         {
             // Shares here follow the value in column 5 rather than the item count.
             double sum = SumOfTotalOfValueColmn();
-            for (int j = 0; j < lbTr8cKhfi.Rows.Count - 1; j++)
+            for (int j = 0; j < bandsDataTable.Rows.Count - 1; j++)
             {
                 double val;
                 // Rounding every group up can push the summed sample above the requested total,
                 // and the caller reports that to the user.
-                val = Math.Ceiling(totalSampleRequiredByUser / sum * Convert.ToDouble(lbTr8cKhfi.Rows[j][5]));
-                if (val > Convert.ToDouble(lbTr8cKhfi.Rows[j][3]))
+                val = Math.Ceiling(totalSampleRequiredByUser / sum * Convert.ToDouble(bandsDataTable.Rows[j][5]));
+                if (val > Convert.ToDouble(bandsDataTable.Rows[j][3]))
                 {
-                    lbTr8cKhfi.Rows[j][7] = Convert.ToDouble(lbTr8cKhfi.Rows[j][3]);
+                    bandsDataTable.Rows[j][7] = Convert.ToDouble(bandsDataTable.Rows[j][3]);
                 }
                 else
                 {
-                    lbTr8cKhfi.Rows[j][7] = val;
+                    bandsDataTable.Rows[j][7] = val;
                 }
             }
         }
@@ -142,10 +142,10 @@ namespace TeamMateVSTO.Forms.Sampling
         {
             double sum = 0;
             //skipping row of Total sample in row
-            for (int i = 0; i < lbTr8cKhfi.Rows.Count - 1; i++)
+            for (int i = 0; i < bandsDataTable.Rows.Count - 1; i++)
             {
                 {
-                    sum = sum + Convert.ToDouble(lbTr8cKhfi.Rows[i][5]);
+                    sum = sum + Convert.ToDouble(bandsDataTable.Rows[i][5]);
                 }
             }
             return sum;
@@ -157,18 +157,18 @@ namespace TeamMateVSTO.Forms.Sampling
         private void FillRoundDownSampleByValueOfItem(double totalSampleRequiredByUser)
         {
             double sum = SumOfTotalOfValueColmn();
-            for (int j = 0; j < lbTr8cKhfi.Rows.Count - 1; j++)
+            for (int j = 0; j < bandsDataTable.Rows.Count - 1; j++)
             {
                 double val;
                 // Rounding every group down can leave the summed sample below the requested total.
-                val = Math.Floor(totalSampleRequiredByUser / sum * Convert.ToDouble(lbTr8cKhfi.Rows[j][5]));
-                if (val > Convert.ToDouble(lbTr8cKhfi.Rows[j][3]))
+                val = Math.Floor(totalSampleRequiredByUser / sum * Convert.ToDouble(bandsDataTable.Rows[j][5]));
+                if (val > Convert.ToDouble(bandsDataTable.Rows[j][3]))
                 {
-                    lbTr8cKhfi.Rows[j][7] = Convert.ToDouble(lbTr8cKhfi.Rows[j][3]);
+                    bandsDataTable.Rows[j][7] = Convert.ToDouble(bandsDataTable.Rows[j][3]);
                 }
                 else
                 {
-                    lbTr8cKhfi.Rows[j][7] = val;
+                    bandsDataTable.Rows[j][7] = val;
                 }
             }
         }
@@ -179,19 +179,19 @@ namespace TeamMateVSTO.Forms.Sampling
         private void FillRoundSampleByValueOfItem(double totalSampleRequiredByUser)
         {
             double sum = SumOfTotalOfValueColmn();
-            for (int j = 0; j < lbTr8cKhfi.Rows.Count - 1; j++)
+            for (int j = 0; j < bandsDataTable.Rows.Count - 1; j++)
             {
                 double val;
                 // Math.Round rounds halves to even, so 2.5 gives 2 and 3.5 gives 4, and the summed
                 // sample can land either above or below the request.
-                val = Math.Round(totalSampleRequiredByUser / sum * Convert.ToDouble(lbTr8cKhfi.Rows[j][5]));
-                if (val > Convert.ToDouble(lbTr8cKhfi.Rows[j][3]))
+                val = Math.Round(totalSampleRequiredByUser / sum * Convert.ToDouble(bandsDataTable.Rows[j][5]));
+                if (val > Convert.ToDouble(bandsDataTable.Rows[j][3]))
                 {
-                    lbTr8cKhfi.Rows[j][7] = Convert.ToDouble(lbTr8cKhfi.Rows[j][3]);
+                    bandsDataTable.Rows[j][7] = Convert.ToDouble(bandsDataTable.Rows[j][3]);
                 }
                 else
                 {
-                    lbTr8cKhfi.Rows[j][7] = val;
+                    bandsDataTable.Rows[j][7] = val;
                 }
             }
         }
@@ -209,22 +209,22 @@ namespace TeamMateVSTO.Forms.Sampling
             double remainingSample;
             int remainFrSampleAllocated = 0, remainFrSampleBreak = 0;
             double remainFraction;
-            for (int countGrp_Row = 0; countGrp_Row < lbTr8cKhfi.Rows.Count - 1; countGrp_Row++)
+            for (int countGrp_Row = 0; countGrp_Row < bandsDataTable.Rows.Count - 1; countGrp_Row++)
             {
-                count_Total = totalSampleRequiredByUser / sum * Convert.ToDouble(lbTr8cKhfi.Rows[countGrp_Row][5]);
+                count_Total = totalSampleRequiredByUser / sum * Convert.ToDouble(bandsDataTable.Rows[countGrp_Row][5]);
                 remainingFraction = Math.Floor(count_Total);
-                if (Convert.ToDouble(lbTr8cKhfi.Rows[countGrp_Row][3]) > remainingFraction)
+                if (Convert.ToDouble(bandsDataTable.Rows[countGrp_Row][3]) > remainingFraction)
                 {
-                    lbTr8cKhfi.Rows[countGrp_Row][7] = remainingFraction;
+                    bandsDataTable.Rows[countGrp_Row][7] = remainingFraction;
                 }
                 else
                 {
-                    lbTr8cKhfi.Rows[countGrp_Row][7] = Convert.ToDouble(lbTr8cKhfi.Rows[countGrp_Row][3]);
+                    bandsDataTable.Rows[countGrp_Row][7] = Convert.ToDouble(bandsDataTable.Rows[countGrp_Row][3]);
 
                 }
                 remainFraction = count_Total - remainingFraction;
                 totalAllocated += remainingFraction;
-                dictRemainingFraction.Add(Convert.ToDouble(lbTr8cKhfi.Rows[countGrp_Row][0]), remainFraction);
+                dictRemainingFraction.Add(Convert.ToDouble(bandsDataTable.Rows[countGrp_Row][0]), remainFraction);
             }
 
             remainingSample = totalSampleRequiredByUser - totalAllocated;
@@ -234,9 +234,9 @@ namespace TeamMateVSTO.Forms.Sampling
      from entry in dictRemainingFraction orderby entry.Value descending select entry;
                 foreach (var pair in sortedDict)
                 {
-                    foreach (DataRow row in lbTr8cKhfi.Rows)
+                    foreach (DataRow row in bandsDataTable.Rows)
                     {
-                        if (lbTr8cKhfi.Rows.IndexOf(row) < lbTr8cKhfi.Rows.Count - 1 && Convert.ToDouble(row[0]) == Convert.ToDouble(pair.Key))
+                        if (bandsDataTable.Rows.IndexOf(row) < bandsDataTable.Rows.Count - 1 && Convert.ToDouble(row[0]) == Convert.ToDouble(pair.Key))
                         {
                             if (Convert.ToDouble(row[6]) > Convert.ToDouble(row[7]))
                             {
@@ -267,9 +267,9 @@ namespace TeamMateVSTO.Forms.Sampling
         {
             double sum = 0;
             //skipping row of Total sample in row
-            for (int i = 0; i < lbTr8cKhfi.Rows.Count - 1; i++)
+            for (int i = 0; i < bandsDataTable.Rows.Count - 1; i++)
             {
-                sum = sum + Convert.ToDouble(lbTr8cKhfi.Rows[i][7]);
+                sum = sum + Convert.ToDouble(bandsDataTable.Rows[i][7]);
             }
             return sum;
         }
@@ -277,13 +277,13 @@ namespace TeamMateVSTO.Forms.Sampling
         private double SumOfSampleAllocatedInEachGrpForText()
         {
             double sum = 0;
-            // The text table puts its columns at fixed offsets from QZARJi18lB: count at +1, value
+            // The text table puts its columns at fixed offsets from stratifyColumn1Idx_: count at +1, value
             // at +3 and sample at +5.
-            int sampleColumn = QZARJi18lB + 5;
+            int sampleColumn = stratifyColumn1Idx_ + 5;
             // Unlike the group table, the text table has no totals row, so every row is summed.
-            for (int i = 0; i <= VIUR9t6tPY.Rows.Count - 1; i++)
+            for (int i = 0; i <= textBandsTable_.Rows.Count - 1; i++)
             {
-                sum = sum + Convert.ToDouble(VIUR9t6tPY.Rows[i][sampleColumn]);
+                sum = sum + Convert.ToDouble(textBandsTable_.Rows[i][sampleColumn]);
             }
             return sum;
         }
@@ -311,22 +311,22 @@ namespace TeamMateVSTO.Forms.Sampling
         private void FillRoundUpSampleByValueOfItemForText(double totalSampleRequiredByUser)
         {
             double sum = SumOfTotalOfValueColmnForText();
-            int countColumn = QZARJi18lB + 1;
-            int valueColumn = QZARJi18lB + 3;
-            int sampleColumn = QZARJi18lB + 5;
-            for (int j = 0; j <= VIUR9t6tPY.Rows.Count - 1; j++)
+            int countColumn = stratifyColumn1Idx_ + 1;
+            int valueColumn = stratifyColumn1Idx_ + 3;
+            int sampleColumn = stratifyColumn1Idx_ + 5;
+            for (int j = 0; j <= textBandsTable_.Rows.Count - 1; j++)
             {
                 double val;
                 // If the summed value is zero the share is not a finite number and the result
                 // placed in the row cannot be relied on.
-                val = Math.Ceiling(totalSampleRequiredByUser / sum * Convert.ToDouble(VIUR9t6tPY.Rows[j][valueColumn]));
-                if (val > Convert.ToDouble(VIUR9t6tPY.Rows[j][countColumn]))
+                val = Math.Ceiling(totalSampleRequiredByUser / sum * Convert.ToDouble(textBandsTable_.Rows[j][valueColumn]));
+                if (val > Convert.ToDouble(textBandsTable_.Rows[j][countColumn]))
                 {
-                    VIUR9t6tPY.Rows[j][sampleColumn] = Convert.ToDouble(VIUR9t6tPY.Rows[j][countColumn]);
+                    textBandsTable_.Rows[j][sampleColumn] = Convert.ToDouble(textBandsTable_.Rows[j][countColumn]);
                 }
                 else
                 {
-                    VIUR9t6tPY.Rows[j][sampleColumn] = val;
+                    textBandsTable_.Rows[j][sampleColumn] = val;
                 }
             }
         }
@@ -334,20 +334,20 @@ namespace TeamMateVSTO.Forms.Sampling
         private void FillRoundDownSampleByValueOfItemForText(double totalSampleRequiredByUser)
         {
             double sum = SumOfTotalOfValueColmnForText();
-            int countColumn = QZARJi18lB + 1;
-            int valueColumn = QZARJi18lB + 3;
-            int sampleColumn = QZARJi18lB + 5;
-            for (int j = 0; j <= VIUR9t6tPY.Rows.Count - 1; j++)
+            int countColumn = stratifyColumn1Idx_ + 1;
+            int valueColumn = stratifyColumn1Idx_ + 3;
+            int sampleColumn = stratifyColumn1Idx_ + 5;
+            for (int j = 0; j <= textBandsTable_.Rows.Count - 1; j++)
             {
                 double val;
-                val = Math.Floor(totalSampleRequiredByUser / sum * Convert.ToDouble(VIUR9t6tPY.Rows[j][valueColumn]));
-                if (val > Convert.ToDouble(VIUR9t6tPY.Rows[j][countColumn]))
+                val = Math.Floor(totalSampleRequiredByUser / sum * Convert.ToDouble(textBandsTable_.Rows[j][valueColumn]));
+                if (val > Convert.ToDouble(textBandsTable_.Rows[j][countColumn]))
                 {
-                    VIUR9t6tPY.Rows[j][sampleColumn] = Convert.ToDouble(VIUR9t6tPY.Rows[j][countColumn]);
+                    textBandsTable_.Rows[j][sampleColumn] = Convert.ToDouble(textBandsTable_.Rows[j][countColumn]);
                 }
                 else
                 {
-                    VIUR9t6tPY.Rows[j][sampleColumn] = val;
+                    textBandsTable_.Rows[j][sampleColumn] = val;
                 }
             }
         }

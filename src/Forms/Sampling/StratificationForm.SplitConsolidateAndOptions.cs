@@ -53,15 +53,15 @@ namespace TeamMateVSTO.Forms.Sampling
             ClearCalculateStats();
 
             // discard grid binding
-            int firstDisplayedRowIndex = E4nrYZ8Bxq.FirstDisplayedScrollingRowIndex;
+            int firstDisplayedRowIndex = bandsDataGridView.FirstDisplayedScrollingRowIndex;
             // The grid is unbound while rows are rewritten, so it does not refresh on every cell
             // assignment.
-            E4nrYZ8Bxq.DataSource = null;
+            bandsDataGridView.DataSource = null;
 
             splitCount = stratificationSplitBandForm.SplitCount;
 
             // get count of rows before split
-            maxBandsCount = lbTr8cKhfi.Rows.Count;
+            maxBandsCount = bandsDataTable.Rows.Count;
 
             // fill the last row, each filled last row appends a new empty one
             for (int i = 0; i < splitCount - 1; i++)
@@ -69,7 +69,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 // Setting column 1 on the current last row makes OnDataTableRowChanged append a
                 // new empty row, so each pass grows the table by one. Splitting into 3 turns 5
                 // rows into 7, which leaves room for two extra bands.
-                lbTr8cKhfi.Rows[maxBandsCount - 1 + i][1] = 0;
+                bandsDataTable.Rows[maxBandsCount - 1 + i][1] = 0;
             }
 
             // copy data in back order from strat position
@@ -78,43 +78,43 @@ namespace TeamMateVSTO.Forms.Sampling
                 // Shifts bands after the selected one down by splitCount-1 rows, walking backwards
                 // so no source row is overwritten before it is copied. The last row is skipped
                 // because it is the empty trailing row.
-                lbTr8cKhfi.Rows[i + splitCount - 1][1] = lbTr8cKhfi.Rows[i][1];
-                lbTr8cKhfi.Rows[i + splitCount - 1][2] = lbTr8cKhfi.Rows[i][2];
+                bandsDataTable.Rows[i + splitCount - 1][1] = bandsDataTable.Rows[i][1];
+                bandsDataTable.Rows[i + splitCount - 1][2] = bandsDataTable.Rows[i][2];
             }
 
             // calculate new values in splitted band
-            value = (decimal)lbTr8cKhfi.Rows[strat][1];
+            value = (decimal)bandsDataTable.Rows[strat][1];
 
             // Each part is an equal share of the band's width. For a band of 0 to 300 split into 3
             // the increment is 100, which gives 0-100, 100-200 and 200-300.
-            increment = ((decimal)lbTr8cKhfi.Rows[strat][2] - value) / splitCount;
+            increment = ((decimal)bandsDataTable.Rows[strat][2] - value) / splitCount;
 
             for (int i = 0; i < splitCount; i++)
             {
                 // Each part begins where the previous part ends, so the bands stay contiguous.
                 // Decimal division can leave a tiny remainder, so the last ending value may differ
                 // slightly from the original one.
-                lbTr8cKhfi.Rows[strat + i][1] = value;
-                lbTr8cKhfi.Rows[strat + i][2] = value + increment;
+                bandsDataTable.Rows[strat + i][1] = value;
+                bandsDataTable.Rows[strat + i][2] = value + increment;
                 value += increment;
             }
 
             // refresh binding for grid
-            E4nrYZ8Bxq.DataSource = gvgru7BItm;
-            E4nrYZ8Bxq.DataMember = lbTr8cKhfi.TableName;
-            E4nrYZ8Bxq.ClearSelection();
+            bandsDataGridView.DataSource = bandsDataSet;
+            bandsDataGridView.DataMember = bandsDataTable.TableName;
+            bandsDataGridView.ClearSelection();
 
             // select new bands
             for (int i = 0; i < splitCount; i++)
             {
-                E4nrYZ8Bxq.Rows[strat + i].Selected = true;
+                bandsDataGridView.Rows[strat + i].Selected = true;
             }
 
             // Scroll position is restored only if that row still exists, because a merge can
             // shorten the list.
-            if (E4nrYZ8Bxq.Rows.Count > firstDisplayedRowIndex)
+            if (bandsDataGridView.Rows.Count > firstDisplayedRowIndex)
             {
-                E4nrYZ8Bxq.FirstDisplayedScrollingRowIndex = firstDisplayedRowIndex;
+                bandsDataGridView.FirstDisplayedScrollingRowIndex = firstDisplayedRowIndex;
             }
         }
 
@@ -153,61 +153,61 @@ namespace TeamMateVSTO.Forms.Sampling
             ClearCalculateStats();
 
             // discard result tables
-            int firstDisplayedRowIndex = E4nrYZ8Bxq.FirstDisplayedScrollingRowIndex;
-            E4nrYZ8Bxq.DataSource = null;
+            int firstDisplayedRowIndex = bandsDataGridView.FirstDisplayedScrollingRowIndex;
+            bandsDataGridView.DataSource = null;
 
             // which strata has been selected
             int firstBand = list[0];
             int lastBand = list[list.Count - 1];
 
             // move and fill
-            lbTr8cKhfi.Rows[firstBand][1] = lbTr8cKhfi.Rows[firstBand][1];
+            bandsDataTable.Rows[firstBand][1] = bandsDataTable.Rows[firstBand][1];
             // The merged band keeps the first band's beginning value and takes the last band's
             // ending value.
-            lbTr8cKhfi.Rows[firstBand][2] = lbTr8cKhfi.Rows[lastBand][2];
+            bandsDataTable.Rows[firstBand][2] = bandsDataTable.Rows[lastBand][2];
 
             int bandsCount = lastBand - firstBand + 1;
-            int rowsCount = lbTr8cKhfi.Rows.Count;
+            int rowsCount = bandsDataTable.Rows.Count;
 
             // move all data up
             for (int i = firstBand + 1; i < rowsCount - bandsCount; i++)
             {
                 // Pulls the later bands up by bandsCount-1 rows to close the gap left by the
                 // merged bands.
-                lbTr8cKhfi.Rows[i][1] = lbTr8cKhfi.Rows[i + bandsCount - 1][1];
-                lbTr8cKhfi.Rows[i][2] = lbTr8cKhfi.Rows[i + bandsCount - 1][2];
+                bandsDataTable.Rows[i][1] = bandsDataTable.Rows[i + bandsCount - 1][1];
+                bandsDataTable.Rows[i][2] = bandsDataTable.Rows[i + bandsCount - 1][2];
             }
 
             // null all not filled data
             for (int i = rowsCount - bandsCount; i <= rowsCount - 2; i++)
             {
-                if (lbTr8cKhfi.Rows.Count > i)
+                if (bandsDataTable.Rows.Count > i)
                 {
                     // Clearing the freed rows fires OnDataTableRowChanged, which trims the surplus
                     // empty rows from the end.
-                    lbTr8cKhfi.Rows[i][1] = DBNull.Value;
+                    bandsDataTable.Rows[i][1] = DBNull.Value;
 
-                    if (lbTr8cKhfi.Rows.Count > i)
+                    if (bandsDataTable.Rows.Count > i)
                     {
-                        lbTr8cKhfi.Rows[i][2] = DBNull.Value;
+                        bandsDataTable.Rows[i][2] = DBNull.Value;
                     }
                 }
             }
 
             // restore old grid datasource
-            E4nrYZ8Bxq.DataSource = gvgru7BItm;
+            bandsDataGridView.DataSource = bandsDataSet;
 
             // set screen headers
-            E4nrYZ8Bxq.DataMember = lbTr8cKhfi.TableName;
+            bandsDataGridView.DataMember = bandsDataTable.TableName;
 
             // unselect all
-            E4nrYZ8Bxq.ClearSelection();
+            bandsDataGridView.ClearSelection();
 
-            E4nrYZ8Bxq.Rows[firstBand].Selected = true;
+            bandsDataGridView.Rows[firstBand].Selected = true;
 
-            if (E4nrYZ8Bxq.Rows.Count > firstDisplayedRowIndex)
+            if (bandsDataGridView.Rows.Count > firstDisplayedRowIndex)
             {
-                E4nrYZ8Bxq.FirstDisplayedScrollingRowIndex = firstDisplayedRowIndex;
+                bandsDataGridView.FirstDisplayedScrollingRowIndex = firstDisplayedRowIndex;
             }
         }
 
@@ -221,22 +221,22 @@ namespace TeamMateVSTO.Forms.Sampling
             int rowsCount;
 			int endIndex;
 
-            rowsCount = lbTr8cKhfi.Rows.Count;
+            rowsCount = bandsDataTable.Rows.Count;
 
-			if ((object) lbTr8cKhfi.Rows[rowsCount - 1] == (object) e.Row)
+			if ((object) bandsDataTable.Rows[rowsCount - 1] == (object) e.Row)
 			{ // last row has been changed
 				if (e.Row[1] != DBNull.Value || e.Row[2] != DBNull.Value) // add new row if last row is filled
 				{
 					// Every time the last row gets a value, a new empty row is appended, so the
 					// table always ends with an empty row.
-					lbTr8cKhfi.Rows.Add(rowsCount + 1);
+					bandsDataTable.Rows.Add(rowsCount + 1);
 					return;
 				}
 			}
 
 			// Trimming is only checked when the row just before the trailing empty row changes,
 			// which is the row a consolidate clears.
-			if (rowsCount <= 1 || (object) lbTr8cKhfi.Rows[rowsCount - 2] != (object) e.Row)
+			if (rowsCount <= 1 || (object) bandsDataTable.Rows[rowsCount - 2] != (object) e.Row)
 			{
 				return;
 			}
@@ -246,7 +246,7 @@ namespace TeamMateVSTO.Forms.Sampling
 
 			// Walks back past the empty rows to find the last band that still has a beginning or
 			// an ending value. endIndex is -1 when every row is empty.
-			while (endIndex >= 0 && lbTr8cKhfi.Rows[endIndex][1] == DBNull.Value && lbTr8cKhfi.Rows[endIndex][2] == DBNull.Value)
+			while (endIndex >= 0 && bandsDataTable.Rows[endIndex][1] == DBNull.Value && bandsDataTable.Rows[endIndex][2] == DBNull.Value)
 			{
 				endIndex--;
 			}
@@ -256,7 +256,7 @@ namespace TeamMateVSTO.Forms.Sampling
 			{
 				// Removes from the end backwards so the lower indices stay valid, and keeps
 				// exactly one empty row after the last filled band.
-				lbTr8cKhfi.Rows.RemoveAt(i);
+				bandsDataTable.Rows.RemoveAt(i);
 			}
 		}
 
@@ -270,10 +270,10 @@ namespace TeamMateVSTO.Forms.Sampling
 		/// </summary>
 		private void OnGridViewCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.RowIndex <= lbTr8cKhfi.Rows.Count - 1)
+            if (e.RowIndex >= 0 && e.RowIndex <= bandsDataTable.Rows.Count - 1)
             {
 				// The change is committed at once, so the row does not stay in a modified state.
-				lbTr8cKhfi.Rows[e.RowIndex].AcceptChanges();
+				bandsDataTable.Rows[e.RowIndex].AcceptChanges();
             }
         }
 
@@ -298,11 +298,11 @@ namespace TeamMateVSTO.Forms.Sampling
 		{
 			bool enabled;
 
-			enabled = nxarzrS3Z1.Checked;
+			enabled = equalSampleGroupCheckBox.Checked;
 
-            this.Ujhm2gJyJJ.Enabled = enabled;
+            this.sampleSizeTypeComboBox.Enabled = enabled;
 
-            this.JYHra75y09.Enabled = this.a93r4Lv9NK.Enabled = enabled;
+            this.equalSampleSizeTextBox.Enabled = this.equalSampleSizeLabel.Enabled = enabled;
 
             ShowHideSampleColumnInGrid();
 

@@ -23,49 +23,49 @@ namespace TeamMateVSTO.Forms.Sampling
 
             // Counts the text columns in use: 1 plus one for each column index above zero. With
             // the population column and two strata columns set it ends at 4.
-            J55Rf9AW1x = 1;
+            usedTextColumnCount = 1;
 
-            if (qSbRRZbqVs > 0)
+            if (firstColumnIndex_ > 0)
             {
-                J55Rf9AW1x++;
-                strValue = Utils.ToString(sourceValues[i, qSbRRZbqVs]);
+                usedTextColumnCount++;
+                strValue = Utils.ToString(sourceValues[i, firstColumnIndex_]);
             }
 
             if (strataColumnIndex1_ > 0)
             {
-                J55Rf9AW1x++;
+                usedTextColumnCount++;
                 str1Value = Utils.ToString(sourceValues[i, strataColumnIndex1_]);
             }
 
             if (strataColumnIndex2_ > 0)
             {
-                J55Rf9AW1x++;
+                usedTextColumnCount++;
                 str2Value = Utils.ToString(sourceValues[i, strataColumnIndex2_]);
             }
 
             if (strataColumnIndex3_ > 0)
             {
-                J55Rf9AW1x++;
+                usedTextColumnCount++;
                 str3Value = Utils.ToString(sourceValues[i, strataColumnIndex3_]);
             }
 
             if (strataColumnIndex4_ > 0)
             {
-                J55Rf9AW1x++;
+                usedTextColumnCount++;
                 str4Value = Utils.ToString(sourceValues[i, strataColumnIndex4_]);
             }
 
             if (strataColumnIndex5_ > 0)
             {
-                J55Rf9AW1x++;
+                usedTextColumnCount++;
                 str5Value = Utils.ToString(sourceValues[i, strataColumnIndex5_]);
             }
 
             // Branches go from most to fewest strata columns, so the first whose columns are all
             // set wins. A gap, such as column 2 set but column 1 not, falls through to the
             // population-only lookup or to strataRow.
-            if (qSbRRZbqVs > 0 && strataColumnIndex1_ > 0 && strataColumnIndex2_ > 0 && strataColumnIndex3_ > 0 && strataColumnIndex4_ > 0 && strataColumnIndex5_ > 0)
-                return Convert.ToInt16(VIUR9t6tPY.AsEnumerable().Where(strRow =>
+            if (firstColumnIndex_ > 0 && strataColumnIndex1_ > 0 && strataColumnIndex2_ > 0 && strataColumnIndex3_ > 0 && strataColumnIndex4_ > 0 && strataColumnIndex5_ > 0)
+                return Convert.ToInt16(textBandsTable_.AsEnumerable().Where(strRow =>
                     strRow["PopulationValue"].ToString() == strValue &&
                     strRow["Strata_Column_1_Value"].ToString() == str1Value &&
                     strRow["Strata_Column_2_Value"].ToString() == str2Value &&
@@ -74,8 +74,8 @@ namespace TeamMateVSTO.Forms.Sampling
                     strRow["Strata_Column_5_Value"].ToString() == str5Value
                 ).FirstOrDefault()[0]) - 1;
 
-            if (qSbRRZbqVs > 0 && strataColumnIndex1_ > 0 && strataColumnIndex2_ > 0 && strataColumnIndex3_ > 0 && strataColumnIndex4_ > 0)
-                return Convert.ToInt16(VIUR9t6tPY.AsEnumerable().Where(strRow =>
+            if (firstColumnIndex_ > 0 && strataColumnIndex1_ > 0 && strataColumnIndex2_ > 0 && strataColumnIndex3_ > 0 && strataColumnIndex4_ > 0)
+                return Convert.ToInt16(textBandsTable_.AsEnumerable().Where(strRow =>
                     strRow["PopulationValue"].ToString() == strValue &&
                     strRow["Strata_Column_1_Value"].ToString() == str1Value &&
                     strRow["Strata_Column_2_Value"].ToString() == str2Value &&
@@ -83,29 +83,29 @@ namespace TeamMateVSTO.Forms.Sampling
                     strRow["Strata_Column_4_Value"].ToString() == str4Value
                 ).FirstOrDefault()[0]) - 1;
 
-            if (qSbRRZbqVs > 0 && strataColumnIndex1_ > 0 && strataColumnIndex2_ > 0 && strataColumnIndex3_ > 0)
-                return Convert.ToInt16(VIUR9t6tPY.AsEnumerable().Where(strRow =>
+            if (firstColumnIndex_ > 0 && strataColumnIndex1_ > 0 && strataColumnIndex2_ > 0 && strataColumnIndex3_ > 0)
+                return Convert.ToInt16(textBandsTable_.AsEnumerable().Where(strRow =>
                     strRow["PopulationValue"].ToString() == strValue &&
                     strRow["Strata_Column_1_Value"].ToString() == str1Value &&
                     strRow["Strata_Column_2_Value"].ToString() == str2Value &&
                     strRow["Strata_Column_3_Value"].ToString() == str3Value
                 ).FirstOrDefault()[0]) - 1;
 
-            if (qSbRRZbqVs > 0 && strataColumnIndex1_ > 0 && strataColumnIndex2_ > 0)
-                return Convert.ToInt16(VIUR9t6tPY.AsEnumerable().Where(strRow =>
+            if (firstColumnIndex_ > 0 && strataColumnIndex1_ > 0 && strataColumnIndex2_ > 0)
+                return Convert.ToInt16(textBandsTable_.AsEnumerable().Where(strRow =>
                     strRow["PopulationValue"].ToString() == strValue &&
                     strRow["Strata_Column_1_Value"].ToString() == str1Value &&
                     strRow["Strata_Column_2_Value"].ToString() == str2Value
                 ).FirstOrDefault()[0]) - 1;
 
-            if (qSbRRZbqVs > 0 && strataColumnIndex1_ > 0)
-                return Convert.ToInt16(VIUR9t6tPY.AsEnumerable().Where(strRow =>
+            if (firstColumnIndex_ > 0 && strataColumnIndex1_ > 0)
+                return Convert.ToInt16(textBandsTable_.AsEnumerable().Where(strRow =>
                     strRow["PopulationValue"].ToString() == strValue &&
                     strRow["Strata_Column_1_Value"].ToString() == str1Value
                 ).FirstOrDefault()[0]) - 1;
 
-            if (qSbRRZbqVs > 0)
-                return Convert.ToInt16(VIUR9t6tPY.AsEnumerable().Where(strRow =>
+            if (firstColumnIndex_ > 0)
+                return Convert.ToInt16(textBandsTable_.AsEnumerable().Where(strRow =>
                     strRow["PopulationValue"].ToString() == strValue
                 ).FirstOrDefault()[0]) - 1;
 
@@ -120,28 +120,28 @@ namespace TeamMateVSTO.Forms.Sampling
         {
             const NumberStyles numberStyles = NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands;
 
-            if (maFRg1l5im)
+            if (textColumn)
             {
                 string popColumnValue, strata1ColumnValue, strata2ColumnValue, strata3ColumnValue, strata4ColumnValue, strata5ColumnValue;
                 popColumnValue = strata1ColumnValue = strata2ColumnValue = strata3ColumnValue = strata4ColumnValue = strata5ColumnValue = string.Empty;
 
-                if (qSbRRZbqVs > 0)
-                    popColumnValue = (string) VIUR9t6tPY.Rows[strataRow]["PopulationValue"];
+                if (firstColumnIndex_ > 0)
+                    popColumnValue = (string) textBandsTable_.Rows[strataRow]["PopulationValue"];
 
-                if (h2cRrnwkTy > 0)
-                    strata1ColumnValue = (string) VIUR9t6tPY.Rows[strataRow]["Strata_Column_1_Value"];
+                if (secondColumnIndex_ > 0)
+                    strata1ColumnValue = (string) textBandsTable_.Rows[strataRow]["Strata_Column_1_Value"];
 
-                if (II1Rmqoqn2 > 0)
-                    strata2ColumnValue = (string) VIUR9t6tPY.Rows[strataRow]["Strata_Column_2_Value"];
+                if (thirdColumnIndex_ > 0)
+                    strata2ColumnValue = (string) textBandsTable_.Rows[strataRow]["Strata_Column_2_Value"];
 
-                if (iScRlMbfp6 > 0)
-                    strata3ColumnValue = (string) VIUR9t6tPY.Rows[strataRow]["Strata_Column_3_Value"];
+                if (fourthColumnIndex_ > 0)
+                    strata3ColumnValue = (string) textBandsTable_.Rows[strataRow]["Strata_Column_3_Value"];
 
-                if (s4URPBlkhR > 0)
-                    strata4ColumnValue = (string) VIUR9t6tPY.Rows[strataRow]["Strata_Column_4_Value"];
+                if (fifthColumnIndex_ > 0)
+                    strata4ColumnValue = (string) textBandsTable_.Rows[strataRow]["Strata_Column_4_Value"];
 
-                if (I0XRCYlNLi > 0)
-                    strata5ColumnValue = (string) VIUR9t6tPY.Rows[strataRow]["Strata_Column_5_Value"];
+                if (sixthColumnIndex_ > 0)
+                    strata5ColumnValue = (string) textBandsTable_.Rows[strataRow]["Strata_Column_5_Value"];
 
                 // Values are joined with no separator, so "ab" + "c" and "a" + "bc" give the same
                 // label.
@@ -149,25 +149,25 @@ namespace TeamMateVSTO.Forms.Sampling
             }
 
             // The "To" word is loaded on first use and cached for later labels.
-            if (string.IsNullOrEmpty(kTcRUEdGAQ))
+            if (string.IsNullOrEmpty(bandToText))
             {
-                kTcRUEdGAQ = TeamMateVSTO.Localization.MessagesRes.StratificationForm_To;
+                bandToText = TeamMateVSTO.Localization.MessagesRes.StratificationForm_To;
             }
 
-            double bandlimit1 = Utils.ToDouble(lbTr8cKhfi.Rows[strataRow][1], numberStyles, null);
-            double bandlimit2 = Utils.ToDouble(lbTr8cKhfi.Rows[strataRow][2], numberStyles, null);
+            double bandlimit1 = Utils.ToDouble(bandsDataTable.Rows[strataRow][1], numberStyles, null);
+            double bandlimit2 = Utils.ToDouble(bandsDataTable.Rows[strataRow][2], numberStyles, null);
 
             // Date bands store OLE Automation serials, so a limit of 45000 prints as the date that
             // serial stands for, in the custom picker format.
-            if (BupR54RXvu)
+            if (dateColumn)
             {
                 string limit1 = DateTime.FromOADate(Utils.ToDouble(bandlimit1, numberStyles, null)).ToString(OwnDatePicker.CustomDateFormat);
                 string limit2 = DateTime.FromOADate(Utils.ToDouble(bandlimit2, numberStyles, null)).ToString(OwnDatePicker.CustomDateFormat);
 
-                return limit1 + "\x0020" + kTcRUEdGAQ + "\x0020" + limit2;
+                return limit1 + "\x0020" + bandToText + "\x0020" + limit2;
             }
 
-            return bandlimit1.ToString("", Utils.CultureInfo) + "\x0020" + kTcRUEdGAQ + "\x0020" + bandlimit2.ToString("", Utils.CultureInfo);
+            return bandlimit1.ToString("", Utils.CultureInfo) + "\x0020" + bandToText + "\x0020" + bandlimit2.ToString("", Utils.CultureInfo);
         }
 
         private void OnGridViewDataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -181,34 +181,34 @@ namespace TeamMateVSTO.Forms.Sampling
         private void UpdateContextMenu()
         {
             bool enabled = SelectedRows.Count == 1;
-            VqQrI3wgXf.Items[0].Text = MessagesRes.StratificationForm_Insert;
-            VqQrI3wgXf.Items[1].Text = MessagesRes.StratificationForm_Remove;
-            VqQrI3wgXf.Items[2].Text = MessagesRes.StratificationForm_Split;
-            VqQrI3wgXf.Items[3].Text = MessagesRes.StratificationForm_Consolidate;
+            gridContextMenuStrip.Items[0].Text = MessagesRes.StratificationForm_Insert;
+            gridContextMenuStrip.Items[1].Text = MessagesRes.StratificationForm_Remove;
+            gridContextMenuStrip.Items[2].Text = MessagesRes.StratificationForm_Split;
+            gridContextMenuStrip.Items[3].Text = MessagesRes.StratificationForm_Consolidate;
 
-            VqQrI3wgXf.Items[0].Enabled = enabled;
-            VqQrI3wgXf.Items[1].Enabled = enabled;
-            VqQrI3wgXf.Items[2].Enabled = enabled;
+            gridContextMenuStrip.Items[0].Enabled = enabled;
+            gridContextMenuStrip.Items[1].Enabled = enabled;
+            gridContextMenuStrip.Items[2].Enabled = enabled;
             // Consolidate needs several rows, so it is enabled exactly when the other three are
             // not.
-            VqQrI3wgXf.Items[3].Enabled = !enabled;
+            gridContextMenuStrip.Items[3].Enabled = !enabled;
         }
 
         private void OnGridViewCellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
             // Skips headers and the last table row; that trailing row is the reserved slot that
             // insert and remove shift values into and out of.
-            if (e.RowIndex < 0 || e.RowIndex >= lbTr8cKhfi.Rows.Count - 1)
+            if (e.RowIndex < 0 || e.RowIndex >= bandsDataTable.Rows.Count - 1)
                 return;
 
-            if (E4nrYZ8Bxq.ReadOnly)
+            if (bandsDataGridView.ReadOnly)
                 return;
 
             List<int> selected = new List<int>();
 
             // Several selected cells in one row add that row only once, so whole rows end up
             // selected and SelectedRows counts rows, not cells.
-            foreach (DataGridViewCell cell in E4nrYZ8Bxq.SelectedCells)
+            foreach (DataGridViewCell cell in bandsDataGridView.SelectedCells)
             {
                 if (selected.Contains(cell.RowIndex))
                 {
@@ -218,14 +218,14 @@ namespace TeamMateVSTO.Forms.Sampling
                 selected.Add(cell.RowIndex);
             }
 
-            E4nrYZ8Bxq.ClearSelection();
+            bandsDataGridView.ClearSelection();
             foreach (int row in selected)
             {
-                E4nrYZ8Bxq.Rows[row].Selected = true;
+                bandsDataGridView.Rows[row].Selected = true;
             }
             UpdateContextMenu();
 
-            e.ContextMenuStrip = VqQrI3wgXf;
+            e.ContextMenuStrip = gridContextMenuStrip;
         }
 
         private void OnInsertBandToolStripMenuItemClick(object sender, EventArgs e)
@@ -234,36 +234,36 @@ namespace TeamMateVSTO.Forms.Sampling
             {
                 int selectedRow = SelectedRows[0];
 
-                int firstDisplayedRow = E4nrYZ8Bxq.FirstDisplayedScrollingRowIndex;
+                int firstDisplayedRow = bandsDataGridView.FirstDisplayedScrollingRowIndex;
 
                 // Detaching the grid before shifting values keeps it from redrawing or raising
                 // events on a half-shifted table.
-                E4nrYZ8Bxq.DataSource = null;
+                bandsDataGridView.DataSource = null;
 
                 // Shifts the limits down one row, starting at the bottom so nothing is overwritten
                 // before it is copied. The last row's values are dropped, so the row count stays
                 // fixed.
-                for (int i = lbTr8cKhfi.Rows.Count - 2; i >= selectedRow; i--)
+                for (int i = bandsDataTable.Rows.Count - 2; i >= selectedRow; i--)
                 {
-                    lbTr8cKhfi.Rows[i + 1][1] = lbTr8cKhfi.Rows[i][1];
-                    lbTr8cKhfi.Rows[i + 1][2] = lbTr8cKhfi.Rows[i][2];
+                    bandsDataTable.Rows[i + 1][1] = bandsDataTable.Rows[i][1];
+                    bandsDataTable.Rows[i + 1][2] = bandsDataTable.Rows[i][2];
                 }
 
                 // The inserted band starts with empty limits for the user to fill in.
-                lbTr8cKhfi.Rows[selectedRow][1] = DBNull.Value;
-                lbTr8cKhfi.Rows[selectedRow][2] = DBNull.Value;
+                bandsDataTable.Rows[selectedRow][1] = DBNull.Value;
+                bandsDataTable.Rows[selectedRow][2] = DBNull.Value;
 
                 // Rebinding resets the grid's scroll and selection, so both are restored below.
-                E4nrYZ8Bxq.DataSource = gvgru7BItm;
-                E4nrYZ8Bxq.DataMember = "BandsTable";
+                bandsDataGridView.DataSource = bandsDataSet;
+                bandsDataGridView.DataMember = "BandsTable";
 
-                E4nrYZ8Bxq.ClearSelection();
-                E4nrYZ8Bxq.Rows[selectedRow].Selected = true;
+                bandsDataGridView.ClearSelection();
+                bandsDataGridView.Rows[selectedRow].Selected = true;
 
                 // The saved scroll position is put back only if that row still exists.
-                if (E4nrYZ8Bxq.Rows.Count > firstDisplayedRow)
+                if (bandsDataGridView.Rows.Count > firstDisplayedRow)
                 {
-                    E4nrYZ8Bxq.FirstDisplayedScrollingRowIndex = firstDisplayedRow;
+                    bandsDataGridView.FirstDisplayedScrollingRowIndex = firstDisplayedRow;
                 }
 
                 // Stats from earlier calculations no longer fit the changed bands, so they are
@@ -278,32 +278,32 @@ namespace TeamMateVSTO.Forms.Sampling
             {
                 int selectedRow = SelectedRows[0];
 
-                int firstDisplayedRow = E4nrYZ8Bxq.FirstDisplayedScrollingRowIndex;
+                int firstDisplayedRow = bandsDataGridView.FirstDisplayedScrollingRowIndex;
 
-                E4nrYZ8Bxq.DataSource = null;
+                bandsDataGridView.DataSource = null;
 
-                int length = lbTr8cKhfi.Rows.Count;
+                int length = bandsDataTable.Rows.Count;
 
                 // Shifts the limits up one row from the removed band. Rows.Count - 1 is the
                 // reserved last row; it is shifted up as well and then emptied.
                 for (int i = selectedRow; i < length - 1; i++)
                 {
-                    lbTr8cKhfi.Rows[i][1] = lbTr8cKhfi.Rows[i + 1][1];
-                    lbTr8cKhfi.Rows[i][2] = lbTr8cKhfi.Rows[i + 1][2];
+                    bandsDataTable.Rows[i][1] = bandsDataTable.Rows[i + 1][1];
+                    bandsDataTable.Rows[i][2] = bandsDataTable.Rows[i + 1][2];
                 }
 
-                lbTr8cKhfi.Rows[length - 1][1] = DBNull.Value;
-                lbTr8cKhfi.Rows[length - 1][2] = DBNull.Value;
+                bandsDataTable.Rows[length - 1][1] = DBNull.Value;
+                bandsDataTable.Rows[length - 1][2] = DBNull.Value;
 
-                E4nrYZ8Bxq.DataSource = gvgru7BItm;
-                E4nrYZ8Bxq.DataMember = "BandsTable";
-                E4nrYZ8Bxq.ClearSelection();
+                bandsDataGridView.DataSource = bandsDataSet;
+                bandsDataGridView.DataMember = "BandsTable";
+                bandsDataGridView.ClearSelection();
 
-                E4nrYZ8Bxq.Rows[selectedRow].Selected = true;
+                bandsDataGridView.Rows[selectedRow].Selected = true;
 
-                if (E4nrYZ8Bxq.Rows.Count > firstDisplayedRow)
+                if (bandsDataGridView.Rows.Count > firstDisplayedRow)
                 {
-                    E4nrYZ8Bxq.FirstDisplayedScrollingRowIndex = firstDisplayedRow;
+                    bandsDataGridView.FirstDisplayedScrollingRowIndex = firstDisplayedRow;
                 }
 
                 ClearCalculateStats();

@@ -23,7 +23,7 @@ namespace TeamMateVSTO.Forms.Sampling
         {
             // Reset because the counter is raised once per chosen column below; it ends as the
             // number of value columns between the band number and the fixed trailing columns.
-            QZARJi18lB = 0;
+            stratifyColumn1Idx_ = 0;
 
             DataTable textTable = new DataTable();
             textTable.Columns.Add(LocRes.CaptionText);
@@ -33,21 +33,21 @@ namespace TeamMateVSTO.Forms.Sampling
             textTable.Columns.Add(LocRes.CaptionOptional5);
             textTable.Columns.Add(LocRes.CaptionOptional6);
 
-            zR0RaOwLTU = XE5rN7NegS.SelectedItem as string;
+            firstColumnName_ = stratifyColumnComboBox.SelectedItem as string;
 
-            string oColumnCaption = kIPmndP8YL.SelectedItem as string;
-            string soptional3ColumnCaption = DbFmKU2yST.SelectedItem as string;
-            string SOptional4ColumnCaption = yosmBhneRT.SelectedItem as string;
-            string SOptional5ColumnCaption = j04mStO4NE.SelectedItem as string;
-            string stitlecolumncaption = AMumLhskof.SelectedItem as string;
+            string oColumnCaption = groupColumnComboBox1.SelectedItem as string;
+            string soptional3ColumnCaption = groupColumnComboBox2.SelectedItem as string;
+            string SOptional4ColumnCaption = groupColumnComboBox3.SelectedItem as string;
+            string SOptional5ColumnCaption = groupColumnComboBox4.SelectedItem as string;
+            string stitlecolumncaption = groupColumnComboBox5.SelectedItem as string;
 
             // The other captions may be null; only the text column is required.
-            if (zR0RaOwLTU == null)
+            if (firstColumnName_ == null)
                 return;
 
             // A result of zero or less means the caption was not found, and every use below is
             // guarded by a check for a value above zero.
-            qSbRRZbqVs = GetColumnIndexByCaptionGeneral(ActiveSheet, zR0RaOwLTU, XlFindLookIn.xlValues);
+            firstColumnIndex_ = GetColumnIndexByCaptionGeneral(ActiveSheet, firstColumnName_, XlFindLookIn.xlValues);
 
             int scolumnindex = GetColumnIndexByCaptionGeneral(ActiveSheet, oColumnCaption, XlFindLookIn.xlValues);
             int soptional3ColumnIndex = GetColumnIndexByCaptionGeneral(ActiveSheet, soptional3ColumnCaption, XlFindLookIn.xlValues);
@@ -56,13 +56,13 @@ namespace TeamMateVSTO.Forms.Sampling
             int SOptional6ColumnIndex = GetColumnIndexByCaptionGeneral(ActiveSheet, stitlecolumncaption, XlFindLookIn.xlValues);
 
             int lastColumnIndex = SheetHelper.GetLastColumnIndex(ActiveSheet);
-            EGORMY0yTi = SheetHelper.GetLastRowIndex(ActiveSheet);
+            lastRowIndex = SheetHelper.GetLastRowIndex(ActiveSheet);
 
             SetStep(MessagesRes.Preparing, true);
 
             // Row 1 holds the captions, so data is read from row 2 down to the last used row,
             // across every used column.
-            using (CellValuesByColumn cellValues = new CellValuesByColumn(ActiveSheet.Range[ActiveSheet.Cells[2, 1], ActiveSheet.Cells[EGORMY0yTi, lastColumnIndex]]))
+            using (CellValuesByColumn cellValues = new CellValuesByColumn(ActiveSheet.Range[ActiveSheet.Cells[2, 1], ActiveSheet.Cells[lastRowIndex, lastColumnIndex]]))
             {
                 // Index i runs from 1, matching the 1-based row offset inside the read range.
                 for (int i = 1; i <= cellValues.Length; i++)
@@ -74,9 +74,9 @@ namespace TeamMateVSTO.Forms.Sampling
 
                     DataRow dtrow = textTable.NewRow();
 
-                    if (qSbRRZbqVs > 0)
+                    if (firstColumnIndex_ > 0)
                     {
-                        dtrow[LocRes.CaptionText] = Convert.ToString(cellValues[i, qSbRRZbqVs]);
+                        dtrow[LocRes.CaptionText] = Convert.ToString(cellValues[i, firstColumnIndex_]);
                     }
 
                     if (scolumnindex > 0)
@@ -136,53 +136,53 @@ namespace TeamMateVSTO.Forms.Sampling
 
             // The band number column comes first and the five fixed columns last, so the chosen
             // value columns always sit between them.
-            VIUR9t6tPY.Columns.Add(LocRes.TextBand);
+            textBandsTable_.Columns.Add(LocRes.TextBand);
 
-            if (qSbRRZbqVs > 0)
+            if (firstColumnIndex_ > 0)
             {
-                VIUR9t6tPY.Columns.Add(LocRes.CaptionText);
-                QZARJi18lB++;
+                textBandsTable_.Columns.Add(LocRes.CaptionText);
+                stratifyColumn1Idx_++;
             }
 
             if (scolumnindex > 0)
             {
-                VIUR9t6tPY.Columns.Add(LocRes.CaptionValues);
-                QZARJi18lB++;
+                textBandsTable_.Columns.Add(LocRes.CaptionValues);
+                stratifyColumn1Idx_++;
             }
 
             if (soptional3ColumnIndex > 0)
             {
-                VIUR9t6tPY.Columns.Add(LocRes.CaptionOptional3);
-                QZARJi18lB++;
+                textBandsTable_.Columns.Add(LocRes.CaptionOptional3);
+                stratifyColumn1Idx_++;
             }
 
             if (SOPtional4ColumnIndex > 0)
             {
-                VIUR9t6tPY.Columns.Add(LocRes.CaptionOptional4);
-                QZARJi18lB++;
+                textBandsTable_.Columns.Add(LocRes.CaptionOptional4);
+                stratifyColumn1Idx_++;
             }
 
             if (SOptional5ColumnIndex > 0)
             {
-                VIUR9t6tPY.Columns.Add(LocRes.CaptionOptional5);
-                QZARJi18lB++;
+                textBandsTable_.Columns.Add(LocRes.CaptionOptional5);
+                stratifyColumn1Idx_++;
             }
 
             if (SOptional6ColumnIndex > 0)
             {
-                VIUR9t6tPY.Columns.Add(LocRes.CaptionOptional6);
-                QZARJi18lB++;
+                textBandsTable_.Columns.Add(LocRes.CaptionOptional6);
+                stratifyColumn1Idx_++;
             }
 
-            VIUR9t6tPY.Columns.Add(LocRes.ItemsInBand);
+            textBandsTable_.Columns.Add(LocRes.ItemsInBand);
 
-            VIUR9t6tPY.Columns.Add(LocRes.BandCount);
+            textBandsTable_.Columns.Add(LocRes.BandCount);
 
-            VIUR9t6tPY.Columns.Add(LocRes.SampleCount);
+            textBandsTable_.Columns.Add(LocRes.SampleCount);
 
-            VIUR9t6tPY.Columns.Add(LocRes.CaptionMinValue);
+            textBandsTable_.Columns.Add(LocRes.CaptionMinValue);
 
-            VIUR9t6tPY.Columns.Add(LocRes.CaptionSeleted);
+            textBandsTable_.Columns.Add(LocRes.CaptionSeleted);
 
             #endregion
 
@@ -192,10 +192,10 @@ namespace TeamMateVSTO.Forms.Sampling
             // key, and band numbers follow this order.
             foreach (var v in tableDataQuery.OrderBy(tlq => tlq.TextColumn1))
             {
-                DataRow dtrow = VIUR9t6tPY.NewRow();
+                DataRow dtrow = textBandsTable_.NewRow();
                 dtrow[LocRes.TextBand] = count;
 
-                if (qSbRRZbqVs > 0)
+                if (firstColumnIndex_ > 0)
                 {
                     dtrow[LocRes.CaptionText] = v.TextColumn1;
                 }
@@ -220,14 +220,14 @@ namespace TeamMateVSTO.Forms.Sampling
                     dtrow[LocRes.CaptionOptional6] = v.TextColumn6;
                 }
 
-                VIUR9t6tPY.Rows.Add(dtrow);
+                textBandsTable_.Rows.Add(dtrow);
 
 
                 // count starts at 1 and is bumped after each row, so with a limit of 10000 at most
                 // 9999 bands are added before the break.
                 count++;
                 //we will limit to 10k
-                if (count >= QYvRprswvb)
+                if (count >= MAXDATAGRIDHEIGHT)
                 {
                     break;
                 }
@@ -238,13 +238,13 @@ namespace TeamMateVSTO.Forms.Sampling
             // The loop stops once count reaches the limit, so this is true both when more groups
             // remain and when the group count exactly fills the list; in either case the bands are
             // shown as empty and the message is raised.
-            if (count >= QYvRprswvb)
+            if (count >= MAXDATAGRIDHEIGHT)
             {
                 ViewsHelper.ShowMessage(MessagesRes.StratificationForm_More10000);
-                VIUR9t6tPY.Rows.Clear();
+                textBandsTable_.Rows.Clear();
             }
 
-            E4nrYZ8Bxq.DataSource = VIUR9t6tPY;
+            bandsDataGridView.DataSource = textBandsTable_;
 
         }
         #endregion
@@ -255,7 +255,7 @@ namespace TeamMateVSTO.Forms.Sampling
         /// </summary>
         private void OnReportButtonClick(object sender, EventArgs e)
         {
-            if (!(urRrgYHmli.Checked || LpOmIPSk8B.Checked || XAomEWUkdb.Checked))
+            if (!(createPivotCheckBox.Checked || keepDataSheetCheckBox.Checked || createSampleCheckBox.Checked))
 
             {
                 ViewsHelper.ShowMessage(MessagesRes.StratificationForm_Please_Select_Output_Options);
@@ -264,7 +264,7 @@ namespace TeamMateVSTO.Forms.Sampling
 
             // Subtracting one treats a single row as no bands; this check applies only while the
             // flag is set.
-            if (maFRg1l5im && VIUR9t6tPY.Rows.Count - 1 <= 0)
+            if (textColumn && textBandsTable_.Rows.Count - 1 <= 0)
             {
                 ViewsHelper.ShowMessage(MessagesRes.StratificationForm_Please_enter_some_strata_bands);
                 return;
@@ -272,10 +272,10 @@ namespace TeamMateVSTO.Forms.Sampling
 
             // The selected column may be absent from the grid, so its existence is tested before
             // its visibility.
-            bool selectedColumnVisible = E4nrYZ8Bxq.Columns[LocRes.CaptionSeleted] != null
-                                         && E4nrYZ8Bxq.Columns[LocRes.CaptionSeleted].Visible;
+            bool selectedColumnVisible = bandsDataGridView.Columns[LocRes.CaptionSeleted] != null
+                                         && bandsDataGridView.Columns[LocRes.CaptionSeleted].Visible;
 
-            if (!selectedColumnVisible && XAomEWUkdb.Checked)
+            if (!selectedColumnVisible && createSampleCheckBox.Checked)
             {
                 ViewsHelper.ShowMessage(MessagesRes.StratificationForm_defineSample);
                 return;

@@ -31,32 +31,32 @@ namespace TeamMateVSTO.Forms.Sampling
                 var _Step = default(System.Int64);
                 SetStep(Localization.MessagesRes.StratificationForm_Calculating_band_statistics, true);
                 var _RowCountBand = default(int);
-                _RowCountBand = VIUR9t6tPY.Rows.Count;
-                UKVR47r0nS = d73rhWWOlZ.SelectedItem as string;
+                _RowCountBand = textBandsTable_.Rows.Count;
+                amountColumnName = amountColumnComboBox.SelectedItem as string;
                 // Column captions are looked up in the active sheet's values. An index of 0 means
                 // the column is not used, which is why every filter below is tested with "> 0".
-                EPyROSwYeq = GetColumnIndexByCaptionGeneral(ActiveSheet, UKVR47r0nS, Excel.XlFindLookIn.xlValues);
+                amountColumnIndex = GetColumnIndexByCaptionGeneral(ActiveSheet, amountColumnName, Excel.XlFindLookIn.xlValues);
                 var _DataValueColumnIndex = 1;
                 var _StatValueColumn = new double[_RowCountBand];
                 var _StatCountColumn = new int[_RowCountBand];
                 var _StatTotalCount = default(int);
                 var _StatTotalValue = default(double);
-                zR0RaOwLTU = XE5rN7NegS.SelectedItem as string;
-                var _ColumnFilter1StrId = kIPmndP8YL.SelectedItem as string;
-                var _ColumnFilter2StrId = DbFmKU2yST.SelectedItem as string;
-                var _ColumnFilter3StrId = yosmBhneRT.SelectedItem as string;
-                var _ColumnFilter4StrId = j04mStO4NE.SelectedItem as string;
-                var _ColumnFilter5StrId = AMumLhskof.SelectedItem as string;
-                qSbRRZbqVs = GetColumnIndexByCaptionGeneral(ActiveSheet, zR0RaOwLTU, Excel.XlFindLookIn.xlValues);
+                firstColumnName_ = stratifyColumnComboBox.SelectedItem as string;
+                var _ColumnFilter1StrId = groupColumnComboBox1.SelectedItem as string;
+                var _ColumnFilter2StrId = groupColumnComboBox2.SelectedItem as string;
+                var _ColumnFilter3StrId = groupColumnComboBox3.SelectedItem as string;
+                var _ColumnFilter4StrId = groupColumnComboBox4.SelectedItem as string;
+                var _ColumnFilter5StrId = groupColumnComboBox5.SelectedItem as string;
+                firstColumnIndex_ = GetColumnIndexByCaptionGeneral(ActiveSheet, firstColumnName_, Excel.XlFindLookIn.xlValues);
                 var _Column1Index = GetColumnIndexByCaptionGeneral(ActiveSheet, _ColumnFilter1StrId, Excel.XlFindLookIn.xlValues);
                 var _Column2Index = GetColumnIndexByCaptionGeneral(ActiveSheet, _ColumnFilter2StrId, Excel.XlFindLookIn.xlValues);
                 var _Column3Index = GetColumnIndexByCaptionGeneral(ActiveSheet, _ColumnFilter3StrId, Excel.XlFindLookIn.xlValues);
                 var _Column4Index = GetColumnIndexByCaptionGeneral(ActiveSheet, _ColumnFilter4StrId, Excel.XlFindLookIn.xlValues);
                 var _Column5Index = GetColumnIndexByCaptionGeneral(ActiveSheet, _ColumnFilter5StrId, Excel.XlFindLookIn.xlValues);
                 // The range starts at sheet row 2, skipping the caption row. It ends at row
-                // EGORMY0yTi and column vUvReHSb48. _CellValues is indexed from 1, so its row 1 is
+                // lastRowIndex and column lastColumnIndex. _CellValues is indexed from 1, so its row 1 is
                 // sheet row 2.
-                Model.CellValuesByColumn _CellValues = new Model.CellValuesByColumn(ActiveSheet.Range[ActiveSheet.Cells[2, 1], ActiveSheet.Cells[EGORMY0yTi, vUvReHSb48]]);
+                Model.CellValuesByColumn _CellValues = new Model.CellValuesByColumn(ActiveSheet.Range[ActiveSheet.Cells[2, 1], ActiveSheet.Cells[lastRowIndex, lastColumnIndex]]);
                 try
                 {
                     long _StepCount = _RowCountBand * _CellValues.Length;
@@ -73,34 +73,34 @@ namespace TeamMateVSTO.Forms.Sampling
                         string _Column3Value = string.Empty;
                         string _Column4Value = string.Empty;
                         string _Column5Value = string.Empty;
-                        if (qSbRRZbqVs > 0)
+                        if (firstColumnIndex_ > 0)
                         {
-                            _ColunmStratification = Convert.ToString(VIUR9t6tPY.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
+                            _ColunmStratification = Convert.ToString(textBandsTable_.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
                             _DataValueColumnIndex += 1;
                         }
                         if (_Column1Index > 0)
                         {
-                            _Column1Value = Convert.ToString(VIUR9t6tPY.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
+                            _Column1Value = Convert.ToString(textBandsTable_.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
                             _DataValueColumnIndex += 1;
                         }
                         if (_Column2Index > 0)
                         {
-                            _Column2Value = Convert.ToString(VIUR9t6tPY.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
+                            _Column2Value = Convert.ToString(textBandsTable_.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
                             _DataValueColumnIndex += 1;
                         }
                         if (_Column3Index > 0)
                         {
-                            _Column3Value = Convert.ToString(VIUR9t6tPY.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
+                            _Column3Value = Convert.ToString(textBandsTable_.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
                             _DataValueColumnIndex += 1;
                         }
                         if (_Column4Index > 0)
                         {
-                            _Column4Value = Convert.ToString(VIUR9t6tPY.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
+                            _Column4Value = Convert.ToString(textBandsTable_.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
                             _DataValueColumnIndex += 1;
                         }
                         if (_Column5Index > 0)
                         {
-                            _Column5Value = Convert.ToString(VIUR9t6tPY.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
+                            _Column5Value = Convert.ToString(textBandsTable_.Rows[_RowCountBandIndex][_DataValueColumnIndex]);
                             _DataValueColumnIndex += 1;
                         }
 
@@ -126,8 +126,8 @@ namespace TeamMateVSTO.Forms.Sampling
                             if (Cancel(false, false))
                                 return;
 
-                            if (qSbRRZbqVs > 0)
-                                _StrataCurValue = Convert.ToString(_CellValues[_RowIndex, qSbRRZbqVs]);
+                            if (firstColumnIndex_ > 0)
+                                _StrataCurValue = Convert.ToString(_CellValues[_RowIndex, firstColumnIndex_]);
                             if (_Column1Index > 0)
                                 _Column1CurValue = Convert.ToString(_CellValues[_RowIndex, _Column1Index]);
                             if (_Column2Index > 0)
@@ -140,14 +140,14 @@ namespace TeamMateVSTO.Forms.Sampling
                                 _Column5CurValue = Convert.ToString(_CellValues[_RowIndex, _Column5Index]);
                             // The amount accepts a leading sign, a decimal point and thousands
                             // separators. It is added for every matching row.
-                            double _Val = TeamMateVSTO.Model.Utils.ToDouble(_CellValues[_RowIndex, EPyROSwYeq], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
+                            double _Val = TeamMateVSTO.Model.Utils.ToDouble(_CellValues[_RowIndex, amountColumnIndex], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
 
                             // Filters work only as a prefix of the filter boxes: a filter counts
                             // only if every lower-numbered filter is also chosen. If a
                             // stratification column is chosen with a gap (for example filter 2 set
                             // but filter 1 not), no branch matches and nothing is counted for any
                             // band.
-                            if (qSbRRZbqVs > 0 && _Column1Index == 0 && _Column2Index == 0 && _Column3Index == 0 && _Column4Index == 0 && _Column5Index == 0)
+                            if (firstColumnIndex_ > 0 && _Column1Index == 0 && _Column2Index == 0 && _Column3Index == 0 && _Column4Index == 0 && _Column5Index == 0)
                             {
                                 // A band with an empty stratification value never matches, so its
                                 // count and value stay zero. Each matching sheet row adds to both
@@ -161,7 +161,7 @@ namespace TeamMateVSTO.Forms.Sampling
                                     _StatTotalCount += 1;
                                 }
                             }
-                            else if (qSbRRZbqVs > 0 && _Column1Index > 0 && _Column2Index == 0 && _Column3Index == 0 && _Column4Index == 0 && _Column5Index == 0)
+                            else if (firstColumnIndex_ > 0 && _Column1Index > 0 && _Column2Index == 0 && _Column3Index == 0 && _Column4Index == 0 && _Column5Index == 0)
                             {
                                 // Every chosen filter must match exactly, as text, and be
                                 // non-empty in the band row. Any empty filter value makes the band
@@ -174,7 +174,7 @@ namespace TeamMateVSTO.Forms.Sampling
                                     _StatTotalCount += 1;
                                 }
                             }
-                            else if (qSbRRZbqVs > 0 && _Column1Index > 0 && _Column2Index > 0 && _Column3Index == 0 && _Column4Index == 0 && _Column5Index == 0)
+                            else if (firstColumnIndex_ > 0 && _Column1Index > 0 && _Column2Index > 0 && _Column3Index == 0 && _Column4Index == 0 && _Column5Index == 0)
                             {
                                 if (string.IsNullOrEmpty(_ColunmStratification) == false && _ColunmStratification == _StrataCurValue && string.IsNullOrEmpty(_Column1Value) == false && _Column1Value == _Column1CurValue && string.IsNullOrEmpty(_Column2Value) == false && _Column2Value == _Column2CurValue)
                                 {
@@ -184,7 +184,7 @@ namespace TeamMateVSTO.Forms.Sampling
                                     _StatTotalCount += 1;
                                 }
                             }
-                            else if (qSbRRZbqVs > 0 && _Column1Index > 0 && _Column2Index > 0 && _Column3Index > 0 && _Column4Index == 0 && _Column5Index == 0)
+                            else if (firstColumnIndex_ > 0 && _Column1Index > 0 && _Column2Index > 0 && _Column3Index > 0 && _Column4Index == 0 && _Column5Index == 0)
                             {
                                 if (string.IsNullOrEmpty(_ColunmStratification) == false && _ColunmStratification == _StrataCurValue && string.IsNullOrEmpty(_Column1Value) == false && _Column1Value == _Column1CurValue && string.IsNullOrEmpty(_Column2Value) == false && _Column2Value == _Column2CurValue && string.IsNullOrEmpty(_Column3Value) == false && _Column3Value == _Column3CurValue)
                                 {
@@ -194,7 +194,7 @@ namespace TeamMateVSTO.Forms.Sampling
                                     _StatTotalCount += 1;
                                 }
                             }
-                            else if (qSbRRZbqVs > 0 && _Column1Index > 0 && _Column2Index > 0 && _Column3Index > 0 && _Column4Index > 0 && _Column5Index == 0)
+                            else if (firstColumnIndex_ > 0 && _Column1Index > 0 && _Column2Index > 0 && _Column3Index > 0 && _Column4Index > 0 && _Column5Index == 0)
                             {
                                 if (string.IsNullOrEmpty(_ColunmStratification) == false && _ColunmStratification == _StrataCurValue && string.IsNullOrEmpty(_Column1Value) == false && _Column1Value == _Column1CurValue && string.IsNullOrEmpty(_Column2Value) == false && _Column2Value == _Column2CurValue && string.IsNullOrEmpty(_Column3Value) == false && _Column3Value == _Column3CurValue && string.IsNullOrEmpty(_Column4Value) == false && _Column4Value == _Column4CurValue)
                                 {
@@ -204,7 +204,7 @@ namespace TeamMateVSTO.Forms.Sampling
                                     _StatTotalCount += 1;
                                 }
                             }
-                            else if (qSbRRZbqVs > 0 && _Column1Index > 0 && _Column2Index > 0 && _Column3Index > 0 && _Column4Index > 0 && _Column5Index > 0)
+                            else if (firstColumnIndex_ > 0 && _Column1Index > 0 && _Column2Index > 0 && _Column3Index > 0 && _Column4Index > 0 && _Column5Index > 0)
                             {
                                 if (string.IsNullOrEmpty(_ColunmStratification) == false && _ColunmStratification == _StrataCurValue && string.IsNullOrEmpty(_Column1Value) == false && _Column1Value == _Column1CurValue && string.IsNullOrEmpty(_Column2Value) == false && _Column2Value == _Column2CurValue && string.IsNullOrEmpty(_Column3Value) == false && _Column3Value == _Column3CurValue && string.IsNullOrEmpty(_Column4Value) == false && _Column4Value == _Column4CurValue && string.IsNullOrEmpty(_Column5Value) == false && _Column5Value == _Column5CurValue)
                                 {
@@ -231,23 +231,23 @@ namespace TeamMateVSTO.Forms.Sampling
                 for (int _DataValueRowIndex = 0, loopTo2 = _RowCountBand - 1; _DataValueRowIndex <= loopTo2; _DataValueRowIndex++)
                 {
                     _DataValueColumnIndex = _DataStratificationColumnIndex;
-                    VIUR9t6tPY.Rows[_DataValueRowIndex][_DataValueColumnIndex] = string.Format("{0}", _StatCountColumn[_DataValueRowIndex]);
+                    textBandsTable_.Rows[_DataValueRowIndex][_DataValueColumnIndex] = string.Format("{0}", _StatCountColumn[_DataValueRowIndex]);
                     _DataValueColumnIndex += 1;
                     // Percentages are rounded to whole numbers with Math.Round's default rounding
                     // to even. For example, 25 of 80 rows gives 31.25, shown as 31, and 12.5 is
                     // shown as 12.
-                    VIUR9t6tPY.Rows[_DataValueRowIndex][_DataValueColumnIndex] =  string.Format("{0}", Math.Round(100 * _StatCountColumn[_DataValueRowIndex] / (double)_StatTotalCount, 0));
+                    textBandsTable_.Rows[_DataValueRowIndex][_DataValueColumnIndex] =  string.Format("{0}", Math.Round(100 * _StatCountColumn[_DataValueRowIndex] / (double)_StatTotalCount, 0));
                     _DataValueColumnIndex += 1;
-                    VIUR9t6tPY.Rows[_DataValueRowIndex][_DataValueColumnIndex] = string.Format("{0}", _StatValueColumn[_DataValueRowIndex]);
+                    textBandsTable_.Rows[_DataValueRowIndex][_DataValueColumnIndex] = string.Format("{0}", _StatValueColumn[_DataValueRowIndex]);
                     _DataValueColumnIndex += 1;
-                    VIUR9t6tPY.Rows[_DataValueRowIndex][_DataValueColumnIndex] = string.Format("{0}", Math.Round(100 * _StatValueColumn[_DataValueRowIndex] / _StatTotalValue, 0));
+                    textBandsTable_.Rows[_DataValueRowIndex][_DataValueColumnIndex] = string.Format("{0}", Math.Round(100 * _StatValueColumn[_DataValueRowIndex] / _StatTotalValue, 0));
                 }
-                var _ValueCol = E4nrYZ8Bxq.Columns["StratificationColumn6"];
-                var _ValueCol2 = E4nrYZ8Bxq.Columns["StratificationColumn5"];
-                var _RatioCol = E4nrYZ8Bxq.Columns["StratificationColumn4"];
+                var _ValueCol = bandsDataGridView.Columns["StratificationColumn6"];
+                var _ValueCol2 = bandsDataGridView.Columns["StratificationColumn5"];
+                var _RatioCol = bandsDataGridView.Columns["StratificationColumn4"];
                 // The result columns are made visible only after all values are written.
-                _ValueCol.Visible = _ValueCol2.Visible = _RatioCol.Visible = E4nrYZ8Bxq.Columns["StratificationColumn2"].Visible = true;
-                Kw2RXZTQR1 = true;
+                _ValueCol.Visible = _ValueCol2.Visible = _RatioCol.Visible = bandsDataGridView.Columns["StratificationColumn2"].Visible = true;
+                bandStatsCalculated = true;
             }
             finally
             {
@@ -276,15 +276,15 @@ namespace TeamMateVSTO.Forms.Sampling
             // overwriting a limit the user already typed.
             if (e.RowIndex >= 1 & e.ColumnIndex == 1)
             {
-                if (string.IsNullOrEmpty(TeamMateVSTO.Model.Utils.ToString(E4nrYZ8Bxq[2, e.RowIndex - 1].Value)))
+                if (string.IsNullOrEmpty(TeamMateVSTO.Model.Utils.ToString(bandsDataGridView[2, e.RowIndex - 1].Value)))
                 {
-                    // When BupR54RXvu is set, the previous band ends one below the new start. For
+                    // When dateColumn is set, the previous band ends one below the new start. For
                     // example, a lower limit of 100 gives the row above an upper limit of 99.
                     // Otherwise the value is copied unchanged.
-                    if (BupR54RXvu)
-                        E4nrYZ8Bxq[2, e.RowIndex - 1].Value = TeamMateVSTO.Model.Utils.ToDouble(E4nrYZ8Bxq[e.ColumnIndex, e.RowIndex].Value, NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null) - 1;
+                    if (dateColumn)
+                        bandsDataGridView[2, e.RowIndex - 1].Value = TeamMateVSTO.Model.Utils.ToDouble(bandsDataGridView[e.ColumnIndex, e.RowIndex].Value, NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null) - 1;
                     else
-                        E4nrYZ8Bxq[2, e.RowIndex - 1].Value = E4nrYZ8Bxq[e.ColumnIndex, e.RowIndex].Value;
+                        bandsDataGridView[2, e.RowIndex - 1].Value = bandsDataGridView[e.ColumnIndex, e.RowIndex].Value;
                 }
             }
         }
@@ -299,10 +299,10 @@ namespace TeamMateVSTO.Forms.Sampling
             get
             {
                 var _Rows = new List<int>();
-                for (int _Index = 0, loopTo = E4nrYZ8Bxq.SelectedCells.Count - 1; _Index <= loopTo; _Index++)
+                for (int _Index = 0, loopTo = bandsDataGridView.SelectedCells.Count - 1; _Index <= loopTo; _Index++)
                 {
-                    if (!_Rows.Contains(E4nrYZ8Bxq.SelectedCells[_Index].RowIndex))
-                        _Rows.Add(E4nrYZ8Bxq.SelectedCells[_Index].RowIndex);
+                    if (!_Rows.Contains(bandsDataGridView.SelectedCells[_Index].RowIndex))
+                        _Rows.Add(bandsDataGridView.SelectedCells[_Index].RowIndex);
                 }
 
                 return _Rows;
@@ -320,17 +320,17 @@ namespace TeamMateVSTO.Forms.Sampling
                 if (SelectedRows.Count > 0)
                 {
                     // The menu is anchored at column 1 of the first selected row.
-                    var _CellDisplayRectangle = E4nrYZ8Bxq.GetCellDisplayRectangle(1, SelectedRows[0], true);
+                    var _CellDisplayRectangle = bandsDataGridView.GetCellDisplayRectangle(1, SelectedRows[0], true);
                     var _LocalPoint = _CellDisplayRectangle.Location;
                     // The menu items are updated before the menu is attached, so it reflects the
                     // current selection.
                     UpdateContextMenu();
-                    _MenuPoint = E4nrYZ8Bxq.PointToScreen(_LocalPoint);
+                    _MenuPoint = bandsDataGridView.PointToScreen(_LocalPoint);
                     // The offsets move the point to half the grid's width and half a row's height
                     // from the cell's corner.
-                    _MenuPoint.X += E4nrYZ8Bxq.Width / 2;
-                    _MenuPoint.Y += E4nrYZ8Bxq.RowTemplate.Height / 2;
-                    E4nrYZ8Bxq.ContextMenuStrip = VqQrI3wgXf;
+                    _MenuPoint.X += bandsDataGridView.Width / 2;
+                    _MenuPoint.Y += bandsDataGridView.RowTemplate.Height / 2;
+                    bandsDataGridView.ContextMenuStrip = gridContextMenuStrip;
                 }
             }
         }

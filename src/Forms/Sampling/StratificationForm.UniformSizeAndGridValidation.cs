@@ -32,37 +32,37 @@ namespace TeamMateVSTO.Forms.Sampling
             }
 
             // Each size box is required only when its option is checked.
-            if (nxarzrS3Z1.Checked && string.IsNullOrEmpty(JYHra75y09.Text))
+            if (equalSampleGroupCheckBox.Checked && string.IsNullOrEmpty(equalSampleSizeTextBox.Text))
             {
                 ViewsHelper.ShowMessage(MessagesRes.BaseForm_missing_a_required_input);
                 return;
             }
 
-            if (bVgm39mOds.Checked && string.IsNullOrEmpty(FLEmhmt1jl.Text))
+            if (splitSampleAcrossGroupsCheckBox.Checked && string.IsNullOrEmpty(splitSampleSizeTextBox.Text))
             {
                 ViewsHelper.ShowMessage(MessagesRes.BaseForm_missing_a_required_input);
                 return;
             }
 
             // Band statistics must be calculated first, since allocation reads them.
-            if (!Kw2RXZTQR1)
+            if (!bandStatsCalculated)
             {
                 ViewsHelper.ShowMessage(MessagesRes.StratificationForm_Please_Calculate_Stats_for_bands);
                 return;
             }
 
-            if (hI1moLZ6Mj.Checked)
+            if (manualSampleCheckBox.Checked)
             {
-                if (maFRg1l5im)
+                if (textColumn)
                 {
-                    for (int rowIndex = 0; rowIndex < VIUR9t6tPY.Rows.Count; rowIndex++)
+                    for (int rowIndex = 0; rowIndex < textBandsTable_.Rows.Count; rowIndex++)
                     {
                         // In this mode the sample column is reset to zero on every row before
                         // being shown for manual entry.
-                        VIUR9t6tPY.Rows[rowIndex][dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)] = 0;
+                        textBandsTable_.Rows[rowIndex][dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)] = 0;
                     }
                 }
-                E4nrYZ8Bxq.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].Visible = true;
+                bandsDataGridView.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].Visible = true;
                 // Returns before the header refresh and allocation; the column is only made
                 // visible.
                 return;
@@ -73,20 +73,20 @@ namespace TeamMateVSTO.Forms.Sampling
             ShowHideSampleColumnInGrid();
 
             int sampleSize;
-            if (bVgm39mOds.Checked)
+            if (splitSampleAcrossGroupsCheckBox.Checked)
             {
                 // If the text does not parse, sampleSize stays as TryParseInt leaves it, and the
                 // fill methods get that value.
-                BaseForm.TryParseInt(FLEmhmt1jl.Text, out sampleSize);
+                BaseForm.TryParseInt(splitSampleSizeTextBox.Text, out sampleSize);
                 double totalSample = 0d;
-                object selectedValue = BfWmZ7GQ0k.SelectedValue;
+                object selectedValue = sampleAllocationComboBox.SelectedValue;
                 // A selected value that is not an int falls to 0, which takes the
                 // largest-remainder branch of each switch below.
                 int roundingMethod = selectedValue is int ? (int)selectedValue : 0;
 
-                if (maFRg1l5im)
+                if (textColumn)
                 {
-                    if (EsRmHFsrxu.Checked)
+                    if (sampleByCountRadioButton.Checked)
                     {
                         switch (roundingMethod)
                         {
@@ -136,7 +136,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 }
                 else
                 {
-                    if (EsRmHFsrxu.Checked)
+                    if (sampleByCountRadioButton.Checked)
                     {
                         switch (roundingMethod)
                         {
@@ -187,30 +187,30 @@ namespace TeamMateVSTO.Forms.Sampling
             }
             else
             {
-                BaseForm.TryParseInt(JYHra75y09.Text, out sampleSize);
-                if (maFRg1l5im)
+                BaseForm.TryParseInt(equalSampleSizeTextBox.Text, out sampleSize);
+                if (textColumn)
                 {
-                    for (int rowIndex = 0; rowIndex < VIUR9t6tPY.Rows.Count; rowIndex++)
+                    for (int rowIndex = 0; rowIndex < textBandsTable_.Rows.Count; rowIndex++)
                     {
                         // Every row of this table gets the same uniform sample size.
-                        VIUR9t6tPY.Rows[rowIndex][dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)] = sampleSize;
+                        textBandsTable_.Rows[rowIndex][dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)] = sampleSize;
                     }
                 }
                 else
                 {
                     // The last row of this table is left out of the loop and keeps its sample
                     // value.
-                    for (int rowIndex = 0; rowIndex < lbTr8cKhfi.Rows.Count - 1; rowIndex++)
+                    for (int rowIndex = 0; rowIndex < bandsDataTable.Rows.Count - 1; rowIndex++)
                     {
                         // Column 7 of this table holds the sample size; every other row gets the
                         // same uniform value.
-                        lbTr8cKhfi.Rows[rowIndex][7] = sampleSize;
+                        bandsDataTable.Rows[rowIndex][7] = sampleSize;
                     }
                 }
             }
 
             // Repaints the grid so values written to the underlying tables appear.
-            E4nrYZ8Bxq.Refresh();
+            bandsDataGridView.Refresh();
         }
         #pragma warning restore 0168, 0169, 1591
 
@@ -261,7 +261,7 @@ namespace TeamMateVSTO.Forms.Sampling
             {
                 // Date adjustment runs only while this flag is set; otherwise cell edits pass
                 // through untouched.
-                if (!BupR54RXvu)
+                if (!dateColumn)
                 {
                     return;
                 }
@@ -277,7 +277,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 // The date is stored in the band table as an OLE Automation number, not as a
                 // DateTime.
                 double dateValue = enteredDate.ToOADate();
-                if (E4nrYZ8Bxq.Columns[e.ColumnIndex].Name == dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(24584))
+                if (bandsDataGridView.Columns[e.ColumnIndex].Name == dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(24584))
                 {
                     // The OLE Automation date is split at '.', so a whole date has one part; the
                     // end-of-day offset is added unless the fraction matches the compared part.
@@ -293,7 +293,7 @@ namespace TeamMateVSTO.Forms.Sampling
 
                 // Writes the adjusted number straight to the band table row matching the grid cell
                 // indexes, so the grid and table must keep the same row and column order.
-                lbTr8cKhfi.Rows[e.RowIndex][e.ColumnIndex] = dateValue;
+                bandsDataTable.Rows[e.RowIndex][e.ColumnIndex] = dateValue;
             }
             catch (Exception)
             {
@@ -345,29 +345,29 @@ namespace TeamMateVSTO.Forms.Sampling
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        
         private void ShowHideSampleColumnInGrid()
         {
-            if (E4nrYZ8Bxq.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)] != null)
+            if (bandsDataGridView.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)] != null)
             {
                 // The header names the column as a percentage or a count; the stored values are
                 // not converted.
-                if ((NumberOrPercType)Ujhm2gJyJJ.SelectedValue == NumberOrPercType.Percentage)
+                if ((NumberOrPercType)sampleSizeTypeComboBox.SelectedValue == NumberOrPercType.Percentage)
                 {
-                    E4nrYZ8Bxq.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].HeaderText = MessagesRes.StratificationForm_Procent;
+                    bandsDataGridView.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].HeaderText = MessagesRes.StratificationForm_Procent;
                 }
                 else
                 {
-                    E4nrYZ8Bxq.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].HeaderText = MessagesRes.StratificationForm_Sample_size;
+                    bandsDataGridView.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].HeaderText = MessagesRes.StratificationForm_Sample_size;
                 }
             }
 
             // Without the sample column there is nothing to show or lock.
-            if (E4nrYZ8Bxq.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)] == null)
+            if (bandsDataGridView.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)] == null)
             {
                 return;
             }
 
-            E4nrYZ8Bxq.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].Visible = true;
+            bandsDataGridView.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].Visible = true;
             // The column is editable only while the option that enables manual entry is checked.
-            E4nrYZ8Bxq.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].ReadOnly = !hI1moLZ6Mj.Checked;
+            bandsDataGridView.Columns[dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(15592)].ReadOnly = !manualSampleCheckBox.Checked;
         }
         #pragma warning restore 0168, 0169, 1591
 

@@ -321,9 +321,9 @@ namespace TeamMateVSTO.Forms.Sampling
         Model.Utils.SetEnumValues(this.replacementOptionComboBox, typeof (SamplingWithRepacementOption));
         Model.Utils.SetEnumValues(this.randomNumberOptionComboBox, typeof (BandingRandomNumberOption));
         Model.Utils.SetEnumValues(this.bandCriteriaComboBox, typeof (BandCriteriaOption));
-        Model.Utils.SetEnumValues(this.BfWmZ7GQ0k, typeof (SampleAllocationType));
-        Model.Utils.SetEnumValues(this.Ujhm2gJyJJ, typeof (NumberOrPercType));
-        Model.Utils.SetEnumValues(this.octmVlBtH5, typeof (MonthDayComboType));
+        Model.Utils.SetEnumValues(this.sampleAllocationComboBox, typeof (SampleAllocationType));
+        Model.Utils.SetEnumValues(this.sampleSizeTypeComboBox, typeof (NumberOrPercType));
+        Model.Utils.SetEnumValues(this.monthDayComboBox, typeof (MonthDayComboType));
         this.settingsGroupBox.Enabled = true;
         Random random = new Random();
         // NextDouble returns a value in [0, 1), and Convert.ToInt32 rounds instead of truncating,

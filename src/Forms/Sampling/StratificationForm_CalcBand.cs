@@ -17,18 +17,18 @@ namespace TeamMateVSTO.Forms.Sampling
         private void CalcBandButton__Click(object sender, EventArgs e)
         {
             string statProgress = MessagesRes.StratificationForm_Statistics;
-            if (maFRg1l5im)
+            if (textColumn)
             {
                 // The grid's last row is the blank new-row entry, so fewer than two rows means no
                 // bands were entered.
-                if (VIUR9t6tPY.Rows.Count - 1 > 0)
+                if (textBandsTable_.Rows.Count - 1 > 0)
                 {
                     CalculateBandForTextStats();
                 }
                 else
                 {
                     ViewsHelper.ShowMessage(MessagesRes.StratificationForm_Please_enter_some_strata_bands);
-                    Kw2RXZTQR1 = false;
+                    bandStatsCalculated = false;
                 }
                 return;
             }
@@ -45,22 +45,22 @@ namespace TeamMateVSTO.Forms.Sampling
                 CultureInfo culture = null;
                 // Subtract one because the last grid row is the blank new-row entry and not a
                 // band.
-                int nbrBands = lbTr8cKhfi.Rows.Count - 1;
-                UKVR47r0nS = d73rhWWOlZ.SelectedItem as string;
-                EPyROSwYeq = GetColumnIndexByCaptionGeneral(ActiveSheet, UKVR47r0nS, XlFindLookIn.xlValues);
+                int nbrBands = bandsDataTable.Rows.Count - 1;
+                amountColumnName = amountColumnComboBox.SelectedItem as string;
+                amountColumnIndex = GetColumnIndexByCaptionGeneral(ActiveSheet, amountColumnName, XlFindLookIn.xlValues);
                 double[] bandTestedSums = new double[nbrBands];
                 int[] bandCounts = new int[nbrBands];
                 int numTotAmounts = 0;
                 double totAmount = 0;
-                using (CellValuesByColumn values = new CellValuesByColumn(ActiveSheet.Range[ActiveSheet.Cells[2, 1], ActiveSheet.Cells[EGORMY0yTi, vUvReHSb48]]))
+                using (CellValuesByColumn values = new CellValuesByColumn(ActiveSheet.Range[ActiveSheet.Cells[2, 1], ActiveSheet.Cells[lastRowIndex, lastColumnIndex]]))
                 {
                     // Every row is scanned once per band, so for 1,000 rows and 4 bands progress
                     // runs to 4,000.
                     long progressMax = values.Length * nbrBands;
                     for (int iBand = 0; iBand < nbrBands; iBand++)
                     {
-                        double lowerBound = Utils.ToDouble(lbTr8cKhfi.Rows[iBand][1], nbrStyle, culture);
-                        double amount = Utils.ToDouble(lbTr8cKhfi.Rows[iBand][2], nbrStyle, culture);
+                        double lowerBound = Utils.ToDouble(bandsDataTable.Rows[iBand][1], nbrStyle, culture);
+                        double amount = Utils.ToDouble(bandsDataTable.Rows[iBand][2], nbrStyle, culture);
                         for (int iRow = 1; iRow <= values.Length; iRow++)
                         {
                             // Running position across all band passes; the step text is updated
@@ -70,8 +70,8 @@ namespace TeamMateVSTO.Forms.Sampling
                                 SetStep(string.Format(statProgress, count, progressMax), true);
                             if (Cancel(false, false))
                                 return;
-                            double amt = Utils.ToDouble(values[iRow, qSbRRZbqVs], nbrStyle, culture);
-                            double amtTest = Utils.ToDouble(values[iRow, EPyROSwYeq], nbrStyle, culture);
+                            double amt = Utils.ToDouble(values[iRow, firstColumnIndex_], nbrStyle, culture);
+                            double amtTest = Utils.ToDouble(values[iRow, amountColumnIndex], nbrStyle, culture);
                             // Bands are half-open [lower, upper), except the last band, which also
                             // takes rows equal to its upper bound.
                             if (lowerBound <= amt && (amt < amount ||
@@ -89,20 +89,20 @@ namespace TeamMateVSTO.Forms.Sampling
                 }
                 for (int i = 0; i < nbrBands; i++)
                 {
-                    lbTr8cKhfi.Rows[i][3] = string.Format("{0:#,0}", bandCounts[i]);
+                    bandsDataTable.Rows[i][3] = string.Format("{0:#,0}", bandCounts[i]);
                     // With no row in any band, numTotAmounts is zero and the division yields NaN
                     // rather than throwing.
-                    lbTr8cKhfi.Rows[i][4] = string.Format("{0:#,0}", Math.Round((double)(100 * bandCounts[i]) / numTotAmounts, 0));
-                    lbTr8cKhfi.Rows[i][5] = string.Format("{0:#,0.00}", bandTestedSums[i]);
-                    lbTr8cKhfi.Rows[i][6] = string.Format("{0:#,0}", Math.Round(100 * bandTestedSums[i] / totAmount, 0));
+                    bandsDataTable.Rows[i][4] = string.Format("{0:#,0}", Math.Round((double)(100 * bandCounts[i]) / numTotAmounts, 0));
+                    bandsDataTable.Rows[i][5] = string.Format("{0:#,0.00}", bandTestedSums[i]);
+                    bandsDataTable.Rows[i][6] = string.Format("{0:#,0}", Math.Round(100 * bandTestedSums[i] / totAmount, 0));
                 }
 
-                DataGridViewColumn countCol = E4nrYZ8Bxq.Columns[MessagesRes.StratificationForm_Count];
-                DataGridViewColumn totalCol = E4nrYZ8Bxq.Columns[MessagesRes.StratificationForm_Sum];
-                DataGridViewColumn percentOfCountCol = E4nrYZ8Bxq.Columns[MessagesRes.StratificationForm_of_total];
-                DataGridViewColumn percentOfTotalCol = E4nrYZ8Bxq.Columns[6];
+                DataGridViewColumn countCol = bandsDataGridView.Columns[MessagesRes.StratificationForm_Count];
+                DataGridViewColumn totalCol = bandsDataGridView.Columns[MessagesRes.StratificationForm_Sum];
+                DataGridViewColumn percentOfCountCol = bandsDataGridView.Columns[MessagesRes.StratificationForm_of_total];
+                DataGridViewColumn percentOfTotalCol = bandsDataGridView.Columns[6];
                 percentOfTotalCol.Visible = percentOfCountCol.Visible = totalCol.Visible = countCol.Visible = true;
-                Kw2RXZTQR1 = true;
+                bandStatsCalculated = true;
             }
             finally
             {
