@@ -67,7 +67,7 @@ namespace TeamMateVSTO.Forms.Sampling
 			double tolerableError = (sumDif - reliabilityFactor_) / (sampleSize_ - 1);
 
 			// Mean ratio over the sample. A value below 1 projects an overstatement.
-			double sampleAverage = (double)function_.Sum(sampleSheet.Range[sampleSheet.Cells[2, lastColumn_ + 1], sampleSheet.Cells[sampleSize_, lastColumn_ + 1]]) / (sampleSize_ - 1);
+			double sampleAverage = function_.Sum(sampleSheet.Range[sampleSheet.Cells[2, lastColumn_ + 1], sampleSheet.Cells[sampleSize_, lastColumn_ + 1]]) / (sampleSize_ - 1);
 
 			double belowHvtValue = sumDif - reliabilityFactor_;
 			// For example, a below-threshold value of 1,000,000 and a mean ratio of 0.98 give

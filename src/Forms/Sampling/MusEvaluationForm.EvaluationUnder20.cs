@@ -164,7 +164,7 @@ namespace TeamMateVSTO.Forms.Sampling
 						{
 							// Tainting is the error relative to book value. For example, book 200
 							// and audited 150 give |200 - 150| / 200 = 0.25.
-							error = Math.Abs((Utils.ToDouble(bookValues[i, 1], styles, (CultureInfo)null) - Utils.ToDouble(auditedValues[i, 1], styles, (CultureInfo)null)) / Utils.ToDouble(bookValues[i, 1], styles, (CultureInfo)null));
+							error = Math.Abs((Utils.ToDouble(bookValues[i, 1], styles, null) - Utils.ToDouble(auditedValues[i, 1], styles, null)) / Utils.ToDouble(bookValues[i, 1], styles, null));
 						}
 						catch
 						{
@@ -201,7 +201,7 @@ namespace TeamMateVSTO.Forms.Sampling
 						double? error = 0;
 						try
 						{
-							error = Math.Abs((Utils.ToDouble(bookValues[i, 1], styles, (CultureInfo)null) - Utils.ToDouble(auditedValues[i, 1], styles, (CultureInfo)null)) / Utils.ToDouble(bookValues[i, 1], styles, (CultureInfo)null));
+							error = Math.Abs((Utils.ToDouble(bookValues[i, 1], styles, null) - Utils.ToDouble(auditedValues[i, 1], styles, null)) / Utils.ToDouble(bookValues[i, 1], styles, null));
 						}
 						catch
 						{
@@ -269,7 +269,7 @@ namespace TeamMateVSTO.Forms.Sampling
 				{
 					if (Cancel(false, true)) return;
 
-					taintingSum += Utils.ToDouble(taintings[index, 1], styles, (CultureInfo)null);
+					taintingSum += Utils.ToDouble(taintings[index, 1], styles, null);
 					double cumulative;
 					do
 					{
@@ -289,10 +289,10 @@ namespace TeamMateVSTO.Forms.Sampling
 					double incrementalLimit = confidenceReliabilityFactor / samplingInterval * averageTainting;
 					// The limit keeps the larger of two values: the previous limit plus this
 					// item's tainting, or the incremental limit.
-					if (previousLimit + Utils.ToDouble(taintings[index, 1], styles, (CultureInfo)null) < incrementalLimit)
+					if (previousLimit + Utils.ToDouble(taintings[index, 1], styles, null) < incrementalLimit)
 						upperLimit = incrementalLimit;
 					else
-						upperLimit = previousLimit + Utils.ToDouble(taintings[index, 1], styles, (CultureInfo)null);
+						upperLimit = previousLimit + Utils.ToDouble(taintings[index, 1], styles, null);
 				}
 				// Without errors in this direction, the maximum error comes from the basic factor
 				// and the highest tainting alone.
@@ -316,7 +316,7 @@ namespace TeamMateVSTO.Forms.Sampling
 				{
 					if (Cancel(false, true)) return;
 
-					taintingSum += Utils.ToDouble(taintings[index, 1], styles, (CultureInfo)null);
+					taintingSum += Utils.ToDouble(taintings[index, 1], styles, null);
 					double cumulative;
 					do
 					{
@@ -330,10 +330,10 @@ namespace TeamMateVSTO.Forms.Sampling
 					double previousLimit = upperLimit;
 					double averageTainting = 1d / index * taintingSum;
 					double incrementalLimit = confidenceReliabilityFactor / samplingInterval * averageTainting;
-					if (previousLimit + Utils.ToDouble(taintings[index, 1], styles, (CultureInfo)null) < incrementalLimit)
+					if (previousLimit + Utils.ToDouble(taintings[index, 1], styles, null) < incrementalLimit)
 						upperLimit = incrementalLimit;
 					else
-						upperLimit = previousLimit + Utils.ToDouble(taintings[index, 1], styles, (CultureInfo)null);
+						upperLimit = previousLimit + Utils.ToDouble(taintings[index, 1], styles, null);
 				}
 				maxErrorOver = upperLimit * samplingInterval;
 			}

@@ -108,7 +108,7 @@ namespace TeamMateVSTO.Forms.Sampling
 			double previousSampleSize = 0;
 
 			// Precision and confidence are entered as percents and stored as fractions.
-			basicPrecision = Utils.ToDouble(textBoxTolerableWrittenOffAmount.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, (CultureInfo)null) / 100;
+			basicPrecision = Utils.ToDouble(textBoxTolerableWrittenOffAmount.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null) / 100;
 			tolerableError = Utils.ToDouble(textBoxTolerableError.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
 			expectedError = Utils.ToDouble(textBoxExpectedError.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo);
 			confidenceLevel = Utils.ToDouble(textBoxConfidenceLevel.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, Utils.CultureInfo) / 100;
@@ -231,7 +231,7 @@ namespace TeamMateVSTO.Forms.Sampling
 		{
 			// A user-entered interval larger than the computed one, compared at 2 decimals, would
 			// give fewer items than estimated, so extraction is refused.
-			if (checkBoxHighThresholdMod.Checked && TeamMateVSTO.Model.Utils.ToDouble(textBoxHighThreshold.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, (CultureInfo)null) > Math.Round(estimatedSamplingInterval, 2))
+			if (checkBoxHighThresholdMod.Checked && TeamMateVSTO.Model.Utils.ToDouble(textBoxHighThreshold.Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null) > Math.Round(estimatedSamplingInterval, 2))
 			{
 				TeamMateVSTO.Model.ViewsHelper.ShowMessage(TeamMateVSTO.Localization.MessagesRes.MUSForm_high);
 				return;

@@ -23,13 +23,13 @@ namespace TeamMateVSTO.Forms.Sampling
 
             // The range runs from row 2 to row realWPColumn, so row 1 of the column is never
             // included.
-            positiveTotal = (double)excelApplication_.WorksheetFunction.Max(
+            positiveTotal = excelApplication_.WorksheetFunction.Max(
                 ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[realWPColumn, sampleColumnIndex]],
                 "",
                 ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[realWPColumn, sampleColumnIndex]]);
 
             // This value is negated after the worksheet call, unlike the one above.
-            negativeTotal = (double)-excelApplication_.WorksheetFunction.Max(
+            negativeTotal = -excelApplication_.WorksheetFunction.Max(
                 ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[realWPColumn, sampleColumnIndex]],
                 "",
                 ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[realWPColumn, sampleColumnIndex]]);

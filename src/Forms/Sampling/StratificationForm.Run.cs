@@ -175,7 +175,7 @@ namespace TeamMateVSTO.Forms.Sampling
                                 continue;
                             }
 
-                            sampleSize = Utils.ToDouble(textBandsTable_.Rows[band][textSampleSizeColumn_], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, (CultureInfo)null);
+                            sampleSize = Utils.ToDouble(textBandsTable_.Rows[band][textSampleSizeColumn_], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
                         }
                         else
                         {
@@ -184,7 +184,7 @@ namespace TeamMateVSTO.Forms.Sampling
                                 continue;
                             }
 
-                            sampleSize = Utils.ToDouble(bandsTable_.Rows[band][7], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, (CultureInfo)null);
+                            sampleSize = Utils.ToDouble(bandsTable_.Rows[band][7], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
                         }
 
                         int numForThis;
