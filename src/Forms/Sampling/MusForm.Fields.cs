@@ -16,6 +16,7 @@ namespace TeamMateVSTO.Forms.Sampling
         private TextBox textBoxPositiveTotal;
         private TextBox textBoxNegativeTotal;
         private TextBox textBoxAbsoluteTotal;
+        private TextBox rY3RBftUfT => textBoxSamplingInterval;
         private TextBox textBoxConfidenceLevel;
         private double samplingInterval_ => estimatedSamplingInterval;
         private CheckBox HighThresholdModCheck => checkBoxHighThresholdMod;
