@@ -23,7 +23,7 @@ namespace TeamMateVSTO.Forms.Sampling
         private TextBox MModEdit => textBoxHighThreshold;
         private ComboBox ReliabilityCombo;
         private int sampleNumber_;
-        private int rows_ => realWPColumn;
+        private int rows_ => lastRowIndex;
         private string valuesSampled_ => valuesSampled;
         private OwnTextBox SeedEdit => textBoxSeed;
         private Label SamplingMethodLabel;

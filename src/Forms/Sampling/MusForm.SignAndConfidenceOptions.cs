@@ -21,18 +21,18 @@ namespace TeamMateVSTO.Forms.Sampling
             // index is reused by both range reads below.
             sampleColumnIndex = SheetHelper.GetColumnIndexByName(ActiveSheet, comboBox_column_.Text);
 
-            // The range runs from row 2 to row realWPColumn, so row 1 of the column is never
+            // The range runs from row 2 to row lastRowIndex, so row 1 of the column is never
             // included.
             positiveTotal = excelApplication_.WorksheetFunction.Max(
-                ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[realWPColumn, sampleColumnIndex]],
+                ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[lastRowIndex, sampleColumnIndex]],
                 "",
-                ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[realWPColumn, sampleColumnIndex]]);
+                ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[lastRowIndex, sampleColumnIndex]]);
 
             // This value is negated after the worksheet call, unlike the one above.
             negativeTotal = -excelApplication_.WorksheetFunction.Max(
-                ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[realWPColumn, sampleColumnIndex]],
+                ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[lastRowIndex, sampleColumnIndex]],
                 "",
-                ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[realWPColumn, sampleColumnIndex]]);
+                ActiveSheet.Range[ActiveSheet.Cells[2, sampleColumnIndex], ActiveSheet.Cells[lastRowIndex, sampleColumnIndex]]);
 
             // This is the sum of the two values above. For example, 150.25 and 40.75 give 191.00.
             absoluteTotal = positiveTotal + negativeTotal;

@@ -21,7 +21,7 @@ namespace TeamMateVSTO.Forms.Sampling
         private string reliabilityValue;
         private string musUnit;
         private int itemsToSampleColumn;
-        private int realWPColumn;
+        private int lastRowIndex;
         private double musToleratbleError;
         private double musTimForCert;
         private double musTM;
@@ -80,7 +80,7 @@ namespace TeamMateVSTO.Forms.Sampling
             // their unit; a configured caption below replaces the whole text, symbol included.
             label_mAterialError.Text = string.Format(Constants.LabelStandardWithoutBold, label_mAterialError.Text, Utils.CultureInfo.NumberFormat.CurrencySymbol);
             label_expectedError.Text = string.Format(Constants.LabelStandardWithoutBold, label_expectedError.Text, Utils.CultureInfo.NumberFormat.CurrencySymbol);
-            realWPColumn = SheetHelper.GetLastRowIndex(ActiveSheet);
+            lastRowIndex = SheetHelper.GetLastRowIndex(ActiveSheet);
             comboBox_column_.Items.Clear();
             BindingComboBox(comboBox_column_, DataTypeCombo.Numeric, null, false);
 

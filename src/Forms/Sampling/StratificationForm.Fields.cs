@@ -83,12 +83,12 @@ namespace TeamMateVSTO.Forms.Sampling
         private static string GetDateColumnKey(string columnName) => columnName;
 
         // Grid column names of the text-strata result.
-        private const string colFirst = "PopulationValue";
-        private const string colSecond = "Strata_Column_1_Value";
-        private const string colY = "Strata_Column_2_Value";
-        private const string colW = "Strata_Column_3_Value";
-        private const string colZ = "Strata_Column_4_Value";
-        private const string colV = "Strata_Column_5_Value";
+        private const string colPopulationValue = "PopulationValue";
+        private const string colStrata1Value = "Strata_Column_1_Value";
+        private const string colStrata2Value = "Strata_Column_2_Value";
+        private const string colStrata3Value = "Strata_Column_3_Value";
+        private const string colStrata4Value = "Strata_Column_4_Value";
+        private const string colStrata5Value = "Strata_Column_5_Value";
         private const string dsCount = "StratificationColumn2";
         private const string dsPercentOfTotal = "StratificationColumn3";
         private const string dsSum = "StratificationColumn4";
@@ -119,12 +119,11 @@ namespace TeamMateVSTO.Forms.Sampling
         private Label sampleAllocationLabel;
         private RadioButton sampleByCountRadioButton;
         private OwnCheckBox manualSampleCheckBox;
-        private OwnComboBox ydateNumComboBox;
-        private OwnComboBox XcomboBox2;
-        private OwnComboBox XcomboBox3;
-        private OwnComboBox yDateIntcomboBox2;
-        private OwnComboBox yDateIntcomboBox3;
-        private OwnComboBox YearcomboBox4 => monthDayComboBox;
+        private OwnComboBox strata1HeadingComboBox;
+        private OwnComboBox strata2HeadingComboBox;
+        private OwnComboBox strata3HeadingComboBox;
+        private OwnComboBox strata4HeadingComboBox;
+        private OwnComboBox strata5HeadingComboBox;
         private OwnComboBox stratTypeComboBox;
         private Label LB_IntervalCount;
         private OwnTextBox textbox1stColStrat;

@@ -136,11 +136,11 @@ namespace TeamMateVSTO.Forms.Sampling
             sampleAllocationLabel = new Label();
             sampleByCountRadioButton = new RadioButton();
             manualSampleCheckBox = new OwnCheckBox();
-            ydateNumComboBox = new OwnComboBox();
-            XcomboBox2 = new OwnComboBox();
-            XcomboBox3 = new OwnComboBox();
-            yDateIntcomboBox2 = new OwnComboBox();
-            yDateIntcomboBox3 = new OwnComboBox();
+            strata1HeadingComboBox = new OwnComboBox();
+            strata2HeadingComboBox = new OwnComboBox();
+            strata3HeadingComboBox = new OwnComboBox();
+            strata4HeadingComboBox = new OwnComboBox();
+            strata5HeadingComboBox = new OwnComboBox();
             stratTypeComboBox = new OwnComboBox();
             LB_IntervalCount = new Label { Text = "Interval count" };
             textbox1stColStrat = new OwnTextBox();
@@ -199,7 +199,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 numberBoundTextBox, datePeriodTextBox, dateIntervalTextBox, splitSampleSizeTextBox, equalSampleSizeTextBox, dateBoundTextBox, dateStartTextBox,
                 monthDayComboBox, sampleAllocationComboBox, sampleSizeTypeComboBox, datePeriodLabel, monthDayLabel, equalSampleSizeLabel, splitSampleSizeLabel, splitSampleByLabel, sampleAllocationLabel,
                 sampleByCountRadioButton, manualSampleCheckBox,
-                ydateNumComboBox, XcomboBox2, XcomboBox3, yDateIntcomboBox2, yDateIntcomboBox3, stratTypeComboBox,
+                strata1HeadingComboBox, strata2HeadingComboBox, strata3HeadingComboBox, strata4HeadingComboBox, strata5HeadingComboBox, stratTypeComboBox,
                 LB_IntervalCount, textbox1stColStrat, dateStepTextBox, stepTextBox, startDatePicker, intervalPanel,
                 createSampleCheckBox, createPivotCheckBox, keepDataSheetCheckBox, firstSampleOptionCheckBox, secondSampleOptionCheckBox, thirdSampleOptionCheckBox,
                 bandsPanel, summaryPanel, outputGroupBox, stratifyButton, cancelButton

@@ -56,7 +56,7 @@ namespace TeamMateVSTO.Forms.Sampling
                 gridView.Columns.Insert(ColIndex++, new DataGridViewTextBoxColumn
                 {
                     Name = xColumnComboBox.SelectedItem.ToString(),
-                    DataPropertyName = colFirst,
+                    DataPropertyName = colPopulationValue,
                     HeaderText = xColumnComboBox.SelectedItem.ToString(),
                     DefaultCellStyle = new DataGridViewCellStyle
                     {
@@ -68,13 +68,13 @@ namespace TeamMateVSTO.Forms.Sampling
                 });
             }
             // A selector adds a column only when an item after its first entry is chosen.
-            if (ydateNumComboBox.SelectedIndex > 0)
+            if (strata1HeadingComboBox.SelectedIndex > 0)
             {
                 gridView.Columns.Insert(ColIndex++, new DataGridViewTextBoxColumn
                 {
-                    Name = ydateNumComboBox.SelectedItem.ToString(),
-                    DataPropertyName = colSecond,
-                    HeaderText = ydateNumComboBox.SelectedItem.ToString(),
+                    Name = strata1HeadingComboBox.SelectedItem.ToString(),
+                    DataPropertyName = colStrata1Value,
+                    HeaderText = strata1HeadingComboBox.SelectedItem.ToString(),
                     DefaultCellStyle = new DataGridViewCellStyle
                     {
                         Alignment = DataGridViewContentAlignment.MiddleLeft,
@@ -84,13 +84,13 @@ namespace TeamMateVSTO.Forms.Sampling
                     ReadOnly = true,
                 });
             }
-            if (XcomboBox2.SelectedIndex > 0)
+            if (strata2HeadingComboBox.SelectedIndex > 0)
             {
                 gridView.Columns.Insert(ColIndex++, new DataGridViewTextBoxColumn
                 {
-                    Name = XcomboBox2.SelectedItem.ToString(),
-                    DataPropertyName = colY,
-                    HeaderText = XcomboBox2.SelectedItem.ToString(),
+                    Name = strata2HeadingComboBox.SelectedItem.ToString(),
+                    DataPropertyName = colStrata2Value,
+                    HeaderText = strata2HeadingComboBox.SelectedItem.ToString(),
                     DefaultCellStyle = new DataGridViewCellStyle
                     {
                         Alignment = DataGridViewContentAlignment.MiddleLeft,
@@ -100,13 +100,13 @@ namespace TeamMateVSTO.Forms.Sampling
                     ReadOnly = true,
                 });
             }
-            if (XcomboBox3.SelectedIndex > 0)
+            if (strata3HeadingComboBox.SelectedIndex > 0)
             {
                 gridView.Columns.Insert(ColIndex++, new DataGridViewTextBoxColumn
                 {
-                    Name = XcomboBox3.SelectedItem.ToString(),
-                    DataPropertyName = colW,
-                    HeaderText = XcomboBox3.SelectedItem.ToString(),
+                    Name = strata3HeadingComboBox.SelectedItem.ToString(),
+                    DataPropertyName = colStrata3Value,
+                    HeaderText = strata3HeadingComboBox.SelectedItem.ToString(),
                     DefaultCellStyle = new DataGridViewCellStyle
                     {
                         Alignment = DataGridViewContentAlignment.MiddleLeft,
@@ -116,13 +116,13 @@ namespace TeamMateVSTO.Forms.Sampling
                     ReadOnly = true,
                 });
             }
-            if (yDateIntcomboBox2.SelectedIndex > 0)
+            if (strata4HeadingComboBox.SelectedIndex > 0)
             {
                 gridView.Columns.Insert(ColIndex++, new DataGridViewTextBoxColumn
                 {
-                    Name = yDateIntcomboBox2.SelectedItem.ToString(),
-                    DataPropertyName = colZ,
-                    HeaderText = yDateIntcomboBox2.SelectedItem.ToString(),
+                    Name = strata4HeadingComboBox.SelectedItem.ToString(),
+                    DataPropertyName = colStrata4Value,
+                    HeaderText = strata4HeadingComboBox.SelectedItem.ToString(),
                     DefaultCellStyle = new DataGridViewCellStyle
                     {
                         Alignment = DataGridViewContentAlignment.MiddleLeft,
@@ -132,13 +132,13 @@ namespace TeamMateVSTO.Forms.Sampling
                     ReadOnly = true,
                 });
             }
-            if (yDateIntcomboBox3.SelectedIndex > 0)
+            if (strata5HeadingComboBox.SelectedIndex > 0)
             {
                 gridView.Columns.Insert(ColIndex++, new DataGridViewTextBoxColumn
                 {
-                    Name = yDateIntcomboBox3.SelectedItem.ToString(),
-                    DataPropertyName = colV,
-                    HeaderText = yDateIntcomboBox3.SelectedItem.ToString(),
+                    Name = strata5HeadingComboBox.SelectedItem.ToString(),
+                    DataPropertyName = colStrata5Value,
+                    HeaderText = strata5HeadingComboBox.SelectedItem.ToString(),
                     DefaultCellStyle = new DataGridViewCellStyle
                     {
                         Alignment = DataGridViewContentAlignment.MiddleLeft,
@@ -303,7 +303,7 @@ namespace TeamMateVSTO.Forms.Sampling
                     // never run for date columns.
                     if (dateColumn)
                     {
-                        if (YearcomboBox4.SelectedIndex > -1 & !rb_fixedMonth.Checked)
+                        if (monthDayComboBox.SelectedIndex > -1 & !rb_fixedMonth.Checked)
                         {
                             TryParseInt(dateStepTextBox.Text, out int step);
                             if (step <= 0)
@@ -324,8 +324,8 @@ namespace TeamMateVSTO.Forms.Sampling
                                 do
                                 {
                                     // Each step moves by whole months or whole days, depending on
-                                    // the unit chosen in YearcomboBox4.
-                                    Enum.TryParse(YearcomboBox4.SelectedValue.ToString(), out MonthDayComboType backType);
+                                    // the unit chosen in monthDayComboBox.
+                                    Enum.TryParse(monthDayComboBox.SelectedValue.ToString(), out MonthDayComboType backType);
                                     dt = backType == MonthDayComboType.Monthly ? dt.AddMonths(-step) : dt.AddDays(-step);
                                 } while (dt > min);
                             }
@@ -336,7 +336,7 @@ namespace TeamMateVSTO.Forms.Sampling
                             do
                             {
                                 dtStratification.Rows[index][1] = dt.ToOADate();
-                                Enum.TryParse(YearcomboBox4.SelectedValue.ToString(), out MonthDayComboType type);
+                                Enum.TryParse(monthDayComboBox.SelectedValue.ToString(), out MonthDayComboType type);
                                 dt = type == MonthDayComboType.Monthly ? dt.AddMonths(step) : dt.AddDays(step);
                                 // Each band's upper bound is the next band's start minus 0.00001
                                 // of a day, which is under a second. This keeps neighbouring bands
