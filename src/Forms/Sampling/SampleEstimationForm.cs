@@ -148,7 +148,7 @@ namespace TeamMateVSTO.Forms.Sampling
 		/// Writes the estimated sample size into a cell chosen by the user, with a comment that
 		/// records the parameters and which distribution was used.
 		/// </summary>
-		private void button1_Click(object sender, EventArgs e)
+		private void insertButton_Click(object sender, EventArgs e)
 		{
 			string comment;
 			string population;
@@ -878,7 +878,7 @@ namespace TeamMateVSTO.Forms.Sampling
 			this.insertButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.insertButton.Name = "insertButton";
 			this.insertButton.UseVisualStyleBackColor = true;
-			this.insertButton.Click += new System.EventHandler(this.button1_Click);
+			this.insertButton.Click += new System.EventHandler(this.insertButton_Click);
 			// 
 			// tooltipLabel
 			// 
