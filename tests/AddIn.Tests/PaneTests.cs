@@ -214,7 +214,7 @@ namespace AddIn.Tests
                 library.TestLibraryItems.Add(new TestLibraryItem { ID = 7, Title = "Duplicate invoices", DataRequirements = new List<TestDataRequirementsItem> { new TestDataRequirementsItem { ReportName = "Invoice listing", Fields = new List<TestField>() } } });
                 var items = new BindingList<TestLibraryItem>(library.TestLibraryItems);
 
-                // Add, as OptionsForm.7.cs does: a new item in the list and its editor.
+                // Add, as OptionsForm.TestsAndRenames.cs does: a new item in the list and its editor.
                 var editor = new TestEditorForm(items.AddNew(), library);
                 Assert.False(editor.Init(bench.Model));
                 var reports = Workbench.Field<CheckedListBox>(editor, "checkedListBox_");
@@ -256,7 +256,7 @@ namespace AddIn.Tests
         {
             using (var bench = new Workbench("Id,Amount\n1,100\n"))
             {
-                // Add, as OptionsForm.7.cs does: a new formula and its builder, shown modal and filled in its first input row.
+                // Add, as OptionsForm.TestsAndRenames.cs does: a new formula and its builder, shown modal and filled in its first input row.
                 var formula = new FormulaItem();
                 var builder = new FormulaBuilderForm(formula);
                 Assert.True(builder.Init(bench.Model, false, true, null), string.Join("\n", bench.Dialogs));
