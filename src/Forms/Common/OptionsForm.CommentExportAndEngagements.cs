@@ -47,7 +47,7 @@ namespace TeamMateVSTO.Forms.Common
         {
             // The export goes ahead when any of the three grids has a selection. Only the grid
             // that matches the selected tab's tag is exported.
-            if (hSoaxViIbk.SelectedCells.Count > 0 || g8NaYgaQ4I.SelectedCells.Count > 0 || rEDaHftwjx.SelectedCells.Count > 0)
+            if (userCommentsGridView.SelectedCells.Count > 0 || companyCommentsGridView.SelectedCells.Count > 0 || tmaCommentsGridView.SelectedCells.Count > 0)
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
                 saveFileDialog.Filter = string.Format("", MessagesRes.Files_XML, MessagesRes.Files_TXT);
@@ -69,19 +69,19 @@ namespace TeamMateVSTO.Forms.Common
 
                         // The tab tag is compared upper-case against the library type names, so a
                         // difference in case does not change which grid is picked.
-                        string tag = iMXa3aCIV8.SelectedTab.Tag.ToString().ToUpper();
+                        string tag = commentsTabControl.SelectedTab.Tag.ToString().ToUpper();
                         OwnDataGridView gridView = null;
                         if (tag == TestLibraryType.USER.ToString().ToUpper())
                         {
-                            gridView = hSoaxViIbk;
+                            gridView = userCommentsGridView;
                         }
                         else if (tag == TestLibraryType.COMPANY.ToString().ToUpper())
                         {
-                            gridView = g8NaYgaQ4I;
+                            gridView = companyCommentsGridView;
                         }
                         else if (tag == TestLibraryType.TMA.ToString().ToUpper())
                         {
-                            gridView = rEDaHftwjx;
+                            gridView = tmaCommentsGridView;
                         }
 
                         if (gridView != null)
@@ -137,7 +137,7 @@ namespace TeamMateVSTO.Forms.Common
                 return;
             }
 
-            BindingList<string> words = (BindingList<string>)JBi4dVJTXZ.DataSource;
+            BindingList<string> words = (BindingList<string>)wordsGridView.DataSource;
             BaseForm.model_.ExcelApplication.ScreenUpdating = false;
             // The last row is taken from the worksheet that owns the chosen range.
             int lastRow = SheetHelper.GetLastRowIndex((Worksheet)range.Parent);
@@ -170,7 +170,7 @@ namespace TeamMateVSTO.Forms.Common
         private void OptionsForm_Load(object sender, System.EventArgs e)
         {
             // A copy of the control is added to this form's controls when the form loads.
-            System.Windows.Forms.Control clone = Utils.Clone((System.Windows.Forms.Control)gn742mwTxU);
+            System.Windows.Forms.Control clone = Utils.Clone((System.Windows.Forms.Control)templateControl);
             this.Controls.Add(clone);
         }
 
@@ -181,8 +181,8 @@ namespace TeamMateVSTO.Forms.Common
             // The cell limit is checked only while the "enabled over" option is on. It must parse
             // as a long greater than zero, so 0, negative or non-numeric text is shown as invalid.
             // When the option is off, the box is shown white whatever it contains.
-            D79a5MWvRp.BackColor = loDajjUmIm.Checked
-                ? (BaseForm.TryParseLong(D79a5MWvRp.Text, out value) && value > 0L ? OwnColors.ValidValue : OwnColors.InvalidValue)
+            largeFileCellsTextBox.BackColor = largeFileCellsOverCheckBox.Checked
+                ? (BaseForm.TryParseLong(largeFileCellsTextBox.Text, out value) && value > 0L ? OwnColors.ValidValue : OwnColors.InvalidValue)
                 : OwnColors.White;
         }
 
@@ -192,8 +192,8 @@ namespace TeamMateVSTO.Forms.Common
             long value;
             // The rule is the same as in the radio-button handler, so typing and toggling give the
             // same colour.
-            D79a5MWvRp.BackColor = loDajjUmIm.Checked
-                ? (BaseForm.TryParseLong(D79a5MWvRp.Text, out value) && value > 0L ? OwnColors.ValidValue : OwnColors.InvalidValue)
+            largeFileCellsTextBox.BackColor = largeFileCellsOverCheckBox.Checked
+                ? (BaseForm.TryParseLong(largeFileCellsTextBox.Text, out value) && value > 0L ? OwnColors.ValidValue : OwnColors.InvalidValue)
                 : OwnColors.White;
         }
 
@@ -207,8 +207,8 @@ namespace TeamMateVSTO.Forms.Common
             {
                 EventLogHelper.CountlyActvity("", "");
                 // A newly added engagement also becomes the active one.
-                iwi6FeaZah.Add(detailsForm.EngagemendData);
-                dwd6y7iBki = detailsForm.EngagemendData;
+                engagementsList_.Add(detailsForm.EngagemendData);
+                selectedEngagement_ = detailsForm.EngagemendData;
                 InitListView(detailsForm.EngagemendData);
                 UpdateActivaEngagement();
             }
@@ -217,12 +217,12 @@ namespace TeamMateVSTO.Forms.Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void modifyButton__Click(object sender, System.EventArgs e)
         {
-            List<int> rows = SelectedRows(Q7E4ftFQxc);
+            List<int> rows = SelectedRows(engagementsGridView);
             // Editing needs exactly one selected row. With any other selection nothing happens.
             if (rows.Count == 1)
             {
                 ProjectDetailsForm detailsForm = new ProjectDetailsForm();
-                DataGridViewRow row = Q7E4ftFQxc.Rows[rows[0]];
+                DataGridViewRow row = engagementsGridView.Rows[rows[0]];
                 // The dialog is given the bound object itself.
                 detailsForm.EngagemendData = row.DataBoundItem as EngagementData;
                 detailsForm.Init(BaseForm.model_, true, true, null);
@@ -237,13 +237,13 @@ namespace TeamMateVSTO.Forms.Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void removeButton__Click(object sender, System.EventArgs e)
         {
-            List<int> rows = SelectedRows(Q7E4ftFQxc);
+            List<int> rows = SelectedRows(engagementsGridView);
             // Rows are removed from the highest index down, so the row indices still to be read
             // keep pointing at the same rows while the bound list shrinks.
             for (int i = rows.Count - 1; i >= 0; i--)
             {
-                DataGridViewRow row = Q7E4ftFQxc.Rows[rows[i]];
-                iwi6FeaZah.Remove(row.DataBoundItem as EngagementData);
+                DataGridViewRow row = engagementsGridView.Rows[rows[i]];
+                engagementsList_.Remove(row.DataBoundItem as EngagementData);
             }
             InitListView(null);
             UpdateActivaEngagement();
@@ -252,17 +252,17 @@ namespace TeamMateVSTO.Forms.Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void selectEngagementButton__Click(object sender, System.EventArgs e)
         {
-            List<int> rows = SelectedRows(Q7E4ftFQxc);
+            List<int> rows = SelectedRows(engagementsGridView);
             // A row becomes the active engagement only when exactly one row is selected. Any other
             // selection, including none, clears the active engagement.
-            dwd6y7iBki = rows.Count == 1 ? (IEngagementData)Q7E4ftFQxc.Rows[rows[0]].DataBoundItem : null;
+            selectedEngagement_ = rows.Count == 1 ? (IEngagementData)engagementsGridView.Rows[rows[0]].DataBoundItem : null;
             UpdateActivaEngagement();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void deselectEngagementButton__Click(object sender, System.EventArgs e)
         {
-            dwd6y7iBki = null;
+            selectedEngagement_ = null;
             UpdateActivaEngagement();
         }
 
@@ -295,16 +295,16 @@ namespace TeamMateVSTO.Forms.Common
                 // The loop keeps raising the suffix until no group has the candidate name, so the
                 // new group's name is always unique. The bare name is tried first and the suffix
                 // starts at 1.
-                while (lsR6qessfW.Where(p => p.GroupName == newvalue).Count() > 0)
+                while (userNormalisationLists.Where(p => p.GroupName == newvalue).Count() > 0)
                 {
                     newvalue = string.Format("", name, index);
                     index++;
                 }
-                lsR6qessfW.Add(new PropertyNomalisation() { GroupName = newvalue });
+                userNormalisationLists.Add(new PropertyNomalisation() { GroupName = newvalue });
                 // The new group is added at the end of the list, so the last grid row is made
                 // current to select it.
-                MGIan51LGs.CurrentCell = MGIan51LGs.Rows[MGIan51LGs.Rows.Count - 1].Cells[0];
-                p9ha11oD3y.SelectedTab = udLaK1BMW7;
+                userNormalisationGridView.CurrentCell = userNormalisationGridView.Rows[userNormalisationGridView.Rows.Count - 1].Cells[0];
+                normalisationTabControl.SelectedTab = userNormalisationTabPage;
                 EventLogHelper.CountlyActvity("", "");
             }
             UpdateControl();

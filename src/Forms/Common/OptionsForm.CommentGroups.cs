@@ -29,19 +29,19 @@ namespace TeamMateVSTO.Forms.Common
                 // Probes the base name first, then "<name> 1", "<name> 2", and so on, until no
                 // list has that name, so names stay unique. With "Default" and "Default 1" already
                 // present, the result is "Default 2".
-                while (cJe6CQd4dJ.Where(s => s.GroupName == newvalue).Count() > 0)
+                while (userCommentGroups.Where(s => s.GroupName == newvalue).Count() > 0)
                 {
                     newvalue = string.Format("{0} {1}", defaultName, numerator);
                     numerator++;
                 }
                 // Appending puts the new list in the last grid row, which the next line selects.
-                cJe6CQd4dJ.Add(new PropertyComments() { GroupName = newvalue });
+                userCommentGroups.Add(new PropertyComments() { GroupName = newvalue });
 
                 //Select Last row Cell
-                hSoaxViIbk.CurrentCell = hSoaxViIbk.Rows[hSoaxViIbk.Rows.Count - 1].Cells[0];
+                userCommentsGridView.CurrentCell = userCommentsGridView.Rows[userCommentsGridView.Rows.Count - 1].Cells[0];
                 EventLogHelper.CountlyActvity(MessagesRes.Button_click_add_new_item, "");
             }
-            iMXa3aCIV8.SelectedTab = JKsaov0kkp;
+            commentsTabControl.SelectedTab = userCommentsTabPage;
             UpdateControl();
         }
 
@@ -52,75 +52,75 @@ namespace TeamMateVSTO.Forms.Common
         {
             // Each block keys off the tab's Tag, so every tab needs a non-null Tag or ToString
             // throws. A Tag of "user" matches any casing because of ToUpper.
-            switch (Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper())
+            switch (datesTabControl.SelectedTab.Tag.ToString().ToUpper())
             {
                 case "USER":
-                    rB9vtwDn6V.Enabled = true;
-                    vK44yCmqrf.Enabled = true;
-                    PSSvxlMaZe.Enabled = CSlvo81NGJ.Enabled = true;
-                    KMI4nmOgS7.Enabled = WwevhHqqbU.Enabled = muFv3c02vh.Enabled = w1lvqSlMZg.RowCount > 0;
+                    newDateListButton.Enabled = true;
+                    importDatesButton.Enabled = true;
+                    addDateButton.Enabled = importDatesFromRangeButton.Enabled = true;
+                    removeDateListButton.Enabled = exportDatesButton.Enabled = renameDateListButton.Enabled = userDatesGridView.RowCount > 0;
                     break;
                 default:
-                    rB9vtwDn6V.Enabled = false;
-                    vK44yCmqrf.Enabled = false;
-                    PSSvxlMaZe.Enabled = CSlvo81NGJ.Enabled = false;
-                    KMI4nmOgS7.Enabled = WwevhHqqbU.Enabled = muFv3c02vh.Enabled = false;
+                    newDateListButton.Enabled = false;
+                    importDatesButton.Enabled = false;
+                    addDateButton.Enabled = importDatesFromRangeButton.Enabled = false;
+                    removeDateListButton.Enabled = exportDatesButton.Enabled = renameDateListButton.Enabled = false;
                     break;
             }
 
-            switch (iMXa3aCIV8.SelectedTab.Tag.ToString().ToUpper())
+            switch (commentsTabControl.SelectedTab.Tag.ToString().ToUpper())
             {
                 case "USER":
-                    LTrvCf9yuh.Enabled = tkd4pbMjqS.Enabled = true;
-                    qXjvH91Dsp.Enabled = pWfvljEA0a.Enabled = YGDv8OjggA.Enabled = true;
+                    newCommentListButton.Enabled = importCommentsButton.Enabled = true;
+                    removeCommentListButton.Enabled = addWordButton.Enabled = removeWordButton.Enabled = true;
                     // This assignment overrides the previous line for the three shared controls,
                     // so on the user tab they are enabled only while at least one list exists.
-                    XEJvYRRlif.Enabled = qXjvH91Dsp.Enabled = pWfvljEA0a.Enabled = YGDv8OjggA.Enabled = J3xvuMvrj3.Enabled = cJe6CQd4dJ.Count > 0;
+                    exportCommentsButton.Enabled = removeCommentListButton.Enabled = addWordButton.Enabled = removeWordButton.Enabled = renameCommentListButton.Enabled = userCommentGroups.Count > 0;
                     break;
                 default:
-                    LTrvCf9yuh.Enabled = tkd4pbMjqS.Enabled = false;
-                    qXjvH91Dsp.Enabled = pWfvljEA0a.Enabled = YGDv8OjggA.Enabled = false;
-                    J3xvuMvrj3.Enabled = false;
-                    XEJvYRRlif.Enabled = false;
+                    newCommentListButton.Enabled = importCommentsButton.Enabled = false;
+                    removeCommentListButton.Enabled = addWordButton.Enabled = removeWordButton.Enabled = false;
+                    renameCommentListButton.Enabled = false;
+                    exportCommentsButton.Enabled = false;
                     break;
             }
 
-            switch (p9ha11oD3y.SelectedTab.Tag.ToString().ToUpper())
+            switch (normalisationTabControl.SelectedTab.Tag.ToString().ToUpper())
             {
                 case "USER":
-                    EDU4hFCRqW.Enabled = ewl463cveM.Enabled = true;
-                    i9E4xlVq7u.Enabled = gDh4Hc0dia.Enabled = FXP40kXZfv.Enabled = MGIan51LGs.RowCount > 0;
+                    newNormalisationListButton.Enabled = importNormalisationButton.Enabled = true;
+                    removeNormalisationListButton.Enabled = exportNormalisationButton.Enabled = renameNormalisationListButton.Enabled = userNormalisationGridView.RowCount > 0;
                     break;
                 default:
-                    EDU4hFCRqW.Enabled = ewl463cveM.Enabled = false;
-                    i9E4xlVq7u.Enabled = gDh4Hc0dia.Enabled = FXP40kXZfv.Enabled = false;
+                    newNormalisationListButton.Enabled = importNormalisationButton.Enabled = false;
+                    removeNormalisationListButton.Enabled = exportNormalisationButton.Enabled = renameNormalisationListButton.Enabled = false;
                     break;
             }
 
-            switch (m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper())
+            switch (mappingTabControl.SelectedTab.Tag.ToString().ToUpper())
             {
                 case "USER":
-                    M6ATnTbDNv.Enabled = A6aTE8FEH2.Enabled = true;
-                    KU7TB5sOju.Enabled = bqXT12RyjV.Enabled = wHnT77MGT4.Enabled = hBOTNqU47y.RowCount > 0;
+                    newMappingListButton.Enabled = importMappingButton.Enabled = true;
+                    removeMappingListButton.Enabled = exportMappingButton.Enabled = renameMappingListButton.Enabled = userMappingGridView.RowCount > 0;
                     break;
                 default:
-                    M6ATnTbDNv.Enabled = A6aTE8FEH2.Enabled = false;
-                    KU7TB5sOju.Enabled = bqXT12RyjV.Enabled = wHnT77MGT4.Enabled = false;
+                    newMappingListButton.Enabled = importMappingButton.Enabled = false;
+                    removeMappingListButton.Enabled = exportMappingButton.Enabled = renameMappingListButton.Enabled = false;
                     break;
             }
 
-            switch (SfdaF4suJW.SelectedTab.Tag.ToString().ToUpper())
+            switch (formulasTabControl.SelectedTab.Tag.ToString().ToUpper())
             {
                 case "USER":
-                    EQt4RsDOtM.Enabled = yUq4rg0IWx.Enabled = true;
+                    addFormulaButton.Enabled = importFormulaButton.Enabled = true;
                     break;
                 case "COMPANY":
-                    EQt4RsDOtM.Enabled = yUq4rg0IWx.Enabled = false;
+                    addFormulaButton.Enabled = importFormulaButton.Enabled = false;
                     break;
                 // Company and shared tabs both disable these two controls. A tag outside the three
                 // cases leaves them as they were.
                 case "TMA":
-                    EQt4RsDOtM.Enabled = yUq4rg0IWx.Enabled = false;
+                    addFormulaButton.Enabled = importFormulaButton.Enabled = false;
                     break;
             }
         }
@@ -162,18 +162,18 @@ namespace TeamMateVSTO.Forms.Common
                     }
                     // Imported names are added as they are, with no uniqueness check, unlike new
                     // lists, which get a numbered suffix.
-                    cJe6CQd4dJ.Add(item);
+                    userCommentGroups.Add(item);
                 }
             }
             // Runs even when the file dialog is cancelled, so the last row is reselected whenever
             // rows exist.
-            if (hSoaxViIbk.Rows.Count > 0)
+            if (userCommentsGridView.Rows.Count > 0)
             {
-                hSoaxViIbk.CurrentCell = hSoaxViIbk.Rows[hSoaxViIbk.Rows.Count - 1].Cells[0];
+                userCommentsGridView.CurrentCell = userCommentsGridView.Rows[userCommentsGridView.Rows.Count - 1].Cells[0];
             }
             // Switches to the tab that shows the lists so the change is visible, even if the user
             // cancelled.
-            iMXa3aCIV8.SelectedTab = JKsaov0kkp;
+            commentsTabControl.SelectedTab = userCommentsTabPage;
             UpdateControl();
         }
 
@@ -183,10 +183,10 @@ namespace TeamMateVSTO.Forms.Common
         private void RemoveSelListbutton_Click(object sender, EventArgs e)
         {
             string listNames;
-            if (hSoaxViIbk.SelectedCells.Count > 0)
+            if (userCommentsGridView.SelectedCells.Count > 0)
             {
                 listNames = string.Empty;
-                foreach (DataGridViewCell selectedCell in hSoaxViIbk.SelectedCells)
+                foreach (DataGridViewCell selectedCell in userCommentsGridView.SelectedCells)
                 {
                     // Separates names with a comma and space, never putting one before the first
                     // name.
@@ -196,7 +196,7 @@ namespace TeamMateVSTO.Forms.Common
                     }
                     // Each selected cell adds its row's name, so several selected cells in one row
                     // list that name more than once.
-                    listNames += ((PropertyComments)hSoaxViIbk.Rows[selectedCell.RowIndex].DataBoundItem).GroupName;
+                    listNames += ((PropertyComments)userCommentsGridView.Rows[selectedCell.RowIndex].DataBoundItem).GroupName;
                 }
                 // Anything but Yes cancels, and the buttons are refreshed before returning.
                 if (ViewsHelper.ShowMessage(string.Format(MessagesRes.Remove_List, listNames), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
@@ -204,7 +204,7 @@ namespace TeamMateVSTO.Forms.Common
                     UpdateControl();
                     return;
                 }
-                foreach (DataGridViewCell selectedCell in hSoaxViIbk.SelectedCells)
+                foreach (DataGridViewCell selectedCell in userCommentsGridView.SelectedCells)
                 {
                     if (selectedCell.RowIndex < 0)
                     {
@@ -212,19 +212,19 @@ namespace TeamMateVSTO.Forms.Common
                     }
                     // Removing the last remaining row takes another path. It empties the word list
                     // source, clears the collection, and rebinds the word control's DataSource to
-                    // LstWords on w5i673Vq1M.
-                    if (hSoaxViIbk.RowCount == 1)
+                    // LstWords on userCommentsBindingSource.
+                    if (userCommentsGridView.RowCount == 1)
                     {
-                        ((BindingList<string>)JBi4dVJTXZ.DataSource).Clear();
-                        JBi4dVJTXZ.DataBindings.Clear();
-                        cJe6CQd4dJ.Clear();
-                        JBi4dVJTXZ.DataBindings.Add("DataSource", w5i673Vq1M, "LstWords");
+                        ((BindingList<string>)wordsGridView.DataSource).Clear();
+                        wordsGridView.DataBindings.Clear();
+                        userCommentGroups.Clear();
+                        wordsGridView.DataBindings.Add("DataSource", userCommentsBindingSource, "LstWords");
                     }
                     else
                     {
                         // Removes rows through the grid one selected cell at a time, so the cell
                         // indexes come from the selection taken before the loop.
-                        hSoaxViIbk.Rows.RemoveAt(selectedCell.RowIndex);
+                        userCommentsGridView.Rows.RemoveAt(selectedCell.RowIndex);
                     }
                 }
             }

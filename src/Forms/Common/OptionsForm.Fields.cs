@@ -12,12 +12,12 @@ namespace TeamMateVSTO.Forms.Common
     /// </summary>
     public partial class OptionsForm
     {
-        private BindingList<PropertyNomalisation> KHY6mM1Jg1 => _listBindingSourceMapping;
-        private DataGridView hBOTNqU47y;
-        private TabControl m5GT2avcKI;
-        private TabPage FAkTZEPgvp;
-        private DataGridView tJOTo5dRUF;
-        private DataGridView qmyTVglYKJ;
+        private BindingList<PropertyNomalisation> userMappingLists => _listBindingSourceMapping;
+        private DataGridView userMappingGridView;
+        private TabControl mappingTabControl;
+        private TabPage userMappingTabPage;
+        private DataGridView companyMappingGridView;
+        private DataGridView tmaMappingGridView;
         private DataGridView formulaGridView_;
         private bool rereadAll;
         private BindingList<FormulaItem> dataSourceList_ => formulasToExport;
@@ -29,98 +29,98 @@ namespace TeamMateVSTO.Forms.Common
         private FormulaExport formulaExport => formulasExportList;
         private DataGridView normaliseListRulesDataGridView_;
         private DataGridView standardWordsListBox_;
-        private BindingList<PropertyComments> cJe6CQd4dJ => _listBindingSourceComments;
-        private OwnDataGridView hSoaxViIbk;
-        private TabControl iMXa3aCIV8;
-        private TabPage JKsaov0kkp;
-        private TabControl Rtl4kkrpEw;
-        private Control rB9vtwDn6V;
-        private Control vK44yCmqrf;
-        private Control PSSvxlMaZe;
-        private Control CSlvo81NGJ;
-        private Control KMI4nmOgS7;
-        private Control WwevhHqqbU;
-        private Control muFv3c02vh;
-        private DataGridView w1lvqSlMZg;
-        private Control LTrvCf9yuh;
-        private Control tkd4pbMjqS;
-        private Control qXjvH91Dsp;
-        private Control pWfvljEA0a;
-        private Control YGDv8OjggA;
-        private Control XEJvYRRlif;
-        private Control J3xvuMvrj3;
-        private TabControl p9ha11oD3y;
-        private Control EDU4hFCRqW;
-        private Control ewl463cveM;
-        private Control i9E4xlVq7u;
-        private Control gDh4Hc0dia;
-        private Control FXP40kXZfv;
-        private DataGridView MGIan51LGs;
-        private Control M6ATnTbDNv;
-        private Control A6aTE8FEH2;
-        private Control KU7TB5sOju;
-        private Control bqXT12RyjV;
-        private Control wHnT77MGT4;
-        private TabControl SfdaF4suJW;
-        private Control EQt4RsDOtM;
-        private Control yUq4rg0IWx;
-        private DataGridView JBi4dVJTXZ;
-        private BindingSource w5i673Vq1M;
-        private OwnDataGridView g8NaYgaQ4I;
-        private OwnDataGridView rEDaHftwjx;
-        private Control gn742mwTxU;
-        private TextBox D79a5MWvRp;
-        private CheckBox loDajjUmIm;
-        private List<IEngagementData> iwi6FeaZah => listOfEngagement;
-        private IEngagementData dwd6y7iBki { get => selectedEngagement; set => selectedEngagement = value; }
-        private DataGridView Q7E4ftFQxc;
-        private BindingList<PropertyNomalisation> lsR6qessfW => _listBindindSourceNormalisation;
-        private TabPage udLaK1BMW7;
-        private ListPropertyGroupDate eXvpz63VUI { get => companyWordsGroup; set => companyWordsGroup = value; }
-        private ListPropertyNormalisation jVn6NC7Mq5 { get => tmaNormalisationGroup; set => tmaNormalisationGroup = value; }
-        private ListPropertyNormalisation eYG6hsUS65 { get => companyNormalisationGroup; set => companyNormalisationGroup = value; }
-        private FormulaExport en86xHf8W5 { get => formulasTMAExportList; set => formulasTMAExportList = value; }
-        private FormulaExport fbx60DmtYg { get => formulasCOExportList; set => formulasCOExportList = value; }
-        private ListPropertyGroupDate X4wpbOucyj;
-        private BindingList<PropertyGroupDate> bED6vxfn92 => DateFormatBind;
-        private TabPage SiA49dcJST;
-        private DataGridView bvB4bJjIb7;
-        private DataGridView nxGa27Nukq;
-        private DataGridView jpkvRhFkiy;
-        private BindingSource VFh6Y9aulc;
-        private BindingSource uDS6uPeDT1;
-        private BindingSource alb6VSkW6v;
-        private BindingSource GkS6AWIY4Q;
-        private BindingSource IS96GKnavx;
-        private DataGridView MAr4gPc2PF;
-        private BindingSource X3M6Kvivdq;
-        private BindingSource JCj6nnIjEt;
-        private BindingSource bNQ61NZkiN;
-        private DataGridView avUa7ZKM4y;
-        private DataGridView DM3aGQ4IWi;
-        private DataGridView QXPaaEhQKN;
-        private BindingList<FormulaItem> ggK6TZ2FHt => formulasToExport;
-        private DataGridView jWjasrns18;
-        private DataGridView fDxapgHMtO;
-        private TabPage dl0ay8jB9I;
-        private TextBox vNraf0FD7R;
-        private DataGridView Ta1TuRmO70;
-        private TextBox vFcTGLb75r;
-        private TextBox u0LTAJwku9;
-        private ListPropertyMapping GPq63UsY5i { get => tmaMappingGroup; set => tmaMappingGroup = value; }
-        private ListPropertyMapping JCr6oxgvY2 { get => companyMappingGroup; set => companyMappingGroup = value; }
-        private BindingSource ull6SespON;
-        private BindingSource MZC6BLZucX;
-        private BindingSource dZZ6LhVVQi;
-        private IContainer Pbl6M8Qt8b => components;
-        private DataGridView WN74D5N2il;
-        private TestLibrary aZI6p7hRYC => mTestLibrary;
-        private bool y92pXNmA3x { get => canSaveTests; set => canSaveTests = value; }
-        private BindingList<TestLibraryItem> Tp266u2mAJ => mTestLibraryItems;
-        private TextBox cVe4YQDLpO;
-        private TextBox ya44VYFuOQ;
-        private CheckBox WiP4EaTKNM;
-        private Settings aRq6W5HtSS => mSettings;
+        private BindingList<PropertyComments> userCommentGroups => _listBindingSourceComments;
+        private OwnDataGridView userCommentsGridView;
+        private TabControl commentsTabControl;
+        private TabPage userCommentsTabPage;
+        private TabControl datesTabControl;
+        private Control newDateListButton;
+        private Control importDatesButton;
+        private Control addDateButton;
+        private Control importDatesFromRangeButton;
+        private Control removeDateListButton;
+        private Control exportDatesButton;
+        private Control renameDateListButton;
+        private DataGridView userDatesGridView;
+        private Control newCommentListButton;
+        private Control importCommentsButton;
+        private Control removeCommentListButton;
+        private Control addWordButton;
+        private Control removeWordButton;
+        private Control exportCommentsButton;
+        private Control renameCommentListButton;
+        private TabControl normalisationTabControl;
+        private Control newNormalisationListButton;
+        private Control importNormalisationButton;
+        private Control removeNormalisationListButton;
+        private Control exportNormalisationButton;
+        private Control renameNormalisationListButton;
+        private DataGridView userNormalisationGridView;
+        private Control newMappingListButton;
+        private Control importMappingButton;
+        private Control removeMappingListButton;
+        private Control exportMappingButton;
+        private Control renameMappingListButton;
+        private TabControl formulasTabControl;
+        private Control addFormulaButton;
+        private Control importFormulaButton;
+        private DataGridView wordsGridView;
+        private BindingSource userCommentsBindingSource;
+        private OwnDataGridView companyCommentsGridView;
+        private OwnDataGridView tmaCommentsGridView;
+        private Control templateControl;
+        private TextBox largeFileCellsTextBox;
+        private CheckBox largeFileCellsOverCheckBox;
+        private List<IEngagementData> engagementsList_ => listOfEngagement;
+        private IEngagementData selectedEngagement_ { get => selectedEngagement; set => selectedEngagement = value; }
+        private DataGridView engagementsGridView;
+        private BindingList<PropertyNomalisation> userNormalisationLists => _listBindindSourceNormalisation;
+        private TabPage userNormalisationTabPage;
+        private ListPropertyGroupDate companyDateGroups { get => companyWordsGroup; set => companyWordsGroup = value; }
+        private ListPropertyNormalisation tmaNormalisationLists { get => tmaNormalisationGroup; set => tmaNormalisationGroup = value; }
+        private ListPropertyNormalisation companyNormalisationLists { get => companyNormalisationGroup; set => companyNormalisationGroup = value; }
+        private FormulaExport tmaFormulaExport { get => formulasTMAExportList; set => formulasTMAExportList = value; }
+        private FormulaExport companyFormulaExport { get => formulasCOExportList; set => formulasCOExportList = value; }
+        private ListPropertyGroupDate savedTCDates;
+        private BindingList<PropertyGroupDate> userDateGroups => DateFormatBind;
+        private TabPage userDatesTabPage;
+        private DataGridView companyDatesGridView;
+        private DataGridView tmaDatesGridView;
+        private DataGridView dateValuesGridView;
+        private BindingSource companyDatesBindingSource;
+        private BindingSource tmaDatesBindingSource;
+        private BindingSource userDatesBindingSource;
+        private BindingSource companyCommentsBindingSource;
+        private BindingSource tmaCommentsBindingSource;
+        private DataGridView normalisationRulesGridView;
+        private BindingSource companyNormalisationBindingSource;
+        private BindingSource tmaNormalisationBindingSource;
+        private BindingSource userNormalisationBindingSource;
+        private DataGridView companyNormalisationGridView;
+        private DataGridView tmaNormalisationGridView;
+        private DataGridView companyFormulasGridView;
+        private BindingList<FormulaItem> userFormulas => formulasToExport;
+        private DataGridView tmaFormulasGridView;
+        private DataGridView userFormulasGridView;
+        private TabPage userFormulasTabPage;
+        private TextBox databaseFolderTextBox;
+        private DataGridView mappingRulesGridView;
+        private TextBox mappingFromTextBox;
+        private TextBox mappingToTextBox;
+        private ListPropertyMapping tmaMappingLists { get => tmaMappingGroup; set => tmaMappingGroup = value; }
+        private ListPropertyMapping companyMappingLists { get => companyMappingGroup; set => companyMappingGroup = value; }
+        private BindingSource companyMappingBindingSource;
+        private BindingSource tmaMappingBindingSource;
+        private BindingSource userMappingBindingSource;
+        private IContainer components_ => components;
+        private DataGridView testsGridView;
+        private TestLibrary testLibrary_ => mTestLibrary;
+        private bool testsModified { get => canSaveTests; set => canSaveTests = value; }
+        private BindingList<TestLibraryItem> testLibraryItems_ => mTestLibraryItems;
+        private TextBox normaliseFindTextBox;
+        private TextBox normaliseReplaceTextBox;
+        private CheckBox addinUndoCheckBox;
+        private Settings currentSettings => mSettings;
         private Settings settings { get => mSettings; set => mSettings = value; }
         private Label dateFormatLabel;
         private ComboBox cultureListBox;

@@ -133,20 +133,20 @@ namespace TeamMateVSTO.Forms.Common
             Flow(generalPage, new Label(), 240, 20, "Report limit rows", true);
             cap5000 = Flow(generalPage, new OwnTextBox(), 200, 20);
             Flow(generalPage, new Label(), 240, 20, "Default database folder", true);
-            defaultDatabaseFolderTextBox = vNraf0FD7R = Flow(generalPage, new TextBox(), 300, 20);
+            defaultDatabaseFolderTextBox = databaseFolderTextBox = Flow(generalPage, new TextBox(), 300, 20);
             AddButton(generalPage, "Browse...", button1_Click);
 
             var largeFileGroupBox = Flow(generalPage, new GroupBox(), 380, 110, "Large files", true);
             customPercentRadioButton = Flow(largeFileGroupBox, new RadioButton(), 170, 22, "Custom percent");
-            customPercentResultTextBox = D79a5MWvRp = Flow(largeFileGroupBox, new TextBox(), 100, 20);
+            customPercentResultTextBox = largeFileCellsTextBox = Flow(largeFileGroupBox, new TextBox(), 100, 20);
             customPercentResultTextBox.TextChanged += largeFileCellsTextBox_TextChanged;
             overMaxRadioButton = Flow(largeFileGroupBox, new RadioButton(), 170, 22, "Over max", true);
             neverRadioButton = Flow(largeFileGroupBox, new RadioButton(), 170, 22, "Never");
-            loDajjUmIm = Flow(largeFileGroupBox, new CheckBox(), 250, 22, "Check cells over", true);
-            loDajjUmIm.CheckedChanged += largeFileEnabledOverRadioButton_CheckedChanged;
+            largeFileCellsOverCheckBox = Flow(largeFileGroupBox, new CheckBox(), 250, 22, "Check cells over", true);
+            largeFileCellsOverCheckBox.CheckedChanged += largeFileEnabledOverRadioButton_CheckedChanged;
 
             useAddinUndoGroupBox = Flow(generalPage, new GroupBox(), 380, 110, "Use add-in undo");
-            chkAddinUndo = WiP4EaTKNM = Flow(useAddinUndoGroupBox, new CheckBox(), 250, 22, "Add-in undo");
+            chkAddinUndo = addinUndoCheckBox = Flow(useAddinUndoGroupBox, new CheckBox(), 250, 22, "Add-in undo");
             chkAddinUndo.CheckedChanged += chkAddinUndo_CheckedChanged;
 
             renameShowDetailsReportCheckBox = Flow(generalPage, new CheckBox(), 250, 22, "Rename show details report", true);
@@ -174,57 +174,57 @@ namespace TeamMateVSTO.Forms.Common
 
             #region Dates
             var datesPage = Page(mainTabControl, "Dates");
-            bindingSourceDateConfig = alb6VSkW6v = new BindingSource(components);
-            bindingSourceDatesCompany = VFh6Y9aulc = new BindingSource(components);
-            bindingSourceDatesTC = uDS6uPeDT1 = new BindingSource(components);
-            tabControl = Rtl4kkrpEw = settingsTopRadTabStrip = new TabControl();
+            bindingSourceDateConfig = userDatesBindingSource = new BindingSource(components);
+            bindingSourceDatesCompany = companyDatesBindingSource = new BindingSource(components);
+            bindingSourceDatesTC = tmaDatesBindingSource = new BindingSource(components);
+            tabControl = datesTabControl = settingsTopRadTabStrip = new TabControl();
             ListTabs(datesPage, settingsTopRadTabStrip,
-                tabSettings = SiA49dcJST = new TabPage(), groupDatesGridView_ = w1lvqSlMZg = userConfigDataGrid = new OwnDataGridView(),
-                radTabStripPartCompanyDatesSettings = new TabPage(), bvB4bJjIb7 = dataGridViewDatesCompany = new OwnDataGridView(),
-                radTabStripPartTCDatesSettings = new TabPage(), nxGa27Nukq = dataGridViewDatesTC = new OwnDataGridView());
+                tabSettings = userDatesTabPage = new TabPage(), groupDatesGridView_ = userDatesGridView = userConfigDataGrid = new OwnDataGridView(),
+                radTabStripPartCompanyDatesSettings = new TabPage(), companyDatesGridView = dataGridViewDatesCompany = new OwnDataGridView(),
+                radTabStripPartTCDatesSettings = new TabPage(), tmaDatesGridView = dataGridViewDatesTC = new OwnDataGridView());
             settingsTopRadTabStrip.SelectedIndexChanged += tabControlDates_SelectedIndexChanged;
             settingsTopRadTabStrip.TabIndexChanged += tabControlDates_TabIndexChanged;
-            dgv_column = jpkvRhFkiy = Flow(datesPage, Detail(new OwnDataGridView(), "Name", "Date"), 370, 250);
+            dgv_column = dateValuesGridView = Flow(datesPage, Detail(new OwnDataGridView(), "Name", "Date"), 370, 250);
             columnDate = new DataGridView();
             Flow(datesPage, new Label(), 80, 20, "Name", true);
             dateNameTextBox_ = Flow(datesPage, new TextBox(), 150, 20);
             Flow(datesPage, new Label(), 80, 20, "Dates");
             dateValuesTextBox_ = Flow(datesPage, new TextBox(), 250, 20);
-            rB9vtwDn6V = AddButton(datesPage, "New list", newListbutton_Click);
-            vK44yCmqrf = AddButton(datesPage, "Import", ImportButton_Click);
-            PSSvxlMaZe = AddButton(datesPage, "Add date", OnAddDateButtonClick);
-            CSlvo81NGJ = AddButton(datesPage, "Import from range", importDateFromRangebutton__Click);
-            KMI4nmOgS7 = AddButton(datesPage, "Remove list", RemoveButton_Click);
-            WwevhHqqbU = AddButton(datesPage, "Export", ExportButton_Click);
-            muFv3c02vh = AddButton(datesPage, "Rename", renameDateButton__Click);
+            newDateListButton = AddButton(datesPage, "New list", newListbutton_Click);
+            importDatesButton = AddButton(datesPage, "Import", ImportButton_Click);
+            addDateButton = AddButton(datesPage, "Add date", OnAddDateButtonClick);
+            importDatesFromRangeButton = AddButton(datesPage, "Import from range", importDateFromRangebutton__Click);
+            removeDateListButton = AddButton(datesPage, "Remove list", RemoveButton_Click);
+            exportDatesButton = AddButton(datesPage, "Export", ExportButton_Click);
+            renameDateListButton = AddButton(datesPage, "Rename", renameDateButton__Click);
             AddButton(datesPage, "Remove date", OnRemoveDateButtonClick);
             AddButton(datesPage, "Duplicate", duplicateDateListButton_Click);
             #endregion
 
             #region Comments
             var commentsPage = Page(mainTabControl, "Comments");
-            bindingSourceCommentConfig = w5i673Vq1M = new BindingSource(components);
-            bindingSourceCommentsCompany = GkS6AWIY4Q = new BindingSource(components);
-            bindingSourceCommentsTC = IS96GKnavx = new BindingSource(components);
-            iMXa3aCIV8 = commentTopRadTabStrip = new TabControl();
+            bindingSourceCommentConfig = userCommentsBindingSource = new BindingSource(components);
+            bindingSourceCommentsCompany = companyCommentsBindingSource = new BindingSource(components);
+            bindingSourceCommentsTC = tmaCommentsBindingSource = new BindingSource(components);
+            commentsTabControl = commentTopRadTabStrip = new TabControl();
             ListTabs(commentsPage, commentTopRadTabStrip,
-                JKsaov0kkp = new TabPage(), commentsConfigDataGridView = hSoaxViIbk = new OwnDataGridView(),
-                radTabStripPartCompanyWordsSettings = new TabPage(), dataGridViewCommentsCompany = g8NaYgaQ4I = new OwnDataGridView(),
-                radTabStripPartTCWordsSettings = new TabPage(), dataGridViewCommentsTC = rEDaHftwjx = new OwnDataGridView());
+                userCommentsTabPage = new TabPage(), commentsConfigDataGridView = userCommentsGridView = new OwnDataGridView(),
+                radTabStripPartCompanyWordsSettings = new TabPage(), dataGridViewCommentsCompany = companyCommentsGridView = new OwnDataGridView(),
+                radTabStripPartTCWordsSettings = new TabPage(), dataGridViewCommentsTC = tmaCommentsGridView = new OwnDataGridView());
             commentTopRadTabStrip.SelectedIndexChanged += tabUserComapnyTMAComments_SelectedIndexChanged;
-            wordsDataGridView_ = standardWordsListBox_ = JBi4dVJTXZ = Flow(commentsPage, new OwnDataGridView { AllowUserToAddRows = false }, 370, 250);
-            JBi4dVJTXZ.CellFormatting += wordsListBox__CellFormatting;
+            wordsDataGridView_ = standardWordsListBox_ = wordsGridView = Flow(commentsPage, new OwnDataGridView { AllowUserToAddRows = false }, 370, 250);
+            wordsGridView.CellFormatting += wordsListBox__CellFormatting;
             commentLabelColumn = new DataGridView();
             Flow(commentsPage, new Label(), 80, 20, "Word", true);
             wordTextBox_ = Flow(commentsPage, new TextBox(), 250, 20);
             wordTextBox_.Leave += OnWordTextBoxLeave;
-            LTrvCf9yuh = AddButton(commentsPage, "New list", addNewListbutton_Click);
-            tkd4pbMjqS = AddButton(commentsPage, "Import", ImportListbutton_Click);
-            qXjvH91Dsp = AddButton(commentsPage, "Remove list", RemoveSelListbutton_Click);
-            pWfvljEA0a = AddButton(commentsPage, "Add word", OnAddWordButtonClick);
-            YGDv8OjggA = AddButton(commentsPage, "Remove word", OnRemoveWordButtonClick);
-            XEJvYRRlif = AddButton(commentsPage, "Export", exportSelListButton_Click);
-            J3xvuMvrj3 = AddButton(commentsPage, "Rename", renameWordButton__Click);
+            newCommentListButton = AddButton(commentsPage, "New list", addNewListbutton_Click);
+            importCommentsButton = AddButton(commentsPage, "Import", ImportListbutton_Click);
+            removeCommentListButton = AddButton(commentsPage, "Remove list", RemoveSelListbutton_Click);
+            addWordButton = AddButton(commentsPage, "Add word", OnAddWordButtonClick);
+            removeWordButton = AddButton(commentsPage, "Remove word", OnRemoveWordButtonClick);
+            exportCommentsButton = AddButton(commentsPage, "Export", exportSelListButton_Click);
+            renameCommentListButton = AddButton(commentsPage, "Rename", renameWordButton__Click);
             AddButton(commentsPage, "Clear all", OnClearAllButtonClick);
             AddButton(commentsPage, "Import from range", importRangeButton_Click);
             AddButton(commentsPage, "Duplicate", duplicateWordButton__Click);
@@ -232,27 +232,27 @@ namespace TeamMateVSTO.Forms.Common
 
             #region Normalisation
             var normalisationPage = Page(mainTabControl, "Normalisation");
-            bindingSource2 = bNQ61NZkiN = new BindingSource(components);
-            bindingSourceNormalisationCompany = X3M6Kvivdq = new BindingSource(components);
-            bindingSourceNormalisationTC = JCj6nnIjEt = new BindingSource(components);
-            p9ha11oD3y = normalizationTopRadTabStrip = new TabControl();
+            bindingSource2 = userNormalisationBindingSource = new BindingSource(components);
+            bindingSourceNormalisationCompany = companyNormalisationBindingSource = new BindingSource(components);
+            bindingSourceNormalisationTC = tmaNormalisationBindingSource = new BindingSource(components);
+            normalisationTabControl = normalizationTopRadTabStrip = new TabControl();
             ListTabs(normalisationPage, normalizationTopRadTabStrip,
-                udLaK1BMW7 = new TabPage(), normalisationGridView = MGIan51LGs = new OwnDataGridView(),
-                normalisationCompanyRadTabStripPart = new TabPage(), dataGridViewNormalisationCompany = avUa7ZKM4y = new OwnDataGridView(),
-                normalisationTCRadTabStripPart = new TabPage(), dataGridViewNormalisationTC = DM3aGQ4IWi = new OwnDataGridView());
+                userNormalisationTabPage = new TabPage(), normalisationGridView = userNormalisationGridView = new OwnDataGridView(),
+                normalisationCompanyRadTabStripPart = new TabPage(), dataGridViewNormalisationCompany = companyNormalisationGridView = new OwnDataGridView(),
+                normalisationTCRadTabStripPart = new TabPage(), dataGridViewNormalisationTC = tmaNormalisationGridView = new OwnDataGridView());
             normalizationTopRadTabStrip.SelectedIndexChanged += tabUCTNormalize_SelectedIndexChanged;
-            normaliseListRulesDataGridView_ = MAr4gPc2PF = Flow(normalisationPage, Detail(Detail(new OwnDataGridView(), "Name", "Find"), "Value", "Replace"), 370, 250);
-            MAr4gPc2PF.DataSourceChanged += NormaliseListRulesDataGridView__DataSourceChanged;
+            normaliseListRulesDataGridView_ = normalisationRulesGridView = Flow(normalisationPage, Detail(Detail(new OwnDataGridView(), "Name", "Find"), "Value", "Replace"), 370, 250);
+            normalisationRulesGridView.DataSourceChanged += NormaliseListRulesDataGridView__DataSourceChanged;
             mappingGridView = new DataGridView();
             Flow(normalisationPage, new Label(), 80, 20, "Find", true);
-            cVe4YQDLpO = Flow(normalisationPage, new TextBox(), 150, 20);
+            normaliseFindTextBox = Flow(normalisationPage, new TextBox(), 150, 20);
             Flow(normalisationPage, new Label(), 80, 20, "Replace");
-            ya44VYFuOQ = Flow(normalisationPage, new TextBox(), 150, 20);
-            EDU4hFCRqW = AddButton(normalisationPage, "New list", NormaliseCreateListButton__Click);
-            ewl463cveM = AddButton(normalisationPage, "Import", NormaliseImportButton__Click);
-            i9E4xlVq7u = AddButton(normalisationPage, "Remove list", NormaliseRemoveListButton__Click);
-            gDh4Hc0dia = AddButton(normalisationPage, "Export", NormaliseExportListButton__Click);
-            FXP40kXZfv = AddButton(normalisationPage, "Rename", renameNormButton__Click);
+            normaliseReplaceTextBox = Flow(normalisationPage, new TextBox(), 150, 20);
+            newNormalisationListButton = AddButton(normalisationPage, "New list", NormaliseCreateListButton__Click);
+            importNormalisationButton = AddButton(normalisationPage, "Import", NormaliseImportButton__Click);
+            removeNormalisationListButton = AddButton(normalisationPage, "Remove list", NormaliseRemoveListButton__Click);
+            exportNormalisationButton = AddButton(normalisationPage, "Export", NormaliseExportListButton__Click);
+            renameNormalisationListButton = AddButton(normalisationPage, "Rename", renameNormButton__Click);
             AddButton(normalisationPage, "Add rule", NormaliseAddRuleButton__Click);
             AddButton(normalisationPage, "Remove rule", NormaliseRemoveRuleButton__Click);
             AddButton(normalisationPage, "Import from range", importFromRangeNormalisationButton__Click);
@@ -262,26 +262,26 @@ namespace TeamMateVSTO.Forms.Common
 
             #region Mapping
             var mappingPage = Page(mainTabControl, "Mapping");
-            bindingSource3 = dZZ6LhVVQi = new BindingSource(components);
-            bindingSourceMappingCompany = ull6SespON = new BindingSource(components);
-            bindingSourceMappingTC = MZC6BLZucX = new BindingSource(components);
-            m5GT2avcKI = mappingTopRadTabStrip = new TabControl();
+            bindingSource3 = userMappingBindingSource = new BindingSource(components);
+            bindingSourceMappingCompany = companyMappingBindingSource = new BindingSource(components);
+            bindingSourceMappingTC = tmaMappingBindingSource = new BindingSource(components);
+            mappingTabControl = mappingTopRadTabStrip = new TabControl();
             ListTabs(mappingPage, mappingTopRadTabStrip,
-                FAkTZEPgvp = new TabPage(), normalisationGridView1 = hBOTNqU47y = new OwnDataGridView(),
-                mappingCompanyRadTabStripPart = new TabPage(), dataGridViewMappingCompany = tJOTo5dRUF = new OwnDataGridView(),
-                mappingTCRadTabStripPart = new TabPage(), dataGridViewMappingTC = qmyTVglYKJ = new OwnDataGridView());
+                userMappingTabPage = new TabPage(), normalisationGridView1 = userMappingGridView = new OwnDataGridView(),
+                mappingCompanyRadTabStripPart = new TabPage(), dataGridViewMappingCompany = companyMappingGridView = new OwnDataGridView(),
+                mappingTCRadTabStripPart = new TabPage(), dataGridViewMappingTC = tmaMappingGridView = new OwnDataGridView());
             mappingTopRadTabStrip.SelectedIndexChanged += tabUCTMapping_SelectedIndexChanged_1;
-            Ta1TuRmO70 = Flow(mappingPage, Detail(Detail(new OwnDataGridView(), "Name", "From"), "Value", "To"), 370, 250);
+            mappingRulesGridView = Flow(mappingPage, Detail(Detail(new OwnDataGridView(), "Name", "From"), "Value", "To"), 370, 250);
             mappingGridView1 = new DataGridView();
             Flow(mappingPage, new Label(), 80, 20, "From", true);
-            vFcTGLb75r = Flow(mappingPage, new TextBox(), 150, 20);
+            mappingFromTextBox = Flow(mappingPage, new TextBox(), 150, 20);
             Flow(mappingPage, new Label(), 80, 20, "To");
-            u0LTAJwku9 = Flow(mappingPage, new TextBox(), 150, 20);
-            M6ATnTbDNv = AddButton(mappingPage, "New list", MappingCreateListButton__Click);
-            A6aTE8FEH2 = AddButton(mappingPage, "Import", MappingImportButton__Click);
-            KU7TB5sOju = AddButton(mappingPage, "Remove list", MappingRemoveListButton__Click);
-            bqXT12RyjV = AddButton(mappingPage, "Export", MappingExportListButton__Click);
-            wHnT77MGT4 = AddButton(mappingPage, "Rename", renameMappingButton__Click);
+            mappingToTextBox = Flow(mappingPage, new TextBox(), 150, 20);
+            newMappingListButton = AddButton(mappingPage, "New list", MappingCreateListButton__Click);
+            importMappingButton = AddButton(mappingPage, "Import", MappingImportButton__Click);
+            removeMappingListButton = AddButton(mappingPage, "Remove list", MappingRemoveListButton__Click);
+            exportMappingButton = AddButton(mappingPage, "Export", MappingExportListButton__Click);
+            renameMappingListButton = AddButton(mappingPage, "Rename", renameMappingButton__Click);
             AddButton(mappingPage, "Add rule", MappingAddRuleButton__Click);
             AddButton(mappingPage, "Remove rule", MappingRemoveRuleButton__Click);
             AddButton(mappingPage, "Import from range", importFromRangeMappingButton__Click);
@@ -293,11 +293,11 @@ namespace TeamMateVSTO.Forms.Common
             bindingSourceFormulasItems = new BindingSource(components);
             bindingSourceFormulasCompaniesExportList = new BindingSource(components);
             bindingSourceFormulasExportList = new BindingSource(components);
-            tabControl_ = SfdaF4suJW = formulasPageView1 = new TabControl();
+            tabControl_ = formulasTabControl = formulasPageView1 = new TabControl();
             Flow(formulasPage, formulasPageView1, 760, 300);
-            formulaGridView_ = fDxapgHMtO = gvFormulas = Fill(Page(formulasPageView1, formulaPage_ = dl0ay8jB9I = new TabPage(), "User", "USER"), new OwnDataGridView());
-            standardFormulaGridView_ = QXPaaEhQKN = gvFormulasCompanies = Fill(Page(formulasPageView1, radPageViewPartCompanyFormulasConfigurations = new TabPage(), "Company", "COMPANY"), new OwnDataGridView());
-            tmaFormulaGridView_ = jWjasrns18 = gvFormulasExportList = Fill(Page(formulasPageView1, radPageViewPartFormulasConfigurations = new TabPage(), "TMA", "TMA"), new OwnDataGridView());
+            formulaGridView_ = userFormulasGridView = gvFormulas = Fill(Page(formulasPageView1, formulaPage_ = userFormulasTabPage = new TabPage(), "User", "USER"), new OwnDataGridView());
+            standardFormulaGridView_ = companyFormulasGridView = gvFormulasCompanies = Fill(Page(formulasPageView1, radPageViewPartCompanyFormulasConfigurations = new TabPage(), "Company", "COMPANY"), new OwnDataGridView());
+            tmaFormulaGridView_ = tmaFormulasGridView = gvFormulasExportList = Fill(Page(formulasPageView1, radPageViewPartFormulasConfigurations = new TabPage(), "TMA", "TMA"), new OwnDataGridView());
             foreach (DataGridView grid in new[] { gvFormulas, gvFormulasCompanies, gvFormulasExportList })
             {
                 Detail(Detail(grid, "Name", "Name"), "Formula", "Formula");
@@ -305,8 +305,8 @@ namespace TeamMateVSTO.Forms.Common
             formulasPageView1.SelectedIndexChanged += tabFormulaControl_SelectedIndexChanged;
             gvFormulas.SelectionChanged += formulaGridView__SelectionChanged;
             gvFormulas.CellContentClick += formulaGridView__CellContentClick;
-            EQt4RsDOtM = AddButton(formulasPage, "Add", addFormulaButton__Click);
-            yUq4rg0IWx = AddButton(formulasPage, "Import", importFormulaButton__Click);
+            addFormulaButton = AddButton(formulasPage, "Add", addFormulaButton__Click);
+            importFormulaButton = AddButton(formulasPage, "Import", importFormulaButton__Click);
             modifyFormulaButton_ = AddButton(formulasPage, "Modify", modifyFormulaButton_Click);
             AddButton(formulasPage, "Remove", removeFormulaButton__Click);
             AddButton(formulasPage, "Export", exportFormulaButton__Click);
@@ -317,7 +317,7 @@ namespace TeamMateVSTO.Forms.Common
             #region Test library
             var testsPage = Page(mainTabControl, "Test library");
             bindingSourceTestsLibrary = new BindingSource(components);
-            dataGridViewTestsLibrary = WN74D5N2il = Flow(testsPage, Detail(new OwnDataGridView(), "Name", "Test"), 760, 300);
+            dataGridViewTestsLibrary = testsGridView = Flow(testsPage, Detail(new OwnDataGridView(), "Name", "Test"), 760, 300);
             chkDefaultTMA = Flow(testsPage, new CheckBox(), 180, 22, "Search TMA", true);
             chkDefaultTMA.CheckedChanged += testLibarySearchTMACheckBox__CheckedChanged;
             chkDefaultUser = Flow(testsPage, new CheckBox(), 180, 22, "Search user");
@@ -335,7 +335,7 @@ namespace TeamMateVSTO.Forms.Common
             #region Engagements
             var engagementsPage = Page(mainTabControl, "Engagements");
             engagementsBindingSource = new BindingSource(components);
-            dataGridViewCurentEngagements = Q7E4ftFQxc = Flow(engagementsPage, Detail(new OwnDataGridView(), "Name", "Engagement"), 760, 300);
+            dataGridViewCurentEngagements = engagementsGridView = Flow(engagementsPage, Detail(new OwnDataGridView(), "Name", "Engagement"), 760, 300);
             dataGridViewCurentEngagements.AllowUserToAddRows = false;
             Flow(engagementsPage, new Label(), 150, 20, "Active engagement", true);
             activeEngagement = Flow(engagementsPage, new Label(), 400, 20);

@@ -24,15 +24,15 @@ namespace TeamMateVSTO.Forms.Common
             {
                 // Deserialize reports success through scb instead of throwing, so failure is
                 // checked below.
-                eXvpz63VUI =
+                companyDateGroups =
                    Utils.Deserialize<ListPropertyGroupDate>(pathDates, out bool scb);
                 if (scb)
                 {
                     // ConvertBeforeLoad runs before ConvertDatesToLocal. The import path uses the
                     // same order, so dates loaded from either source end up in the same form.
-                    eXvpz63VUI.ConvertBeforeLoad();
-                    eXvpz63VUI.ConvertDatesToLocal();
-                    ListCompanyDates = eXvpz63VUI.listGroupDate;
+                    companyDateGroups.ConvertBeforeLoad();
+                    companyDateGroups.ConvertDatesToLocal();
+                    ListCompanyDates = companyDateGroups.listGroupDate;
                     return true;
                 }
                 ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml,
@@ -41,7 +41,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             // The field is cleared when the file is absent, so no earlier load stays cached.
             // ListCompanyDates keeps its previous value and false is returned without a message.
-            eXvpz63VUI = null;
+            companyDateGroups = null;
             return false;
         }
 
@@ -54,12 +54,12 @@ namespace TeamMateVSTO.Forms.Common
             pathNormalisation = Utils.GetCulturePath(model_.Settings.UICulture, AiaLOSZF5Sihl8DbPP.ncplWG0rApaRu1tKWM.Uazk86sKXrQzGfKo1A(22144));
             if (File.Exists(pathNormalisation))
             {
-                jVn6NC7Mq5 = Utils.Deserialize<ListPropertyNormalisation>(pathNormalisation,
+                tmaNormalisationLists = Utils.Deserialize<ListPropertyNormalisation>(pathNormalisation,
                     out bool scb);
                 if (scb)
                 {
-                    jVn6NC7Mq5.ConvertBeforeLoad();
-                    tmaNormalisation = jVn6NC7Mq5.listNormalisation;
+                    tmaNormalisationLists.ConvertBeforeLoad();
+                    tmaNormalisation = tmaNormalisationLists.listNormalisation;
                     return true;
                 }
                 ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml,
@@ -68,7 +68,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             // A missing file clears the cached list and returns false silently. Only a
             // deserialisation failure shows a message.
-            jVn6NC7Mq5 = null;
+            tmaNormalisationLists = null;
             return false;
         }
 
@@ -81,12 +81,12 @@ namespace TeamMateVSTO.Forms.Common
             pathNormalisation = Utils.GetCulturePath(model_.Settings.UICulture, AiaLOSZF5Sihl8DbPP.ncplWG0rApaRu1tKWM.Uazk86sKXrQzGfKo1A(22148));
             if (File.Exists(pathNormalisation))
             {
-                eYG6hsUS65 =
+                companyNormalisationLists =
                    Utils.Deserialize<ListPropertyNormalisation>(pathNormalisation, out bool scb);
                 if (scb)
                 {
-                    eYG6hsUS65.ConvertBeforeLoad();
-                    companyNormalisation = eYG6hsUS65.listNormalisation;
+                    companyNormalisationLists.ConvertBeforeLoad();
+                    companyNormalisation = companyNormalisationLists.listNormalisation;
                     return true;
                 }
                 ViewsHelper.ShowMessage(string.Format(MessagesRes.ModuleManagerForm_ErrorXml,
@@ -95,7 +95,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             // As with the other loaders, a missing file clears the cache and leaves
             // companyNormalisation unchanged.
-            eYG6hsUS65 = null;
+            companyNormalisationLists = null;
             return false;
         }
 
@@ -108,15 +108,15 @@ namespace TeamMateVSTO.Forms.Common
             {
                 // The field is cleared before the path is built, so any later failure leaves it
                 // null. formulasExportList keeps its last good value.
-                en86xHf8W5 = null;
+                tmaFormulaExport = null;
 
                 var pathFormulas = Utils.GetCulturePath(model_.Settings.UICulture, AiaLOSZF5Sihl8DbPP.ncplWG0rApaRu1tKWM.Uazk86sKXrQzGfKo1A(22152));
                 if (File.Exists(pathFormulas))
                 {
-                    en86xHf8W5 = Utils.Deserialize<FormulaExport>(pathFormulas, out bool scb);
+                    tmaFormulaExport = Utils.Deserialize<FormulaExport>(pathFormulas, out bool scb);
                     if (scb)
                     {
-                        formulasExportList = en86xHf8W5;
+                        formulasExportList = tmaFormulaExport;
                     }
                     else
                     {
@@ -143,14 +143,14 @@ namespace TeamMateVSTO.Forms.Common
         {
             try
             {
-                fbx60DmtYg = null;
+                companyFormulaExport = null;
                 var pathFormulas = Utils.GetCulturePath(model_.Settings.UICulture, AiaLOSZF5Sihl8DbPP.ncplWG0rApaRu1tKWM.Uazk86sKXrQzGfKo1A(22156));
                 if (File.Exists(pathFormulas))
                 {
-                    fbx60DmtYg = Utils.Deserialize<FormulaExport>(pathFormulas, out bool scb);
+                    companyFormulaExport = Utils.Deserialize<FormulaExport>(pathFormulas, out bool scb);
                     if (scb)
                     {
-                        formulasCompanyExportList = fbx60DmtYg;
+                        formulasCompanyExportList = companyFormulaExport;
                     }
                     else
                     {
@@ -184,13 +184,13 @@ namespace TeamMateVSTO.Forms.Common
                     AiaLOSZF5Sihl8DbPP.ncplWG0rApaRu1tKWM.Uazk86sKXrQzGfKo1A(22136)));
 
                 //regenerate list read only
-                X4wpbOucyj = new ListPropertyGroupDate();
+                savedTCDates = new ListPropertyGroupDate();
                 // The list is rebuilt with a single default group. Whatever the target file held
                 // before is overwritten by this one entry.
-                X4wpbOucyj.listGroupDate.Add(groupDateNew);
+                savedTCDates.listGroupDate.Add(groupDateNew);
 
                 var serializerPropertyGroupDate = new XmlSerializer(typeof(ListPropertyGroupDate));
-                serializerPropertyGroupDate.Serialize(writer, X4wpbOucyj);
+                serializerPropertyGroupDate.Serialize(writer, savedTCDates);
                 writer.Close();
             }
             catch (Exception)
@@ -206,10 +206,10 @@ namespace TeamMateVSTO.Forms.Common
         /// </summary>
         private void RemoveButton_Click(object sender, EventArgs e)
         {
-            if (w1lvqSlMZg.SelectedCells.Count > 0)
+            if (userDatesGridView.SelectedCells.Count > 0)
             {
                 string nameError = string.Empty;
-                foreach (DataGridViewCell item in w1lvqSlMZg.SelectedCells)
+                foreach (DataGridViewCell item in userDatesGridView.SelectedCells)
                 {
                     // A newline is added only between names, so the list in the confirmation text
                     // has no leading or trailing break.
@@ -217,13 +217,13 @@ namespace TeamMateVSTO.Forms.Common
                     {
                         nameError += "\n";
                     }
-                    nameError += ((PropertyGroupDate)w1lvqSlMZg.Rows[item.RowIndex].DataBoundItem).GroupName;
+                    nameError += ((PropertyGroupDate)userDatesGridView.Rows[item.RowIndex].DataBoundItem).GroupName;
                 }
                 if (ViewsHelper.ShowMessage(string.Format(MessagesRes.Remove_List, nameError)
                     , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     var rowsToRemove = new List<DataGridViewRow>();
-                    foreach (DataGridViewCell cell in w1lvqSlMZg.SelectedCells)
+                    foreach (DataGridViewCell cell in userDatesGridView.SelectedCells)
                     {
                         if (!rowsToRemove.Contains(cell.OwningRow))
                         {
@@ -232,7 +232,7 @@ namespace TeamMateVSTO.Forms.Common
                     }
                     foreach (DataGridViewRow row in rowsToRemove)
                     {
-                        w1lvqSlMZg.Rows.Remove(row);
+                        userDatesGridView.Rows.Remove(row);
                     }
                 }
             }
@@ -266,11 +266,11 @@ namespace TeamMateVSTO.Forms.Common
                     importedProperty.ConvertDatesToLocal();
                     foreach (PropertyGroupDate dateList in importedProperty.listGroupDate)
                     {
-                        bED6vxfn92.Add(dateList);
+                        userDateGroups.Add(dateList);
                     }
                     // The current cell moves to the last row, which brings the newly appended
                     // groups into view.
-                    w1lvqSlMZg.CurrentCell = w1lvqSlMZg.Rows[w1lvqSlMZg.Rows.Count - 1].Cells[0];
+                    userDatesGridView.CurrentCell = userDatesGridView.Rows[userDatesGridView.Rows.Count - 1].Cells[0];
                 }
                 else
                 {
@@ -283,7 +283,7 @@ namespace TeamMateVSTO.Forms.Common
             }
             // The tab switch also happens when the dialog is cancelled, so the import target tab
             // is shown either way.
-            Rtl4kkrpEw.SelectedTab = SiA49dcJST;
+            datesTabControl.SelectedTab = userDatesTabPage;
             UpdateControl();
         }
 
@@ -296,8 +296,8 @@ namespace TeamMateVSTO.Forms.Common
             // Export starts if any of the three grids has a selection, but only the grid behind
             // the selected tab is read. A selection on another tab leads to an empty list and the
             // message below.
-            if (w1lvqSlMZg.SelectedCells.Count > 0 || bvB4bJjIb7.SelectedCells.Count > 0
-                || nxGa27Nukq.SelectedCells.Count > 0)
+            if (userDatesGridView.SelectedCells.Count > 0 || companyDatesGridView.SelectedCells.Count > 0
+                || tmaDatesGridView.SelectedCells.Count > 0)
             {
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                 saveFileDialog1.Filter = string.Format(AiaLOSZF5Sihl8DbPP.ncplWG0rApaRu1tKWM.Uazk86sKXrQzGfKo1A(22164), 
@@ -316,15 +316,15 @@ namespace TeamMateVSTO.Forms.Common
                             // The tab tag and the enum name are both upper-cased, so the match
                             // ignores case. The tab decides which grid is exported.
                             checkTagEquals =
-                                Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper();
+                                datesTabControl.SelectedTab.Tag.ToString().ToUpper();
                             if (checkTagEquals == TestLibraryType.USER.ToString().ToUpper())
                             {
-                                foreach (int rowIndex in SelectedRows(w1lvqSlMZg))
+                                foreach (int rowIndex in SelectedRows(userDatesGridView))
                                 {
                                     // The bound item is cloned before encoding, so the grid keeps
                                     // showing the readable names. Encoding the bound object
                                     // directly would change what the user sees in the list.
-                                    var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)w1lvqSlMZg.Rows[rowIndex].DataBoundItem).Clone();
+                                    var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)userDatesGridView.Rows[rowIndex].DataBoundItem).Clone();
                                     // The group name and every date name are Base64-encoded so
                                     // that the exported XML carries them as plain Base64 text. The
                                     // flag set before serialising records this encoding.
@@ -339,12 +339,12 @@ namespace TeamMateVSTO.Forms.Common
                             else
                             {
                                 checkTagEquals =
-                                    Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper();
+                                    datesTabControl.SelectedTab.Tag.ToString().ToUpper();
                                 if (checkTagEquals == TestLibraryType.COMPANY.ToString().ToUpper())
                                 {
-                                    foreach (int rowIndex in SelectedRows(bvB4bJjIb7))
+                                    foreach (int rowIndex in SelectedRows(companyDatesGridView))
                                     {
-                                        var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)bvB4bJjIb7.Rows[rowIndex].DataBoundItem).Clone();
+                                        var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)companyDatesGridView.Rows[rowIndex].DataBoundItem).Clone();
                                         groupDateListItem.GroupName = Utils.StringToBase64(groupDateListItem.GroupName);
                                         foreach (var date in groupDateListItem.LstDates)
                                         {
@@ -356,12 +356,12 @@ namespace TeamMateVSTO.Forms.Common
                                 else
                                 {
                                     checkTagEquals =
-                                        Rtl4kkrpEw.SelectedTab.Tag.ToString().ToUpper();
+                                        datesTabControl.SelectedTab.Tag.ToString().ToUpper();
                                     if (checkTagEquals == TestLibraryType.TMA.ToString().ToUpper())
                                     {
-                                        foreach (int rowIndex in SelectedRows(nxGa27Nukq))
+                                        foreach (int rowIndex in SelectedRows(tmaDatesGridView))
                                         {
-                                            var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)nxGa27Nukq.Rows[rowIndex].DataBoundItem).Clone();
+                                            var groupDateListItem = (PropertyGroupDate)((PropertyGroupDate)tmaDatesGridView.Rows[rowIndex].DataBoundItem).Clone();
                                             groupDateListItem.GroupName = Utils.StringToBase64(groupDateListItem.GroupName);
                                             foreach (var date in groupDateListItem.LstDates)
                                             {

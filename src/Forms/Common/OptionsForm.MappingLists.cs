@@ -21,18 +21,18 @@ namespace TeamMateVSTO.Forms.Common
             {
                 var name = newvalue;
                 // Suffixes are always built from the typed name, not the last candidate, so
-                // "Report" becomes "Report 1", then "Report 2", until no group in KHY6mM1Jg1 has
+                // "Report" becomes "Report 1", then "Report 2", until no group in userMappingLists has
                 // that name.
-                while (KHY6mM1Jg1.Count(d => d.GroupName == name) > 0)
+                while (userMappingLists.Count(d => d.GroupName == name) > 0)
                 {
                     name = string.Format("{0} {1}", newvalue, i);
                     i++;
                 }
 
-                KHY6mM1Jg1.Add(new PropertyNomalisation { GroupName = name });
-                // New groups are appended, so the last row of hBOTNqU47y holds the one just added.
-                hBOTNqU47y.CurrentCell = hBOTNqU47y.Rows[hBOTNqU47y.Rows.Count - 1].Cells[0];
-                this.m5GT2avcKI.SelectedTab = this.FAkTZEPgvp;
+                userMappingLists.Add(new PropertyNomalisation { GroupName = name });
+                // New groups are appended, so the last row of userMappingGridView holds the one just added.
+                userMappingGridView.CurrentCell = userMappingGridView.Rows[userMappingGridView.Rows.Count - 1].Cells[0];
+                this.mappingTabControl.SelectedTab = this.userMappingTabPage;
                 EventLogHelper.CountlyActvity("ADD_Mapping", "");
             }
             // UpdateControl runs even when the input box is cancelled, so the buttons always
@@ -42,23 +42,23 @@ namespace TeamMateVSTO.Forms.Common
 
         private void MappingRemoveListButton__Click(object sender, EventArgs e)
         {
-            if (hBOTNqU47y.SelectedCells.Count > 0)
+            if (userMappingGridView.SelectedCells.Count > 0)
             {
                 var list = string.Empty;
-                foreach (DataGridViewCell itemRow in hBOTNqU47y.SelectedCells)
+                foreach (DataGridViewCell itemRow in userMappingGridView.SelectedCells)
                 {
                     if (!string.IsNullOrEmpty(list))
                         list += Environment.NewLine;
                     // The confirmation lists one group name per selected cell. A row with several
                     // selected cells appears once for each of them.
-                    list += ((PropertyNomalisation)hBOTNqU47y.Rows[itemRow.RowIndex].DataBoundItem).GroupName;
+                    list += ((PropertyNomalisation)userMappingGridView.Rows[itemRow.RowIndex].DataBoundItem).GroupName;
                 }
 
                 if (ViewsHelper.ShowMessage(string.Format(MessagesRes.Remove_List, list), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    foreach (DataGridViewRow itemRow in hBOTNqU47y.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow).Distinct().ToList())
+                    foreach (DataGridViewRow itemRow in userMappingGridView.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow).Distinct().ToList())
                     {
-                        hBOTNqU47y.Rows.Remove(itemRow);
+                        userMappingGridView.Rows.Remove(itemRow);
                     }
                 }
             }
@@ -67,15 +67,15 @@ namespace TeamMateVSTO.Forms.Common
 
         private void renameMappingButton__Click(object sender, EventArgs e)
         {
-            if (hBOTNqU47y.SelectedCells.Count > 0)
+            if (userMappingGridView.SelectedCells.Count > 0)
             {
-                var value = hBOTNqU47y.SelectedCells[0].Value.ToString();
+                var value = userMappingGridView.SelectedCells[0].Value.ToString();
                 var newName = value;
                 if (BaseForm.InputBox(MessagesRes.Rename, MessagesRes.Rename_name, ref newName) == DialogResult.OK)
                 {
                     // The group found is the first one whose name matches the selected cell's text
                     // before the edit. No uniqueness check is made on the new name.
-                    KHY6mM1Jg1.Where(d => d.GroupName == value).FirstOrDefault().GroupName = newName;
+                    userMappingLists.Where(d => d.GroupName == value).FirstOrDefault().GroupName = newName;
                 }
                 UpdateControl();
             }
@@ -86,14 +86,14 @@ namespace TeamMateVSTO.Forms.Common
 			bool flag = false;
             // The tab Tag and the TestLibraryType name are both upper-cased, so the comparison
             // ignores case. Only the selected row of the grid for the active tab is copied.
-            if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
+            if (this.mappingTabControl.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
             {
-                if (tJOTo5dRUF.Rows.Count > 0 && tJOTo5dRUF.SelectedCells.Count > 0)
+                if (companyMappingGridView.Rows.Count > 0 && companyMappingGridView.SelectedCells.Count > 0)
                 {
-                    var cell = tJOTo5dRUF.SelectedCells[0];
-                    var item = (PropertyNomalisation)tJOTo5dRUF.Rows[cell.RowIndex].DataBoundItem;
+                    var cell = companyMappingGridView.SelectedCells[0];
+                    var item = (PropertyNomalisation)companyMappingGridView.Rows[cell.RowIndex].DataBoundItem;
 
-                    if (KHY6mM1Jg1.Count(d => d.GroupName == item.GroupName) > 0)
+                    if (userMappingLists.Count(d => d.GroupName == item.GroupName) > 0)
                     {
                         // The item is cloned so that renaming the copy leaves the source row's
                         // group name unchanged.
@@ -102,86 +102,86 @@ namespace TeamMateVSTO.Forms.Common
                         s.GroupName = string.Format("{0} {1}", item.GroupName, i);
                         // The loop stops at the first free "<name> n" with n starting at 1; if
                         // "Audit" and "Audit 1" both exist, the copy is named "Audit 2".
-                        while (KHY6mM1Jg1.Count(d => d.GroupName == s.GroupName) > 0)
+                        while (userMappingLists.Count(d => d.GroupName == s.GroupName) > 0)
                         {
                             s.GroupName = string.Format("{0} {1}", item.GroupName, i);
                             i++;
                         }
 
-                        KHY6mM1Jg1.Add(s);
+                        userMappingLists.Add(s);
                     }
                     else
                     {
-                        KHY6mM1Jg1.Add((PropertyNomalisation)item.Clone());
+                        userMappingLists.Add((PropertyNomalisation)item.Clone());
                     }
                     flag = true;
 
                 }
             }                
-            else if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper())
+            else if (this.mappingTabControl.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper())
             {
-                if (hBOTNqU47y.Rows.Count > 0 && hBOTNqU47y.SelectedCells.Count > 0)
+                if (userMappingGridView.Rows.Count > 0 && userMappingGridView.SelectedCells.Count > 0)
                 {
-                    var cell = hBOTNqU47y.SelectedCells[0];
-                    var item = (PropertyNomalisation)hBOTNqU47y.Rows[cell.RowIndex].DataBoundItem;
+                    var cell = userMappingGridView.SelectedCells[0];
+                    var item = (PropertyNomalisation)userMappingGridView.Rows[cell.RowIndex].DataBoundItem;
 
-                    if (KHY6mM1Jg1.Count(d => d.GroupName == item.GroupName) > 0)
+                    if (userMappingLists.Count(d => d.GroupName == item.GroupName) > 0)
                     {
                         var s = (PropertyNomalisation)item.Clone();
                         var i = 1;
                         s.GroupName = string.Format("{0} {1}", item.GroupName, i);
-                        while (KHY6mM1Jg1.Count(d => d.GroupName == s.GroupName) > 0)
+                        while (userMappingLists.Count(d => d.GroupName == s.GroupName) > 0)
                         {
                             s.GroupName = string.Format("{0} {1}", item.GroupName, i);
                             i++;
                         }
 
-                        KHY6mM1Jg1.Add(s);
+                        userMappingLists.Add(s);
                     }
                     else
                     {
-                        KHY6mM1Jg1.Add((PropertyNomalisation)item.Clone());
+                        userMappingLists.Add((PropertyNomalisation)item.Clone());
                     }
                     flag = true;
                 }
             }
-            else if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
+            else if (this.mappingTabControl.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
             {
-                if (qmyTVglYKJ.Rows.Count > 0 && qmyTVglYKJ.SelectedCells.Count > 0)
+                if (tmaMappingGridView.Rows.Count > 0 && tmaMappingGridView.SelectedCells.Count > 0)
                 {
-                    var cell = qmyTVglYKJ.SelectedCells[0];
-                    var item = (PropertyNomalisation)qmyTVglYKJ.Rows[cell.RowIndex].DataBoundItem;
+                    var cell = tmaMappingGridView.SelectedCells[0];
+                    var item = (PropertyNomalisation)tmaMappingGridView.Rows[cell.RowIndex].DataBoundItem;
 
-                    if (KHY6mM1Jg1.Count(d => d.GroupName == item.GroupName) > 0)
+                    if (userMappingLists.Count(d => d.GroupName == item.GroupName) > 0)
                     {
                         var s = (PropertyNomalisation)item.Clone();
                         var i = 1;
                         s.GroupName = string.Format("{0} {1}", item.GroupName, i);
-                        while (KHY6mM1Jg1.Count(d => d.GroupName == s.GroupName) > 0)
+                        while (userMappingLists.Count(d => d.GroupName == s.GroupName) > 0)
                         {
                             s.GroupName = string.Format("{0} {1}", item.GroupName, i);
                             i++;
                         }
 
-                        KHY6mM1Jg1.Add(s);
+                        userMappingLists.Add(s);
                     }
                     else
                     {
-                        KHY6mM1Jg1.Add((PropertyNomalisation)item.Clone());
+                        userMappingLists.Add((PropertyNomalisation)item.Clone());
                     }
                     flag = true;
                 }
             }
 
-            // The view switches to FAkTZEPgvp and its last row only when a copy was added;
-            // duplicates always land in KHY6mM1Jg1, whatever tab they came from.
+            // The view switches to userMappingTabPage and its last row only when a copy was added;
+            // duplicates always land in userMappingLists, whatever tab they came from.
             if (flag)
             {
-                if (hBOTNqU47y.Rows.Count > 0)
+                if (userMappingGridView.Rows.Count > 0)
                 {
-                    hBOTNqU47y.CurrentCell = hBOTNqU47y.Rows[hBOTNqU47y.Rows.Count - 1].Cells[0];
+                    userMappingGridView.CurrentCell = userMappingGridView.Rows[userMappingGridView.Rows.Count - 1].Cells[0];
                 }
-                this.m5GT2avcKI.SelectedTab = this.FAkTZEPgvp;
+                this.mappingTabControl.SelectedTab = this.userMappingTabPage;
             }
 		}
 
@@ -220,12 +220,12 @@ namespace TeamMateVSTO.Forms.Common
                     current2.Name = Utils.Base64ToString(current2.Name);
                     current2.Value = Utils.Base64ToString(current2.Value);
                 }
-                KHY6mM1Jg1.Add(current);
+                userMappingLists.Add(current);
             }
-            // The selection moves to the last row, where KHY6mM1Jg1.Add puts the imported groups;
-            // this needs at least one row in hBOTNqU47y.
-            this.hBOTNqU47y.CurrentCell = this.hBOTNqU47y.Rows[this.hBOTNqU47y.Rows.Count - 1].Cells[0];
-            this.m5GT2avcKI.SelectedTab = this.FAkTZEPgvp;
+            // The selection moves to the last row, where userMappingLists.Add puts the imported groups;
+            // this needs at least one row in userMappingGridView.
+            this.userMappingGridView.CurrentCell = this.userMappingGridView.Rows[this.userMappingGridView.Rows.Count - 1].Cells[0];
+            this.mappingTabControl.SelectedTab = this.userMappingTabPage;
             UpdateControl();
         }
 
@@ -233,7 +233,7 @@ namespace TeamMateVSTO.Forms.Common
         {
             // At least one cell must be selected in one of the three grids. Only the grid that
             // belongs to the active tab is exported.
-            if (hBOTNqU47y.SelectedCells.Count <= 0 && tJOTo5dRUF.SelectedCells.Count <= 0 && qmyTVglYKJ.SelectedCells.Count <= 0)
+            if (userMappingGridView.SelectedCells.Count <= 0 && companyMappingGridView.SelectedCells.Count <= 0 && tmaMappingGridView.SelectedCells.Count <= 0)
             {
                 ViewsHelper.ShowMessage(MessagesRes.OptionForm_PleaseCheckList);
                 return;
@@ -254,13 +254,13 @@ namespace TeamMateVSTO.Forms.Common
                 if (saveFileDialog.FilterIndex == 1)
                 {
                     ListPropertyMapping listPropertyMapping = new ListPropertyMapping();
-                    if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper())
+                    if (this.mappingTabControl.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.USER.ToString().ToUpper())
                     {
-                        foreach (int rowIndex in SelectedRows(hBOTNqU47y))
+                        foreach (int rowIndex in SelectedRows(userMappingGridView))
                         {
                             // The bound item is cloned before Base64 encoding so the group shown
                             // in the grid keeps its plain-text name and rules.
-                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)hBOTNqU47y.Rows[rowIndex].DataBoundItem).Clone();
+                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)userMappingGridView.Rows[rowIndex].DataBoundItem).Clone();
                             propertyNormalized.GroupName = Utils.StringToBase64(propertyNormalized.GroupName);
                             foreach (DateData rule in propertyNormalized.LstRules)
                             {
@@ -270,11 +270,11 @@ namespace TeamMateVSTO.Forms.Common
                             listPropertyMapping.listMapping.Add(propertyNormalized);
                         }
                     }
-                    else if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
+                    else if (this.mappingTabControl.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.COMPANY.ToString().ToUpper())
                     {
-                        foreach (int rowIndex in SelectedRows(tJOTo5dRUF))
+                        foreach (int rowIndex in SelectedRows(companyMappingGridView))
                         {
-                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)tJOTo5dRUF.Rows[rowIndex].DataBoundItem).Clone();
+                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)companyMappingGridView.Rows[rowIndex].DataBoundItem).Clone();
                             propertyNormalized.GroupName = Utils.StringToBase64(propertyNormalized.GroupName);
                             foreach (DateData rule in propertyNormalized.LstRules)
                             {
@@ -284,11 +284,11 @@ namespace TeamMateVSTO.Forms.Common
                             listPropertyMapping.listMapping.Add(propertyNormalized);
                         }
                     }
-                    else if (this.m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
+                    else if (this.mappingTabControl.SelectedTab.Tag.ToString().ToUpper() == TestLibraryType.TMA.ToString().ToUpper())
                     {
-                        foreach (int rowIndex in SelectedRows(qmyTVglYKJ))
+                        foreach (int rowIndex in SelectedRows(tmaMappingGridView))
                         {
-                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)qmyTVglYKJ.Rows[rowIndex].DataBoundItem).Clone();
+                            var propertyNormalized = (PropertyNomalisation)((PropertyNomalisation)tmaMappingGridView.Rows[rowIndex].DataBoundItem).Clone();
                             propertyNormalized.GroupName = Utils.StringToBase64(propertyNormalized.GroupName);
                             foreach (DateData rule in propertyNormalized.LstRules)
                             {

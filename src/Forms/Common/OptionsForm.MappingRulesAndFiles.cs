@@ -21,18 +21,18 @@ namespace TeamMateVSTO.Forms.Common
             List<DataGridViewRow> selectedRows = new List<DataGridViewRow>();
             // Rows are collected first and removed afterwards, because removing rows while the
             // selection is still being walked would shift the indices the loop relies on.
-            List<int> arrIndexRow = SelectedRows(Ta1TuRmO70);
+            List<int> arrIndexRow = SelectedRows(mappingRulesGridView);
             // The indices are walked from last to first, so the rows are removed in descending
             // order.
             for (int i = arrIndexRow.Count - 1; i >= 0; i--)
             {
-                DataGridViewRow row = Ta1TuRmO70.Rows[arrIndexRow[i]];
+                DataGridViewRow row = mappingRulesGridView.Rows[arrIndexRow[i]];
                 selectedRows.Add(row);
             }
 
             foreach (DataGridViewRow selectedRow in selectedRows)
             {
-                Ta1TuRmO70.Rows.Remove(selectedRow);
+                mappingRulesGridView.Rows.Remove(selectedRow);
             }
         }
 
@@ -70,7 +70,7 @@ namespace TeamMateVSTO.Forms.Common
 
             // This cast assumes the grid is currently bound to a BindingList<DateData>. A source
             // of any other type makes the cast throw.
-            var bindingList = ((BindingList<DateData>)Ta1TuRmO70.DataSource);
+            var bindingList = ((BindingList<DateData>)mappingRulesGridView.DataSource);
 
             // The count is captured before adding, so it marks where the new rows begin.
             int lastIndex = bindingList.Count;
@@ -102,10 +102,10 @@ namespace TeamMateVSTO.Forms.Common
             // example, with 5 existing rules and 3 imported, row 5 is selected and scrolled into
             // view. If every first-column cell was blank, nothing was added and this index may not
             // exist.
-            if (lastIndex < Ta1TuRmO70.Rows.Count)
+            if (lastIndex < mappingRulesGridView.Rows.Count)
             {
-                Ta1TuRmO70.Rows[lastIndex].Selected = true;
-                Ta1TuRmO70.FirstDisplayedScrollingRowIndex = lastIndex;
+                mappingRulesGridView.Rows[lastIndex].Selected = true;
+                mappingRulesGridView.FirstDisplayedScrollingRowIndex = lastIndex;
             }
 
             model_.ExcelApplication.ScreenUpdating = true;
@@ -113,28 +113,28 @@ namespace TeamMateVSTO.Forms.Common
 
         void MappingAddRuleButton__Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(vFcTGLb75r.Text))
+            if (string.IsNullOrEmpty(mappingFromTextBox.Text))
             {
                 ViewsHelper.ShowMessage(MessagesRes.OptionForm_MapIsBlank);
                 return;
             }
 
-            var bindingList = ((OwnSortableBindingList<DateData>)Ta1TuRmO70.DataSource);
-            string valueString = u0LTAJwku9.Text;
+            var bindingList = ((OwnSortableBindingList<DateData>)mappingRulesGridView.DataSource);
+            string valueString = mappingToTextBox.Text;
 
-            bindingList.Add(new DateData { Name = vFcTGLb75r.Text, Value = valueString });
-            hBOTNqU47y.Update();
-            hBOTNqU47y.Refresh();
+            bindingList.Add(new DateData { Name = mappingFromTextBox.Text, Value = valueString });
+            userMappingGridView.Update();
+            userMappingGridView.Refresh();
 
-            vFcTGLb75r.Text = string.Empty;
-            u0LTAJwku9.Text = string.Empty;
+            mappingFromTextBox.Text = string.Empty;
+            mappingToTextBox.Text = string.Empty;
         }
 
         public bool OpenTCMapping()
         {
             // The field is cleared first, so a missing or unreadable file leaves it null rather
             // than holding the previous mapping.
-            GPq63UsY5i = null;
+            tmaMappingLists = null;
             string pathFill = Utils.GetCulturePath(model_.Settings.UICulture, FILE_TMA_MAPPING_GROUPS);
             bool parseResult;
 
@@ -142,13 +142,13 @@ namespace TeamMateVSTO.Forms.Common
             // shows the XML error.
             if (File.Exists(pathFill))
             {
-                GPq63UsY5i = Utils.Deserialize<ListPropertyMapping>(pathFill, out parseResult);
+                tmaMappingLists = Utils.Deserialize<ListPropertyMapping>(pathFill, out parseResult);
                 if (parseResult)
                 {
                     // The list is used only after ConvertBeforeLoad has run on the deserialized
                     // object.
-                    GPq63UsY5i.ConvertBeforeLoad();
-                    tmaMappingLst = GPq63UsY5i.listMapping;
+                    tmaMappingLists.ConvertBeforeLoad();
+                    tmaMappingLst = tmaMappingLists.listMapping;
 
                     return true;
                 }
@@ -165,17 +165,17 @@ namespace TeamMateVSTO.Forms.Common
 
         public bool OpenCompanyMapping()
         {
-            JCr6oxgvY2 = null;
+            companyMappingLists = null;
             string pathFill = Utils.GetCulturePath(model_.Settings.UICulture, FILE_CO_MAPPING_GROUPS);
             bool parseResult;
 
             if (File.Exists(pathFill))
             {
-                JCr6oxgvY2 = Utils.Deserialize<ListPropertyMapping>(pathFill, out parseResult);
+                companyMappingLists = Utils.Deserialize<ListPropertyMapping>(pathFill, out parseResult);
                 if (parseResult)
                 {
-                    JCr6oxgvY2.ConvertBeforeLoad();
-                    companyMappingLst = JCr6oxgvY2.listMapping;
+                    companyMappingLists.ConvertBeforeLoad();
+                    companyMappingLst = companyMappingLists.listMapping;
 
                     return true;
                 }
@@ -199,33 +199,33 @@ namespace TeamMateVSTO.Forms.Common
         {
             // The tab's Tag, upper-cased, chooses which mapping list the grid is bound to.
             // Clearing the bindings first stops a second DataSource binding from being added.
-            switch (m5GT2avcKI.SelectedTab.Tag.ToString().ToUpper())
+            switch (mappingTabControl.SelectedTab.Tag.ToString().ToUpper())
             {
                 case nameof(TestLibraryType.COMPANY):
-                    Ta1TuRmO70.DataBindings.Clear();
-                    Ta1TuRmO70.DataBindings.Add("DataSource", ull6SespON, "listMapping");
+                    mappingRulesGridView.DataBindings.Clear();
+                    mappingRulesGridView.DataBindings.Add("DataSource", companyMappingBindingSource, "listMapping");
                     break;
 
                 case nameof(TestLibraryType.TMA):
-                    Ta1TuRmO70.DataBindings.Clear();
-                    Ta1TuRmO70.DataBindings.Add("DataSource", MZC6BLZucX, "listMapping");
+                    mappingRulesGridView.DataBindings.Clear();
+                    mappingRulesGridView.DataBindings.Add("DataSource", tmaMappingBindingSource, "listMapping");
                     break;
 
                 default:
-                    if (hBOTNqU47y.Rows.Count > 0)
+                    if (userMappingGridView.Rows.Count > 0)
                     {
-                        Ta1TuRmO70.DataBindings.Clear();
-                        Ta1TuRmO70.DataBindings.Add("DataSource", dZZ6LhVVQi, "listMapping");
+                        mappingRulesGridView.DataBindings.Clear();
+                        mappingRulesGridView.DataBindings.Add("DataSource", userMappingBindingSource, "listMapping");
                     }
                     else
                     {
-                        KHY6mM1Jg1.Clear();
-                        dZZ6LhVVQi.Clear();
-                        Ta1TuRmO70.DataBindings.Clear();
-                        Ta1TuRmO70.DataSource = null;
-                        Ta1TuRmO70.DataBindings.Add("DataSource", dZZ6LhVVQi, "listMapping");
-                        Ta1TuRmO70.Update();
-                        Ta1TuRmO70.Refresh();
+                        userMappingLists.Clear();
+                        userMappingBindingSource.Clear();
+                        mappingRulesGridView.DataBindings.Clear();
+                        mappingRulesGridView.DataSource = null;
+                        mappingRulesGridView.DataBindings.Add("DataSource", userMappingBindingSource, "listMapping");
+                        mappingRulesGridView.Update();
+                        mappingRulesGridView.Refresh();
                     }
                     break;
             }
@@ -236,9 +236,9 @@ namespace TeamMateVSTO.Forms.Common
         protected override void Dispose(bool disposing)
         {
             // Only this one field is disposed here before the base form's own disposal.
-            if (disposing && (Pbl6M8Qt8b != null))
+            if (disposing && (components_ != null))
             {
-                Pbl6M8Qt8b.Dispose();
+                components_.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -44,12 +44,12 @@ namespace TeamMateVSTO.Forms.Common
 						dd.Name=Utils.Base64ToString(dd.Name);
 						dd.Value=Utils.Base64ToString(dd.Value);
 					}
-					lsR6qessfW.Add(pn);
+					userNormalisationLists.Add(pn);
 				}
 				// Moves the current cell to the last row, which is the most recently imported
 				// list.
-				MGIan51LGs.CurrentCell = MGIan51LGs.Rows[MGIan51LGs.Rows.Count - 1].Cells[0];
-				p9ha11oD3y.SelectedTab = udLaK1BMW7;
+				userNormalisationGridView.CurrentCell = userNormalisationGridView.Rows[userNormalisationGridView.Rows.Count - 1].Cells[0];
+				normalisationTabControl.SelectedTab = userNormalisationTabPage;
 			}
 			UpdateControl();
 		}
@@ -60,22 +60,22 @@ namespace TeamMateVSTO.Forms.Common
 
 		private void NormaliseRemoveListButton__Click(object sender, EventArgs e)
 		{
-			if (MGIan51LGs.SelectedCells.Count > 0)
+			if (userNormalisationGridView.SelectedCells.Count > 0)
 			{
 				string listNamesToRemove = string.Empty;
-				foreach(DataGridViewCell cell in MGIan51LGs.SelectedCells) {
+				foreach(DataGridViewCell cell in userNormalisationGridView.SelectedCells) {
 					if(!String.IsNullOrEmpty(listNamesToRemove)) {listNamesToRemove+=" ,";}
-					listNamesToRemove += ((PropertyNomalisation)MGIan51LGs.Rows[cell.RowIndex].DataBoundItem).GroupName;
+					listNamesToRemove += ((PropertyNomalisation)userNormalisationGridView.Rows[cell.RowIndex].DataBoundItem).GroupName;
 				}
 				if (ViewsHelper.ShowMessage(string.Format(MessagesRes.Remove_List, listNamesToRemove), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					// Each selected row is removed once, from the last one up, so the indices
 					// still to be removed do not shift.
-					List<int> rows = SelectedRows(MGIan51LGs);
+					List<int> rows = SelectedRows(userNormalisationGridView);
 					rows.Reverse();
 					foreach (int rowIndex in rows)
 					{
-						MGIan51LGs.Rows.RemoveAt(rowIndex);
+						userNormalisationGridView.Rows.RemoveAt(rowIndex);
 					}
 				}
 			}
@@ -84,7 +84,7 @@ namespace TeamMateVSTO.Forms.Common
 
 		private void NormaliseExportListButton__Click(object sender, EventArgs e)
 		{
-			if (MGIan51LGs.SelectedCells.Count > 0 || avUa7ZKM4y.SelectedCells.Count > 0 || DM3aGQ4IWi.SelectedCells.Count > 0)
+			if (userNormalisationGridView.SelectedCells.Count > 0 || companyNormalisationGridView.SelectedCells.Count > 0 || tmaNormalisationGridView.SelectedCells.Count > 0)
 			{
 				SaveFileDialog dialog = new SaveFileDialog();
 				dialog.Filter = string.Format("{0}|*.xml|{1}|*.txt",
@@ -100,15 +100,15 @@ namespace TeamMateVSTO.Forms.Common
 						if (dialog.FilterIndex == 1)
 						{
 							ListPropertyNormalisation listSettings = new ListPropertyNormalisation();
-							if(p9ha11oD3y.SelectedTab.Tag.ToString().ToUpper()==TestLibraryType.USER.ToString().ToUpper()){
+							if(normalisationTabControl.SelectedTab.Tag.ToString().ToUpper()==TestLibraryType.USER.ToString().ToUpper()){
 								// Only the grid matching the selected tab's Tag (USER, COMPANY or
 								// TMA) is exported; selections in the other two grids are ignored
 								// here even though they pass the check above.
-								foreach( int rowIndex in SelectedRows(MGIan51LGs) )
+								foreach( int rowIndex in SelectedRows(userNormalisationGridView) )
 								{
 									// Each row is cloned before encoding, so the Base64 conversion
 									// below never alters the list still bound to the grid.
-									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)MGIan51LGs.Rows[ rowIndex ].DataBoundItem).Clone();
+									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)userNormalisationGridView.Rows[ rowIndex ].DataBoundItem).Clone();
 									pn.GroupName=Utils.StringToBase64(pn.GroupName);
 									foreach(DateData dd in pn.LstRules){
 										dd.Name=Utils.StringToBase64(dd.Name);
@@ -117,10 +117,10 @@ namespace TeamMateVSTO.Forms.Common
 									listSettings.listNormalisation.Add(pn);
 								}
 							}
-							else if(p9ha11oD3y.SelectedTab.Tag.ToString().ToUpper()==TestLibraryType.COMPANY.ToString().ToUpper()){
-								foreach( int rowIndex in SelectedRows(avUa7ZKM4y) )
+							else if(normalisationTabControl.SelectedTab.Tag.ToString().ToUpper()==TestLibraryType.COMPANY.ToString().ToUpper()){
+								foreach( int rowIndex in SelectedRows(companyNormalisationGridView) )
 								{
-									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)avUa7ZKM4y.Rows[ rowIndex ].DataBoundItem).Clone();
+									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)companyNormalisationGridView.Rows[ rowIndex ].DataBoundItem).Clone();
 									pn.GroupName=Utils.StringToBase64(pn.GroupName);
 									foreach(DateData dd in pn.LstRules){
 										dd.Name=Utils.StringToBase64(dd.Name);
@@ -129,10 +129,10 @@ namespace TeamMateVSTO.Forms.Common
 									listSettings.listNormalisation.Add(pn);
 								}
 							}
-							else if(p9ha11oD3y.SelectedTab.Tag.ToString().ToUpper()==TestLibraryType.TMA.ToString().ToUpper()){
-								foreach( int rowIndex in SelectedRows(DM3aGQ4IWi) )
+							else if(normalisationTabControl.SelectedTab.Tag.ToString().ToUpper()==TestLibraryType.TMA.ToString().ToUpper()){
+								foreach( int rowIndex in SelectedRows(tmaNormalisationGridView) )
 								{
-									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)DM3aGQ4IWi.Rows[ rowIndex ].DataBoundItem).Clone();
+									PropertyNomalisation pn = (PropertyNomalisation)((PropertyNomalisation)tmaNormalisationGridView.Rows[ rowIndex ].DataBoundItem).Clone();
 									pn.GroupName=Utils.StringToBase64(pn.GroupName);
 									foreach(DateData dd in pn.LstRules){
 										dd.Name=Utils.StringToBase64(dd.Name);
@@ -163,38 +163,38 @@ namespace TeamMateVSTO.Forms.Common
 		private void NormaliseRemoveRuleButton__Click(object sender, EventArgs e)
 		{
 			List<DataGridViewRow> lstRows = new List<DataGridViewRow>();
-			List<int> lstIndex = SelectedRows(MAr4gPc2PF);
+			List<int> lstIndex = SelectedRows(normalisationRulesGridView);
 
 			// Rows are collected from the last index back before any removal, so removing one row
 			// does not shift the indices still to be read.
 			for (int i = lstIndex.Count - 1; i >= 0; i--)
 			{
-				DataGridViewRow dgvr = MAr4gPc2PF.Rows[lstIndex[i]];
+				DataGridViewRow dgvr = normalisationRulesGridView.Rows[lstIndex[i]];
 				lstRows.Add(dgvr);
 			}
 
 			foreach (DataGridViewRow row in lstRows)
 			{
-				MAr4gPc2PF.Rows.Remove(row);
+				normalisationRulesGridView.Rows.Remove(row);
 			}
 		}
 
 		private void NormaliseAddRuleButton__Click(object sender, EventArgs e)
 		{
-			if (string.IsNullOrEmpty(cVe4YQDLpO.Text))
+			if (string.IsNullOrEmpty(normaliseFindTextBox.Text))
 			{
 				ViewsHelper.ShowMessage(MessagesRes.OptionForm_FindIsBlank);
 				return;
 			}
-			((OwnSortableBindingList<DateData>)MAr4gPc2PF.DataSource).Add(new DateData
+			((OwnSortableBindingList<DateData>)normalisationRulesGridView.DataSource).Add(new DateData
 			{
-				Name = cVe4YQDLpO.Text,
-				Value = ya44VYFuOQ.Text
+				Name = normaliseFindTextBox.Text,
+				Value = normaliseReplaceTextBox.Text
 			});
-			MGIan51LGs.Update();
-			MGIan51LGs.Refresh();
-			cVe4YQDLpO.Text = string.Empty;
-			ya44VYFuOQ.Text = string.Empty;
+			userNormalisationGridView.Update();
+			userNormalisationGridView.Refresh();
+			normaliseFindTextBox.Text = string.Empty;
+			normaliseReplaceTextBox.Text = string.Empty;
 		}
 
 		private void importFromRangeNormalisationButton__Click(object sender, EventArgs e)
@@ -218,7 +218,7 @@ namespace TeamMateVSTO.Forms.Common
 			BaseForm.model_.ExcelApplication.ScreenUpdating = false;
 			SheetHelper.GetLastRowIndex((Excel.Worksheet)rng.Parent);
 			CellValuesByRow cellRng = new CellValuesByRow(rng);
-			BindingList<DateData> listRules = (BindingList<DateData>)MAr4gPc2PF.DataSource;
+			BindingList<DateData> listRules = (BindingList<DateData>)normalisationRulesGridView.DataSource;
 			// The first new rule lands at the old count, so that index is selected and scrolled to
 			// after import. With 5 existing rules, row 5 is the first imported one.
 			int currentRow = listRules.Count;
@@ -245,24 +245,24 @@ namespace TeamMateVSTO.Forms.Common
 			{
 				ViewsHelper.ShowMessage(MessagesRes.OptionForm_RangeFindIsBlank);
 			}
-			if (currentRow < MAr4gPc2PF.Rows.Count)
+			if (currentRow < normalisationRulesGridView.Rows.Count)
 			{
-				MAr4gPc2PF.Rows[currentRow].Selected = true;
-				MAr4gPc2PF.FirstDisplayedScrollingRowIndex = currentRow;
+				normalisationRulesGridView.Rows[currentRow].Selected = true;
+				normalisationRulesGridView.FirstDisplayedScrollingRowIndex = currentRow;
 			}
 			BaseForm.model_.ExcelApplication.ScreenUpdating = true;
 		}
 
 		private void chkAddinUndo_Click(object sender, EventArgs e)
 		{
-			if (WiP4EaTKNM.Checked)
+			if (addinUndoCheckBox.Checked)
 			{
 				return;
 			}
 			// The setter is called only when the box is unchecked, and the box is then refreshed
 			// from the model so it shows the value actually stored.
-			aRq6W5HtSS.UseAddinUndo = !WiP4EaTKNM.Checked;
-			WiP4EaTKNM.Checked = BaseForm.model_.UseAddinUndo;
+			currentSettings.UseAddinUndo = !addinUndoCheckBox.Checked;
+			addinUndoCheckBox.Checked = BaseForm.model_.UseAddinUndo;
 		}
 
 		private void chkAddinUndo_CheckedChanged(object sender, EventArgs e)
@@ -314,7 +314,7 @@ namespace TeamMateVSTO.Forms.Common
 					// A column without a single valid date adds no entry at all.
 					if (!string.IsNullOrEmpty(replaceWord))
 					{
-						((BindingList<DateData>)jpkvRhFkiy.DataSource).Add(new DateData
+						((BindingList<DateData>)dateValuesGridView.DataSource).Add(new DateData
 						{
 							Name = findWord,
 							Value = replaceWord

@@ -17,26 +17,26 @@ namespace TeamMateVSTO.Forms.Common
         {
             // Nothing runs when no cell is selected, but the list is still refreshed below so the
             // buttons match the current selection.
-            if (WN74D5N2il.SelectedCells.Count > 0)
+            if (testsGridView.SelectedCells.Count > 0)
             {
                 string title = string.Empty;
 
                 // Each selected cell adds its row's title, so a row with several selected cells is
                 // named more than once in the prompt.
-                foreach (DataGridViewCell cell in WN74D5N2il.SelectedCells)
+                foreach (DataGridViewCell cell in testsGridView.SelectedCells)
                 {
                     if (!string.IsNullOrEmpty(title)) title += "; ";
 
-                    title += ((TestLibraryItem)WN74D5N2il.Rows[cell.RowIndex].DataBoundItem).Title;
+                    title += ((TestLibraryItem)testsGridView.Rows[cell.RowIndex].DataBoundItem).Title;
                 }
 
                 // Rows are removed only after the user confirms with Yes; any other answer leaves
                 // the library unchanged.
                 if (ViewsHelper.ShowMessage(string.Format(MessagesRes.Remove_Test, title), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    foreach (int rowIndex in WN74D5N2il.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Distinct().OrderByDescending(i => i).ToList())
+                    foreach (int rowIndex in testsGridView.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Distinct().OrderByDescending(i => i).ToList())
                     {
-                        WN74D5N2il.Rows.RemoveAt(rowIndex);
+                        testsGridView.Rows.RemoveAt(rowIndex);
                     }
                 }
             }
@@ -50,11 +50,11 @@ namespace TeamMateVSTO.Forms.Common
         {
             // Only the first selected cell's row is opened for editing; the loop always returns
             // after one pass.
-            if (WN74D5N2il.SelectedCells.Count > 0)
+            if (testsGridView.SelectedCells.Count > 0)
             {
-                foreach (DataGridViewCell cell in WN74D5N2il.SelectedCells)
+                foreach (DataGridViewCell cell in testsGridView.SelectedCells)
                 {
-                    TestEditorForm testForm = new TestEditorForm((TestLibraryItem)WN74D5N2il.Rows[cell.RowIndex].DataBoundItem, aZI6p7hRYC);
+                    TestEditorForm testForm = new TestEditorForm((TestLibraryItem)testsGridView.Rows[cell.RowIndex].DataBoundItem, testLibrary_);
                     // A failed Init leaves the change flag untouched, so nothing is reported as
                     // changed.
                     if (!testForm.Init(model_)) return;
@@ -63,7 +63,7 @@ namespace TeamMateVSTO.Forms.Common
 
                     // The edit form works on the bound item itself, so OK means the library item
                     // may already hold new values.
-                    y92pXNmA3x = true;
+                    testsModified = true;
                     return;
                 }
             }
@@ -73,25 +73,25 @@ namespace TeamMateVSTO.Forms.Common
         {
             // The new item is added to the bound list before editing so the editor has a live row
             // to fill in.
-            TestLibraryItem testLibraryItem = Tp266u2mAJ.AddNew();
+            TestLibraryItem testLibraryItem = testLibraryItems_.AddNew();
 
-            TestEditorForm testForm = new TestEditorForm(testLibraryItem, aZI6p7hRYC);
+            TestEditorForm testForm = new TestEditorForm(testLibraryItem, testLibrary_);
             if (!testForm.Init(model_)) return;
 
             if (testForm.ShowDialog() != DialogResult.OK)
             {
                 // Cancelling must take the placeholder back out, otherwise an empty test would
                 // stay in the library.
-                Tp266u2mAJ.Remove(testLibraryItem);
+                testLibraryItems_.Remove(testLibraryItem);
                 return;
             }
 
-            y92pXNmA3x = true;
-            WN74D5N2il.ClearSelection();
+            testsModified = true;
+            testsGridView.ClearSelection();
             // The new item was appended, so the last row is the one just added; it is selected and
             // scrolled into view.
-            WN74D5N2il.Rows[WN74D5N2il.RowCount - 1].Selected = true;
-            WN74D5N2il.FirstDisplayedScrollingRowIndex = WN74D5N2il.RowCount - 1;
+            testsGridView.Rows[testsGridView.RowCount - 1].Selected = true;
+            testsGridView.FirstDisplayedScrollingRowIndex = testsGridView.RowCount - 1;
             EventLogHelper.CountlyActvity("Add test to library completed");
         }
 
@@ -100,17 +100,17 @@ namespace TeamMateVSTO.Forms.Common
         /// </summary>
         private void testLibarySearchTMACheckBox__CheckedChanged(object sender, EventArgs e)
         {
-            y92pXNmA3x = true;
+            testsModified = true;
         }
 
         private void testLibarySearchUserCheckBox__CheckedChanged(object sender, EventArgs e)
         {
-            y92pXNmA3x = true;
+            testsModified = true;
         }
 
         private void testLibarySearchCompanyCheckBox__CheckedChanged(object sender, EventArgs e)
         {
-            y92pXNmA3x = true;
+            testsModified = true;
         }
 
         private void importTestButton__Click(object sender, EventArgs e)
@@ -140,17 +140,17 @@ namespace TeamMateVSTO.Forms.Common
             {
                 // Every imported test gets a fresh user-test ID so it cannot clash with IDs
                 // already in the library.
-                item.ID = aZI6p7hRYC.GetNewIDforUserTest();
-                Tp266u2mAJ.Add(item);
+                item.ID = testLibrary_.GetNewIDforUserTest();
+                testLibraryItems_.Add(item);
             }
 
             // Moves the current cell to the last row, where the imported tests were appended.
-            WN74D5N2il.CurrentCell = WN74D5N2il.Rows[WN74D5N2il.Rows.Count - 1].Cells[0];
+            testsGridView.CurrentCell = testsGridView.Rows[testsGridView.Rows.Count - 1].Cells[0];
         }
 
         private void importButton__Click(object sender, EventArgs e)
         {
-            SelectTestForm testForm = new SelectTestForm(Tp266u2mAJ.ToList());
+            SelectTestForm testForm = new SelectTestForm(testLibraryItems_.ToList());
             if (!testForm.Init(model_)) return;
 
             if (testForm.ShowDialog() != DialogResult.OK) return;
@@ -201,11 +201,11 @@ namespace TeamMateVSTO.Forms.Common
 
         private void renameNormButton__Click(object sender, EventArgs e)
         {
-            if (MGIan51LGs.SelectedCells.Count > 0)
+            if (userNormalisationGridView.SelectedCells.Count > 0)
             {
                 // Only the first selected cell is renamed; its text is the group name used to find
                 // the group.
-                string value = MGIan51LGs.SelectedCells[0].Value.ToString();
+                string value = userNormalisationGridView.SelectedCells[0].Value.ToString();
                 string newValue = value;
 
                 if (InputBox(MessagesRes.Rename, MessagesRes.Rename_name, ref newValue) != DialogResult.OK)
@@ -216,16 +216,16 @@ namespace TeamMateVSTO.Forms.Common
 
                 // Renames the first group with that name; if several share it, the others keep the
                 // old name.
-                lsR6qessfW.Where(x => x.GroupName == value).FirstOrDefault().GroupName = newValue;
+                userNormalisationLists.Where(x => x.GroupName == value).FirstOrDefault().GroupName = newValue;
                 UpdateControl();
             }
         }
 
         private void renameWordButton__Click(object sender, EventArgs e)
         {
-            if (hSoaxViIbk.SelectedCells.Count > 0)
+            if (userCommentsGridView.SelectedCells.Count > 0)
             {
-                string value = hSoaxViIbk.SelectedCells[0].Value.ToString();
+                string value = userCommentsGridView.SelectedCells[0].Value.ToString();
                 string newValue = value;
 
                 // A cancelled input box still refreshes the control and leaves the group name as
@@ -236,16 +236,16 @@ namespace TeamMateVSTO.Forms.Common
                     return;
                 }
 
-                cJe6CQd4dJ.Where(x => x.GroupName == value).FirstOrDefault().GroupName = newValue;
+                userCommentGroups.Where(x => x.GroupName == value).FirstOrDefault().GroupName = newValue;
                 UpdateControl();
             }
         }
 
         private void renameDateButton__Click(object sender, EventArgs e)
         {
-            if (w1lvqSlMZg.SelectedCells.Count > 0)
+            if (userDatesGridView.SelectedCells.Count > 0)
             {
-                string value = w1lvqSlMZg.SelectedCells[0].Value.ToString();
+                string value = userDatesGridView.SelectedCells[0].Value.ToString();
                 string newValue = value;
 
                 if (InputBox(MessagesRes.Rename, MessagesRes.Rename_name, ref newValue) != DialogResult.OK)
@@ -254,7 +254,7 @@ namespace TeamMateVSTO.Forms.Common
                     return;
                 }
 
-                bED6vxfn92.Where(x => x.GroupName == value).FirstOrDefault().GroupName = newValue;
+                userDateGroups.Where(x => x.GroupName == value).FirstOrDefault().GroupName = newValue;
                 UpdateControl();
             }
         }
@@ -269,16 +269,16 @@ namespace TeamMateVSTO.Forms.Common
 
             if (formulaBuilder.ShowDialog() == DialogResult.OK)
             {
-                ggK6TZ2FHt.Add(newFormula);
-                y92pXNmA3x = true;
-                fDxapgHMtO.ClearSelection();
+                userFormulas.Add(newFormula);
+                testsModified = true;
+                userFormulasGridView.ClearSelection();
                 // The new formula was appended, so the last row is selected and scrolled to before
                 // its tab is shown.
-                fDxapgHMtO.Rows[fDxapgHMtO.RowCount - 1].Selected = true;
-                fDxapgHMtO.FirstDisplayedScrollingRowIndex = fDxapgHMtO.RowCount - 1;
-                SfdaF4suJW.SelectedTab = dl0ay8jB9I;
-                fDxapgHMtO.Rows[fDxapgHMtO.RowCount - 1].Cells[0].Selected = true;
-                fDxapgHMtO.Focus();
+                userFormulasGridView.Rows[userFormulasGridView.RowCount - 1].Selected = true;
+                userFormulasGridView.FirstDisplayedScrollingRowIndex = userFormulasGridView.RowCount - 1;
+                formulasTabControl.SelectedTab = userFormulasTabPage;
+                userFormulasGridView.Rows[userFormulasGridView.RowCount - 1].Cells[0].Selected = true;
+                userFormulasGridView.Focus();
                 EventLogHelper.CountlyActvity("Add custom excel formula completed");
             }
             // Runs on both OK and cancel so the control state matches the formula list.
