@@ -4,7 +4,7 @@ using System.Drawing;
 namespace TeamMateVSTO.Forms.Common
 {
     /// <summary>
-    /// The form's start: the constructor the first commit lacks. The per-picture layouts of the
+    /// The form's constructor. The per-picture layouts of the
     /// four panels are lost, so one layout holds the panels where InitializeComponent puts them
     /// and every picture uses it (LoadImage takes the last layout past the end).
     /// </summary>

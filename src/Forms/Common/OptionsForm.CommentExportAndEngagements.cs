@@ -170,7 +170,7 @@ namespace TeamMateVSTO.Forms.Common
         private void OptionsForm_Load(object sender, System.EventArgs e)
         {
             // A copy of the control is added to this form's controls when the form loads.
-            System.Windows.Forms.Control clone = Utils.Clone((System.Windows.Forms.Control)templateControl);
+            System.Windows.Forms.Control clone = Utils.Clone(templateControl);
             this.Controls.Add(clone);
         }
 

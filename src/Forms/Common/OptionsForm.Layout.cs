@@ -9,7 +9,7 @@ using TeamMateVSTO.Model;
 namespace TeamMateVSTO.Forms.Common
 {
     /// <summary>
-    /// The form's start and controls, which the first commit lacks. Each control the other parts
+    /// The form's start and controls. Each control the other parts
     /// use is created once; where the parts read one control under two names (the older readable
     /// name and the newer one), both fields get the same control. The layout is plain: one tab page
     /// per subject, the controls flowing left to right and top to bottom. The lists of dates,

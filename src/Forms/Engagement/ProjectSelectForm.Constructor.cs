@@ -4,7 +4,7 @@ using TeamMateVSTO.Model;
 namespace TeamMateVSTO.Forms.Engagement
 {
 	/// <summary>
-	/// The form's start: the constructor the first commit lacks.
+	/// The form's constructor.
 	/// </summary>
 	public partial class ProjectSelectForm
 	{

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {
 	/// <summary>
-	/// The form's start: the constructor the first commit lacks.
+	/// The form's constructor.
 	/// </summary>
 	public partial class AdvancedCharacterRemovalForm
 	{

@@ -164,7 +164,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
             }
 
             BaseForm.AddToolComment(sheet, ToolbarsRes.KillPivotTable_Text, "", null);
-            SheetHelper.ActivateFirstCell((Worksheet)sheet);
+            SheetHelper.ActivateFirstCell(sheet);
 
             return sheet;
         }

@@ -3,7 +3,7 @@ using Microsoft.Win32.TaskScheduler;
 namespace TeamMateVSTO.Forms.Scheduler
 {
     /// <summary>
-    /// The form's start: the constructor the first commit lacks.
+    /// The form's constructor.
     /// </summary>
     public partial class SchedulerForm
     {
