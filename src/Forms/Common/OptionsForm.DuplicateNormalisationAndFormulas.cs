@@ -232,7 +232,7 @@ namespace TeamMateVSTO.Forms.Common
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void browseDatabaseFolderButton_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog opd;
             opd = new FolderBrowserDialog();

@@ -197,7 +197,7 @@ namespace TeamMateVSTO.Forms.Common
         private BindingList<PropertyNomalisation> _listMappingTCItems { get => TMAMappingBind; set => TMAMappingBind = value; }
         private BindingSource bindingSourceMappingTC;
         private DataGridView dataGridViewMappingTC;
-        private TabControl formulasPageView1;
+        private TabControl formulasPageView;
         private TabPage radPageViewPartCompanyFormulasConfigurations;
         private BindingList<FormulaItem> _listFormulasCompanyExportItems { get => CoFormulasBind; set => CoFormulasBind = value; }
         private BindingSource bindingSourceFormulasCompaniesExportList;
@@ -212,12 +212,12 @@ namespace TeamMateVSTO.Forms.Common
         private BindingSource bindingSourceDateConfig;
         private BindingList<PropertyNomalisation> _listBindindSourceNormalisation;
         private DataGridView normalisationGridView;
-        private DataGridView mappingGridView;
-        private BindingSource bindingSource2;
+        private DataGridView normalisationTargetGridView;
+        private BindingSource normalisationListsBindingSource;
         private BindingList<PropertyNomalisation> _listBindingSourceMapping;
-        private DataGridView normalisationGridView1;
-        private DataGridView mappingGridView1;
-        private BindingSource bindingSource3;
+        private DataGridView mappingListsGridView;
+        private DataGridView mappingTargetGridView;
+        private BindingSource mappingListsBindingSource;
         private BindingList<PropertyComments> _listBindingSourceComments;
         private DataGridView commentsConfigDataGridView;
         private BindingSource bindingSourceCommentConfig;

@@ -262,8 +262,8 @@ namespace TeamMateVSTO.Forms.Common
                 #region Formulas Settings
                 if (OpenCompanyFormulas())
                 {
-                    if (!formulasPageView1.TabPages.Contains(radPageViewPartCompanyFormulasConfigurations))
-                        formulasPageView1.TabPages.Insert(1, radPageViewPartCompanyFormulasConfigurations);
+                    if (!formulasPageView.TabPages.Contains(radPageViewPartCompanyFormulasConfigurations))
+                        formulasPageView.TabPages.Insert(1, radPageViewPartCompanyFormulasConfigurations);
 
                     _listFormulasCompanyExportItems = new BindingList<FormulaItem>(formulasCompanyExportList.FormulaItems);
                     bindingSourceFormulasCompaniesExportList.DataSource = _listFormulasCompanyExportItems;
@@ -272,15 +272,15 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    if(formulasPageView1.TabPages.Contains(radPageViewPartCompanyFormulasConfigurations))
-                        formulasPageView1.TabPages.Remove(radPageViewPartCompanyFormulasConfigurations);
+                    if(formulasPageView.TabPages.Contains(radPageViewPartCompanyFormulasConfigurations))
+                        formulasPageView.TabPages.Remove(radPageViewPartCompanyFormulasConfigurations);
                 }
 
                 if (OpenFormulas())
                 {
-                    var index1 = formulasPageView1.TabPages.Count - 1;
-                    if (!formulasPageView1.TabPages.Contains(radPageViewPartFormulasConfigurations))
-                        formulasPageView1.TabPages.Insert(index1, radPageViewPartFormulasConfigurations);
+                    var index1 = formulasPageView.TabPages.Count - 1;
+                    if (!formulasPageView.TabPages.Contains(radPageViewPartFormulasConfigurations))
+                        formulasPageView.TabPages.Insert(index1, radPageViewPartFormulasConfigurations);
 
                     _listFormulasExportItems = new BindingList<FormulaItem>(formulasExportList.FormulaItems);
                     bindingSourceFormulasExportList.DataSource = _listFormulasExportItems;
@@ -290,8 +290,8 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    if(formulasPageView1.TabPages.Contains(radPageViewPartFormulasConfigurations))
-                        formulasPageView1.TabPages.Remove(radPageViewPartFormulasConfigurations);
+                    if(formulasPageView.TabPages.Contains(radPageViewPartFormulasConfigurations))
+                        formulasPageView.TabPages.Remove(radPageViewPartFormulasConfigurations);
                 }
 
                 #endregion
@@ -303,7 +303,7 @@ namespace TeamMateVSTO.Forms.Common
                 settingsTopRadTabStrip.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
                 commentTopRadTabStrip.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
                 normalizationTopRadTabStrip.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
-                formulasPageView1.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
+                formulasPageView.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
 
                 _listBindingSource = new BindingList<PropertyGroupDate>(Model.Utils.Clone(settings.groupDates));
                 userConfigDataGrid.AutoGenerateColumns = false;
@@ -319,17 +319,17 @@ namespace TeamMateVSTO.Forms.Common
 
                 _listBindindSourceNormalisation = new BindingList<PropertyNomalisation>(Model.Utils.Clone(settings.groupNormalisation));
                 normalisationGridView.AutoGenerateColumns = false;
-                mappingGridView.AutoGenerateColumns = false;
-                this.bindingSource2.DataSource = _listBindindSourceNormalisation;
-                normalisationGridView.DataSource = this.bindingSource2;
-                mappingGridView.DataBindings.Add("SelectedValue", this.bindingSource2, "Target");
+                normalisationTargetGridView.AutoGenerateColumns = false;
+                this.normalisationListsBindingSource.DataSource = _listBindindSourceNormalisation;
+                normalisationGridView.DataSource = this.normalisationListsBindingSource;
+                normalisationTargetGridView.DataBindings.Add("SelectedValue", this.normalisationListsBindingSource, "Target");
 
                 _listBindingSourceMapping = new BindingList<PropertyNomalisation>(Model.Utils.Clone(settings.groupMapping));
-                normalisationGridView1.AutoGenerateColumns = false;
-                mappingGridView1.AutoGenerateColumns = false;
-                bindingSource3.DataSource = _listBindingSourceMapping;
-                normalisationGridView1.DataSource = bindingSource3;
-                mappingGridView1.DataBindings.Add("SelectedValue", bindingSource3, "Target");
+                mappingListsGridView.AutoGenerateColumns = false;
+                mappingTargetGridView.AutoGenerateColumns = false;
+                mappingListsBindingSource.DataSource = _listBindingSourceMapping;
+                mappingListsGridView.DataSource = mappingListsBindingSource;
+                mappingTargetGridView.DataBindings.Add("SelectedValue", mappingListsBindingSource, "Target");
 
                 // Unlike the date, normalisation and mapping lists, comments are bound to the
                 // settings list itself with no clone, so grid edits change

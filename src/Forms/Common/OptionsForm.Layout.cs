@@ -134,7 +134,7 @@ namespace TeamMateVSTO.Forms.Common
             cap5000 = Flow(generalPage, new OwnTextBox(), 200, 20);
             Flow(generalPage, new Label(), 240, 20, "Default database folder", true);
             defaultDatabaseFolderTextBox = databaseFolderTextBox = Flow(generalPage, new TextBox(), 300, 20);
-            AddButton(generalPage, "Browse...", button1_Click);
+            AddButton(generalPage, "Browse...", browseDatabaseFolderButton_Click);
 
             var largeFileGroupBox = Flow(generalPage, new GroupBox(), 380, 110, "Large files", true);
             customPercentRadioButton = Flow(largeFileGroupBox, new RadioButton(), 170, 22, "Custom percent");
@@ -232,7 +232,7 @@ namespace TeamMateVSTO.Forms.Common
 
             #region Normalisation
             var normalisationPage = Page(mainTabControl, "Normalisation");
-            bindingSource2 = userNormalisationBindingSource = new BindingSource(components);
+            normalisationListsBindingSource = userNormalisationBindingSource = new BindingSource(components);
             bindingSourceNormalisationCompany = companyNormalisationBindingSource = new BindingSource(components);
             bindingSourceNormalisationTC = tmaNormalisationBindingSource = new BindingSource(components);
             normalisationTabControl = normalizationTopRadTabStrip = new TabControl();
@@ -243,7 +243,7 @@ namespace TeamMateVSTO.Forms.Common
             normalizationTopRadTabStrip.SelectedIndexChanged += tabUCTNormalize_SelectedIndexChanged;
             normaliseListRulesDataGridView_ = normalisationRulesGridView = Flow(normalisationPage, Detail(Detail(new OwnDataGridView(), "Name", "Find"), "Value", "Replace"), 370, 250);
             normalisationRulesGridView.DataSourceChanged += NormaliseListRulesDataGridView__DataSourceChanged;
-            mappingGridView = new DataGridView();
+            normalisationTargetGridView = new DataGridView();
             Flow(normalisationPage, new Label(), 80, 20, "Find", true);
             normaliseFindTextBox = Flow(normalisationPage, new TextBox(), 150, 20);
             Flow(normalisationPage, new Label(), 80, 20, "Replace");
@@ -262,17 +262,17 @@ namespace TeamMateVSTO.Forms.Common
 
             #region Mapping
             var mappingPage = Page(mainTabControl, "Mapping");
-            bindingSource3 = userMappingBindingSource = new BindingSource(components);
+            mappingListsBindingSource = userMappingBindingSource = new BindingSource(components);
             bindingSourceMappingCompany = companyMappingBindingSource = new BindingSource(components);
             bindingSourceMappingTC = tmaMappingBindingSource = new BindingSource(components);
             mappingTabControl = mappingTopRadTabStrip = new TabControl();
             ListTabs(mappingPage, mappingTopRadTabStrip,
-                userMappingTabPage = new TabPage(), normalisationGridView1 = userMappingGridView = new OwnDataGridView(),
+                userMappingTabPage = new TabPage(), mappingListsGridView = userMappingGridView = new OwnDataGridView(),
                 mappingCompanyRadTabStripPart = new TabPage(), dataGridViewMappingCompany = companyMappingGridView = new OwnDataGridView(),
                 mappingTCRadTabStripPart = new TabPage(), dataGridViewMappingTC = tmaMappingGridView = new OwnDataGridView());
             mappingTopRadTabStrip.SelectedIndexChanged += tabUCTMapping_SelectedIndexChanged_1;
             mappingRulesGridView = Flow(mappingPage, Detail(Detail(new OwnDataGridView(), "Name", "From"), "Value", "To"), 370, 250);
-            mappingGridView1 = new DataGridView();
+            mappingTargetGridView = new DataGridView();
             Flow(mappingPage, new Label(), 80, 20, "From", true);
             mappingFromTextBox = Flow(mappingPage, new TextBox(), 150, 20);
             Flow(mappingPage, new Label(), 80, 20, "To");
@@ -293,16 +293,16 @@ namespace TeamMateVSTO.Forms.Common
             bindingSourceFormulasItems = new BindingSource(components);
             bindingSourceFormulasCompaniesExportList = new BindingSource(components);
             bindingSourceFormulasExportList = new BindingSource(components);
-            tabControl_ = formulasTabControl = formulasPageView1 = new TabControl();
-            Flow(formulasPage, formulasPageView1, 760, 300);
-            formulaGridView_ = userFormulasGridView = gvFormulas = Fill(Page(formulasPageView1, formulaPage_ = userFormulasTabPage = new TabPage(), "User", "USER"), new OwnDataGridView());
-            standardFormulaGridView_ = companyFormulasGridView = gvFormulasCompanies = Fill(Page(formulasPageView1, radPageViewPartCompanyFormulasConfigurations = new TabPage(), "Company", "COMPANY"), new OwnDataGridView());
-            tmaFormulaGridView_ = tmaFormulasGridView = gvFormulasExportList = Fill(Page(formulasPageView1, radPageViewPartFormulasConfigurations = new TabPage(), "TMA", "TMA"), new OwnDataGridView());
+            tabControl_ = formulasTabControl = formulasPageView = new TabControl();
+            Flow(formulasPage, formulasPageView, 760, 300);
+            formulaGridView_ = userFormulasGridView = gvFormulas = Fill(Page(formulasPageView, formulaPage_ = userFormulasTabPage = new TabPage(), "User", "USER"), new OwnDataGridView());
+            standardFormulaGridView_ = companyFormulasGridView = gvFormulasCompanies = Fill(Page(formulasPageView, radPageViewPartCompanyFormulasConfigurations = new TabPage(), "Company", "COMPANY"), new OwnDataGridView());
+            tmaFormulaGridView_ = tmaFormulasGridView = gvFormulasExportList = Fill(Page(formulasPageView, radPageViewPartFormulasConfigurations = new TabPage(), "TMA", "TMA"), new OwnDataGridView());
             foreach (DataGridView grid in new[] { gvFormulas, gvFormulasCompanies, gvFormulasExportList })
             {
                 Detail(Detail(grid, "Name", "Name"), "Formula", "Formula");
             }
-            formulasPageView1.SelectedIndexChanged += tabFormulaControl_SelectedIndexChanged;
+            formulasPageView.SelectedIndexChanged += tabFormulaControl_SelectedIndexChanged;
             gvFormulas.SelectionChanged += formulaGridView__SelectionChanged;
             gvFormulas.CellContentClick += formulaGridView__CellContentClick;
             addFormulaButton = AddButton(formulasPage, "Add", addFormulaButton__Click);
@@ -329,7 +329,7 @@ namespace TeamMateVSTO.Forms.Common
             AddButton(testsPage, "Modify test", modifyTestButton__Click);
             AddButton(testsPage, "Remove test", remoeTestButton__Click);
             AddButton(testsPage, "Import tests", importTestButton__Click);
-            AddButton(testsPage, "Export tests", importButton__Click);
+            AddButton(testsPage, "Export tests", exportTestsButton__Click);
             #endregion
 
             #region Engagements

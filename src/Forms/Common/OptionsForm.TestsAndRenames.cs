@@ -148,7 +148,7 @@ namespace TeamMateVSTO.Forms.Common
             testsGridView.CurrentCell = testsGridView.Rows[testsGridView.Rows.Count - 1].Cells[0];
         }
 
-        private void importButton__Click(object sender, EventArgs e)
+        private void exportTestsButton__Click(object sender, EventArgs e)
         {
             SelectTestForm testForm = new SelectTestForm(testLibraryItems_.ToList());
             if (!testForm.Init(model_)) return;
