@@ -90,7 +90,7 @@ namespace TeamMateVSTO.Forms.Scheduler
         {
             EventLogHelper.CountlyActvity( "Task Modified", "");
             var scheduler = GetScheduler();
-            var selectedTask = (SchedulerTask) _dg1.Rows[this._dg1.SelectedCells[0].RowIndex].DataBoundItem;
+            var selectedTask = (SchedulerTask) _tasksGridView.Rows[this._tasksGridView.SelectedCells[0].RowIndex].DataBoundItem;
             // The position is taken from the bound list, so the edited task replaces the same
             // entry in place.
             var rowNum = _tasks.IndexOf(selectedTask);
@@ -137,27 +137,27 @@ namespace TeamMateVSTO.Forms.Scheduler
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateForm()
         {
-            using (new DrawingChanges(this._dg1))
+            using (new DrawingChanges(this._tasksGridView))
             {
                 var tasks = GetScheduler();
                 var selectedIndex = -1;
                 // The row index is read before the data source is replaced, because rebinding
                 // clears the selection.
-                if (this._dg1.SelectedRows.Count > 0)
+                if (this._tasksGridView.SelectedRows.Count > 0)
                 {
-                    selectedIndex = this._dg1.SelectedRows[0].Index;
+                    selectedIndex = this._tasksGridView.SelectedRows[0].Index;
                 }
-                this._dg1.AutoGenerateColumns = false;
+                this._tasksGridView.AutoGenerateColumns = false;
                 this._tasks = new OwnSortableBindingList<SchedulerTask>(tasks.Tasks);
 
                 var dataSource = new BindingSource
                 {
                     DataSource = this._tasks,
                 };
-                this._dg1.DataSource = dataSource;
+                this._tasksGridView.DataSource = dataSource;
                 if (selectedIndex >= 0)
                 {
-                    this._dg1.Rows[selectedIndex].Selected = true;
+                    this._tasksGridView.Rows[selectedIndex].Selected = true;
                 }
 
                 // Merges the Windows scheduler folder into the list by task name. A scheduler task
@@ -182,9 +182,9 @@ namespace TeamMateVSTO.Forms.Scheduler
 
                 // Whenever the grid has rows, the first one ends up selected once the merge is
                 // done.
-                if (this._dg1.RowCount > 0)
+                if (this._tasksGridView.RowCount > 0)
                 {
-                    this._dg1.Rows[0].Selected = true;
+                    this._tasksGridView.Rows[0].Selected = true;
                 }
             }
         }
@@ -231,8 +231,8 @@ namespace TeamMateVSTO.Forms.Scheduler
             {
                 this._tasks.Add(dlg.SchedulerTask);
                 // The new row is the last one because Add appends to the bound list.
-                var rowNum = _dg1.Rows.Count - 1;
-                _dg1.Rows[rowNum].Cells[0].Selected = true;
+                var rowNum = _tasksGridView.Rows.Count - 1;
+                _tasksGridView.Rows[rowNum].Cells[0].Selected = true;
 
                 SaveScheduler(dlg.SchedulerTask);
             }
@@ -250,7 +250,7 @@ namespace TeamMateVSTO.Forms.Scheduler
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void pauseButton__Click(object sender, EventArgs e)
         {
-            var task = (SchedulerTask) _dg1.Rows[this._dg1.SelectedCells[0].RowIndex].DataBoundItem;
+            var task = (SchedulerTask) _tasksGridView.Rows[this._tasksGridView.SelectedCells[0].RowIndex].DataBoundItem;
             if (task.Task != null)
             {
                 // Flips the current enabled state of the scheduled task.
@@ -264,7 +264,7 @@ namespace TeamMateVSTO.Forms.Scheduler
         {
             if (ViewsHelper.ShowMessage("Are you sure you want to delete that packet ?", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                var task = (SchedulerTask)_dg1.Rows[this._dg1.SelectedCells[0].RowIndex].DataBoundItem;
+                var task = (SchedulerTask)_tasksGridView.Rows[this._tasksGridView.SelectedCells[0].RowIndex].DataBoundItem;
                 // Only tasks registered in the Windows scheduler are deleted there. Passing true
                 // makes DeleteTask throw if the name is not found.
                 if (task.Task != null)
@@ -281,7 +281,7 @@ namespace TeamMateVSTO.Forms.Scheduler
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void runButton__Click(object sender, EventArgs e)
         {
-            var task = (SchedulerTask)_dg1.Rows[this._dg1.SelectedCells[0].RowIndex].DataBoundItem;
+            var task = (SchedulerTask)_tasksGridView.Rows[this._tasksGridView.SelectedCells[0].RowIndex].DataBoundItem;
             var t = task.Task;
             // A task can be started only when it exists in the Windows scheduler and its state is
             // Ready. Otherwise the user sees a message.
@@ -298,7 +298,7 @@ namespace TeamMateVSTO.Forms.Scheduler
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void listView1_SelectionChanged(object sender, EventArgs e)
+        private void tasksGridView_SelectionChanged(object sender, EventArgs e)
         {
             this.UpdateStatusBtn();
         }
@@ -309,13 +309,13 @@ namespace TeamMateVSTO.Forms.Scheduler
             SchedulerTask task = null;
             bool isEnable;
 
-            if (_dg1.SelectedCells.Count > 0)
+            if (_tasksGridView.SelectedCells.Count > 0)
             {
-                task = (SchedulerTask)_dg1.Rows[this._dg1.SelectedCells[0].RowIndex].DataBoundItem;
+                task = (SchedulerTask)_tasksGridView.Rows[this._tasksGridView.SelectedCells[0].RowIndex].DataBoundItem;
             }
             // With no rows or no selected cell, every per-task button is disabled. This also keeps
             // the code below from reading a null task.
-            if (_tasks.Count == 0 || _dg1.SelectedCells.Count == 0){
+            if (_tasks.Count == 0 || _tasksGridView.SelectedCells.Count == 0){
                 modifyButton_.Enabled = deleteButton_.Enabled = runButton_.Enabled = pauseButton_.Enabled = cLogbutton_.Enabled = false;
             }
             else
@@ -345,7 +345,7 @@ namespace TeamMateVSTO.Forms.Scheduler
         private void cLogbutton__Click(object sender, EventArgs e)
         {
             EventLogHelper.CountlyActvity("SchedulerLogForm", "");
-            var viewLog = new SchedulerLogForm((SchedulerTask)_dg1.Rows[this._dg1.SelectedCells[0].RowIndex].DataBoundItem);
+            var viewLog = new SchedulerLogForm((SchedulerTask)_tasksGridView.Rows[this._tasksGridView.SelectedCells[0].RowIndex].DataBoundItem);
             viewLog.Init(BaseForm.model_, false, true);
             viewLog.Show(this);
         }
@@ -389,7 +389,7 @@ namespace TeamMateVSTO.Forms.Scheduler
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TeamMateVSTO.Forms.Scheduler.SchedulerForm));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            this._dg1 = new System.Windows.Forms.DataGridView();
+            this._tasksGridView = new System.Windows.Forms.DataGridView();
             this.Row0 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Row1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Row2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -402,7 +402,7 @@ namespace TeamMateVSTO.Forms.Scheduler
             this.runButton_ = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             this.cLogbutton_ = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this._dg1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._tasksGridView)).BeginInit();
             this.SuspendLayout();
             // 
             // cancelButton
@@ -413,32 +413,32 @@ namespace TeamMateVSTO.Forms.Scheduler
             this.cancelButton.UseVisualStyleBackColor = true;
             this.cancelButton.Click += new System.EventHandler(this.cancelButton__Click);
             // 
-            // _dg1
+            // _tasksGridView
             // 
-            resources.ApplyResources(this._dg1, "_dg1");
-            this._dg1.AllowDrop = true;
-            this._dg1.AllowUserToAddRows = false;
-            this._dg1.AllowUserToDeleteRows = false;
+            resources.ApplyResources(this._tasksGridView, "_dg1");
+            this._tasksGridView.AllowDrop = true;
+            this._tasksGridView.AllowUserToAddRows = false;
+            this._tasksGridView.AllowUserToDeleteRows = false;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Window;
-            this._dg1.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            this._dg1.BackgroundColor = System.Drawing.SystemColors.Window;
-            this._dg1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this._dg1.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.Disable;
-            this._dg1.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
-            this._dg1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this._dg1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this._tasksGridView.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this._tasksGridView.BackgroundColor = System.Drawing.SystemColors.Window;
+            this._tasksGridView.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this._tasksGridView.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.Disable;
+            this._tasksGridView.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this._tasksGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this._tasksGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Row0,
             this.Row1,
             this.Row2,
             this.Row3});
-            this._dg1.GridColor = System.Drawing.SystemColors.ControlLightLight;
-            this._dg1.MultiSelect = false;
-            this._dg1.Name = "_dg1";
-            this._dg1.ReadOnly = true;
-            this._dg1.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
-            this._dg1.RowHeadersVisible = false;
-            this._dg1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this._dg1.SelectionChanged += new System.EventHandler(this.listView1_SelectionChanged);
+            this._tasksGridView.GridColor = System.Drawing.SystemColors.ControlLightLight;
+            this._tasksGridView.MultiSelect = false;
+            this._tasksGridView.Name = "_dg1";
+            this._tasksGridView.ReadOnly = true;
+            this._tasksGridView.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            this._tasksGridView.RowHeadersVisible = false;
+            this._tasksGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this._tasksGridView.SelectionChanged += new System.EventHandler(this.tasksGridView_SelectionChanged);
             // 
             // Row0
             // 
@@ -535,15 +535,15 @@ namespace TeamMateVSTO.Forms.Scheduler
             this.Controls.Add(this.deleteButton_);
             this.Controls.Add(this.modifyButton_);
             this.Controls.Add(this.newButton_);
-            this.Controls.Add(this._dg1);
+            this.Controls.Add(this._tasksGridView);
             this.Name = "SchedulerForm";
             this.TopMost = true;
-            ((System.ComponentModel.ISupportInitialize)(this._dg1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this._tasksGridView)).EndInit();
             this.ResumeLayout(false);
 
         }
 
-        private System.Windows.Forms.DataGridView _dg1;
+        private System.Windows.Forms.DataGridView _tasksGridView;
         private System.Windows.Forms.Button newButton_;
         private System.Windows.Forms.Button modifyButton_;
         private System.Windows.Forms.Button deleteButton_;

@@ -31,7 +31,7 @@ namespace TeamMateVSTO.Forms.Scheduler
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.listView1 = new System.Windows.Forms.DataGridView();
+            this.logGridView = new System.Windows.Forms.DataGridView();
             this.schedulerDateTimeDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.messageDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.projectTaskDataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -39,37 +39,37 @@ namespace TeamMateVSTO.Forms.Scheduler
             this.fileDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewLinkColumn();
             this.errorDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cancelButton_ = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.listView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.logGridView)).BeginInit();
             this.SuspendLayout();
             // 
-            // listView1
+            // logGridView
             // 
-            this.listView1.AllowDrop = true;
-            this.listView1.AllowUserToAddRows = false;
-            this.listView1.AllowUserToDeleteRows = false;
+            this.logGridView.AllowDrop = true;
+            this.logGridView.AllowUserToAddRows = false;
+            this.logGridView.AllowUserToDeleteRows = false;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Window;
-            this.listView1.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            resources.ApplyResources(this.listView1, "listView1");
-            this.listView1.BackgroundColor = System.Drawing.SystemColors.Window;
-            this.listView1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.listView1.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.Disable;
-            this.listView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.logGridView.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            resources.ApplyResources(this.logGridView, "listView1");
+            this.logGridView.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.logGridView.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.logGridView.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.Disable;
+            this.logGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.schedulerDateTimeDataGridViewTextBoxColumn,
             this.messageDataGridViewTextBoxColumn,
             this.projectTaskDataGridViewTextBoxColumn3,
             this.projectVersionDataGridViewTextBoxColumn3,
             this.fileDataGridViewTextBoxColumn,
             this.errorDataGridViewTextBoxColumn});
-            this.listView1.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
-            this.listView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.listView1.GridColor = System.Drawing.SystemColors.ControlLightLight;
-            this.listView1.Name = "listView1";
-            this.listView1.ReadOnly = true;
-            this.listView1.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
-            this.listView1.RowHeadersVisible = false;
-            this.listView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.listView1.MultiSelect = false;
-            this.listView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.listView1_CellClick);
+            this.logGridView.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.logGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.logGridView.GridColor = System.Drawing.SystemColors.ControlLightLight;
+            this.logGridView.Name = "listView1";
+            this.logGridView.ReadOnly = true;
+            this.logGridView.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            this.logGridView.RowHeadersVisible = false;
+            this.logGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.logGridView.MultiSelect = false;
+            this.logGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.logGridView_CellClick);
             // 
             // schedulerDateTimeDataGridViewTextBoxColumn
             // 
@@ -146,15 +146,15 @@ namespace TeamMateVSTO.Forms.Scheduler
             this.TopMost = true;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.cancelButton_);
-            this.Controls.Add(this.listView1);
+            this.Controls.Add(this.logGridView);
             this.Name = "SchedulerLogForm";
             resources.ApplyResources(this, "$this");
-            ((System.ComponentModel.ISupportInitialize)(this.listView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.logGridView)).EndInit();
             this.ResumeLayout(false);
         }
 
         #endregion
-        private System.Windows.Forms.DataGridView listView1;
+        private System.Windows.Forms.DataGridView logGridView;
         private System.Windows.Forms.Button cancelButton_;
         private System.Windows.Forms.DataGridViewTextBoxColumn schedulerDateTimeDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn messageDataGridViewTextBoxColumn;

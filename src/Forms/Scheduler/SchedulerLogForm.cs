@@ -19,14 +19,14 @@ namespace TeamMateVSTO.Forms.Scheduler
             this.task = task;
         }
 
-        private void listView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void logGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Column 4 is the File link column, counted from zero in the Designer's AddRange
             // order. Reordering the columns breaks this test. A negative RowIndex means the header
             // was clicked, which has no bound item.
             if ((e.ColumnIndex == 4) && (e.RowIndex >= 0))
             {
-                var log = (SchedulerLog)listView1.Rows[e.RowIndex].DataBoundItem;
+                var log = (SchedulerLog)logGridView.Rows[e.RowIndex].DataBoundItem;
                 if (log !=  null && !String.IsNullOrEmpty(log.File) )
                 {
                     // A log entry with no file path is ignored, and a missing file only shows a
