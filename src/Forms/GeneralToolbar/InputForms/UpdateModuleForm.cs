@@ -26,7 +26,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            dataGridView1.DataSource = updates;
+            modulesDataGridView.DataSource = updates;
         }
 
         protected override void OnClosing(CancelEventArgs e)
@@ -44,9 +44,9 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
         private void okButton__Click(object sender, EventArgs e)
         {
             List<CModule> ml = new List<CModule>();
-            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+            foreach (DataGridViewRow row in modulesDataGridView.SelectedRows)
             {
-                ModuleUpdateItem mi = ((ModuleUpdateItem)dataGridView1.Rows[row.Index].DataBoundItem);
+                ModuleUpdateItem mi = ((ModuleUpdateItem)modulesDataGridView.Rows[row.Index].DataBoundItem);
                 // Rows whose status is the ignore text are skipped even when selected.
                 if (mi.Status != MessagesRes.UpdateModuleForm_Ignore)
                 {
@@ -56,7 +56,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
 
             // Count rows are subtracted before comparing; if fewer modules are selected than
             // remain, the warning is shown and nothing is applied.
-            if (dataGridView1.RowCount - Count > ml.Count)
+            if (modulesDataGridView.RowCount - Count > ml.Count)
             {
                 ViewsHelper.ShowMessage(MessagesRes.UpdateModuleForm_Warning, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 DialogResult = DialogResult.None;
@@ -213,14 +213,14 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void selectAllButton_Click(object sender, EventArgs e)
         {
-            dataGridView1.SelectAll();
+            modulesDataGridView.SelectAll();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void clearSelectionButton_Click(object sender, EventArgs e)
         {
-            dataGridView1.ClearSelection();
+            modulesDataGridView.ClearSelection();
         }
 
         #region Form Designer stuff
@@ -241,12 +241,12 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
             label1 = new System.Windows.Forms.Label();
             cancelButton = new System.Windows.Forms.Button();
             okButton = new System.Windows.Forms.Button();
-            dataGridView1 = new System.Windows.Forms.DataGridView();
+            modulesDataGridView = new System.Windows.Forms.DataGridView();
             ModuleName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             Status = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            button1 = new System.Windows.Forms.Button();
-            button2 = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(dataGridView1)).BeginInit();
+            selectAllButton = new System.Windows.Forms.Button();
+            clearSelectionButton = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(modulesDataGridView)).BeginInit();
             SuspendLayout();
             // 
             // label1
@@ -269,25 +269,25 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
             okButton.UseVisualStyleBackColor = true;
             okButton.Click += new System.EventHandler(okButton__Click);
             // 
-            // dataGridView1
+            // modulesDataGridView
             // 
-            dataGridView1.AllowUserToAddRows = false;
-            dataGridView1.AllowUserToDeleteRows = false;
-            dataGridView1.AllowUserToResizeRows = false;
+            modulesDataGridView.AllowUserToAddRows = false;
+            modulesDataGridView.AllowUserToDeleteRows = false;
+            modulesDataGridView.AllowUserToResizeRows = false;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Window;
-            dataGridView1.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            dataGridView1.BackgroundColor = System.Drawing.SystemColors.ControlLightLight;
-            dataGridView1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            dataGridView1.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.Disable;
-            dataGridView1.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
-            dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { ModuleName, Status });
-            resources.ApplyResources(dataGridView1, "dataGridView1");
-            dataGridView1.GridColor = System.Drawing.SystemColors.ControlLightLight;
-            dataGridView1.Name = "dataGridView1";
-            dataGridView1.ReadOnly = true;
-            dataGridView1.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
-            dataGridView1.RowHeadersVisible = false;
-            dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            modulesDataGridView.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            modulesDataGridView.BackgroundColor = System.Drawing.SystemColors.ControlLightLight;
+            modulesDataGridView.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            modulesDataGridView.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.Disable;
+            modulesDataGridView.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            modulesDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { ModuleName, Status });
+            resources.ApplyResources(modulesDataGridView, "dataGridView1");
+            modulesDataGridView.GridColor = System.Drawing.SystemColors.ControlLightLight;
+            modulesDataGridView.Name = "dataGridView1";
+            modulesDataGridView.ReadOnly = true;
+            modulesDataGridView.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            modulesDataGridView.RowHeadersVisible = false;
+            modulesDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             // 
             // ModuleName
             // 
@@ -304,41 +304,41 @@ namespace TeamMateVSTO.Forms.GeneralToolbar.InputForms
             Status.Name = "Status";
             Status.ReadOnly = true;
             // 
-            // button1
+            // selectAllButton
             // 
-            resources.ApplyResources(button1, "button1");
-            button1.Name = "button1";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += new System.EventHandler(button1_Click);
+            resources.ApplyResources(selectAllButton, "button1");
+            selectAllButton.Name = "button1";
+            selectAllButton.UseVisualStyleBackColor = true;
+            selectAllButton.Click += new System.EventHandler(selectAllButton_Click);
             // 
-            // button2
+            // clearSelectionButton
             // 
-            resources.ApplyResources(button2, "button2");
-            button2.Name = "button2";
-            button2.UseVisualStyleBackColor = true;
-            button2.Click += new System.EventHandler(button2_Click);
+            resources.ApplyResources(clearSelectionButton, "button2");
+            clearSelectionButton.Name = "button2";
+            clearSelectionButton.UseVisualStyleBackColor = true;
+            clearSelectionButton.Click += new System.EventHandler(clearSelectionButton_Click);
             // 
             // UpdateModuleForm
             // 
             resources.ApplyResources(this, "$this");
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            Controls.Add(button2);
-            Controls.Add(button1);
-            Controls.Add(dataGridView1);
+            Controls.Add(clearSelectionButton);
+            Controls.Add(selectAllButton);
+            Controls.Add(modulesDataGridView);
             Controls.Add(cancelButton);
             Controls.Add(okButton);
             Controls.Add(label1);
             HelpButton = false;
             Name = "UpdateModuleForm";
-            ((System.ComponentModel.ISupportInitialize)(dataGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(modulesDataGridView)).EndInit();
             ResumeLayout(false);
         }
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Button okButton;
-        private System.Windows.Forms.DataGridView dataGridView1;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.DataGridView modulesDataGridView;
+        private System.Windows.Forms.Button selectAllButton;
+        private System.Windows.Forms.Button clearSelectionButton;
         private System.Windows.Forms.DataGridViewTextBoxColumn ModuleName;
         private System.Windows.Forms.DataGridViewTextBoxColumn Status;
         #endregion
