@@ -36,8 +36,8 @@ namespace TeamMateVSTO.Forms.ImportWizard
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            Result.Widht = Utils.ToInt(ownTextBox2.Text);
-            Result.Height = Utils.ToInt(ownTextBox1.Text);
+            Result.Widht = Utils.ToInt(widthTextBox.Text);
+            Result.Height = Utils.ToInt(heightTextBox.Text);
             Result.IsSimpleLayout = simpleDashboardRadioButton.Checked;
             Result.rows = (int)noOfRowUpDown.Value;
             Result.columns = (int)noOfColumnUpDown.Value;
@@ -50,8 +50,8 @@ namespace TeamMateVSTO.Forms.ImportWizard
 
         protected override bool OnInit()
         {
-            ownTextBox2.Text = Result.Widht.ToString();
-            ownTextBox1.Text = Result.Height.ToString();
+            widthTextBox.Text = Result.Widht.ToString();
+            heightTextBox.Text = Result.Height.ToString();
 
             _items.Clear();
             // get width and height of one segment => it measured to pixels
@@ -94,7 +94,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
 
             // Only controls tagged with the number 1 follow the simple/custom choice. Untagged or
             // empty tags do not parse to 1 and stay as they are.
-            foreach (Control cr in ownGroupBox1.Controls)
+            foreach (Control cr in layoutGroupBox.Controls)
                 if (Utils.ToDouble(cr.Tag, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, (CultureInfo)null) == 1)
                 {
                     cr.Enabled = simpleDashboardRadioButton.Checked;
@@ -112,7 +112,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private void UpdateControl()
         {
             // set dashboard layout
-            using (DrawingChanges change = new DrawingChanges(ownGroupBox1.Parent))
+            using (DrawingChanges change = new DrawingChanges(layoutGroupBox.Parent))
             {
                 layoutTable.Controls.Clear();
                 layoutTable.ColumnCount = (int)noOfColumnUpDown.Value;
@@ -155,8 +155,8 @@ namespace TeamMateVSTO.Forms.ImportWizard
 
                 // update control bottom position
                 multipleDashboardRadioButton.Top = layoutTable.Bottom - Utils.DPIScaling(7, null, false);
-                ownGroupBox1.Height = multipleDashboardRadioButton.Bottom + Utils.DPIScaling(22, null, false);
-                ownGroupBox2.Top = ownGroupBox1.Bottom + Utils.DPIScaling(5, null, false);
+                layoutGroupBox.Height = multipleDashboardRadioButton.Bottom + Utils.DPIScaling(22, null, false);
+                sizeGroupBox.Top = layoutGroupBox.Bottom + Utils.DPIScaling(5, null, false);
                 panel1.Height = multipleDashboardRadioButton.Bottom + Utils.DPIScaling(5, null, false);
             }
         }
@@ -294,7 +294,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.cancelButton = new System.Windows.Forms.Button();
             this.okButton = new System.Windows.Forms.Button();
-            this.ownGroupBox1 = new TeamMateVSTO.Controls.OwnGroupBox();
+            this.layoutGroupBox = new TeamMateVSTO.Controls.OwnGroupBox();
             this.layoutTable = new System.Windows.Forms.TableLayoutPanel();
             this.label9 = new TeamMateVSTO.Controls.OwnLabel();
             this.label7 = new TeamMateVSTO.Controls.OwnLabel();
@@ -304,20 +304,20 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.noOfColumnUpDown = new System.Windows.Forms.NumericUpDown();
             this.multipleDashboardRadioButton = new TeamMateVSTO.Controls.OwnRadioButton();
             this.noOfRowUpDown = new System.Windows.Forms.NumericUpDown();
-            this.ownGroupBox2 = new TeamMateVSTO.Controls.OwnGroupBox();
+            this.sizeGroupBox = new TeamMateVSTO.Controls.OwnGroupBox();
             this.checkZoomToFit = new System.Windows.Forms.CheckBox();
-            this.ownTextBox1 = new TeamMateVSTO.Controls.OwnTextBox();
+            this.heightTextBox = new TeamMateVSTO.Controls.OwnTextBox();
             this.label11 = new TeamMateVSTO.Controls.OwnLabel();
-            this.ownTextBox2 = new TeamMateVSTO.Controls.OwnTextBox();
+            this.widthTextBox = new TeamMateVSTO.Controls.OwnTextBox();
             this.label13 = new TeamMateVSTO.Controls.OwnLabel();
             this.gridView = new System.Windows.Forms.DataGridView();
             this.boundRangeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ownGroupBox1.SuspendLayout();
+            this.layoutGroupBox.SuspendLayout();
             this.layoutTable.SuspendLayout();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.noOfColumnUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.noOfRowUpDown)).BeginInit();
-            this.ownGroupBox2.SuspendLayout();
+            this.sizeGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
             this.SuspendLayout();
             // 
@@ -337,17 +337,17 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.okButton.UseVisualStyleBackColor = true;
             this.okButton.Click += new System.EventHandler(this.okButton__Click);
             // 
-            // ownGroupBox1
+            // layoutGroupBox
             // 
-            this.ownGroupBox1.Controls.Add(this.layoutTable);
-            this.ownGroupBox1.Controls.Add(this.label7);
-            this.ownGroupBox1.Controls.Add(this.label10);
-            this.ownGroupBox1.Controls.Add(this.panel1);
-            this.ownGroupBox1.EnableOnForm = false;
-            resources.ApplyResources(this.ownGroupBox1, "ownGroupBox1");
-            this.ownGroupBox1.Name = "ownGroupBox1";
-            this.ownGroupBox1.TabStop = false;
-            this.ownGroupBox1.VisibleOnForm = false;
+            this.layoutGroupBox.Controls.Add(this.layoutTable);
+            this.layoutGroupBox.Controls.Add(this.label7);
+            this.layoutGroupBox.Controls.Add(this.label10);
+            this.layoutGroupBox.Controls.Add(this.panel1);
+            this.layoutGroupBox.EnableOnForm = false;
+            resources.ApplyResources(this.layoutGroupBox, "ownGroupBox1");
+            this.layoutGroupBox.Name = "ownGroupBox1";
+            this.layoutGroupBox.TabStop = false;
+            this.layoutGroupBox.VisibleOnForm = false;
             // 
             // ownLabel2
             // 
@@ -452,18 +452,18 @@ namespace TeamMateVSTO.Forms.ImportWizard
             0,
             0});
             // 
-            // ownGroupBox2
+            // sizeGroupBox
             // 
-            this.ownGroupBox2.Controls.Add(this.checkZoomToFit);
-            this.ownGroupBox2.Controls.Add(this.ownTextBox1);
-            this.ownGroupBox2.Controls.Add(this.label11);
-            this.ownGroupBox2.Controls.Add(this.ownTextBox2);
-            this.ownGroupBox2.Controls.Add(this.label13);
-            this.ownGroupBox2.EnableOnForm = false;
-            resources.ApplyResources(this.ownGroupBox2, "ownGroupBox2");
-            this.ownGroupBox2.Name = "ownGroupBox2";
-            this.ownGroupBox2.TabStop = false;
-            this.ownGroupBox2.VisibleOnForm = false;
+            this.sizeGroupBox.Controls.Add(this.checkZoomToFit);
+            this.sizeGroupBox.Controls.Add(this.heightTextBox);
+            this.sizeGroupBox.Controls.Add(this.label11);
+            this.sizeGroupBox.Controls.Add(this.widthTextBox);
+            this.sizeGroupBox.Controls.Add(this.label13);
+            this.sizeGroupBox.EnableOnForm = false;
+            resources.ApplyResources(this.sizeGroupBox, "ownGroupBox2");
+            this.sizeGroupBox.Name = "ownGroupBox2";
+            this.sizeGroupBox.TabStop = false;
+            this.sizeGroupBox.VisibleOnForm = false;
             // 
             // checkZoomToFit
             // 
@@ -471,17 +471,17 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.checkZoomToFit.Name = "checkZoomToFit";
             this.checkZoomToFit.UseVisualStyleBackColor = true;
             // 
-            // ownTextBox1
+            // heightTextBox
             // 
-            resources.ApplyResources(this.ownTextBox1, "ownTextBox1");
-            this.ownTextBox1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
-            this.ownTextBox1.EnableOnForm = true;
-            this.ownTextBox1.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.ownTextBox1.Name = "ownTextBox1";
-            this.ownTextBox1.Type = TeamMateVSTO.Model.DataType.Numeric;
-            this.ownTextBox1.UseErrorProvider = true;
-            this.ownTextBox1.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.NumericPositiveRequired;
-            this.ownTextBox1.VisibleOnForm = true;
+            resources.ApplyResources(this.heightTextBox, "ownTextBox1");
+            this.heightTextBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
+            this.heightTextBox.EnableOnForm = true;
+            this.heightTextBox.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.heightTextBox.Name = "ownTextBox1";
+            this.heightTextBox.Type = TeamMateVSTO.Model.DataType.Numeric;
+            this.heightTextBox.UseErrorProvider = true;
+            this.heightTextBox.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.NumericPositiveRequired;
+            this.heightTextBox.VisibleOnForm = true;
             // 
             // label11
             // 
@@ -490,17 +490,17 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.label11.Name = "label11";
             this.label11.VisibleOnForm = false;
             // 
-            // ownTextBox2
+            // widthTextBox
             // 
-            resources.ApplyResources(this.ownTextBox2, "ownTextBox2");
-            this.ownTextBox2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
-            this.ownTextBox2.EnableOnForm = true;
-            this.ownTextBox2.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.ownTextBox2.Name = "ownTextBox2";
-            this.ownTextBox2.Type = TeamMateVSTO.Model.DataType.Numeric;
-            this.ownTextBox2.UseErrorProvider = true;
-            this.ownTextBox2.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.NumericPositiveRequired;
-            this.ownTextBox2.VisibleOnForm = true;
+            resources.ApplyResources(this.widthTextBox, "ownTextBox2");
+            this.widthTextBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
+            this.widthTextBox.EnableOnForm = true;
+            this.widthTextBox.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.widthTextBox.Name = "ownTextBox2";
+            this.widthTextBox.Type = TeamMateVSTO.Model.DataType.Numeric;
+            this.widthTextBox.UseErrorProvider = true;
+            this.widthTextBox.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.NumericPositiveRequired;
+            this.widthTextBox.VisibleOnForm = true;
             // 
             // label13
             // 
@@ -549,28 +549,28 @@ namespace TeamMateVSTO.Forms.ImportWizard
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gridView);
-            this.Controls.Add(this.ownGroupBox2);
-            this.Controls.Add(this.ownGroupBox1);
+            this.Controls.Add(this.sizeGroupBox);
+            this.Controls.Add(this.layoutGroupBox);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.okButton);
             this.Name = "Analytics";
-            this.ownGroupBox1.ResumeLayout(false);
-            this.ownGroupBox1.PerformLayout();
+            this.layoutGroupBox.ResumeLayout(false);
+            this.layoutGroupBox.PerformLayout();
             this.layoutTable.ResumeLayout(false);
             this.layoutTable.PerformLayout();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.noOfColumnUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.noOfRowUpDown)).EndInit();
-            this.ownGroupBox2.ResumeLayout(false);
-            this.ownGroupBox2.PerformLayout();
+            this.sizeGroupBox.ResumeLayout(false);
+            this.sizeGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
             this.ResumeLayout(false);
         }
 
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Button okButton;
-        private TeamMateVSTO.Controls.OwnGroupBox ownGroupBox1;
+        private TeamMateVSTO.Controls.OwnGroupBox layoutGroupBox;
         private System.Windows.Forms.TableLayoutPanel layoutTable;
         private System.Windows.Forms.NumericUpDown noOfColumnUpDown;
         private System.Windows.Forms.NumericUpDown noOfRowUpDown;
@@ -578,10 +578,10 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private TeamMateVSTO.Controls.OwnLabel label10;
         private TeamMateVSTO.Controls.OwnRadioButton multipleDashboardRadioButton;
         private TeamMateVSTO.Controls.OwnRadioButton simpleDashboardRadioButton;
-        private TeamMateVSTO.Controls.OwnGroupBox ownGroupBox2;
-        private TeamMateVSTO.Controls.OwnTextBox ownTextBox1;
+        private TeamMateVSTO.Controls.OwnGroupBox sizeGroupBox;
+        private TeamMateVSTO.Controls.OwnTextBox heightTextBox;
         private TeamMateVSTO.Controls.OwnLabel label11;
-        private TeamMateVSTO.Controls.OwnTextBox ownTextBox2;
+        private TeamMateVSTO.Controls.OwnTextBox widthTextBox;
         private TeamMateVSTO.Controls.OwnLabel label13;
         private TeamMateVSTO.Controls.OwnLabel label9;
         private System.Windows.Forms.DataGridView gridView;
