@@ -75,7 +75,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             disableRadio.TabStop = true;
             disableRadio.UseVisualStyleBackColor = true;
             disableRadio.VisibleOnForm = true;
-            disableRadio.CheckedChanged += new System.EventHandler(ownRadioButton1_CheckedChanged);
+            disableRadio.CheckedChanged += new System.EventHandler(orderRadio_CheckedChanged);
             // 
             // orderRadio
             // 
@@ -84,7 +84,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             orderRadio.Name = dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(28840);
             orderRadio.UseVisualStyleBackColor = true;
             orderRadio.VisibleOnForm = true;
-            orderRadio.CheckedChanged += new System.EventHandler(ownRadioButton1_CheckedChanged);
+            orderRadio.CheckedChanged += new System.EventHandler(orderRadio_CheckedChanged);
             // 
             // panel1
             // 

@@ -39,7 +39,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             // Setting Checked above raises CheckedChanged only when the value changes, so call the
             // handler directly to make sure the panel state matches the radio buttons on first
             // show.
-            ownRadioButton1_CheckedChanged(null, null);
+            orderRadio_CheckedChanged(null, null);
 
             return base.OnInit();
         }
@@ -84,7 +84,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         {
         }
 
-        private void ownRadioButton1_CheckedChanged(object sender, EventArgs e)
+        private void orderRadio_CheckedChanged(object sender, EventArgs e)
         {
             panel1.Enabled = orderRadio.Checked;
         }
@@ -160,27 +160,27 @@ namespace TeamMateVSTO.Forms.ImportWizard
 
         private void fieldGridView_EnabledChanged(object sender, EventArgs e)
         {
-            var sender2 = sender as DataGridView;
-            if (sender2.Enabled)
+            var grid = sender as DataGridView;
+            if (grid.Enabled)
             {
-                sender2.DefaultCellStyle.BackColor = SystemColors.Window;
-                sender2.DefaultCellStyle.ForeColor = SystemColors.ControlText;
-                sender2.ColumnHeadersDefaultCellStyle.BackColor = SystemColors.Window;
-                sender2.ColumnHeadersDefaultCellStyle.ForeColor = SystemColors.ControlText;
-                sender2.ReadOnly = false;
-                sender2.EnableHeadersVisualStyles = true;
+                grid.DefaultCellStyle.BackColor = SystemColors.Window;
+                grid.DefaultCellStyle.ForeColor = SystemColors.ControlText;
+                grid.ColumnHeadersDefaultCellStyle.BackColor = SystemColors.Window;
+                grid.ColumnHeadersDefaultCellStyle.ForeColor = SystemColors.ControlText;
+                grid.ReadOnly = false;
+                grid.EnableHeadersVisualStyles = true;
             }
             else
             {
-                sender2.DefaultCellStyle.BackColor = SystemColors.Control;
-                sender2.DefaultCellStyle.ForeColor = SystemColors.GrayText;
-                sender2.ColumnHeadersDefaultCellStyle.BackColor = SystemColors.Control;
-                sender2.ColumnHeadersDefaultCellStyle.ForeColor = SystemColors.GrayText;
+                grid.DefaultCellStyle.BackColor = SystemColors.Control;
+                grid.DefaultCellStyle.ForeColor = SystemColors.GrayText;
+                grid.ColumnHeadersDefaultCellStyle.BackColor = SystemColors.Control;
+                grid.ColumnHeadersDefaultCellStyle.ForeColor = SystemColors.GrayText;
                 // Clearing the current cell removes the selection highlight while the grid is
                 // disabled.
-                sender2.CurrentCell = null;
-                sender2.ReadOnly = true;
-                sender2.EnableHeadersVisualStyles = false;
+                grid.CurrentCell = null;
+                grid.ReadOnly = true;
+                grid.EnableHeadersVisualStyles = false;
             }
         }
 
