@@ -170,8 +170,7 @@ namespace TeamMateVSTO.Forms.Common
         private void OptionsForm_Load(object sender, System.EventArgs e)
         {
             // A copy of the control is added to this form's controls when the form loads.
-            System.Windows.Forms.Control clone = Utils.Clone(templateControl);
-            this.Controls.Add(clone);
+            this.Controls.Add(Utils.Clone(templateControl));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -144,8 +144,7 @@ namespace TeamMateVSTO.Forms.Common
 							// When nothing was collected, no file is written rather than one
 							// holding an empty list.
 							if(listSettings.listNormalisation.Count>0){
-								Type type = typeof(ListPropertyNormalisation);
-								XmlSerializer xmlSerializer = new XmlSerializer(type);
+								XmlSerializer xmlSerializer = new XmlSerializer(typeof(ListPropertyNormalisation));
 
 								using (FileStream ms = File.Create(dialog.FileName))
 									xmlSerializer.Serialize(ms, listSettings);
@@ -169,8 +168,7 @@ namespace TeamMateVSTO.Forms.Common
 			// does not shift the indices still to be read.
 			for (int i = lstIndex.Count - 1; i >= 0; i--)
 			{
-				DataGridViewRow dgvr = normalisationRulesGridView.Rows[lstIndex[i]];
-				lstRows.Add(dgvr);
+				lstRows.Add(normalisationRulesGridView.Rows[lstIndex[i]]);
 			}
 
 			foreach (DataGridViewRow row in lstRows)

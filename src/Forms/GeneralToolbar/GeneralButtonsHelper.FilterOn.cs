@@ -28,8 +28,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                         {
                             // AutoFilterMode reports whether the sheet shows filter arrows, not
                             // whether any rows are filtered.
-                            bool IsAutofilter = worksheet.AutoFilterMode;
-                            return IsAutofilter;
+                            return worksheet.AutoFilterMode;
                         }
                         else
                             return false;

@@ -91,8 +91,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 
             for (int i = 0; i < extractLst.Count; i++)
             {
-                var item = extractLst[i];
-                parammerCopy.Add(item);
+                parammerCopy.Add(extractLst[i]);
             }
 
             // Update status

@@ -241,8 +241,7 @@ namespace TeamMateVSTO.Forms.Scheduler
             }
             // The name is quoted so that a task name containing spaces reaches `Scheduler.exe` as
             // a single argument.
-            string tmpString = "\"" + this.SchedulerTask.Name + "\"";
-            _action = new ExecAction(Path.Combine(AddInModel.GetAppInstalledPath(), "Scheduler.exe"), tmpString, null);
+            _action = new ExecAction(Path.Combine(AddInModel.GetAppInstalledPath(), "Scheduler.exe"), "\"" + this.SchedulerTask.Name + "\"", null);
 
             // Control values must be pushed into `_Trigger` before `ReadTrigger` copies them back
             // into the model.
