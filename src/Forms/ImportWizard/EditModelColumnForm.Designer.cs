@@ -27,7 +27,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private TeamMateVSTO.Controls.OwnButton orderFieldButton;
         private TeamMateVSTO.Controls.OwnDataGridView dataGridView;
         private TeamMateVSTO.Controls.OwnButton cancelButton;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox helpPictureBox;
 
         private void InitializeComponent()
         {
@@ -38,7 +38,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.maskMarkerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.asSelectedMarkerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.helpPictureBox = new System.Windows.Forms.PictureBox();
             this.saveButton = new TeamMateVSTO.Controls.OwnButton();
             this.markersGroupBox = new System.Windows.Forms.GroupBox();
             this.orderFieldButton = new TeamMateVSTO.Controls.OwnButton();
@@ -59,7 +59,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cancelButton = new TeamMateVSTO.Controls.OwnButton();
             this.cmMark.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.helpPictureBox)).BeginInit();
             this.markersGroupBox.SuspendLayout();
             this.sourceGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ColumnMarkerUpDown)).BeginInit();
@@ -93,11 +93,11 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.asSelectedMarkerToolStripMenuItem.Tag = "mkfie";
             this.asSelectedMarkerToolStripMenuItem.Click += new System.EventHandler(this.markFieldsMenuItem_Click);
 
-            resources.ApplyResources(this.pictureBox1, "pictureBox1");
-            this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Help;
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+            resources.ApplyResources(this.helpPictureBox, "pictureBox1");
+            this.helpPictureBox.Cursor = System.Windows.Forms.Cursors.Help;
+            this.helpPictureBox.Name = "pictureBox1";
+            this.helpPictureBox.TabStop = false;
+            this.helpPictureBox.Click += new System.EventHandler(this.helpPictureBox_Click);
 
             resources.ApplyResources(this.saveButton, "saveButton");
             this.saveButton.EnableOnForm = false;
@@ -108,7 +108,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
 
             resources.ApplyResources(this.markersGroupBox, "markersGroupBox");
             this.markersGroupBox.Controls.Add(this.orderFieldButton);
-            this.markersGroupBox.Controls.Add(this.pictureBox1);
+            this.markersGroupBox.Controls.Add(this.helpPictureBox);
             this.markersGroupBox.Controls.Add(this.autoGenButton);
             this.markersGroupBox.Controls.Add(this.defButton);
             this.markersGroupBox.Controls.Add(this.settingsButton);
@@ -250,7 +250,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EditModelColumnForm_FormClosing);
             this.cmMark.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.helpPictureBox)).EndInit();
             this.markersGroupBox.ResumeLayout(false);
             this.sourceGroupBox.ResumeLayout(false);
             this.sourceGroupBox.PerformLayout();

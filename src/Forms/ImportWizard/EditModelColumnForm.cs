@@ -758,7 +758,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             __model_.Lines.UnLoad();
         }
 
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void helpPictureBox_Click(object sender, EventArgs e)
         {
             OnHelpButtonClicked(sender, null);
         }

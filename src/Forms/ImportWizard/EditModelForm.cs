@@ -46,7 +46,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private ToolStripMenuItem maskMarkerToolStripMenuItem;
         private GroupBox fieldsGroupBox;
         private TreeView fieldTreeView;
-        private PictureBox pictureBox1;
+        private PictureBox helpPictureBox;
         private OwnButton addMarkerButton;
         private OwnButton deleteButton;
         private OwnButton addFieldsButton;
@@ -869,7 +869,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.SettingsButton__Click(sender, e);
         }
 
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void helpPictureBox_Click(object sender, EventArgs e)
         {
             this.OnHelpButtonClicked(sender, null);
         }
@@ -1083,7 +1083,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.OrderFieldButton = new OwnButton();
             this.settingsButton = new OwnButton();
             this.deleteButton = new OwnButton();
-            this.pictureBox1 = new PictureBox();
+            this.helpPictureBox = new PictureBox();
             this.addFieldsButton = new OwnButton();
             this.copyButton = new OwnButton();
             this.addMarkerButton = new OwnButton();
@@ -1092,7 +1092,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.contextMenu.SuspendLayout();
             this.fieldQualifierPanel.SuspendLayout();
             this.fieldsGroupBox.SuspendLayout();
-            ((ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((ISupportInitialize)(this.helpPictureBox)).BeginInit();
             this.SuspendLayout();
             // 
             // contextMenu
@@ -1229,7 +1229,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.fieldsGroupBox.Controls.Add(this.OrderFieldButton);
             this.fieldsGroupBox.Controls.Add(this.settingsButton);
             this.fieldsGroupBox.Controls.Add(this.deleteButton);
-            this.fieldsGroupBox.Controls.Add(this.pictureBox1);
+            this.fieldsGroupBox.Controls.Add(this.helpPictureBox);
             this.fieldsGroupBox.Controls.Add(this.addFieldsButton);
             this.fieldsGroupBox.Controls.Add(this.copyButton);
             this.fieldsGroupBox.Controls.Add(this.addMarkerButton);
@@ -1290,13 +1290,13 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.deleteButton.VisibleOnForm = false;
             this.deleteButton.Click += new EventHandler(this.deleteButton__Click);
             // 
-            // pictureBox1
+            // helpPictureBox
             // 
-            resources.ApplyResources(this.pictureBox1, "pictureBox1");
-            this.pictureBox1.Cursor = Cursors.Help;
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.Click += new EventHandler(this.pictureBox1_Click);
+            resources.ApplyResources(this.helpPictureBox, "pictureBox1");
+            this.helpPictureBox.Cursor = Cursors.Help;
+            this.helpPictureBox.Name = "pictureBox1";
+            this.helpPictureBox.TabStop = false;
+            this.helpPictureBox.Click += new EventHandler(this.helpPictureBox_Click);
             // 
             // addFieldsButton
             // 
@@ -1369,7 +1369,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.fieldQualifierPanel.ResumeLayout(false);
             this.fieldsGroupBox.ResumeLayout(false);
             this.fieldsGroupBox.PerformLayout();
-            ((ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((ISupportInitialize)(this.helpPictureBox)).EndInit();
             this.ResumeLayout(false);
         }
     }

@@ -138,7 +138,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void padRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             UpdateExample();
         }
@@ -837,7 +837,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             padRadioButton.Name = "padRadioButton";
             padRadioButton.TabStop = true;
             padRadioButton.UseVisualStyleBackColor = true;
-            padRadioButton.CheckedChanged += new EventHandler(radioButton1_CheckedChanged);
+            padRadioButton.CheckedChanged += new EventHandler(padRadioButton_CheckedChanged);
             // 
             // trimRadioButton
             // 
