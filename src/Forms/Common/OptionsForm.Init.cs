@@ -144,11 +144,11 @@ namespace TeamMateVSTO.Forms.Common
                 else
                 {
                     // The shared tab goes before the last page, which is read before the insert.
-                    // With four pages, index1 is 3 and the tab lands just ahead of the page that
+                    // With four pages, lastTabIndex is 3 and the tab lands just ahead of the page that
                     // was last.
-                    var index1 = settingsTopRadTabStrip.TabPages.Count - 1;
+                    var lastTabIndex = settingsTopRadTabStrip.TabPages.Count - 1;
                     if (!settingsTopRadTabStrip.TabPages.Contains(radTabStripPartTCDatesSettings))
-                        settingsTopRadTabStrip.TabPages.Insert(index1, radTabStripPartTCDatesSettings);
+                        settingsTopRadTabStrip.TabPages.Insert(lastTabIndex, radTabStripPartTCDatesSettings);
 
                     _listDatesTCItems = new BindingList<PropertyGroupDate>(inputTCConfiguration.listGroupDate);
                     bindingSourceDatesTC.DataSource = _listDatesTCItems;
@@ -179,9 +179,9 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    var index1 = commentTopRadTabStrip.TabPages.Count - 1;
+                    var lastTabIndex = commentTopRadTabStrip.TabPages.Count - 1;
                     if (!commentTopRadTabStrip.TabPages.Contains(radTabStripPartTCWordsSettings))
-                        commentTopRadTabStrip.TabPages.Insert(index1, radTabStripPartTCWordsSettings);
+                        commentTopRadTabStrip.TabPages.Insert(lastTabIndex, radTabStripPartTCWordsSettings);
 
                     _listCommentsTCItems = new BindingList<PropertyComments>(inputTCCommentsConfiguration.listComments);
                     bindingSourceCommentsTC.DataSource = _listCommentsTCItems;
@@ -215,9 +215,9 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    var index1 = normalizationTopRadTabStrip.TabPages.Count - 1;
+                    var lastTabIndex = normalizationTopRadTabStrip.TabPages.Count - 1;
                     if (!normalizationTopRadTabStrip.TabPages.Contains(normalisationTCRadTabStripPart))
-                        normalizationTopRadTabStrip.TabPages.Insert(index1, normalisationTCRadTabStripPart);
+                        normalizationTopRadTabStrip.TabPages.Insert(lastTabIndex, normalisationTCRadTabStripPart);
 
                     _listNormalisationTCItems = new BindingList<PropertyNomalisation>(Model.Utils.Clone(tmaNormalisation));
                     bindingSourceNormalisationTC.DataSource = _listNormalisationTCItems;
@@ -248,9 +248,9 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    var index1 = mappingTopRadTabStrip.TabPages.Count - 1;
+                    var lastTabIndex = mappingTopRadTabStrip.TabPages.Count - 1;
                     if (!mappingTopRadTabStrip.TabPages.Contains(mappingTCRadTabStripPart))
-                        mappingTopRadTabStrip.TabPages.Insert(index1, mappingTCRadTabStripPart);
+                        mappingTopRadTabStrip.TabPages.Insert(lastTabIndex, mappingTCRadTabStripPart);
 
                     _listMappingTCItems = new BindingList<PropertyNomalisation>(Model.Utils.Clone(tmaMappingLst));
                     bindingSourceMappingTC.DataSource = _listMappingTCItems;
@@ -278,9 +278,9 @@ namespace TeamMateVSTO.Forms.Common
 
                 if (OpenFormulas())
                 {
-                    var index1 = formulasPageView.TabPages.Count - 1;
+                    var lastTabIndex = formulasPageView.TabPages.Count - 1;
                     if (!formulasPageView.TabPages.Contains(radPageViewPartFormulasConfigurations))
-                        formulasPageView.TabPages.Insert(index1, radPageViewPartFormulasConfigurations);
+                        formulasPageView.TabPages.Insert(lastTabIndex, radPageViewPartFormulasConfigurations);
 
                     _listFormulasExportItems = new BindingList<FormulaItem>(formulasExportList.FormulaItems);
                     bindingSourceFormulasExportList.DataSource = _listFormulasExportItems;

@@ -215,10 +215,10 @@ namespace TeamMateVSTO.Forms.Common
                 // three are decoded here before the group is added; an imported file must use the
                 // same encoding.
                 current.GroupName = Utils.Base64ToString(current.GroupName);
-                foreach (DateData current2 in current.LstRules)
+                foreach (DateData rule in current.LstRules)
                 {
-                    current2.Name = Utils.Base64ToString(current2.Name);
-                    current2.Value = Utils.Base64ToString(current2.Value);
+                    rule.Name = Utils.Base64ToString(rule.Name);
+                    rule.Value = Utils.Base64ToString(rule.Value);
                 }
                 userMappingLists.Add(current);
             }
