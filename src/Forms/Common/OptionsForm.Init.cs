@@ -144,11 +144,11 @@ namespace TeamMateVSTO.Forms.Common
                 else
                 {
                     // The shared tab goes before the last page, which is read before the insert.
-                    // With four pages, index1 is 3 and the tab lands just ahead of the page that
+                    // With four pages, lastTabIndex is 3 and the tab lands just ahead of the page that
                     // was last.
-                    var index1 = settingsTopRadTabStrip.TabPages.Count - 1;
+                    var lastTabIndex = settingsTopRadTabStrip.TabPages.Count - 1;
                     if (!settingsTopRadTabStrip.TabPages.Contains(radTabStripPartTCDatesSettings))
-                        settingsTopRadTabStrip.TabPages.Insert(index1, radTabStripPartTCDatesSettings);
+                        settingsTopRadTabStrip.TabPages.Insert(lastTabIndex, radTabStripPartTCDatesSettings);
 
                     _listDatesTCItems = new BindingList<PropertyGroupDate>(inputTCConfiguration.listGroupDate);
                     bindingSourceDatesTC.DataSource = _listDatesTCItems;
@@ -179,9 +179,9 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    var index1 = commentTopRadTabStrip.TabPages.Count - 1;
+                    var lastTabIndex = commentTopRadTabStrip.TabPages.Count - 1;
                     if (!commentTopRadTabStrip.TabPages.Contains(radTabStripPartTCWordsSettings))
-                        commentTopRadTabStrip.TabPages.Insert(index1, radTabStripPartTCWordsSettings);
+                        commentTopRadTabStrip.TabPages.Insert(lastTabIndex, radTabStripPartTCWordsSettings);
 
                     _listCommentsTCItems = new BindingList<PropertyComments>(inputTCCommentsConfiguration.listComments);
                     bindingSourceCommentsTC.DataSource = _listCommentsTCItems;
@@ -215,9 +215,9 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    var index1 = normalizationTopRadTabStrip.TabPages.Count - 1;
+                    var lastTabIndex = normalizationTopRadTabStrip.TabPages.Count - 1;
                     if (!normalizationTopRadTabStrip.TabPages.Contains(normalisationTCRadTabStripPart))
-                        normalizationTopRadTabStrip.TabPages.Insert(index1, normalisationTCRadTabStripPart);
+                        normalizationTopRadTabStrip.TabPages.Insert(lastTabIndex, normalisationTCRadTabStripPart);
 
                     _listNormalisationTCItems = new BindingList<PropertyNomalisation>(Model.Utils.Clone(tmaNormalisation));
                     bindingSourceNormalisationTC.DataSource = _listNormalisationTCItems;
@@ -248,9 +248,9 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    var index1 = mappingTopRadTabStrip.TabPages.Count - 1;
+                    var lastTabIndex = mappingTopRadTabStrip.TabPages.Count - 1;
                     if (!mappingTopRadTabStrip.TabPages.Contains(mappingTCRadTabStripPart))
-                        mappingTopRadTabStrip.TabPages.Insert(index1, mappingTCRadTabStripPart);
+                        mappingTopRadTabStrip.TabPages.Insert(lastTabIndex, mappingTCRadTabStripPart);
 
                     _listMappingTCItems = new BindingList<PropertyNomalisation>(Model.Utils.Clone(tmaMappingLst));
                     bindingSourceMappingTC.DataSource = _listMappingTCItems;
@@ -262,8 +262,8 @@ namespace TeamMateVSTO.Forms.Common
                 #region Formulas Settings
                 if (OpenCompanyFormulas())
                 {
-                    if (!formulasPageView1.TabPages.Contains(radPageViewPartCompanyFormulasConfigurations))
-                        formulasPageView1.TabPages.Insert(1, radPageViewPartCompanyFormulasConfigurations);
+                    if (!formulasPageView.TabPages.Contains(radPageViewPartCompanyFormulasConfigurations))
+                        formulasPageView.TabPages.Insert(1, radPageViewPartCompanyFormulasConfigurations);
 
                     _listFormulasCompanyExportItems = new BindingList<FormulaItem>(formulasCompanyExportList.FormulaItems);
                     bindingSourceFormulasCompaniesExportList.DataSource = _listFormulasCompanyExportItems;
@@ -272,15 +272,15 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    if(formulasPageView1.TabPages.Contains(radPageViewPartCompanyFormulasConfigurations))
-                        formulasPageView1.TabPages.Remove(radPageViewPartCompanyFormulasConfigurations);
+                    if(formulasPageView.TabPages.Contains(radPageViewPartCompanyFormulasConfigurations))
+                        formulasPageView.TabPages.Remove(radPageViewPartCompanyFormulasConfigurations);
                 }
 
                 if (OpenFormulas())
                 {
-                    var index1 = formulasPageView1.TabPages.Count - 1;
-                    if (!formulasPageView1.TabPages.Contains(radPageViewPartFormulasConfigurations))
-                        formulasPageView1.TabPages.Insert(index1, radPageViewPartFormulasConfigurations);
+                    var lastTabIndex = formulasPageView.TabPages.Count - 1;
+                    if (!formulasPageView.TabPages.Contains(radPageViewPartFormulasConfigurations))
+                        formulasPageView.TabPages.Insert(lastTabIndex, radPageViewPartFormulasConfigurations);
 
                     _listFormulasExportItems = new BindingList<FormulaItem>(formulasExportList.FormulaItems);
                     bindingSourceFormulasExportList.DataSource = _listFormulasExportItems;
@@ -290,8 +290,8 @@ namespace TeamMateVSTO.Forms.Common
                 }
                 else
                 {
-                    if(formulasPageView1.TabPages.Contains(radPageViewPartFormulasConfigurations))
-                        formulasPageView1.TabPages.Remove(radPageViewPartFormulasConfigurations);
+                    if(formulasPageView.TabPages.Contains(radPageViewPartFormulasConfigurations))
+                        formulasPageView.TabPages.Remove(radPageViewPartFormulasConfigurations);
                 }
 
                 #endregion
@@ -303,7 +303,7 @@ namespace TeamMateVSTO.Forms.Common
                 settingsTopRadTabStrip.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
                 commentTopRadTabStrip.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
                 normalizationTopRadTabStrip.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
-                formulasPageView1.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
+                formulasPageView.ItemSize = new System.Drawing.Size(DPIScaling(30), DPIScaling(25));
 
                 _listBindingSource = new BindingList<PropertyGroupDate>(Model.Utils.Clone(settings.groupDates));
                 userConfigDataGrid.AutoGenerateColumns = false;
@@ -319,17 +319,17 @@ namespace TeamMateVSTO.Forms.Common
 
                 _listBindindSourceNormalisation = new BindingList<PropertyNomalisation>(Model.Utils.Clone(settings.groupNormalisation));
                 normalisationGridView.AutoGenerateColumns = false;
-                mappingGridView.AutoGenerateColumns = false;
-                this.bindingSource2.DataSource = _listBindindSourceNormalisation;
-                normalisationGridView.DataSource = this.bindingSource2;
-                mappingGridView.DataBindings.Add("SelectedValue", this.bindingSource2, "Target");
+                normalisationTargetGridView.AutoGenerateColumns = false;
+                this.normalisationListsBindingSource.DataSource = _listBindindSourceNormalisation;
+                normalisationGridView.DataSource = this.normalisationListsBindingSource;
+                normalisationTargetGridView.DataBindings.Add("SelectedValue", this.normalisationListsBindingSource, "Target");
 
                 _listBindingSourceMapping = new BindingList<PropertyNomalisation>(Model.Utils.Clone(settings.groupMapping));
-                normalisationGridView1.AutoGenerateColumns = false;
-                mappingGridView1.AutoGenerateColumns = false;
-                bindingSource3.DataSource = _listBindingSourceMapping;
-                normalisationGridView1.DataSource = bindingSource3;
-                mappingGridView1.DataBindings.Add("SelectedValue", bindingSource3, "Target");
+                mappingListsGridView.AutoGenerateColumns = false;
+                mappingTargetGridView.AutoGenerateColumns = false;
+                mappingListsBindingSource.DataSource = _listBindingSourceMapping;
+                mappingListsGridView.DataSource = mappingListsBindingSource;
+                mappingTargetGridView.DataBindings.Add("SelectedValue", mappingListsBindingSource, "Target");
 
                 // Unlike the date, normalisation and mapping lists, comments are bound to the
                 // settings list itself with no clone, so grid edits change

@@ -1,11 +1,11 @@
 namespace TeamMateVSTO.Forms.GeneralToolbar
 {
     /// <summary>
-    /// The form's start: the constructor the first commit lacks.
+    /// The form's constructor.
     /// </summary>
-    public partial class HeaderFooterForm
+    public partial class NormalizationForm
     {
-        public HeaderFooterForm()
+        public NormalizationForm()
         {
             InitializeComponent();
         }
