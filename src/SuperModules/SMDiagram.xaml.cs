@@ -294,13 +294,13 @@ namespace TeamMateVSTO.SuperModules
 
         private void ButtonToolbar_Click(object sender, RoutedEventArgs e)
         {
-            var bt = sender as RadRibbonButton;
+            var button = sender as RadRibbonButton;
             
-            if (bt != null)
+            if (button != null)
             {
-                var testId = (int)TeamMateVSTO.Model.Utils.ToDouble(bt.Tag, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
-                var snode = ((DiagramContextViewModel)DataContext).AddNode(Diagram_, testId);
-                Diagram.SelectedItem = snode;
+                var testId = (int)TeamMateVSTO.Model.Utils.ToDouble(button.Tag, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
+                var node = ((DiagramContextViewModel)DataContext).AddNode(Diagram_, testId);
+                Diagram.SelectedItem = node;
             }
         }
 
@@ -395,9 +395,9 @@ namespace TeamMateVSTO.SuperModules
                 {
                     if (item.Target == null)
                         continue;
-                    var tg = (TestNodeViewModelBase)item.Target.Content;
-                    var checkDesc = ToolbarTestLibrary.GetDescriptionTestElement(tg.DescID);
-                    if (tg.NodeID != targetNode.NodeID)
+                    var connectedNode = (TestNodeViewModelBase)item.Target.Content;
+                    var checkDesc = ToolbarTestLibrary.GetDescriptionTestElement(connectedNode.DescID);
+                    if (connectedNode.NodeID != targetNode.NodeID)
                         continue;
                     if (item.TargetConnectorPosition != connectedConnector.Name || checkDesc.IsInputUnless)
                         continue;
@@ -479,9 +479,9 @@ namespace TeamMateVSTO.SuperModules
         public bool IsDiagramValid(bool needMessage)
         {
             // The check runs on the data diagram of a new CModuleProperty, not on DiagramContext.
-            CModuleProperty modMod = new CModuleProperty();
-            SMDiagramData acceptingDiagram = modMod.module_.dataDiagram;
-            string tmpRlt = "";
+            CModuleProperty moduleProperty = new CModuleProperty();
+            SMDiagramData acceptingDiagram = moduleProperty.module_.dataDiagram;
+            string problems = "";
             
             foreach (TestNodeViewModelBase node in acceptingDiagram.NodeViews)
             {
@@ -490,7 +490,7 @@ namespace TeamMateVSTO.SuperModules
                 // Missing outputs are reported only for nodes with no inputs, that is, source
                 // blocks.
                 if (countOutFromNode < item.CountOutputLink && item.CountInputLink == 0)
-                    tmpRlt = tmpRlt + Environment.NewLine + string.Format(MessagesRes.SMDiagram_IsMissingOutput, new object[]
+                    problems = problems + Environment.NewLine + string.Format(MessagesRes.SMDiagram_IsMissingOutput, new object[]
                     {
                                 node.NameNode
                     }) + Environment.NewLine;
@@ -500,7 +500,7 @@ namespace TeamMateVSTO.SuperModules
                 // unlimited inputs needs at least one.
                 if ((countLinkToNode != item.CountInputLink && !item.IsInputUnless) || (countLinkToNode == 0 && item.IsInputUnless))
                 {
-                    tmpRlt = tmpRlt + Environment.NewLine + string.Format(MessagesRes.SMDiagram_IsMissingInput, new object[]
+                    problems = problems + Environment.NewLine + string.Format(MessagesRes.SMDiagram_IsMissingInput, new object[]
                     {
                                 node.NameNode
                     }) + Environment.NewLine;
@@ -510,15 +510,15 @@ namespace TeamMateVSTO.SuperModules
             // A connection with a loose end on the canvas makes the whole diagram invalid,
             // whatever the node checks find.
             if (Diagram_.Connections.Count(x => x.Target == null || x.Source == null) > 0)
-                tmpRlt = tmpRlt + Environment.NewLine + string.Format(MessagesRes.SMDiagram_IsMissingBoth, new object[0]) + Environment.NewLine;
+                problems = problems + Environment.NewLine + string.Format(MessagesRes.SMDiagram_IsMissingBoth, new object[0]) + Environment.NewLine;
 
-            if (!string.IsNullOrEmpty(tmpRlt))
+            if (!string.IsNullOrEmpty(problems))
             {
                 if (needMessage)
                 {
                     TeamMateVSTO.Model.ViewsHelper.ShowMessage(string.Format(MessagesRes.SMDiagram_Problems, new object[]
                     {
-                                Environment.NewLine + tmpRlt
+                                Environment.NewLine + problems
                     }));
                 }
                 return false;

@@ -22,7 +22,7 @@ namespace TeamMateVSTO.SuperModules
         /// </summary>
         protected override bool OnInit()
         {
-            diagram_ = smDiagram1;
+            diagram_ = moduleDiagram;
             diagram_.NodeClicked += OnNodeClicked;
             diagram_.DBPropertyClicked += DiagramOnDbPropertyClicked;
             diagram_.OptionClicked += DiagramOnOptionClicked;

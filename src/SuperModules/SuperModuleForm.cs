@@ -37,11 +37,11 @@ namespace TeamMateVSTO.SuperModules
         private IContainer components;
         private SMDiagram diagramView_;
         private ElementHost elementHost_;
-        private SplitContainer splitContainer1;
-        private SplitContainer splitContainer2;
-        private OwnFlowLayoutPanel panel1;
-        private ToolTip toolTip1;
-        private SMDiagram smDiagram1;
+        private SplitContainer diagramSplitContainer;
+        private SplitContainer settingsSplitContainer;
+        private OwnFlowLayoutPanel settingsFlowLayoutPanel;
+        private ToolTip toolTip;
+        private SMDiagram moduleDiagram;
 
         public CModule Module => CMP.module_;
 
@@ -124,19 +124,19 @@ namespace TeamMateVSTO.SuperModules
             model_.HelpFactory.SetTopic(this.helpTopic_);
         }
 
-        private void Panel1OnResize(object sender, EventArgs e)
+        private void SettingsPanelOnResize(object sender, EventArgs e)
         {
-            this.panel1.SuspendLayout();
-            foreach (Control c in this.panel1.Controls)
+            this.settingsFlowLayoutPanel.SuspendLayout();
+            foreach (Control c in this.settingsFlowLayoutPanel.Controls)
             {
                 if (!(c is Panel))
                     continue;
                 // The width leaves room for a vertical scrollbar, so the panels fit inside the
                 // flow panel.
-                c.Width = this.panel1.ClientSize.Width - SystemInformation.VerticalScrollBarWidth;
+                c.Width = this.settingsFlowLayoutPanel.ClientSize.Width - SystemInformation.VerticalScrollBarWidth;
             }
 
-            this.panel1.ResumeLayout();
+            this.settingsFlowLayoutPanel.ResumeLayout();
         }
 
         private void DiagramOnDbPropertyClicked(object sender, EventArgs e)
@@ -299,12 +299,12 @@ namespace TeamMateVSTO.SuperModules
                     // This uses the same height rule as ShowNode. The panel is shown only while
                     // more than DPIScaling(140) would remain for the diagram; otherwise it is
                     // collapsed.
-                    var height = this.splitContainer1.Height - TeamMateVSTO.Model.Utils.DPIScaling(((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10);
+                    var height = this.diagramSplitContainer.Height - TeamMateVSTO.Model.Utils.DPIScaling(((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10);
 
                     if (height > TeamMateVSTO.Model.Utils.DPIScaling(140))
                     {
                         ShowFormPanel();
-                        splitContainer1.SplitterDistance = height;
+                        diagramSplitContainer.SplitterDistance = height;
                     }
                     else
                     {
@@ -315,7 +315,7 @@ namespace TeamMateVSTO.SuperModules
 
             // Settings panels are re-widened whenever the form resizes.
             if (mainPanel != null)
-                Panel1OnResize(null, null);
+                SettingsPanelOnResize(null, null);
         }
 
         private void ShowNode(TestNodeViewModelBase node, bool forceUpdate)
@@ -327,9 +327,9 @@ namespace TeamMateVSTO.SuperModules
                 // The settings panel gets the block's HeightTest plus 10, or 85 plus 10 when
                 // HeightTest is 0 or less. For example, a 600 px container at 100% scaling puts
                 // the splitter at 600 - 95 = 505.
-                splitContainer1.SplitterDistance = splitContainer1.Height - TeamMateVSTO.Model.Utils.DPIScaling((((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10));
+                diagramSplitContainer.SplitterDistance = diagramSplitContainer.Height - TeamMateVSTO.Model.Utils.DPIScaling((((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10));
 
-                splitContainer2.MinimumSize = new System.Drawing.Size(node.Frm.Width, TeamMateVSTO.Model.Utils.DPIScaling((((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10)));
+                settingsSplitContainer.MinimumSize = new System.Drawing.Size(node.Frm.Width, TeamMateVSTO.Model.Utils.DPIScaling((((node.Frm.HeightTest > 0) ? node.Frm.HeightTest : 85) + 10)));
 
                 // Unless forceUpdate is set, the panel is not rebuilt when it already shows this
                 // test. The splitter is still resized above.
@@ -337,23 +337,23 @@ namespace TeamMateVSTO.SuperModules
                     if (gcList[0].test.GetHashCode() == node.Test.GetHashCode())
                         return;
 
-                var ob = splitContainer1.Panel2.Tag as TestNodeViewModelBase;
-                if (ob != null)
+                var previousNode = diagramSplitContainer.Panel2.Tag as TestNodeViewModelBase;
+                if (previousNode != null)
                 {
                     // The previous block's form is reset before its controls are cleared.
-                    ob.Frm.Reset();
+                    previousNode.Frm.Reset();
                 }
 
                 gcList.Clear();
 
-                panel1.Controls.Clear();
+                settingsFlowLayoutPanel.Controls.Clear();
 
-                mainPanel = panel1;
+                mainPanel = settingsFlowLayoutPanel;
 
                 AddLevel(node, false, false);
 
                 UpdateVisualSheets();
-                splitContainer1.Panel2.Tag = node;
+                diagramSplitContainer.Panel2.Tag = node;
                 // The node is stored in Panel2.Tag so the next ShowNode can reset it.
                 module_.IsLoaded = true;
 
@@ -382,12 +382,12 @@ namespace TeamMateVSTO.SuperModules
 
         private void ShowFormPanel()
         {
-            this.splitContainer1.Panel2Collapsed = false;
+            this.diagramSplitContainer.Panel2Collapsed = false;
         }
 
         private void HideFormPanel()
         {
-            this.splitContainer1.Panel2Collapsed = true;
+            this.diagramSplitContainer.Panel2Collapsed = true;
         }
 
         private void SuperModuleForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -484,59 +484,59 @@ namespace TeamMateVSTO.SuperModules
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SuperModuleForm));
             this.elementHost_ = new System.Windows.Forms.Integration.ElementHost();
-            this.smDiagram1 = new SMDiagram();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.panel1 = new TeamMateVSTO.Controls.OwnFlowLayoutPanel();
-            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
-            this.splitContainer1.Panel1.SuspendLayout();
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer2)).BeginInit();
-            this.splitContainer2.Panel1.SuspendLayout();
-            this.splitContainer2.SuspendLayout();
+            this.moduleDiagram = new SMDiagram();
+            this.diagramSplitContainer = new System.Windows.Forms.SplitContainer();
+            this.settingsSplitContainer = new System.Windows.Forms.SplitContainer();
+            this.settingsFlowLayoutPanel = new TeamMateVSTO.Controls.OwnFlowLayoutPanel();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.diagramSplitContainer)).BeginInit();
+            this.diagramSplitContainer.Panel1.SuspendLayout();
+            this.diagramSplitContainer.Panel2.SuspendLayout();
+            this.diagramSplitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.settingsSplitContainer)).BeginInit();
+            this.settingsSplitContainer.Panel1.SuspendLayout();
+            this.settingsSplitContainer.SuspendLayout();
             this.SuspendLayout();
             // 
             // elementHost_
             // 
             resources.ApplyResources(this.elementHost_, "elementHost_");
             this.elementHost_.Name = "elementHost_";
-            this.elementHost_.Child = this.smDiagram1;
+            this.elementHost_.Child = this.moduleDiagram;
             // 
-            // splitContainer1
+            // diagramSplitContainer
             // 
-            resources.ApplyResources(this.splitContainer1, "splitContainer1");
-            this.splitContainer1.Name = "splitContainer1";
+            resources.ApplyResources(this.diagramSplitContainer, "splitContainer1");
+            this.diagramSplitContainer.Name = "splitContainer1";
             // 
-            // splitContainer1.Panel1
+            // diagramSplitContainer.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.elementHost_);
+            this.diagramSplitContainer.Panel1.Controls.Add(this.elementHost_);
             // 
-            // splitContainer1.Panel2
+            // diagramSplitContainer.Panel2
             // 
-            this.splitContainer1.Panel2.Controls.Add(this.splitContainer2);
+            this.diagramSplitContainer.Panel2.Controls.Add(this.settingsSplitContainer);
             // 
-            // splitContainer2
+            // settingsSplitContainer
             // 
-            resources.ApplyResources(this.splitContainer2, "splitContainer2");
-            this.splitContainer2.Name = "splitContainer2";
+            resources.ApplyResources(this.settingsSplitContainer, "splitContainer2");
+            this.settingsSplitContainer.Name = "splitContainer2";
             // 
-            // splitContainer2.Panel1
+            // settingsSplitContainer.Panel1
             // 
-            this.splitContainer2.Panel1.Controls.Add(this.panel1);
-            this.splitContainer2.Panel2Collapsed = true;
+            this.settingsSplitContainer.Panel1.Controls.Add(this.settingsFlowLayoutPanel);
+            this.settingsSplitContainer.Panel2Collapsed = true;
             // 
-            // panel1
+            // settingsFlowLayoutPanel
             // 
-            resources.ApplyResources(this.panel1, "panel1");
-            this.panel1.Name = "panel1";
+            resources.ApplyResources(this.settingsFlowLayoutPanel, "panel1");
+            this.settingsFlowLayoutPanel.Name = "panel1";
             // 
             // SuperModuleForm
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.diagramSplitContainer);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
             this.MaximizeBox = true;
@@ -544,13 +544,13 @@ namespace TeamMateVSTO.SuperModules
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SuperModuleForm_FormClosing);
-            this.splitContainer1.Panel1.ResumeLayout(false);
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
-            this.splitContainer1.ResumeLayout(false);
-            this.splitContainer2.Panel1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer2)).EndInit();
-            this.splitContainer2.ResumeLayout(false);
+            this.diagramSplitContainer.Panel1.ResumeLayout(false);
+            this.diagramSplitContainer.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.diagramSplitContainer)).EndInit();
+            this.diagramSplitContainer.ResumeLayout(false);
+            this.settingsSplitContainer.Panel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.settingsSplitContainer)).EndInit();
+            this.settingsSplitContainer.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }

@@ -228,11 +228,11 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             int TestId = 0;
 
             TestId = TestForm.GetTestID(ToolbarTestLibrary.GetDescriptionTestElement(DescID).TestFormType);
-            TestNodeViewModelBase lnnnn=new TestNodeViewModelBase();
-            lnnnn.Init(TestId, DescID);
+            TestNodeViewModelBase newNode=new TestNodeViewModelBase();
+            newNode.Init(TestId, DescID);
             // MaxValue keeps the new node last in ordering until UpdateDiagram recomputes the
             // order.
-            lnnnn.OrderNode = int.MaxValue;
+            newNode.OrderNode = int.MaxValue;
 
             Point location;
             // A new shape goes 100 units right of the rightmost shape, at that shape's height. On
@@ -252,17 +252,17 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             else
                 location = new Point(100, 100);
 
-            DiagramSource.AddNode(lnnnn);
+            DiagramSource.AddNode(newNode);
             // This relies on AddNode having appended the new shape as the last item in
             // diagram.Shapes.
             RadDiagramShape shape = (RadDiagramShape)diagram.Shapes[diagram.Shapes.Count - 1];
             shape.Geometry = null;
             shape.Position = location;
-            DiagramSource.UpdateShape(shape, lnnnn);
+            DiagramSource.UpdateShape(shape, newNode);
             UpdateDiagram(diagram);
 
             // A node whose TestID is 40 is never auto-connected.
-            if (IsAutoConnect && lnnnn.TestID != 40)
+            if (IsAutoConnect && newNode.TestID != 40)
             {
                 TestNodeViewModelBase first = CMP.module_.dataDiagram.GetNode(lastNodeID);
                 // If the remembered node is gone, the node with the highest OrderNode becomes the
@@ -277,7 +277,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 if (lastNodeID != 0)
                 {
                     first = CMP.module_.dataDiagram.GetNode(lastNodeID);
-                    TestNodeViewModelBase controlAuto = CMP.module_.dataDiagram.GetNode(lnnnn.NodeID);
+                    TestNodeViewModelBase controlAuto = CMP.module_.dataDiagram.GetNode(newNode.NodeID);
                     int cnt = 0;
                     foreach (ILink link in DiagramSource.Links)
                     {
@@ -293,12 +293,12 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 }
             }
 
-            CheckSoureNodes(lnnnn);
+            CheckSoureNodes(newNode);
             // The node is remembered as the source for the next auto-connect, whether or not a
             // link was made.
-            lastNodeID = lnnnn.NodeID;
+            lastNodeID = newNode.NodeID;
 
-            return lnnnn;
+            return newNode;
         }
 
         public void CheckSoureNodes(TestNodeViewModelBase LastNode)
