@@ -207,20 +207,20 @@ namespace TeamMateVSTO.XERO
                         Microsoft.Office.Interop.Excel.Worksheet xlSheet = model_.ExcelApplication.ActiveWorkbook.Worksheets.Add(After: model_.ExcelApplication.ActiveWorkbook.Sheets[model_.ExcelApplication.ActiveWorkbook.Sheets.Count]);
                         QuickBookConnect qbConnect = new QuickBookConnect();
 
-                        // The TryParse result is ignored. If SelectedValue does not parse, rt
+                        // The TryParse result is ignored. If SelectedValue does not parse, reportType
                         // holds the enum's default value, and the switch below handles it like any
                         // other value.
-                        Enum.TryParse<QuickBookReportTypeEnum>(cmbReportsQBO.SelectedValue.ToString(), out QuickBookReportTypeEnum rt);
+                        Enum.TryParse<QuickBookReportTypeEnum>(cmbReportsQBO.SelectedValue.ToString(), out QuickBookReportTypeEnum reportType);
 
                         // The sheet is renamed before the report fills it. The name is derived
                         // from the report description, and the duplicate check needs the
                         // workbook's current sheet names.
-                        xlSheet.Name = CheckForDuplicateNames(model_.ExcelApplication.ActiveWorkbook, Localization.MessagesRes.Quickbook_shortname + "_" + Utils.GetEnumDescription(rt));
+                        xlSheet.Name = CheckForDuplicateNames(model_.ExcelApplication.ActiveWorkbook, Localization.MessagesRes.Quickbook_shortname + "_" + Utils.GetEnumDescription(reportType));
                         bool bResult = false;
                         // The report methods receive 0 when the default radio button is checked
                         // and 1 otherwise.
-                        ACCOUNTING_METHOD reportOption = (ACCOUNTING_METHOD)(rbDefaultOption.Checked ? 0 : 1);
-                        switch (rt)
+                        ACCOUNTING_METHOD reportOption = rbDefaultOption.Checked ? ACCOUNTING_METHOD.Cash : ACCOUNTING_METHOD.Accrual;
+                        switch (reportType)
                         {
                             case QuickBookReportTypeEnum.GeneralLedger:
                                 {
@@ -259,7 +259,7 @@ namespace TeamMateVSTO.XERO
                         if (bResult)
                         {
                             string comment = MessagesRes.ThirdPartyIntegration_ReportA1Comment
-                              + Utils.GetEnumDescription(rt) + Environment.NewLine
+                              + Utils.GetEnumDescription(reportType) + Environment.NewLine
                               + MessagesRes.ThirdPartyIntegration_DateRangeA1Comment
                               + Utils.DateTime2String(dtpFromQBO.Value) + Localization.MessagesRes.ThirdPartyIntegration_ToA1Comment + Utils.DateTime2String(dtpToQBO.Value);
 
@@ -309,13 +309,13 @@ namespace TeamMateVSTO.XERO
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void cmbReports_SelectedIndexChanged(object sender, EventArgs e)
         {
-            XeroReportTypeEnum rt1;
+            XeroReportTypeEnum reportType;
 
-            Enum.TryParse<XeroReportTypeEnum>(cmbReports.SelectedValue.ToString(), out rt1);
+            Enum.TryParse<XeroReportTypeEnum>(cmbReports.SelectedValue.ToString(), out reportType);
 
             // A trial balance needs only an end date, so the From picker and its label are hidden
             // for it.
-            if (rt1 == XeroReportTypeEnum.TrialBalance)
+            if (reportType == XeroReportTypeEnum.TrialBalance)
             {
                 dtpXeroFrom.Hide();
                 lblXeroFrom.Hide();
@@ -334,10 +334,7 @@ namespace TeamMateVSTO.XERO
             List<string> sheets = new List<string>();
             foreach (Worksheet xlSheet in xlWorkbook.Worksheets)
             {
-                string name = xlSheet.Name;
-                {
-                    sheets.Add(name);
-                }
+                sheets.Add(xlSheet.Name);
             }
             // An exact match is needed to trigger a suffix; otherwise the base name is returned
             // unchanged.
@@ -354,7 +351,7 @@ namespace TeamMateVSTO.XERO
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void ownButton1_Click(object sender, EventArgs e)
+        void btnConnectToQBO_Click(object sender, EventArgs e)
         {
             EventLogHelper.CountlyActvity("QuickBooks Connect", "");
             quickBook.CreateRepository();
@@ -554,7 +551,7 @@ namespace TeamMateVSTO.XERO
             this.btnConnectToQBO.Name = "btnConnectToQBO";
             this.btnConnectToQBO.UseVisualStyleBackColor = true;
             this.btnConnectToQBO.VisibleOnForm = false;
-            this.btnConnectToQBO.Click += new System.EventHandler(this.ownButton1_Click);
+            this.btnConnectToQBO.Click += new System.EventHandler(this.btnConnectToQBO_Click);
             // 
             // tabXero
             // 

@@ -16,7 +16,7 @@ namespace TeamMateVSTO.XERO
 
 		private Button btnPaste;
 
-		private Label label1;
+		private Label lblSessionID;
 
 		private TextBox txtSessionID;
 
@@ -80,7 +80,7 @@ namespace TeamMateVSTO.XERO
 		{
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(XEROAuthCodeOTP));
 			btnPaste = new Button();
-			label1 = new Label();
+			lblSessionID = new Label();
 			txtSessionID = new TextBox();
 			btnAuthorize = new Button();
 			lblMessage = new Label();
@@ -90,8 +90,8 @@ namespace TeamMateVSTO.XERO
 			btnPaste.Name = "btnPaste";
 			btnPaste.UseVisualStyleBackColor = true;
 			btnPaste.Click += btnPaste_Click;
-			componentResourceManager.ApplyResources(label1, "label1");
-			label1.Name = "label1";
+			componentResourceManager.ApplyResources(lblSessionID, "label1");
+			lblSessionID.Name = "label1";
 			componentResourceManager.ApplyResources(txtSessionID, "txtSessionID");
 			txtSessionID.Name = "txtSessionID";
 			componentResourceManager.ApplyResources(btnAuthorize, "btnAuthorize");
@@ -110,7 +110,7 @@ namespace TeamMateVSTO.XERO
 			Controls.Add(lblMessage);
 			Controls.Add(btnAuthorize);
 			Controls.Add(txtSessionID);
-			Controls.Add(label1);
+			Controls.Add(lblSessionID);
 			Controls.Add(btnPaste);
 			Name = "XEROAuthCodeOTP";
 			ResumeLayout(performLayout: false);
