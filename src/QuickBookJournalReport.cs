@@ -17,7 +17,7 @@ namespace TeamMateVSTO
             service.start_date = startDate.ToString("yyyy-MM-dd");
             service.end_date = endDate.ToString("yyyy-MM-dd");
             var report = service.ExecuteReport("JournalReport");
-            object[] trasactions = new object[4];
+            object[] transactionValues = new object[4];
 
             PrintReport(sheet, report); // report
 
@@ -39,36 +39,36 @@ namespace TeamMateVSTO
             {
                 for (int i = 1; i <= cells.Length; i++)
                 {
-                    bool hasChar = false;
+                    bool transactionChanged = false;
                     // The first four report columns identify a transaction; a blank cell inherits
                     // the value carried from the row above.
-                    foreach (int currentCol in Enumerable.Range(1, trasactions.Length))
+                    foreach (int currentCol in Enumerable.Range(1, transactionValues.Length))
                     {
                         if (string.IsNullOrEmpty(Utils.ToString(cells[i, currentCol + 1])))
                         {
-                            cells[i, currentCol + 1] = trasactions[currentCol - 1];
+                            cells[i, currentCol + 1] = transactionValues[currentCol - 1];
                             continue;
                         }
-                        if (Utils.ToString(trasactions[currentCol - 1]).Equals(Utils.ToString(cells[i, currentCol + 1])))
+                        if (Utils.ToString(transactionValues[currentCol - 1]).Equals(Utils.ToString(cells[i, currentCol + 1])))
                         {
                             continue;
                         }
-                        hasChar = true;
+                        transactionChanged = true;
                         // A changed value starts a new transaction, so every deeper carried column
                         // is cleared and not copied into the next rows.
-                        trasactions[currentCol - 1] = cells[i, currentCol + 1];
+                        transactionValues[currentCol - 1] = cells[i, currentCol + 1];
 
                         int next = currentCol + 1;
-                        while (next <= trasactions.Length)
+                        while (next <= transactionValues.Length)
                         {
-                            trasactions[next - 1] = null;
+                            transactionValues[next - 1] = null;
                             next++;
                         }
                     }
                     // The first data row always opens transaction 1; after that the number rises
                     // only when one of the four columns changes, e.g. rows with dates A, blank, B
                     // get 1, 1, 2.
-                    if (hasChar || i == 1)
+                    if (transactionChanged || i == 1)
                     {
                         parentLevel++;
                     }

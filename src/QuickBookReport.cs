@@ -264,9 +264,9 @@ namespace TeamMateVSTO
             // matches the levels used by the width pass.
             for (int rowNum = 0; rowNum < rows.Length; rowNum++)
             {
-                Row r = rows[rowNum];
+                Row row = rows[rowNum];
 
-                Header currentHeader = GetRowProperty<Header>(r, ItemsChoiceType1.Header);
+                Header currentHeader = GetRowProperty<Header>(row, ItemsChoiceType1.Header);
 
                 if (currentHeader != null && currentHeader.ColData != null)
                 {
@@ -274,21 +274,21 @@ namespace TeamMateVSTO
                     PrintColData(sheet, currentHeader.ColData, maxColumnSize, level, true);
                 }
 
-                var currentColData = GetRowProperty<ColData[]>(r, ItemsChoiceType1.ColData);
+                var currentColData = GetRowProperty<ColData[]>(row, ItemsChoiceType1.ColData);
 
                 if (currentColData != null)
                 {
                     PrintColData(sheet, currentColData, maxColumnSize, level);
                 }
 
-                Rows childRow = GetRowProperty<Rows>(r, ItemsChoiceType1.Rows);
+                Rows childRow = GetRowProperty<Rows>(row, ItemsChoiceType1.Rows);
 
                 if (childRow != null)
                 {
                     PrintRows(sheet, childRow.Row, maxColumnSize, level + 1);
                 }
 
-                var currentRowSummary = GetRowProperty<Summary>(r, ItemsChoiceType1.Summary);
+                var currentRowSummary = GetRowProperty<Summary>(row, ItemsChoiceType1.Summary);
 
                 if (currentRowSummary == null)
                 {

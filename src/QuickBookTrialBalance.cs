@@ -14,7 +14,7 @@ namespace TeamMateVSTO
             ReportService service = GetReportService();
             // Only 0 selects Cash; any other value, including negatives or unexpected codes, falls
             // through to Accrual.
-            service.accounting_method = (accountMethod == 0) ? "Cash" : "Accrual";
+            service.accounting_method = (accountMethod == ACCOUNTING_METHOD.Cash) ? "Cash" : "Accrual";
             // The report service takes dates as ISO "yyyy-MM-dd" strings.
             service.start_date = startDate.ToString("yyyy-MM-dd");
             service.end_date = endDate.ToString("yyyy-MM-dd");

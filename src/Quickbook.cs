@@ -174,7 +174,7 @@ namespace TeamMateVSTO
                                 httpResponse.ContentLength64 = buffer.Length;
                                 httpResponse.ContentType = "charset=utf-8";
                                 httpResponse.ContentLength64 = buffer.Length;
-                                httpResponse.StatusCode = 200;
+                                httpResponse.StatusCode = (int)HttpStatusCode.OK;
                                 System.IO.Stream output = httpResponse.OutputStream;
                                 output.Write(buffer, 0, buffer.Length);
                                 output.Close();
@@ -282,7 +282,7 @@ namespace TeamMateVSTO
             // The client is built once, so its redirect keeps the first port it was given.
             if (auth2Client == null)
             {
-                auth2Client = new OAuth2Client(clientId, clientSecret, string.Format("{0}?port={1}", redirectQBUrl, port), "production");
+                auth2Client = new OAuth2Client(clientId, clientSecret, string.Format("{0}?port={1}", redirectQBUrl, port), EnvironmentProd);
             }
             List<OidcScopes> scopes = new List<OidcScopes>();
             scopes.Add(OidcScopes.Accounting);
