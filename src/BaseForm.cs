@@ -110,8 +110,7 @@ namespace TeamMateVSTO
 			{
 				// With a source sheet the text holds caption, date and source, each on its own
 				// line, without the Title/Date labels.
-				string text = GetToolComment(sourceSheet, caption, details);
-				SetToolComment(sheet, text, 0, needBitmap, range);
+				SetToolComment(sheet, GetToolComment(sourceSheet, caption, details), 0, needBitmap, range);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -670,22 +670,22 @@ namespace TeamMateVSTO
         {
             System.Drawing.Bitmap result;
             {
-                string culture = dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(1152);
+                string imageFileName = dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(1152);
 
-                System.Drawing.Image Image;
-                string fullPath = TeamMateVSTO.Model.Utils.GetCulturePath(ThisAddIn.model_.Settings.UICulture, culture);
+                System.Drawing.Image image;
+                string fullPath = TeamMateVSTO.Model.Utils.GetCulturePath(ThisAddIn.model_.Settings.UICulture, imageFileName);
                 // A missing culture image falls back to the built-in Office bitmap.
                 if (File.Exists(fullPath))
                 {
-                    Image = System.Drawing.Image.FromFile(fullPath);
+                    image = System.Drawing.Image.FromFile(fullPath);
                 }
                 else
                 {
                     return Resources.Office;
                 }
 
-                using (Image)
-                    if (Image.Width <= 16 && Image.Height <= 16)
+                using (image)
+                    if (image.Width <= 16 && image.Height <= 16)
                     {
                         result = new System.Drawing.Bitmap(System.Drawing.Image.FromFile(fullPath));
                     }

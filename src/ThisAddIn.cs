@@ -107,9 +107,9 @@ namespace TeamMateVSTO
                     }
                 }
 
-                var cp1 = model_.PanesChart[wb].Control as ChartWizardPane;
+                var chartWizardPane = model_.PanesChart[wb].Control as ChartWizardPane;
                 System.Windows.Forms.Application.DoEvents();
-                if (!cp1.Init())
+                if (!chartWizardPane.Init())
                 {
                     model_.ribbonUi_.Invalidate();
                     return null;
@@ -359,8 +359,7 @@ namespace TeamMateVSTO
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExcelApplicationOnWorkbookBeforeClose(Excel.Workbook wb, ref bool cancel)
         {
-            var ok = TMIntegrationHelper.RemoveState(wb);
-            cancel = !ok;
+            cancel = !TMIntegrationHelper.RemoveState(wb);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
