@@ -70,7 +70,7 @@ namespace TeamMateVSTO {
         public static IPictureDisp GetIPictureDisp(string imageName) {
             // A missing resource makes GetBitmap return null, which is passed on to the
             // conversion.
-            return ((IPictureDisp)(AxHost.GetIPictureDispFromPicture(((Image)(PictureHelper.GetBitmap(imageName))))));
+            return ((IPictureDisp)(AxHost.GetIPictureDispFromPicture(PictureHelper.GetBitmap(imageName))));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
@@ -115,7 +115,7 @@ namespace TeamMateVSTO {
         
         [global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         public static IPictureDisp ImageToPictureDisp(Image image) {
-            return ((IPictureDisp)(AxHost.GetIPictureDispFromPicture(((Image)(image)))));
+            return ((IPictureDisp)(AxHost.GetIPictureDispFromPicture(image)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]

@@ -14,13 +14,13 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             string str = parameter as string;
-            System.Reflection.MethodInfo methodInfo = (System.Reflection.MethodInfo) null;
+            System.Reflection.MethodInfo methodInfo = null;
             // Only public parameterless methods are found; overloads that take arguments are
             // ignored.
             if (value != null && !string.IsNullOrEmpty(str))
                 methodInfo = value.GetType().GetMethod(str, new Type[0]);
             // A null value, missing name or unknown method passes the value through unchanged.
-            if (methodInfo == (System.Reflection.MethodInfo) null)
+            if (methodInfo == null)
               return value;
             return methodInfo.Invoke(value, new object[0]);
         }

@@ -198,7 +198,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         {
           [MethodImpl(MethodImplOptions.NoInlining)] get
           {
-            return string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(2564), (object) this.BlockImagePath);
+            return string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(2564), this.BlockImagePath);
           }
         }
 

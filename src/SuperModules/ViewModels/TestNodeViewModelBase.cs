@@ -41,7 +41,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         {
             // The node ID is drawn at random from the range 0 to 999999 and nothing here checks it
             // against the IDs of other nodes.
-            NodeID = (int)Utils.ToInt(Utils.RandomDouble() * 1000000);
+            NodeID = Utils.ToInt(Utils.RandomDouble() * 1000000);
             TestID = testID;
             DescID = descID;  
             // Test must be created before Frm is first read, because the Frm getter binds the new

@@ -38,7 +38,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetItemsSource(DependencyObject obj, IEnumerable value)
         {
-          obj.SetValue(ToolbarTrayExtensions.ItemsSourceProperty, (object) value);
+          obj.SetValue(ToolbarTrayExtensions.ItemsSourceProperty, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -50,7 +50,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void SetToolbarTrayExtensions(DependencyObject obj, ToolbarTrayExtensions value)
         {
-          obj.SetValue(ToolbarTrayExtensions.ToolbarTrayExtensionsProperty, (object) value);
+          obj.SetValue(ToolbarTrayExtensions.ToolbarTrayExtensionsProperty, value);
         }
 
        [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,7 +78,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
           if (e.NewValue == null)
             return;
           foreach (object current in (IEnumerable) e.NewValue)
-            radToolBarTray.Items.Add((object) ToolbarTrayExtensions.GenerateItemContainer(current, radToolBarTray.ItemTemplate));
+            radToolBarTray.Items.Add(ToolbarTrayExtensions.GenerateItemContainer(current, radToolBarTray.ItemTemplate));
           if (e.NewValue is INotifyCollectionChanged)
             (e.NewValue as INotifyCollectionChanged).CollectionChanged += new NotifyCollectionChangedEventHandler(trayExtensions.ItemsSource_CollectionChanged);
         }
@@ -103,13 +103,13 @@ namespace TeamMateVSTO.SuperModules.ViewModels
               // twice, only the first matching container goes on each removal.
               FrameworkElement frameworkElement = this._toolbarTray.Items.OfType<FrameworkElement>().FirstOrDefault<FrameworkElement>(el => el.DataContext == item);
               if (frameworkElement != null)
-                this._toolbarTray.Items.Remove((object) frameworkElement);
+                this._toolbarTray.Items.Remove(frameworkElement);
             }
           }
           if (e.NewItems != null)
           {
             foreach (object current in e.NewItems)
-              this._toolbarTray.Items.Add((object) ToolbarTrayExtensions.GenerateItemContainer(current, this._toolbarTray.ItemTemplate));
+              this._toolbarTray.Items.Add(ToolbarTrayExtensions.GenerateItemContainer(current, this._toolbarTray.ItemTemplate));
           }
           // Reset is handled last; a Reset carries no item lists, so this clear is what empties
           // the tray.
