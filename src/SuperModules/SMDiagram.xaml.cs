@@ -179,8 +179,7 @@ namespace TeamMateVSTO.SuperModules
             };
 
             var writeableBitmap = new RadBitmap(Application.GetResourceStream(GetResourceUri(item.BlockImagePath)).Stream).Bitmap;
-            var image = new Image { Source = writeableBitmap, Width = diagramShapeSize.Width, Height = diagramShapeSize.Height };
-            args.DragVisual = image;
+            args.DragVisual = new Image { Source = writeableBitmap, Width = diagramShapeSize.Width, Height = diagramShapeSize.Height };
 
             var writer = SerializationService.Default;
             // The shape carries DragTestInfo as DataContext so that Default_ItemSerializing can
@@ -193,8 +192,7 @@ namespace TeamMateVSTO.SuperModules
                 }
             };
 
-            var diagramDropData = new DiagramDropInfo(diagramShapeSize, writer.SerializeItems(sourceModels));
-            args.Data = diagramDropData;
+            args.Data = new DiagramDropInfo(diagramShapeSize, writer.SerializeItems(sourceModels));
         }
 
         private void Default_ItemSerializing(object sender, SerializationEventArgs<IDiagramItem> e)

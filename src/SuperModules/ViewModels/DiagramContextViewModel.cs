@@ -429,8 +429,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             {
                 TestNodeViewModelBase sourceNode = CMP.module_.dataDiagram.GetNode(lnk.SourceNodeID);
                 TestNodeViewModelBase targetNode = CMP.module_.dataDiagram.GetNode(lnk.TargetNodeID);
-                Link lnk2 = new Link() { Source = sourceNode, Target = targetNode };
-                DiagramSource.AddLink(lnk2);
+                DiagramSource.AddLink(new Link() { Source = sourceNode, Target = targetNode });
             }
 
             foreach (IConnection con in Diagram_.Connections)

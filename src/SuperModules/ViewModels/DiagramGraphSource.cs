@@ -36,8 +36,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         {
             if(info["Test"] != null)
             {
-                CustomTestItem testNode_Test = TeamMateVSTO.Model.Utils.StringDeserialize<CustomTestItem>((info["Test"]).ToString());
-                testNode.Test = testNode_Test;
+                testNode.Test = TeamMateVSTO.Model.Utils.StringDeserialize<CustomTestItem>((info["Test"]).ToString());
             }
         }
 
