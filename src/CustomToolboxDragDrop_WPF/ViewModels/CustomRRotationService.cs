@@ -37,30 +37,30 @@ namespace CustomToolboxDragDrop_WPF.ViewModels
                 // Lock-free subscribe. The combined delegate is stored only if the field still
                 // holds the value read. Otherwise the loop retries with the newer value, so
                 // concurrent subscriptions are not lost.
-                PropertyChangedEventHandler propertyChangedEventHandler = this.propertyChanged;
-                PropertyChangedEventHandler propertyChangedEventHandler2;
+                PropertyChangedEventHandler current = this.propertyChanged;
+                PropertyChangedEventHandler original;
                 do
                 {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)global::System.Delegate.Combine(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = Interlocked.CompareExchange(ref this.propertyChanged, value2, propertyChangedEventHandler2);
+                    original = current;
+                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)global::System.Delegate.Combine(original, value);
+                    current = Interlocked.CompareExchange(ref this.propertyChanged, combined, original);
                 }
-                while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+                while ((object)current != original);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
                 // Same compare-and-swap loop using Delegate.Remove. Removing a handler that was
                 // never added leaves the list unchanged.
-                PropertyChangedEventHandler propertyChangedEventHandler = this.propertyChanged;
-                PropertyChangedEventHandler propertyChangedEventHandler2;
+                PropertyChangedEventHandler current = this.propertyChanged;
+                PropertyChangedEventHandler original;
                 do
                 {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)global::System.Delegate.Remove(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = Interlocked.CompareExchange(ref this.propertyChanged, value2, propertyChangedEventHandler2);
+                    original = current;
+                    PropertyChangedEventHandler reduced = (PropertyChangedEventHandler)global::System.Delegate.Remove(original, value);
+                    current = Interlocked.CompareExchange(ref this.propertyChanged, reduced, original);
                 }
-                while ((object)propertyChangedEventHandler != propertyChangedEventHandler2);
+                while ((object)current != original);
             }
         }
 

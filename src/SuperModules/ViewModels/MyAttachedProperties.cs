@@ -88,11 +88,11 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void OnConnectorsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            double num1;
+            double heightRatio;
             RadDiagramShape diagramShape;
             int count;
-            double num2;
-            double num3;
+            double outputStep;
+            double inputStep;
             int index;
             InOutConnector con;
             int i;
@@ -111,10 +111,10 @@ namespace TeamMateVSTO.SuperModules.ViewModels
 
             // Ratio of 42 device-independent pixels to the shape height. For a shape 84 high this
             // is 0.5.
-            num1 = 42.0 / diagramShape.Height;
+            heightRatio = 42.0 / diagramShape.Height;
 
-            num2 = 1.0 / (count + 1) * num1;
-            num3 = 1.0 / (count + 1) * num1;
+            outputStep = 1.0 / (count + 1) * heightRatio;
+            inputStep = 1.0 / (count + 1) * heightRatio;
             // Index runs from 1 to count, so the connectors are named InConnector1 and
             // InConnector2.
             for (index = 1; index <= count; index++)
@@ -123,7 +123,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                 // coordinates.
                 con = new InOutConnector
                 {
-                    Offset = new Point(0, num3 * index),
+                    Offset = new Point(0, inputStep * index),
                     Direction = eDirection.drIn
                 };
                 con.Name = "InConnector" + index.ToString();
@@ -139,7 +139,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             // An X offset of 1 puts the output connector on the right edge.
             var outCon = new InOutConnector
             {
-                Offset = new Point(1, num2 * i),
+                Offset = new Point(1, outputStep * i),
                 Direction = eDirection.drOut
             };
             outCon.Name = "OutConnector" + i.ToString();
