@@ -118,12 +118,12 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
 
                     SQLiteBulkInsert bulkUpdate = new SQLiteBulkInsert(connect, tableName, xColumnName);
 
-                    int count2 = dicColumns.Count;
+                    int valueCount = dicColumns.Count;
 
                     if (count > 0)
                     {                        
                         bulkUpdate.AddParameter(xColumnName, DbType.Int32);
-                        count2++;
+                        valueCount++;
                         foreach (var dd in dicColumns)
                         {
                             if (dd.Key != 0)
@@ -142,23 +142,22 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
                         }
                     }
 
-                    object[] values = new object[count2];
+                    object[] values = new object[valueCount];
 
                     int max = dicColumns.FirstOrDefault().Value.Count;
                     string desc = Localization.MessagesRes.CacheTableHelper_WritingResults;
 
                     for (int i = 0; i < max; i++)
                     {
-                        int count3 = 0;
+                        int valueIndex = 0;
                         if (count > 0)
                         {
-                            values[count3++] = ((i + 1));
+                            values[valueIndex++] = ((i + 1));
                         }
 
                         foreach (var dd in dicColumns)
                         {
-                            var v = dd.Value;
-                            values[count3++] = v[i];
+                            values[valueIndex++] = dd.Value[i];
                         }                        
 
                         if (count > 0)
@@ -625,41 +624,41 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
 
         public Type DbTypeToType(DbType dbtype)
         {
-            Type ao;
+            Type result;
             switch (dbtype)
             {
                 case DbType.Int32:
-                    ao = typeof(Int32);
+                    result = typeof(Int32);
                     break;
 
                 case DbType.String:
-                    ao = typeof(string);
+                    result = typeof(string);
                     break;
 
                 case DbType.DateTime:
-                    ao = typeof(DateTime);
+                    result = typeof(DateTime);
                     break;
 
                 case DbType.Date:
-                    ao = typeof(DateTime);
+                    result = typeof(DateTime);
                     break;
 
                 case DbType.Double:
-                    ao = typeof(Double);
+                    result = typeof(Double);
                     break;
 
                 case DbType.Decimal:
-                    ao = typeof(Double);
+                    result = typeof(Double);
                     break;
 
                 case DbType.Time:
-                    ao = typeof(DateTime);
+                    result = typeof(DateTime);
                     break;
                 default:
-                    ao = typeof(string);
+                    result = typeof(string);
                     break;
             }
-            return ao;
+            return result;
         }
 
         public string TypeToString(DbType type)
@@ -736,9 +735,9 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
 
         public void CreateTable(string name)
         {
-            var ct = new SQLite.SQLiteTable(name);
-            ct.Columns.Add(new SQLite.SQLiteColumn(xColumnName, true));
-            helper.CreateTable(ct, allowDrops: false);
+            var table = new SQLite.SQLiteTable(name);
+            table.Columns.Add(new SQLite.SQLiteColumn(xColumnName, true));
+            helper.CreateTable(table, allowDrops: false);
         }
 
         public void Flush()
