@@ -121,10 +121,10 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
                 {
                     this.AddColumn(y);
                 }
-                var cc = this._columnsValues[y].Count;
+                var cachedRowCount = this._columnsValues[y].Count;
                 // A write past the end of a column that already holds values may add rows, so
                 // Length must be recounted.
-                if (cc != 0 && cc < x)
+                if (cachedRowCount != 0 && cachedRowCount < x)
                 {
                     this._something_changed = true; // count lenght again
                 }
@@ -165,14 +165,13 @@ namespace TeamMateVSTO.SuperModules.ViewModels.ViewModels
             // clean.
             while (_columnsValues.Count > 0)
             {
-                var val = _columnsValues.FirstOrDefault();
-                var ux = val.Key;
-                if (_isDirty[ux - 1])
+                var columnKey = _columnsValues.FirstOrDefault().Key;
+                if (_isDirty[columnKey - 1])
                 {
-                    _isDirty[ux - 1] = false;
+                    _isDirty[columnKey - 1] = false;
                 }
-                _columnsValues[ux] = null;
-                _columnsValues.Remove(ux);
+                _columnsValues[columnKey] = null;
+                _columnsValues.Remove(columnKey);
             }
         }
 
