@@ -70,14 +70,14 @@ namespace TeamMateVSTO.SuperModules.ViewModels.SQLite
       if (!module_.dbProperty.NeedReplace && Directory.Exists(module_.dbProperty.FolderName))
         {
         dir = Directory.GetFiles(module_.dbProperty.FolderName).ToList();
-        int nn = 1;
+        int suffixNumber = 1;
         string shortName = Path.GetFileName(module_.dbProperty.ShortDBFileName);
         // The counter starts at 1 and rises until no file in the folder has the candidate name,
         // the name FullPathDb is given below.
         while (dir.Count(x => Path.GetFileName(x).Equals(tmpName, StringComparison.OrdinalIgnoreCase)) > 0)
           {
-          tmpName = string.Format("{0}_{1}", shortName.Replace(ext, ""), nn);
-          nn++;
+          tmpName = string.Format("{0}_{1}", shortName.Replace(ext, ""), suffixNumber);
+          suffixNumber++;
           }
         }
 
