@@ -57,18 +57,18 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             // itself.
             foreach(var item in CModuleProperty.Instance.module_.dataDiagram.NodeViews)
             {
-                var _item = item.Test;
+                var nodeTest = item.Test;
                 // A temporary form is created for each node only to list its controls. It is
                 // disposed after the scan so that one form per node does not pile up.
-                TestForm _f = TestForm.GetTestForm(_item.TestID, false);
-                foreach(System.Windows.Forms.Control _item_ in _f.Controls)
+                TestForm nodeForm = TestForm.GetTestForm(nodeTest.TestID, false);
+                foreach(System.Windows.Forms.Control control in nodeForm.Controls)
                 {
-                    if(!(_item_ is IOwnControlTest))
+                    if(!(control is IOwnControlTest))
                     {
                         continue;
                     }
-                    string result = _item.GetText(_item_.Name);
-                    switch((_item_ as IOwnControlTest).TestTypeControl)
+                    string result = nodeTest.GetText(control.Name);
+                    switch((control as IOwnControlTest).TestTypeControl)
                     {
                         case OwnControlTestType.OutputSheet:
                             descriptions.Add(result);
@@ -80,45 +80,45 @@ namespace TeamMateVSTO.SuperModules.ViewModels
                             break;
                     }
                 }
-                _f.Dispose();
+                nodeForm.Dispose();
             }
 
-            foreach(System.Windows.Forms.Control _item in Frm.Controls)
+            foreach(System.Windows.Forms.Control control in Frm.Controls)
             {
-                if(!(_item is IOwnControlTest))
+                if(!(control is IOwnControlTest))
                 { 
                     continue; 
                 }
-                string text = Test.GetText(_item.Name);
-                string _result2 = text;
-                var _item_ = _item as IOwnControlTest;
-                if(_item_.TestTypeControl == OwnControlTestType.OutputSheet)
+                string text = Test.GetText(control.Name);
+                string uniqueText = text;
+                var testControl = control as IOwnControlTest;
+                if(testControl.TestTypeControl == OwnControlTestType.OutputSheet)
                 {
                     // Output sheet names are made unique against every sheet name already used on
                     // the diagram by appending 1, 2, 3 and so on to the default text; for example,
                     // with "Result" and "Result1" taken, this step gets "Result2". The suffix is
                     // added to the original text and is not stacked on the previous attempt.
-                    int _id = 1;
-                    while(descriptions.Contains(_result2))
+                    int suffix = 1;
+                    while(descriptions.Contains(uniqueText))
                     { 
-                        _result2 = string.Format("{0}{1}", text, _id++);
+                        uniqueText = string.Format("{0}{1}", text, suffix++);
                     }
                 }
-                else if(_item_.TestTypeControl == OwnControlTestType.CalculatedField)
+                else if(testControl.TestTypeControl == OwnControlTestType.CalculatedField)
                 {
                     // Calculated field names are checked only against other calculated field
                     // names, so a field may share a name with an output sheet.
-                    int _id = 1;
-                    while(names.Contains(_result2))
+                    int suffix = 1;
+                    while(names.Contains(uniqueText))
                     { 
-                        _result2 = string.Format("{0}{1}", text, _id++);
+                        uniqueText = string.Format("{0}{1}", text, suffix++);
                     }
                 }
                 else
                 {
                     continue; 
                 }
-                Test.SetText(_item.Name, _result2);
+                Test.SetText(control.Name, uniqueText);
             }
         }
 
