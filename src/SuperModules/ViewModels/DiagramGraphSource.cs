@@ -25,9 +25,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         private void SerializeCollection(TestNodeViewModelBase testNode, SerializationInfo info)
         {
             string serializeObject = "";
-            CustomTestItem testNode_Test = testNode.Test;
-
-            serializeObject = TeamMateVSTO.Model.Utils.Serialize2ToString(testNode_Test);
+            serializeObject = TeamMateVSTO.Model.Utils.Serialize2ToString(testNode.Test);
 
             info["Test"] = serializeObject;
         }
@@ -93,10 +91,10 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             ((RadDiagramShape)shape).Geometry = null;
 
             TestNodeViewModelBase testNodeViewModelBase = new TestNodeViewModelBase();
-            double variable_num = (int)TeamMateVSTO.Model.Utils.ToDouble(info["DescID"], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
-            DescriptionTestElement testElement = ToolbarTestLibrary.GetDescriptionTestElement((int)variable_num);
+            double descID = (int)TeamMateVSTO.Model.Utils.ToDouble(info["DescID"], NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null);
+            DescriptionTestElement testElement = ToolbarTestLibrary.GetDescriptionTestElement((int)descID);
 
-            testNodeViewModelBase.Init(TestForm.GetTestID(testElement.TestFormType), (int)variable_num);
+            testNodeViewModelBase.Init(TestForm.GetTestID(testElement.TestFormType), (int)descID);
 
             // Int32.MaxValue places a restored node after every node given an order during normal
             // editing.
@@ -123,7 +121,7 @@ namespace TeamMateVSTO.SuperModules.ViewModels
         /// </summary>
         public void UpdateShape(RadDiagramShapeBase shape, TestNodeViewModelBase node)
         {
-            var currentosition = 0.0;
+            var currentPosition = 0.0;
 
             shape.UseDefaultConnectors = false;
             ((RadDiagramShape)shape).Geometry = null;
@@ -134,12 +132,12 @@ namespace TeamMateVSTO.SuperModules.ViewModels
             // 0.75, never touching a corner; with N = 0 no input is added.
             double countConnect = (double)1 / (testElement.GetCountInputLink + 1);
 
-            currentosition = 1.0 * countConnect;
+            currentPosition = 1.0 * countConnect;
             for (int i = 1; i <= testElement.GetCountInputLink; i++)
             {
                 InOutConnector connectIn = new InOutConnector()
                 {
-                    Offset = new Point(0, (currentosition) * i),
+                    Offset = new Point(0, (currentPosition) * i),
                     Direction = eDirection.drIn,
                 };
 
@@ -153,12 +151,12 @@ namespace TeamMateVSTO.SuperModules.ViewModels
 
             // The single output sits halfway down the right edge; the loop runs once, keeping the
             // "_1" naming used for inputs.
-            currentosition = 0.5;
+            currentPosition = 0.5;
             for (int i = 1; i <= 1; i++)
             {
                 InOutConnector connectOut = new InOutConnector()
                 {
-                    Offset = new Point(1, (currentosition) * i),
+                    Offset = new Point(1, (currentPosition) * i),
                     Direction = eDirection.drOut,
                 };
 
