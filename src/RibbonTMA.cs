@@ -293,7 +293,7 @@ namespace TeamMateVSTO
             }
             finally
             {
-                if (native != null) ((IDisposable)native).Dispose();
+                if (native != null) native.Dispose();
             }
         }
 
@@ -380,7 +380,7 @@ namespace TeamMateVSTO
                 }
                 finally
                 {
-                    if (native != null) ((IDisposable)native).Dispose();
+                    if (native != null) native.Dispose();
                 }
             }
         }

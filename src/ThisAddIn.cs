@@ -845,7 +845,7 @@ namespace TeamMateVSTO
                         return;
                     }
 
-                    if (form.ShowDialog((IWin32Window)(windows.xlMain)) == DialogResult.OK &&
+                    if (form.ShowDialog(windows.xlMain) == DialogResult.OK &&
                         !(form is OptionsForm) && !(form is AboutForm))
                     {
                         isTransaction = true;
@@ -865,7 +865,7 @@ namespace TeamMateVSTO
                 {
                     if (windows != null)
                     {
-                        ((IDisposable)windows).Dispose();
+                        windows.Dispose();
                     }
                 }
                 return;
