@@ -126,14 +126,14 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 chartModel.ReloadChart();
                 // Leaving a pie chart restores the legend only when a bars field is selected
                 // (index above zero); pie itself always forces the legend on below.
-                if (previousChartTypeRadioButton != null && previousChartTypeRadioButton.Name == pieRadioButton.Name)
+                if (checkedRadioButton != null && checkedRadioButton.Name == pieRadioButton.Name)
                     legendCheckBox.Checked = barsComboBox.SelectedIndex > 0;
                 if (radioButton.Name == pieRadioButton.Name)
                     legendCheckBox.Checked = true;
             }
             // Recorded after the rebuild so the pie check above compares against the type that was
             // active before this change.
-            previousChartTypeRadioButton = radioButton;
+            checkedRadioButton = radioButton;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

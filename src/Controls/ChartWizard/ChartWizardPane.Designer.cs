@@ -16,71 +16,71 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
         private void UpdateCheckBox()
         {
-            Cp0Zrr28bvX.Enabled = NklZrCjblZd.Checked;
-            Gb3ZrRnSq0i.Enabled = yM4ZrPQchKg.Checked;
-            DnsZrquOwCT.Enabled = PwIZmKDRQZ2.Enabled = RbEZrlJ5KQ6.Checked;
-            tCxZrOfjJss.Enabled = !bdKZrMKiFsR.Checked;
-            yHYZrjPbd1Q.Enabled = bdKZrMKiFsR.Checked;
+            optionComboBox3.Enabled = optionCheckBox4.Checked;
+            optionComboBox2.Enabled = optionCheckBox3.Checked;
+            optionComboBox1.Enabled = sortOrderComboBox.Enabled = optionCheckBox2.Checked;
+            newSheetTextBox.Enabled = !existingSheetRadioButton.Checked;
+            sheetComboBox.Enabled = existingSheetRadioButton.Checked;
         }
 
         private void yAxisComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UYqZrhMp6RD.YAxisName = (ColumnsItemVisualizer)hPsZrFqik63.SelectedItem;
+            chart.YAxisName = (ColumnsItemVisualizer)valueColumnComboBox.SelectedItem;
             UpdateYAxisTitle();
         }
 
         private void xAxisComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateXAxis();
-            UYqZrhMp6RD.XAxisName = (ColumnsItemVisualizer)cagZm14DygN.SelectedItem;
+            chart.XAxisName = (ColumnsItemVisualizer)xAxisComboBox.SelectedItem;
             UpdateXAxisTitle();
             SetValuesPane();
         }
 
         private void ValidateValue()
         {
-            UYqZrhMp6RD.IsValid = true;
-            if (!UYqZrhMp6RD.canUpdate)
+            chart.IsValid = true;
+            if (!chart.canUpdate)
                 return;
 
-            ColumnsItemVisualizer type = (ColumnsItemVisualizer)cagZm14DygN.SelectedItem;
+            ColumnsItemVisualizer type = (ColumnsItemVisualizer)xAxisComboBox.SelectedItem;
             if (type.Type == TeamMateVSTO.Model.DataType.DateTime)
             {
-                UYqZrhMp6RD.IsValid = isValidTime();
-                if (UYqZrhMp6RD.IsValid)
+                chart.IsValid = isValidTime();
+                if (chart.IsValid)
                 {
-                    UYqZrhMp6RD.IsValid = isValidDate();
+                    chart.IsValid = isValidDate();
                 }
             }
-            if (type.Type == TeamMateVSTO.Model.DataType.Numeric && UYqZrhMp6RD.IsValid)
+            if (type.Type == TeamMateVSTO.Model.DataType.Numeric && chart.IsValid)
             {
-                UYqZrhMp6RD.IsValid = isValidNumeric();
+                chart.IsValid = isValidNumeric();
             }
         }
 
         private bool isValidTime()
         {
-            if (!usOZmowgEd0.Parent.Visible)
+            if (!timeCheckBox1.Parent.Visible)
                 return true;
 
-            if (!usOZmowgEd0.Checked && !PP0Zm0JC2VD.Checked && !ITwZmYNycwD.Checked)
+            if (!timeCheckBox1.Checked && !timeCheckBox2.Checked && !timeCheckBox3.Checked)
                 return false;
 
-            dhDZmVBw31J.UpdateStatus(false);
-            gWtZm3hHSaX.UpdateStatus(false);
+            timeTextBox2.UpdateStatus(false);
+            timeTextBox1.UpdateStatus(false);
 
-            if (string.IsNullOrEmpty(dhDZmVBw31J.Text) || string.IsNullOrEmpty(gWtZm3hHSaX.Text))
+            if (string.IsNullOrEmpty(timeTextBox2.Text) || string.IsNullOrEmpty(timeTextBox1.Text))
                 return true;
 
             DateTime startTime, endTime;
-            if (!Utils.String2DateTime(dhDZmVBw31J.Text, null, out startTime))
+            if (!Utils.String2DateTime(timeTextBox2.Text, null, out startTime))
                 return false;
-            if (!Utils.String2DateTime(gWtZm3hHSaX.Text, null, out endTime))
+            if (!Utils.String2DateTime(timeTextBox1.Text, null, out endTime))
                 return false;
 
             if (startTime >= endTime)
             {
-                dhDZmVBw31J.BackColor = gWtZm3hHSaX.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+                timeTextBox2.BackColor = timeTextBox1.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
                 return false;
             }
             return true;
@@ -88,20 +88,20 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
         private bool isValidNumeric()
         {
-            if (!NhuZm23pAOh.Parent.Visible)
+            if (!numericMinTextBox.Parent.Visible)
                 return true;
 
-            NhuZm23pAOh.UpdateStatus(false);
-            h92ZrbucVcb.UpdateStatus(false);
+            numericMinTextBox.UpdateStatus(false);
+            numericMaxTextBox.UpdateStatus(false);
 
-            if (string.IsNullOrEmpty(NhuZm23pAOh.Text) || string.IsNullOrEmpty(h92ZrbucVcb.Text))
+            if (string.IsNullOrEmpty(numericMinTextBox.Text) || string.IsNullOrEmpty(numericMaxTextBox.Text))
                 return true;
 
-            double dMinValue = Utils.ToDouble(NhuZm23pAOh.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign | NumberStyles.AllowThousands, null);
-            double dMaxValue = Utils.ToDouble(h92ZrbucVcb.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign | NumberStyles.AllowThousands, null);
+            double dMinValue = Utils.ToDouble(numericMinTextBox.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign | NumberStyles.AllowThousands, null);
+            double dMaxValue = Utils.ToDouble(numericMaxTextBox.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign | NumberStyles.AllowThousands, null);
             if (dMinValue >= dMaxValue)
             {
-                NhuZm23pAOh.BackColor = h92ZrbucVcb.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+                numericMinTextBox.BackColor = numericMaxTextBox.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
                 return false;
             }
             return true;
@@ -109,18 +109,18 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
         private bool isValidDate()
         {
-            if (!JdBZrUOk4CV.Parent.Visible)
+            if (!dayCheckBox.Parent.Visible)
                 return true;
 
-            if (!JdBZrUOk4CV.Checked && !OMEZrihvrA9.Checked && !vH5ZrkxWoRg.Checked && !HxpZr9dJC1y.Checked)
+            if (!dayCheckBox.Checked && !monthCheckBox.Checked && !quarterCheckBox.Checked && !yearCheckBox.Checked)
                 return false;
 
-            CnEZrgaPODw.UpdateStatus();
-            N78Zr5ESebY.UpdateStatus();
+            minDatePicker.UpdateStatus();
+            maxDatePicker.UpdateStatus();
 
-            if (!string.IsNullOrEmpty(CnEZrgaPODw.ValueString) && !string.IsNullOrEmpty(N78Zr5ESebY.ValueString) && CnEZrgaPODw.Value >= N78Zr5ESebY.Value)
+            if (!string.IsNullOrEmpty(minDatePicker.ValueString) && !string.IsNullOrEmpty(maxDatePicker.ValueString) && minDatePicker.Value >= maxDatePicker.Value)
             {
-                CnEZrgaPODw.BackColor = N78Zr5ESebY.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+                minDatePicker.BackColor = maxDatePicker.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
                 return false;
             }
             return true;
@@ -128,8 +128,8 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
         private void yAxisFuncComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ConsolidationFunctionData data = (ConsolidationFunctionData)ge1ZrA2cP40.SelectedItem;
-            UYqZrhMp6RD.YAxisFunc = data.Function;
+            ConsolidationFunctionData data = (ConsolidationFunctionData)consolidationFunctionComboBox.SelectedItem;
+            chart.YAxisFunc = data.Function;
             UpdateYAxisTitle();
             UpdateCheckBox();
         }
@@ -138,46 +138,46 @@ namespace TeamMateVSTO.Controls.ChartWizard
         {
             ValidateValue();
             UpdateLabels();
-            if (cagZm14DygN.SelectedIndex <= 0)
-                VisZr4JsKFU.Text = "";
+            if (xAxisComboBox.SelectedIndex <= 0)
+                titleTextBox2.Text = "";
             else
-                VisZr4JsKFU.Text = string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(3632), cagZm14DygN.SelectedItem);
+                titleTextBox2.Text = string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(3632), xAxisComboBox.SelectedItem);
         }
 
         private void UpdateYAxisTitle()
         {
             ValidateValue();
             UpdateLabels();
-            if (hPsZrFqik63.SelectedIndex != 0)
-                EUhZrvrBn8w.Text = string.Format(MessagesRes.AdvancedSummaryForm_Function_of_Column, ge1ZrA2cP40.SelectedItem, hPsZrFqik63.SelectedItem);
+            if (valueColumnComboBox.SelectedIndex != 0)
+                titleTextBox1.Text = string.Format(MessagesRes.AdvancedSummaryForm_Function_of_Column, consolidationFunctionComboBox.SelectedItem, valueColumnComboBox.SelectedItem);
             else
-                EUhZrvrBn8w.Text = string.Format(MessagesRes.AdvancedSummaryForm_Function_of_Column, ge1ZrA2cP40.SelectedItem, cagZm14DygN.SelectedItem);
+                titleTextBox1.Text = string.Format(MessagesRes.AdvancedSummaryForm_Function_of_Column, consolidationFunctionComboBox.SelectedItem, xAxisComboBox.SelectedItem);
         }
 
         private void barsComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateLabels();
-            UYqZrhMp6RD.BarsName = (ColumnsItemVisualizer)dgfZrwlPfad.SelectedItem;
-            if (UYqZrhMp6RD.BarsName == null & dgfZrwlPfad.SelectedIndex > 0)
+            chart.BarsName = (ColumnsItemVisualizer)seriesColumnComboBox.SelectedItem;
+            if (chart.BarsName == null & seriesColumnComboBox.SelectedIndex > 0)
             {
-                dgfZrwlPfad.SelectedIndex = 0;
+                seriesColumnComboBox.SelectedIndex = 0;
                 return;
             }
-            if (tdNZrowbgHF == 0 & dgfZrwlPfad.SelectedIndex > 0)
-                yM4ZrPQchKg.Checked = true;
-            else if (tdNZrowbgHF > 0 & dgfZrwlPfad.SelectedIndex == 0)
-                yM4ZrPQchKg.Checked = false;
-            tdNZrowbgHF = dgfZrwlPfad.SelectedIndex;
+            if (currentIndex == 0 & seriesColumnComboBox.SelectedIndex > 0)
+                optionCheckBox3.Checked = true;
+            else if (currentIndex > 0 & seriesColumnComboBox.SelectedIndex == 0)
+                optionCheckBox3.Checked = false;
+            currentIndex = seriesColumnComboBox.SelectedIndex;
         }
 
         private bool ValidateCheckBox(object sender)
         {
-            bool previousValue = UYqZrhMp6RD.IsValid;
+            bool previousValue = chart.IsValid;
             ValidateValue();
-            if (previousValue && !UYqZrhMp6RD.IsValid)
+            if (previousValue && !chart.IsValid)
             {
                 ((CheckBox)sender).Checked = !((CheckBox)sender).Checked;
-                UYqZrhMp6RD.IsValid = true;
+                chart.IsValid = true;
                 return false;
             }
             return true;
@@ -186,150 +186,150 @@ namespace TeamMateVSTO.Controls.ChartWizard
         private void YearsCheckBox__CheckedChanged(object sender, EventArgs e)
         {
             if (!ValidateCheckBox(sender)) return;
-            UYqZrhMp6RD.GroupYears = ((CheckBox)sender).Checked;
+            chart.GroupYears = ((CheckBox)sender).Checked;
         }
 
         private void QuartersCheckBox__CheckedChanged(object sender, EventArgs e)
         {
             if (!ValidateCheckBox(sender)) return;
-            UYqZrhMp6RD.GroupQuarter = ((CheckBox)sender).Checked;
+            chart.GroupQuarter = ((CheckBox)sender).Checked;
         }
 
         private void monthCheckBox__CheckedChanged(object sender, EventArgs e)
         {
             if (!ValidateCheckBox(sender)) return;
-            UYqZrhMp6RD.GroupMonth = ((CheckBox)sender).Checked;
+            chart.GroupMonth = ((CheckBox)sender).Checked;
         }
 
         private void daysCheckBox__CheckedChanged(object sender, EventArgs e)
         {
             if (!ValidateCheckBox(sender)) return;
-            UYqZrhMp6RD.GroupDay = ((CheckBox)sender).Checked;
+            chart.GroupDay = ((CheckBox)sender).Checked;
         }
 
         private void HoursCheckBox__CheckedChanged(object sender, EventArgs e)
         {
             if (!ValidateCheckBox(sender)) return;
-            UYqZrhMp6RD.GroupHours = ((CheckBox)sender).Checked;
+            chart.GroupHours = ((CheckBox)sender).Checked;
         }
 
         private void MinuteCheckBox__CheckedChanged(object sender, EventArgs e)
         {
             if (!ValidateCheckBox(sender)) return;
-            UYqZrhMp6RD.GroupMinute = ((CheckBox)sender).Checked;
+            chart.GroupMinute = ((CheckBox)sender).Checked;
         }
 
         private void SecondsCheckBox__CheckedChanged(object sender, EventArgs e)
         {
             if (!ValidateCheckBox(sender)) return;
-            UYqZrhMp6RD.GroupSecond = ((CheckBox)sender).Checked;
+            chart.GroupSecond = ((CheckBox)sender).Checked;
         }
 
         private void ascSortRadioButton__CheckedChanged(object sender, EventArgs e)
         {
             if (((RadioButton)sender).Checked)
-                UYqZrhMp6RD.SortText = Sort.Asc;
+                chart.SortText = Sort.Asc;
         }
 
         private void descSortRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             if (((RadioButton)sender).Checked)
-                UYqZrhMp6RD.SortText = Sort.Dec;
+                chart.SortText = Sort.Dec;
         }
 
         private void alphSortRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             if (((RadioButton)sender).Checked)
-                UYqZrhMp6RD.SortText = Sort.Alph;
+                chart.SortText = Sort.Alph;
         }
 
         private void startDatePicker__ValueChanged(object sender, CheckDateEventArgs e)
         {
             ValidateValue();
-            UYqZrhMp6RD.GroupStartDate = CnEZrgaPODw.Value;
+            chart.GroupStartDate = minDatePicker.Value;
         }
 
         private void endDatePicker__ValueChanged(object sender, CheckDateEventArgs e)
         {
             ValidateValue();
-            UYqZrhMp6RD.GroupEndDate = N78Zr5ESebY.Value;
+            chart.GroupEndDate = maxDatePicker.Value;
         }
 
         private void startTimeTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (!dhDZmVBw31J.IsValid || !gWtZm3hHSaX.IsValid)
+            if (!timeTextBox2.IsValid || !timeTextBox1.IsValid)
                 return;
             ValidateValue();
-            UYqZrhMp6RD.GroupStartTime = dhDZmVBw31J.Text;
+            chart.GroupStartTime = timeTextBox2.Text;
         }
 
         private void endTimeTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (!dhDZmVBw31J.IsValid || !gWtZm3hHSaX.IsValid)
+            if (!timeTextBox2.IsValid || !timeTextBox1.IsValid)
                 return;
             ValidateValue();
-            UYqZrhMp6RD.GroupEndTime = gWtZm3hHSaX.Text;
+            chart.GroupEndTime = timeTextBox1.Text;
         }
 
         private void groupSizeTextBox__TextChanged(object sender, EventArgs e)
         {
             ValidateValue();
-            UYqZrhMp6RD.GroupSize = ((TextBox)sender).Text;
+            chart.GroupSize = ((TextBox)sender).Text;
         }
 
         private void startNumTextBox_TextChanged(object sender, EventArgs e)
         {
             ValidateValue();
-            UYqZrhMp6RD.GroupStartNum = ((TextBox)sender).Text;
+            chart.GroupStartNum = ((TextBox)sender).Text;
         }
 
         private void endNumTextBox_TextChanged(object sender, EventArgs e)
         {
             ValidateValue();
-            UYqZrhMp6RD.GroupEndNum = ((TextBox)sender).Text;
+            chart.GroupEndNum = ((TextBox)sender).Text;
         }
 
         private void chartTextBox_TextChanged(object sender, EventArgs e)
         {
-            UYqZrhMp6RD.Title = cTXZra2Xu2G.Text;
+            chart.Title = titleTextBox3.Text;
         }
 
         private void xAxisTextBox_TextChanged(object sender, EventArgs e)
         {
-            UYqZrhMp6RD.XAxisTitle = VisZr4JsKFU.Text;
+            chart.XAxisTitle = titleTextBox2.Text;
         }
 
         private void yAxisTextBox_TextChanged(object sender, EventArgs e)
         {
-            UYqZrhMp6RD.YAxisTitle = EUhZrvrBn8w.Text;
+            chart.YAxisTitle = titleTextBox1.Text;
         }
 
         private void gridLinesCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             UpdateCheckBox();
-            UYqZrhMp6RD.NeedGridLines = ((CheckBox)sender).Checked;
+            chart.NeedGridLines = ((CheckBox)sender).Checked;
         }
 
         private void legentCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             UpdateCheckBox(); 
-            UYqZrhMp6RD.NeedLegend = ((CheckBox)sender).Checked;
+            chart.NeedLegend = ((CheckBox)sender).Checked;
         }
 
         private void dataLabelsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             UpdateCheckBox();
-            UYqZrhMp6RD.NeedDataLabel = ((CheckBox)sender).Checked;         
+            chart.NeedDataLabel = ((CheckBox)sender).Checked;         
         }
 
         private void includeBlanksCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            UYqZrhMp6RD.IncludeBlanks = ((CheckBox)sender).Checked;
+            chart.IncludeBlanks = ((CheckBox)sender).Checked;
         }
 
         private void gridLinesComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UYqZrhMp6RD.GridLines = (TeamMateVSTO.Model.GridLinesEnum)TeamMateVSTO.Model.Utils.GetEnumValue(Cp0Zrr28bvX.SelectedItem);
+            chart.GridLines = (TeamMateVSTO.Model.GridLinesEnum)TeamMateVSTO.Model.Utils.GetEnumValue(optionComboBox3.SelectedItem);
         }
         #endregion
     }

@@ -18,30 +18,30 @@ namespace TeamMateVSTO.Controls.ChartWizard
             using (ProgressFactory progressFactory = new ProgressFactory(Forms.BaseForm.model_))
             {
                 #region init
-                zH1Zr0j6drJ = new List<Control>() { tgRZrpt41Vb, VahZrXwOrYY, KnXZrJXpkbv, bByZm8SeUne };
-                cLlZruX88Vv = new List<Control>() { tgRZrpt41Vb, VahZrXwOrYY, KnXZrJXpkbv, bByZm8SeUne, WQAZrflLrqL, C3MZrsll916 };
+                axisPanels = new List<Control>() { dateAxisPanel, timeAxisPanel, numericAxisPanel, textAxisPanel };
+                collapsePanels = new List<Control>() { dateAxisPanel, timeAxisPanel, numericAxisPanel, textAxisPanel, outputCollapsePanel, optionsCollapsePanel };
 
                 // A sheet with no chart objects ends Init with false before the pane texts are
                 // set only when an active chart is still set. Otherwise a new chart is created.
-                if (Forms.BaseForm.model_.ExcelApplication.ActiveSheet.ChartObjects().Count == 0 && UYqZrhMp6RD.ActiveChart != null)
+                if (Forms.BaseForm.model_.ExcelApplication.ActiveSheet.ChartObjects().Count == 0 && chart.ActiveChart != null)
                 {
                     return false;
                 }
 
-                pKdZmSLj6Ku.TextPane = MessagesRes.ChartWizardPane_ChartNamePanel;
-                QOwZrB4DjMS.TextPane = MessagesRes.ChartWizardPane_ChartTypePanel;
-                bWcZr7AQ3uX.TextPane = MessagesRes.ChartWizardPane_ColumnsPanel;
-                vtXZr6L4dVa.TextPane = MessagesRes.ChartWizardPane_TitlesPanel;
-                C3MZrsll916.TextPane = MessagesRes.ChartWizardPane_OtherElementsPanel;
-                WQAZrflLrqL.TextPane = MessagesRes.ChartWizardPane_LocationPanel;
+                xAxisCollapsePanel.TextPane = MessagesRes.ChartWizardPane_ChartNamePanel;
+                chartTypeCollapsePanel.TextPane = MessagesRes.ChartWizardPane_ChartTypePanel;
+                dataCollapsePanel.TextPane = MessagesRes.ChartWizardPane_ColumnsPanel;
+                titlesCollapsePanel.TextPane = MessagesRes.ChartWizardPane_TitlesPanel;
+                optionsCollapsePanel.TextPane = MessagesRes.ChartWizardPane_OtherElementsPanel;
+                outputCollapsePanel.TextPane = MessagesRes.ChartWizardPane_LocationPanel;
 
-                if (UYqZrhMp6RD.ActiveChart == null)
+                if (chart.ActiveChart == null)
                 {
                     if (!tColumns.Init())
                     {
                         return false;
                     }
-                    if (!UYqZrhMp6RD.baseForm.Init(Forms.BaseForm.model_))
+                    if (!chart.baseForm.Init(Forms.BaseForm.model_))
                     {
                         return false;
                     }
@@ -61,7 +61,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                     {
                         progressFactory.SetStep(MessagesRes.TestLibraryPane_CreateChart, progressFactory.caller);
 
-                        if (UYqZrhMp6RD.CreateChart())
+                        if (chart.CreateChart())
                         {
                             EventLogHelper.AddCountlySegment1("Chart Wizard Generate");
 
@@ -69,19 +69,19 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
                             UpdateCombobox();
 
-                            UYqZrhMp6RD.SelectChart(UYqZrhMp6RD.ActiveChart);
-                            tCxZrOfjJss.Text = MessagesRes.ChartWizardPane_Visualize;
+                            chart.SelectChart(chart.ActiveChart);
+                            newSheetTextBox.Text = MessagesRes.ChartWizardPane_Visualize;
 
                             // Setting Checked raises CheckedChanged only when the value actually
                             // changes. When the box is already checked, ChangeLocation is called
                             // directly instead.
-                            if (Jr7Zred0QS1.Checked)
+                            if (newSheetRadioButton.Checked)
                             {
                                 ChangeLocation();
                             }
                             else
                             {
-                                Jr7Zred0QS1.Checked = true;
+                                newSheetRadioButton.Checked = true;
                             }
 
                             UpdateLabels();
@@ -92,7 +92,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
                             // Data labels are applied last, after the pane reflects the new chart.
                             // The pivot table's parent sheet is passed as their source.
-                            UYqZrhMp6RD.ActiveChart.ApplyDataLabels(UYqZrhMp6RD.ActiveChart.PivotLayout.PivotTable.Parent);
+                            chart.ActiveChart.ApplyDataLabels(chart.ActiveChart.PivotLayout.PivotTable.Parent);
                         }
                         else
                         {
@@ -104,14 +104,14 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 {
                     // A chart without a PivotLayout is a regular chart. The wizard shows a message
                     // and refuses to open it.
-                    if (UYqZrhMp6RD.ActiveChart.PivotLayout == null)
+                    if (chart.ActiveChart.PivotLayout == null)
                     {
                         Model.ViewsHelper.ShowMessage(MessagesRes.ChartWizardPane_RegularChart);
                         return false;
                     }
 
-                    string source = UYqZrhMp6RD.ActiveChart.PivotLayout.PivotTable.SourceData;
-                    Microsoft.Office.Interop.Excel.PivotTable pivotTable = UYqZrhMp6RD.ActiveChart.PivotLayout.PivotTable;
+                    string source = chart.ActiveChart.PivotLayout.PivotTable.SourceData;
+                    Microsoft.Office.Interop.Excel.PivotTable pivotTable = chart.ActiveChart.PivotLayout.PivotTable;
 
                     if (!tColumns.Init())
                     {
@@ -133,11 +133,11 @@ namespace TeamMateVSTO.Controls.ChartWizard
                         progressFactory.SetStep(MessagesRes.ChartWizardPane_ReadingСhart, progressFactory.caller);
                         tColumns.UpdateBySheet(worksheet);
                     }
-                    UYqZrhMp6RD.ActiveChart = UYqZrhMp6RD.ActiveChart;
+                    chart.ActiveChart = chart.ActiveChart;
 
                     UpdateCombobox();
 
-                    UYqZrhMp6RD.SelectChart(UYqZrhMp6RD.ActiveChart);
+                    chart.SelectChart(chart.ActiveChart);
 
                     SetValuesPane();
                     UpdateVisiblePanel(true);
@@ -177,73 +177,73 @@ namespace TeamMateVSTO.Controls.ChartWizard
             // Shared defaults are restored first, so each chart-type branch only overrides what
             // differs. If no type is checked, these defaults and the caller's previous captions
             // stay.
-            zcwZrGfH3P8.Visible = dgfZrwlPfad.Visible = true;
-            jYsZrtWPc0g.Visible = VisZr4JsKFU.Visible = true;
-            aH6ZrTjoHRw.Visible = EUhZrvrBn8w.Visible = true;
-            NklZrCjblZd.Enabled = Cp0Zrr28bvX.Enabled = true;
-            NklZrCjblZd.Text = MessagesRes.ChartWizardPane_Gridlines;
-            tgRZrpt41Vb.TextPane = VahZrXwOrYY.TextPane = KnXZrJXpkbv.TextPane = MessagesRes.ChartWizardPane_X_Axis_grouping;
-            bByZm8SeUne.TextPane = MessagesRes.ChartWizardPane_X_Axis_order;
+            seriesColumnLabel.Visible = seriesColumnComboBox.Visible = true;
+            titleLabel2.Visible = titleTextBox2.Visible = true;
+            titleLabel1.Visible = titleTextBox1.Visible = true;
+            optionCheckBox4.Enabled = optionComboBox3.Enabled = true;
+            optionCheckBox4.Text = MessagesRes.ChartWizardPane_Gridlines;
+            dateAxisPanel.TextPane = timeAxisPanel.TextPane = numericAxisPanel.TextPane = MessagesRes.ChartWizardPane_X_Axis_grouping;
+            textAxisPanel.TextPane = MessagesRes.ChartWizardPane_X_Axis_order;
 
-            if (yXqZrHjisiM.Checked || xlsZrn7JrJv.Checked)
+            if (chartTypeRadioButton6.Checked || chartTypeRadioButton5.Checked)
             {
-                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Bars;
-                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_xAxis;
-                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_yAxis;
+                seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Bars;
+                xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
+                valueColumnLabel.Text = MessagesRes.ChartWizardPane_yAxis;
             }
-            else if (orcZr1QYPaZ.Checked)
+            else if (chartTypeRadioButton3.Checked)
             {
-                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Lines;
-                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_xAxis;
-                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_yAxis;
+                seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Lines;
+                xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
+                valueColumnLabel.Text = MessagesRes.ChartWizardPane_yAxis;
             }
-            else if (o7ZZrElsL6L.Checked)
+            else if (chartTypeRadioButton2.Checked)
             {
-                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Areas;
-                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_xAxis;
-                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_yAxis;
+                seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Areas;
+                xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
+                valueColumnLabel.Text = MessagesRes.ChartWizardPane_yAxis;
             }
-            else if (rHcZrKXs10k.Checked)
+            else if (chartTypeRadioButton4.Checked)
             {
-                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Bars;
-                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_Wedges;
-                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_WedgeSize;
-                tgRZrpt41Vb.TextPane = bByZm8SeUne.TextPane = VahZrXwOrYY.TextPane = KnXZrJXpkbv.TextPane = MessagesRes.ChartWizardPane_WedgeGrouping;
-                zcwZrGfH3P8.Visible = dgfZrwlPfad.Visible = false;
-                NklZrCjblZd.Enabled = Cp0Zrr28bvX.Enabled = false;
-                jYsZrtWPc0g.Visible = VisZr4JsKFU.Visible = false;
-                aH6ZrTjoHRw.Visible = EUhZrvrBn8w.Visible = false;
+                seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Bars;
+                xAxisLabel.Text = MessagesRes.ChartWizardPane_Wedges;
+                valueColumnLabel.Text = MessagesRes.ChartWizardPane_WedgeSize;
+                dateAxisPanel.TextPane = textAxisPanel.TextPane = timeAxisPanel.TextPane = numericAxisPanel.TextPane = MessagesRes.ChartWizardPane_WedgeGrouping;
+                seriesColumnLabel.Visible = seriesColumnComboBox.Visible = false;
+                optionCheckBox4.Enabled = optionComboBox3.Enabled = false;
+                titleLabel2.Visible = titleTextBox2.Visible = false;
+                titleLabel1.Visible = titleTextBox1.Visible = false;
             }
-            else if (P3fZrI4kC72.Checked)
+            else if (chartTypeRadioButton1.Checked)
             {
-                zcwZrGfH3P8.Text = MessagesRes.ChartWizardPane_Lines;
-                vqqZryJlixE.Text = MessagesRes.ChartWizardPane_xAxis;
-                KChZrWMWcMI.Text = MessagesRes.ChartWizardPane_yAxis;
-                NklZrCjblZd.Enabled = Cp0Zrr28bvX.Enabled = true;
-                jYsZrtWPc0g.Visible = VisZr4JsKFU.Visible = false;
-                aH6ZrTjoHRw.Visible = EUhZrvrBn8w.Visible = false;
-                NklZrCjblZd.Text = MessagesRes.ChartWizardPane_Gridlines;
+                seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Lines;
+                xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
+                valueColumnLabel.Text = MessagesRes.ChartWizardPane_yAxis;
+                optionCheckBox4.Enabled = optionComboBox3.Enabled = true;
+                titleLabel2.Visible = titleTextBox2.Visible = false;
+                titleLabel1.Visible = titleTextBox1.Visible = false;
+                optionCheckBox4.Text = MessagesRes.ChartWizardPane_Gridlines;
             }
 
             // The second combobox is usable only when the first has an item past index 0. At index
             // 0 it is reset to 0. At -1 it is disabled but keeps its selection.
-            ge1ZrA2cP40.Enabled = hPsZrFqik63.SelectedIndex > 0;
-            if (hPsZrFqik63.SelectedIndex == 0)
+            consolidationFunctionComboBox.Enabled = valueColumnComboBox.SelectedIndex > 0;
+            if (valueColumnComboBox.SelectedIndex == 0)
             {
-                ge1ZrA2cP40.SelectedIndex = 0;
+                consolidationFunctionComboBox.SelectedIndex = 0;
             }
 
             // Panels are resized after the visibility changes above, otherwise they keep their old
             // height.
-            UpdatePanelByControl(zcwZrGfH3P8);
-            UpdatePanelByControl(aH6ZrTjoHRw);
-            UpdatePanelByControl(aH6ZrTjoHRw);
+            UpdatePanelByControl(seriesColumnLabel);
+            UpdatePanelByControl(titleLabel1);
+            UpdatePanelByControl(titleLabel1);
             #endregion main
 
             // Each grouping panel is enabled by its own check box.
-            UpdatePanel(tgRZrpt41Vb, MejZmBp09f7.Checked);
-            UpdatePanel(KnXZrJXpkbv, pROZmwLuhjo.Checked);
-            UpdatePanel(VahZrXwOrYY, IaUZmASgvyj.Checked);
+            UpdatePanel(dateAxisPanel, dateAxisRadioButton.Checked);
+            UpdatePanel(numericAxisPanel, numericAxisRadioButton.Checked);
+            UpdatePanel(timeAxisPanel, timeAxisRadioButton.Checked);
             UpdateAccessibleNames();
         }
 
@@ -270,7 +270,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 #region panel x-axis
                 // After a parse error only the main levels control is shown, with a reselect text.
                 // The continue also skips the Enabled update for all children.
-                if (UYqZrhMp6RD.IsErrorParse)
+                if (chart.IsErrorParse)
                 {
                     if (Model.Utils.ToString(ctrl.Tag) == TMAControlTag.XAXIS_LEVELS_PANEL_MAIN_TAG)
                     {

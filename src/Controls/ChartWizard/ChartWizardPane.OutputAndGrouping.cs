@@ -15,7 +15,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void legendComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            this.UYqZrhMp6RD.Legend = ((LegendEnum)Utils.GetEnumValue(this.Gb3ZrRnSq0i.SelectedItem));
+            this.chart.Legend = ((LegendEnum)Utils.GetEnumValue(this.optionComboBox2.SelectedItem));
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void dataLabelsComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            this.UYqZrhMp6RD.DataLabel = ((DataLabelEnum)Utils.GetEnumValue(this.DnsZrquOwCT.SelectedItem));
+            this.chart.DataLabel = ((DataLabelEnum)Utils.GetEnumValue(this.optionComboBox1.SelectedItem));
         }
 
         /// <summary>
@@ -35,8 +35,8 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         private void objectInRadioButton_CheckedChanged(object sender, EventArgs e) {
             // The new-sheet text box and the existing-sheet list are enabled in opposite states,
             // so only the field that matches the chosen location can be edited.
-            this.tCxZrOfjJss.Enabled = !this.bdKZrMKiFsR.Checked;
-            this.yHYZrjPbd1Q.Enabled = this.bdKZrMKiFsR.Checked;
+            this.newSheetTextBox.Enabled = !this.existingSheetRadioButton.Checked;
+            this.sheetComboBox.Enabled = this.existingSheetRadioButton.Checked;
             // The chart is moved right away when the location type changes, not only when a name
             // changes.
             this.ChangeLocation();
@@ -51,14 +51,14 @@ namespace TeamMateVSTO.Controls.ChartWizard {
             ChartItem selectedItem = null;
             // Rebuilt after every move because moving a chart can change its parent object and
             // name.
-            this.oTkZmLiWWIf.Items.Clear();
-            foreach (ChartItem item in this.UYqZrhMp6RD.Charts) {
-                this.oTkZmLiWWIf.Items.Add(item);
-                if (item.chart == this.UYqZrhMp6RD.ActiveChart) {
+            this.sortComboBox.Items.Clear();
+            foreach (ChartItem item in this.chart.Charts) {
+                this.sortComboBox.Items.Add(item);
+                if (item.chart == this.chart.ActiveChart) {
                     selectedItem = item;
                 }
             }
-            this.oTkZmLiWWIf.SelectedItem = selectedItem;
+            this.sortComboBox.SelectedItem = selectedItem;
         }
         /// <summary>
         /// Changes the location.
@@ -70,14 +70,14 @@ namespace TeamMateVSTO.Controls.ChartWizard {
             // Keeps the pane from hiding while the chart moves; it is set back to true only after
             // the chart list is rebuilt, so an exception in between leaves it false.
             this.CanHide = false;
-            if (this.bdKZrMKiFsR.Checked) {
+            if (this.existingSheetRadioButton.Checked) {
                 // Needs an item to be selected in the sheet list; with nothing selected this
                 // throws.
-                name = this.yHYZrjPbd1Q.SelectedItem.ToString();
+                name = this.sheetComboBox.SelectedItem.ToString();
                 // Passed by ref, so the call may change the name it was given.
-                this.UYqZrhMp6RD.ChartToSheet(XlChartLocation.xlLocationAsObject, ref name);
+                this.chart.ChartToSheet(XlChartLocation.xlLocationAsObject, ref name);
             } else {
-                sheetName = this.tCxZrOfjJss.Text;
+                sheetName = this.newSheetTextBox.Text;
 
                 // Only a name that differs from the active sheet's name causes a move, so text
                 // matching the sheet the chart already sits on does nothing.
@@ -87,11 +87,11 @@ namespace TeamMateVSTO.Controls.ChartWizard {
 
                     // Passed by ref so that the name the chart actually ended up under can be
                     // written back into the text box.
-                    this.UYqZrhMp6RD.ChartToSheet(XlChartLocation.xlLocationAsNewSheet, ref sheetName);
+                    this.chart.ChartToSheet(XlChartLocation.xlLocationAsNewSheet, ref sheetName);
                     // Writing the text back raises TextChanged, which calls ChangeLocation again;
                     // that second pass stops at the name comparison above once the chart's new
                     // sheet is the active one.
-                    this.tCxZrOfjJss.Text = sheetName;
+                    this.newSheetTextBox.Text = sheetName;
                 }
             }
             UpdateChartNameComboBox();
@@ -123,7 +123,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         private void dataLabelsContainComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            this.UYqZrhMp6RD.DataLabelContain = ((DataLabelContainEnum)Utils.GetEnumValue(this.PwIZmKDRQZ2.SelectedItem));
+            this.chart.DataLabelContain = ((DataLabelContainEnum)Utils.GetEnumValue(this.sortOrderComboBox.SelectedItem));
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
                 CanHide = false;
                 // Needs an item to be selected; clearing the list in UpdateChartNameComboBox can
                 // raise this handler with none, and the cast then throws.
-                this.UYqZrhMp6RD.SelectChart(((ChartItem)this.oTkZmLiWWIf.SelectedItem).chart);
+                this.chart.SelectChart(((ChartItem)this.sortComboBox.SelectedItem).chart);
                 SetValuesPane();
                 UpdateVisiblePanel(false);
                 CanHide = true;
@@ -151,7 +151,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         public void SetActiveChart(Chart chart_) {
             // Assigns the parent's name, but the list holds ChartItem objects, so the selection
             // only takes if the list's matching rules accept a name.
-            this.oTkZmLiWWIf.SelectedItem = chart_.Parent.Name;
+            this.sortComboBox.SelectedItem = chart_.Parent.Name;
         }
 
         /// <summary>
@@ -162,12 +162,12 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         private void dateGroupedRadioButton_CheckedChanged(object sender, EventArgs e) {
             // The axis is brought up to date before the grouping flag is set, so UpdateXAxis runs
             // on the old grouping state.
-            if (this.MejZmBp09f7.Checked) {
+            if (this.dateAxisRadioButton.Checked) {
                 this.UpdateXAxis();
             }
             // The flag is set on both check and uncheck, so switching buttons clears the old
             // grouping and sets the new one.
-            this.UYqZrhMp6RD.GroupedDate = (this.MejZmBp09f7.Checked);
+            this.chart.GroupedDate = (this.dateAxisRadioButton.Checked);
             this.UpdateLabels();
         }
 
@@ -178,10 +178,10 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void numberGroupedRadioButton_CheckedChanged(object sender, EventArgs e) {
             // Same order as the date grouping: axis first, then the flag, then the labels.
-            if (this.pROZmwLuhjo.Checked) {
+            if (this.numericAxisRadioButton.Checked) {
                 this.UpdateXAxis();
             }
-            this.UYqZrhMp6RD.GroupedNum = (this.pROZmwLuhjo.Checked);
+            this.chart.GroupedNum = (this.numericAxisRadioButton.Checked);
             this.UpdateLabels();
         }
 
@@ -192,10 +192,10 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void timeGroupedRadioButton_CheckedChanged(object sender, EventArgs e) {
             // Same order as the date grouping: axis first, then the flag, then the labels.
-            if (this.IaUZmASgvyj.Checked) {
+            if (this.timeAxisRadioButton.Checked) {
                 this.UpdateXAxis();
             }
-            this.UYqZrhMp6RD.GroupedTime = (this.IaUZmASgvyj.Checked);
+            this.chart.GroupedTime = (this.timeAxisRadioButton.Checked);
             this.UpdateLabels();
         }
 
@@ -218,21 +218,21 @@ namespace TeamMateVSTO.Controls.ChartWizard {
             this.UpdateTypeChart();
         }
 
-        public ErrorProvider ErrorProviderReq => this.BaGZm4pm7uA;
+        public ErrorProvider ErrorProviderReq => this.warningProvider;
 
         private void newSheetTextBox_TextChanged_1(object sender, EventArgs e)
         {
 
         }
 
-        public ErrorProvider ErrorProviderExc => this.q0bZmvTR4Bq;
+        public ErrorProvider ErrorProviderExc => this.errorProvider;
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
                 // This field is disposed here along with the designer components.
-                if (IdLZr8cqI6V != null) IdLZr8cqI6V.Dispose();
+                if (components != null) components.Dispose();
             }
             base.Dispose(disposing);
         }

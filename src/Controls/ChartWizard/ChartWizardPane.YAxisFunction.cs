@@ -15,7 +15,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
         {
             // The period tree applies only to numeric summary functions; any other function leaves
             // it disabled and its nodes unchanged.
-            bool @bool = this.funcConsolidationFunctionData.FuncNumeric.Any(x => x.Function == this.UYqZrhMp6RD.YAxisFunc);
+            bool @bool = this.funcConsolidationFunctionData.FuncNumeric.Any(x => x.Function == this.chart.YAxisFunc);
             this.treeExpressionPeriod.Enabled = @bool;
             if (@bool)
             {
