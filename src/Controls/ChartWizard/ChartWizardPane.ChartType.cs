@@ -16,84 +16,84 @@ namespace TeamMateVSTO.Controls.ChartWizard
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetValuesPane()
         {
-            // Suppresses events for every control in contentPanel while values are pushed in, so
+            // Suppresses events for every control in mainFlowLayoutPanel while values are pushed in, so
             // each assignment below does not trigger a chart reload through its change handler.
-            var allSuppressor = new EventAlluppressor(new Control[] { contentPanel });
+            var allSuppressor = new EventAlluppressor(new Control[] { mainFlowLayoutPanel });
             try
             {
-                Utils.SetValueCombo(xAxisComboBox, chartModel.XAxisName);
-                Utils.SetValueCombo(yAxisComboBox, chartModel.YAxisName);
-                Utils.SetValueCombo(barsComboBox, chartModel.BarsName);
+                Utils.SetValueCombo(xAxisComboBox, chart.XAxisName);
+                Utils.SetValueCombo(valueColumnComboBox, chart.YAxisName);
+                Utils.SetValueCombo(seriesColumnComboBox, chart.BarsName);
                 // All type buttons are cleared first so exactly one ends checked even when the
                 // model type matches none of them.
                 areaRadioButton.Checked = columnRadioButton.Checked = barRadioButton.Checked = lineRadioButton.Checked = pieRadioButton.Checked = radarRadioButton.Checked = false;
-                if (chartModel.ChartType == ChartTypeEnum.Area) areaRadioButton.Checked = true;
-                if (chartModel.ChartType == ChartTypeEnum.Column) columnRadioButton.Checked = true;
+                if (chart.ChartType == ChartTypeEnum.Area) areaRadioButton.Checked = true;
+                if (chart.ChartType == ChartTypeEnum.Column) columnRadioButton.Checked = true;
                 // A bar chart also forces descending sort here, but the SortText check further
                 // down runs later and overrides this selection.
-                if (chartModel.ChartType == ChartTypeEnum.Bar) barRadioButton.Checked = sortDescendingRadioButton.Checked = true;
-                if (chartModel.ChartType == ChartTypeEnum.Line) lineRadioButton.Checked = true;
-                if (chartModel.ChartType == ChartTypeEnum.Pie) pieRadioButton.Checked = true;
-                if (chartModel.ChartType == ChartTypeEnum.Radar) radarRadioButton.Checked = true;
-                Utils.SetEnumValue(subTypeComboBox, (int)chartModel.SubChartType);
+                if (chart.ChartType == ChartTypeEnum.Bar) barRadioButton.Checked = sortDescendingRadioButton.Checked = true;
+                if (chart.ChartType == ChartTypeEnum.Line) lineRadioButton.Checked = true;
+                if (chart.ChartType == ChartTypeEnum.Pie) pieRadioButton.Checked = true;
+                if (chart.ChartType == ChartTypeEnum.Radar) radarRadioButton.Checked = true;
+                Utils.SetEnumValue(chartStyleComboBox, (int)chart.SubChartType);
                 // Looked up by function value; when no entry matches, null is passed to the combo.
-                Utils.SetValueCombo(consolidationFunctionComboBox, consolidationFunctions.FirstOrDefault((ConsolidationFunctionData function) => function.Function == chartModel.YAxisFunc));
-                if (chartModel.GroupedNum) groupedNumRadioButton.Checked = true; else notGroupedNumRadioButton.Checked = true;
-                if (chartModel.GroupedDate) groupedDateRadioButton.Checked = true; else notGroupedDateRadioButton.Checked = true;
-                if (chartModel.GroupedTime) groupedTimeRadioButton.Checked = true; else notGroupedTimeRadioButton.Checked = true;
+                Utils.SetValueCombo(consolidationFunctionComboBox, consolidationFunctions.FirstOrDefault((ConsolidationFunctionData function) => function.Function == chart.YAxisFunc));
+                if (chart.GroupedNum) groupedNumRadioButton.Checked = true; else notGroupedNumRadioButton.Checked = true;
+                if (chart.GroupedDate) groupedDateRadioButton.Checked = true; else notGroupedDateRadioButton.Checked = true;
+                if (chart.GroupedTime) groupedTimeRadioButton.Checked = true; else notGroupedTimeRadioButton.Checked = true;
 
-                groupYearsCheckBox.Checked = chartModel.GroupYears;
-                groupQuarterCheckBox.Checked = chartModel.GroupQuarter;
-                groupDayCheckBox.Checked = chartModel.GroupDay;
-                groupMinuteCheckBox.Checked = chartModel.GroupMinute;
-                groupSecondCheckBox.Checked = chartModel.GroupSecond;
-                groupHoursCheckBox.Checked = chartModel.GroupHours;
-                groupMonthCheckBox.Checked = chartModel.GroupMonth;
+                yearCheckBox.Checked = chart.GroupYears;
+                quarterCheckBox.Checked = chart.GroupQuarter;
+                dayCheckBox.Checked = chart.GroupDay;
+                groupMinuteCheckBox.Checked = chart.GroupMinute;
+                groupSecondCheckBox.Checked = chart.GroupSecond;
+                groupHoursCheckBox.Checked = chart.GroupHours;
+                monthCheckBox.Checked = chart.GroupMonth;
 
                 // The start date picker gets its own suppressor on top of the pane-wide one, so
                 // its change handler does not run while the model value is written.
-                using (var suppressor = new EventSuppressor(groupStartDatePicker))
-                    groupStartDatePicker.Value = chartModel.GroupStartDate;
-                groupEndDatePicker.Value = chartModel.GroupEndDate;
-                groupStartTimeTextBox.Text = chartModel.GroupStartTime;
-                groupEndTimeTextBox.Text = chartModel.GroupEndTime;
-                groupStartNumTextBox.Text = chartModel.GroupStartNum;
-                groupEndNumTextBox.Text = chartModel.GroupEndNum;
-                groupSizeNumeric.SetValue(chartModel.GroupSize);
+                using (var suppressor = new EventSuppressor(minDatePicker))
+                    minDatePicker.Value = chart.GroupStartDate;
+                maxDatePicker.Value = chart.GroupEndDate;
+                groupStartTimeTextBox.Text = chart.GroupStartTime;
+                groupEndTimeTextBox.Text = chart.GroupEndTime;
+                numericMinTextBox.Text = chart.GroupStartNum;
+                numericMaxTextBox.Text = chart.GroupEndNum;
+                numericStepTextBox.SetValue(chart.GroupSize);
                 // SortText 1 means ascending and 2 descending; any other value, including 0,
                 // selects no sorting.
-                if (chartModel.SortText == 1) sortAscendingRadioButton.Checked = true; else if (chartModel.SortText == 2) sortDescendingRadioButton.Checked = true; else sortNoneRadioButton.Checked = true;
+                if (chart.SortText == 1) sortAscendingRadioButton.Checked = true; else if (chart.SortText == 2) sortDescendingRadioButton.Checked = true; else sortAlphabeticRadioButton.Checked = true;
 
-                titleTextBox.Text = chartModel.Title;
-                xAxisTitleTextBox.Text = chartModel.XAxisTitle;
-                yAxisTitleTextBox.Text = chartModel.YAxisTitle;
+                titleTextBox.Text = chart.Title;
+                xAxisTitleTextBox.Text = chart.XAxisTitle;
+                yAxisTitleTextBox.Text = chart.YAxisTitle;
 
-                gridLinesCheckBox.Checked = chartModel.NeedGridLines;
-                Utils.SetEnumValue(gridLinesComboBox, (int)chartModel.GridLines);
-                legendCheckBox.Checked = chartModel.NeedLegend;
-                dataLabelCheckBox.Checked = chartModel.NeedDataLabel;
-                Utils.SetEnumValue(dataLabelContainComboBox, (int)chartModel.DataLabelContain);
-                includeBlanksCheckBox.Checked = chartModel.IncludeBlanks;
+                gridLinesCheckBox.Checked = chart.NeedGridLines;
+                Utils.SetEnumValue(gridLinesComboBox, (int)chart.GridLines);
+                legendCheckBox.Checked = chart.NeedLegend;
+                dataLabelCheckBox.Checked = chart.NeedDataLabel;
+                Utils.SetEnumValue(dataLabelContainComboBox, (int)chart.DataLabelContain);
+                includeBlanksCheckBox.Checked = chart.IncludeBlanks;
 
-                Utils.SetEnumValue(gridLinesComboBox, (int)chartModel.GridLines);
-                Utils.SetEnumValue(legendComboBox, (int)chartModel.Legend);
-                Utils.SetEnumValue(dataLabelComboBox, (int)chartModel.DataLabel);
-                Utils.SetEnumValue(dataLabelContainComboBox, (int)chartModel.DataLabelContain);
+                Utils.SetEnumValue(gridLinesComboBox, (int)chart.GridLines);
+                Utils.SetEnumValue(legendComboBox, (int)chart.Legend);
+                Utils.SetEnumValue(dataLabelComboBox, (int)chart.DataLabel);
+                Utils.SetEnumValue(dataLabelContainComboBox, (int)chart.DataLabelContain);
 
                 // A chart whose parent is the workbook lives on its own chart sheet, so its own
                 // name is shown; an embedded chart instead shows the default caption and the host
                 // sheet.
-                if (chartModel.ActiveChart.Parent is Workbook)
+                if (chart.ActiveChart.Parent is Workbook)
                 {
-                    chartSheetRadioButton.Checked = true;
-                    chartNameTextBox.Text = chartModel.ActiveChart.Name;
+                    newSheetRadioButton.Checked = true;
+                    newSheetTextBox.Text = chart.ActiveChart.Name;
                     // Returning here still runs the finally block, so suppression ends on both
                     // paths.
                     return;
                 }
                 existingSheetRadioButton.Checked = true;
-                chartNameTextBox.Text = MessagesRes.ChartWizardPane_Visualize;
-                sheetComboBox.SelectedItem = chartModel.ActiveSheet.Name;
+                newSheetTextBox.Text = MessagesRes.ChartWizardPane_Visualize;
+                sheetComboBox.SelectedItem = chart.ActiveSheet.Name;
             }
             finally
             {
@@ -123,11 +123,11 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 SetValuesPane();
                 UpdateLabels();
                 UpdateCheckBox();
-                chartModel.ReloadChart();
+                chart.ReloadChart();
                 // Leaving a pie chart restores the legend only when a bars field is selected
                 // (index above zero); pie itself always forces the legend on below.
                 if (checkedRadioButton != null && checkedRadioButton.Name == pieRadioButton.Name)
-                    legendCheckBox.Checked = barsComboBox.SelectedIndex > 0;
+                    legendCheckBox.Checked = seriesColumnComboBox.SelectedIndex > 0;
                 if (radioButton.Name == pieRadioButton.Name)
                     legendCheckBox.Checked = true;
             }
@@ -143,27 +143,27 @@ namespace TeamMateVSTO.Controls.ChartWizard
             // it, so it always belongs to the list valid for the checked type.
             if (barRadioButton.Checked)
             {
-                chartModel.SetChartType(ChartTypeEnum.Bar, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+                chart.SetChartType(ChartTypeEnum.Bar, (SubTypeChartEnum)Utils.GetEnumValue(chartStyleComboBox.SelectedItem));
             }
             else if (columnRadioButton.Checked)
             {
-                chartModel.SetChartType(ChartTypeEnum.Column, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+                chart.SetChartType(ChartTypeEnum.Column, (SubTypeChartEnum)Utils.GetEnumValue(chartStyleComboBox.SelectedItem));
             }
             else if (pieRadioButton.Checked)
             {
-                chartModel.SetChartType(ChartTypeEnum.Pie, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+                chart.SetChartType(ChartTypeEnum.Pie, (SubTypeChartEnum)Utils.GetEnumValue(chartStyleComboBox.SelectedItem));
             }
             else if (lineRadioButton.Checked)
             {
-                chartModel.SetChartType(ChartTypeEnum.Line, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+                chart.SetChartType(ChartTypeEnum.Line, (SubTypeChartEnum)Utils.GetEnumValue(chartStyleComboBox.SelectedItem));
             }
             else if (areaRadioButton.Checked)
             {
-                chartModel.SetChartType(ChartTypeEnum.Area, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+                chart.SetChartType(ChartTypeEnum.Area, (SubTypeChartEnum)Utils.GetEnumValue(chartStyleComboBox.SelectedItem));
             }
             else if (radarRadioButton.Checked)
             {
-                chartModel.SetChartType(ChartTypeEnum.Radar, (SubTypeChartEnum)Utils.GetEnumValue(subTypeComboBox.SelectedItem));
+                chart.SetChartType(ChartTypeEnum.Radar, (SubTypeChartEnum)Utils.GetEnumValue(chartStyleComboBox.SelectedItem));
             }
         }
 
@@ -176,9 +176,9 @@ namespace TeamMateVSTO.Controls.ChartWizard
             {
                 // Everything is first reset to enabled and axis labels to their defaults; the
                 // branches below only switch off what a given chart type cannot use.
-                subTypeComboBox.Enabled = subTypeLabel.Enabled = true;
+                chartStyleComboBox.Enabled = chartStyleLabel.Enabled = true;
                 xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
-                yAxisLabel.Text = MessagesRes.ChartWizardPane_yAxis;
+                valueColumnLabel.Text = MessagesRes.ChartWizardPane_yAxis;
                 dataLabelContainComboBox.Enabled = dataLabelCheckBox.Enabled = dataLabelComboBox.Enabled = true;
                 // Pie charts get the full data label contents list (null means all enum values);
                 // other types are limited to value, category name and series name.
@@ -203,7 +203,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 }
                 if (barRadioButton.Checked)
                 {
-                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                    Utils.SetEnumValues(chartStyleComboBox, typeof(SubTypeChartEnum), new List<object>
                         {
                             SubTypeChartEnum.Clustered,
                             SubTypeChartEnum.Stacked,
@@ -228,7 +228,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 }
                 else if (columnRadioButton.Checked)
                 {
-                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                    Utils.SetEnumValues(chartStyleComboBox, typeof(SubTypeChartEnum), new List<object>
                         {
                             SubTypeChartEnum.Clustered,
                             SubTypeChartEnum.Stacked,
@@ -251,7 +251,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 }
                 else if (lineRadioButton.Checked)
                 {
-                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                    Utils.SetEnumValues(chartStyleComboBox, typeof(SubTypeChartEnum), new List<object>
                         {
                             SubTypeChartEnum.Line,
                             SubTypeChartEnum.Stacked,
@@ -277,8 +277,8 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 {
                     // Pie has no subtypes, so the combo is disabled and holds only None to keep
                     // the subtype read in UpdateTypeChart valid.
-                    subTypeLabel.Enabled = subTypeComboBox.Enabled = false;
-                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                    chartStyleLabel.Enabled = chartStyleComboBox.Enabled = false;
+                    Utils.SetEnumValues(chartStyleComboBox, typeof(SubTypeChartEnum), new List<object>
                         {
                             SubTypeChartEnum.None
                         });
@@ -299,7 +299,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 }
                 else if (areaRadioButton.Checked)
                 {
-                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                    Utils.SetEnumValues(chartStyleComboBox, typeof(SubTypeChartEnum), new List<object>
                         {
                             SubTypeChartEnum.Area,
                             SubTypeChartEnum.Stacked,
@@ -320,8 +320,8 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 }
                 else if (radarRadioButton.Checked)
                 {
-                    subTypeLabel.Enabled = subTypeComboBox.Enabled = false;
-                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                    chartStyleLabel.Enabled = chartStyleComboBox.Enabled = false;
+                    Utils.SetEnumValues(chartStyleComboBox, typeof(SubTypeChartEnum), new List<object>
                         {
                             SubTypeChartEnum.None
                         });
@@ -341,8 +341,8 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 {
                     // Reached only when no chart type button is checked: the pane falls back to a
                     // minimal state and disables every collapse panel until a type is chosen.
-                    subTypeLabel.Enabled = subTypeComboBox.Enabled = false;
-                    Utils.SetEnumValues(subTypeComboBox, typeof(SubTypeChartEnum), new List<object>
+                    chartStyleLabel.Enabled = chartStyleComboBox.Enabled = false;
+                    Utils.SetEnumValues(chartStyleComboBox, typeof(SubTypeChartEnum), new List<object>
                         {
                             SubTypeChartEnum.None
                         });

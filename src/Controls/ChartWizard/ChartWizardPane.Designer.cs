@@ -16,9 +16,9 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
         private void UpdateCheckBox()
         {
-            optionComboBox3.Enabled = optionCheckBox4.Checked;
-            optionComboBox2.Enabled = optionCheckBox3.Checked;
-            optionComboBox1.Enabled = sortOrderComboBox.Enabled = optionCheckBox2.Checked;
+            gridLinesComboBox.Enabled = gridLinesCheckBox.Checked;
+            legendComboBox.Enabled = legendCheckBox.Checked;
+            dataLabelComboBox.Enabled = dataLabelContainComboBox.Enabled = dataLabelCheckBox.Checked;
             newSheetTextBox.Enabled = !existingSheetRadioButton.Checked;
             sheetComboBox.Enabled = existingSheetRadioButton.Checked;
         }
@@ -60,27 +60,27 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
         private bool isValidTime()
         {
-            if (!timeCheckBox1.Parent.Visible)
+            if (!groupSecondCheckBox.Parent.Visible)
                 return true;
 
-            if (!timeCheckBox1.Checked && !timeCheckBox2.Checked && !timeCheckBox3.Checked)
+            if (!groupSecondCheckBox.Checked && !groupMinuteCheckBox.Checked && !groupHoursCheckBox.Checked)
                 return false;
 
-            timeTextBox2.UpdateStatus(false);
-            timeTextBox1.UpdateStatus(false);
+            groupStartTimeTextBox.UpdateStatus(false);
+            groupEndTimeTextBox.UpdateStatus(false);
 
-            if (string.IsNullOrEmpty(timeTextBox2.Text) || string.IsNullOrEmpty(timeTextBox1.Text))
+            if (string.IsNullOrEmpty(groupStartTimeTextBox.Text) || string.IsNullOrEmpty(groupEndTimeTextBox.Text))
                 return true;
 
             DateTime startTime, endTime;
-            if (!Utils.String2DateTime(timeTextBox2.Text, null, out startTime))
+            if (!Utils.String2DateTime(groupStartTimeTextBox.Text, null, out startTime))
                 return false;
-            if (!Utils.String2DateTime(timeTextBox1.Text, null, out endTime))
+            if (!Utils.String2DateTime(groupEndTimeTextBox.Text, null, out endTime))
                 return false;
 
             if (startTime >= endTime)
             {
-                timeTextBox2.BackColor = timeTextBox1.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
+                groupStartTimeTextBox.BackColor = groupEndTimeTextBox.BackColor = TeamMateVSTO.Model.OwnColors.InvalidValue;
                 return false;
             }
             return true;
@@ -139,9 +139,9 @@ namespace TeamMateVSTO.Controls.ChartWizard
             ValidateValue();
             UpdateLabels();
             if (xAxisComboBox.SelectedIndex <= 0)
-                titleTextBox2.Text = "";
+                xAxisTitleTextBox.Text = "";
             else
-                titleTextBox2.Text = string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(3632), xAxisComboBox.SelectedItem);
+                xAxisTitleTextBox.Text = string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(3632), xAxisComboBox.SelectedItem);
         }
 
         private void UpdateYAxisTitle()
@@ -149,9 +149,9 @@ namespace TeamMateVSTO.Controls.ChartWizard
             ValidateValue();
             UpdateLabels();
             if (valueColumnComboBox.SelectedIndex != 0)
-                titleTextBox1.Text = string.Format(MessagesRes.AdvancedSummaryForm_Function_of_Column, consolidationFunctionComboBox.SelectedItem, valueColumnComboBox.SelectedItem);
+                yAxisTitleTextBox.Text = string.Format(MessagesRes.AdvancedSummaryForm_Function_of_Column, consolidationFunctionComboBox.SelectedItem, valueColumnComboBox.SelectedItem);
             else
-                titleTextBox1.Text = string.Format(MessagesRes.AdvancedSummaryForm_Function_of_Column, consolidationFunctionComboBox.SelectedItem, xAxisComboBox.SelectedItem);
+                yAxisTitleTextBox.Text = string.Format(MessagesRes.AdvancedSummaryForm_Function_of_Column, consolidationFunctionComboBox.SelectedItem, xAxisComboBox.SelectedItem);
         }
 
         private void barsComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -164,9 +164,9 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 return;
             }
             if (currentIndex == 0 & seriesColumnComboBox.SelectedIndex > 0)
-                optionCheckBox3.Checked = true;
+                legendCheckBox.Checked = true;
             else if (currentIndex > 0 & seriesColumnComboBox.SelectedIndex == 0)
-                optionCheckBox3.Checked = false;
+                legendCheckBox.Checked = false;
             currentIndex = seriesColumnComboBox.SelectedIndex;
         }
 
@@ -257,18 +257,18 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
         private void startTimeTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (!timeTextBox2.IsValid || !timeTextBox1.IsValid)
+            if (!groupStartTimeTextBox.IsValid || !groupEndTimeTextBox.IsValid)
                 return;
             ValidateValue();
-            chart.GroupStartTime = timeTextBox2.Text;
+            chart.GroupStartTime = groupStartTimeTextBox.Text;
         }
 
         private void endTimeTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (!timeTextBox2.IsValid || !timeTextBox1.IsValid)
+            if (!groupStartTimeTextBox.IsValid || !groupEndTimeTextBox.IsValid)
                 return;
             ValidateValue();
-            chart.GroupEndTime = timeTextBox1.Text;
+            chart.GroupEndTime = groupEndTimeTextBox.Text;
         }
 
         private void groupSizeTextBox__TextChanged(object sender, EventArgs e)
@@ -291,17 +291,17 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
         private void chartTextBox_TextChanged(object sender, EventArgs e)
         {
-            chart.Title = titleTextBox3.Text;
+            chart.Title = titleTextBox.Text;
         }
 
         private void xAxisTextBox_TextChanged(object sender, EventArgs e)
         {
-            chart.XAxisTitle = titleTextBox2.Text;
+            chart.XAxisTitle = xAxisTitleTextBox.Text;
         }
 
         private void yAxisTextBox_TextChanged(object sender, EventArgs e)
         {
-            chart.YAxisTitle = titleTextBox1.Text;
+            chart.YAxisTitle = yAxisTitleTextBox.Text;
         }
 
         private void gridLinesCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -329,7 +329,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
         private void gridLinesComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            chart.GridLines = (TeamMateVSTO.Model.GridLinesEnum)TeamMateVSTO.Model.Utils.GetEnumValue(optionComboBox3.SelectedItem);
+            chart.GridLines = (TeamMateVSTO.Model.GridLinesEnum)TeamMateVSTO.Model.Utils.GetEnumValue(gridLinesComboBox.SelectedItem);
         }
         #endregion
     }

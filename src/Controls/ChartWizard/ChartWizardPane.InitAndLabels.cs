@@ -28,7 +28,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                     return false;
                 }
 
-                xAxisCollapsePanel.TextPane = MessagesRes.ChartWizardPane_ChartNamePanel;
+                chartNameCollapsePanel.TextPane = MessagesRes.ChartWizardPane_ChartNamePanel;
                 chartTypeCollapsePanel.TextPane = MessagesRes.ChartWizardPane_ChartTypePanel;
                 dataCollapsePanel.TextPane = MessagesRes.ChartWizardPane_ColumnsPanel;
                 titlesCollapsePanel.TextPane = MessagesRes.ChartWizardPane_TitlesPanel;
@@ -178,51 +178,51 @@ namespace TeamMateVSTO.Controls.ChartWizard
             // differs. If no type is checked, these defaults and the caller's previous captions
             // stay.
             seriesColumnLabel.Visible = seriesColumnComboBox.Visible = true;
-            titleLabel2.Visible = titleTextBox2.Visible = true;
-            titleLabel1.Visible = titleTextBox1.Visible = true;
-            optionCheckBox4.Enabled = optionComboBox3.Enabled = true;
-            optionCheckBox4.Text = MessagesRes.ChartWizardPane_Gridlines;
+            xAxisTitleLabel.Visible = xAxisTitleTextBox.Visible = true;
+            yAxisTitleLabel.Visible = yAxisTitleTextBox.Visible = true;
+            gridLinesCheckBox.Enabled = gridLinesComboBox.Enabled = true;
+            gridLinesCheckBox.Text = MessagesRes.ChartWizardPane_Gridlines;
             dateAxisPanel.TextPane = timeAxisPanel.TextPane = numericAxisPanel.TextPane = MessagesRes.ChartWizardPane_X_Axis_grouping;
             textAxisPanel.TextPane = MessagesRes.ChartWizardPane_X_Axis_order;
 
-            if (chartTypeRadioButton6.Checked || chartTypeRadioButton5.Checked)
+            if (columnRadioButton.Checked || barRadioButton.Checked)
             {
                 seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Bars;
                 xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
                 valueColumnLabel.Text = MessagesRes.ChartWizardPane_yAxis;
             }
-            else if (chartTypeRadioButton3.Checked)
+            else if (lineRadioButton.Checked)
             {
                 seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Lines;
                 xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
                 valueColumnLabel.Text = MessagesRes.ChartWizardPane_yAxis;
             }
-            else if (chartTypeRadioButton2.Checked)
+            else if (areaRadioButton.Checked)
             {
                 seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Areas;
                 xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
                 valueColumnLabel.Text = MessagesRes.ChartWizardPane_yAxis;
             }
-            else if (chartTypeRadioButton4.Checked)
+            else if (pieRadioButton.Checked)
             {
                 seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Bars;
                 xAxisLabel.Text = MessagesRes.ChartWizardPane_Wedges;
                 valueColumnLabel.Text = MessagesRes.ChartWizardPane_WedgeSize;
                 dateAxisPanel.TextPane = textAxisPanel.TextPane = timeAxisPanel.TextPane = numericAxisPanel.TextPane = MessagesRes.ChartWizardPane_WedgeGrouping;
                 seriesColumnLabel.Visible = seriesColumnComboBox.Visible = false;
-                optionCheckBox4.Enabled = optionComboBox3.Enabled = false;
-                titleLabel2.Visible = titleTextBox2.Visible = false;
-                titleLabel1.Visible = titleTextBox1.Visible = false;
+                gridLinesCheckBox.Enabled = gridLinesComboBox.Enabled = false;
+                xAxisTitleLabel.Visible = xAxisTitleTextBox.Visible = false;
+                yAxisTitleLabel.Visible = yAxisTitleTextBox.Visible = false;
             }
-            else if (chartTypeRadioButton1.Checked)
+            else if (radarRadioButton.Checked)
             {
                 seriesColumnLabel.Text = MessagesRes.ChartWizardPane_Lines;
                 xAxisLabel.Text = MessagesRes.ChartWizardPane_xAxis;
                 valueColumnLabel.Text = MessagesRes.ChartWizardPane_yAxis;
-                optionCheckBox4.Enabled = optionComboBox3.Enabled = true;
-                titleLabel2.Visible = titleTextBox2.Visible = false;
-                titleLabel1.Visible = titleTextBox1.Visible = false;
-                optionCheckBox4.Text = MessagesRes.ChartWizardPane_Gridlines;
+                gridLinesCheckBox.Enabled = gridLinesComboBox.Enabled = true;
+                xAxisTitleLabel.Visible = xAxisTitleTextBox.Visible = false;
+                yAxisTitleLabel.Visible = yAxisTitleTextBox.Visible = false;
+                gridLinesCheckBox.Text = MessagesRes.ChartWizardPane_Gridlines;
             }
 
             // The second combobox is usable only when the first has an item past index 0. At index
@@ -236,14 +236,14 @@ namespace TeamMateVSTO.Controls.ChartWizard
             // Panels are resized after the visibility changes above, otherwise they keep their old
             // height.
             UpdatePanelByControl(seriesColumnLabel);
-            UpdatePanelByControl(titleLabel1);
-            UpdatePanelByControl(titleLabel1);
+            UpdatePanelByControl(yAxisTitleLabel);
+            UpdatePanelByControl(yAxisTitleLabel);
             #endregion main
 
             // Each grouping panel is enabled by its own check box.
-            UpdatePanel(dateAxisPanel, dateAxisRadioButton.Checked);
-            UpdatePanel(numericAxisPanel, numericAxisRadioButton.Checked);
-            UpdatePanel(timeAxisPanel, timeAxisRadioButton.Checked);
+            UpdatePanel(dateAxisPanel, groupedDateRadioButton.Checked);
+            UpdatePanel(numericAxisPanel, groupedNumRadioButton.Checked);
+            UpdatePanel(timeAxisPanel, groupedTimeRadioButton.Checked);
             UpdateAccessibleNames();
         }
 

@@ -15,7 +15,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void legendComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            this.chart.Legend = ((LegendEnum)Utils.GetEnumValue(this.optionComboBox2.SelectedItem));
+            this.chart.Legend = ((LegendEnum)Utils.GetEnumValue(this.legendComboBox.SelectedItem));
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void dataLabelsComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            this.chart.DataLabel = ((DataLabelEnum)Utils.GetEnumValue(this.optionComboBox1.SelectedItem));
+            this.chart.DataLabel = ((DataLabelEnum)Utils.GetEnumValue(this.dataLabelComboBox.SelectedItem));
         }
 
         /// <summary>
@@ -51,14 +51,14 @@ namespace TeamMateVSTO.Controls.ChartWizard {
             ChartItem selectedItem = null;
             // Rebuilt after every move because moving a chart can change its parent object and
             // name.
-            this.sortComboBox.Items.Clear();
+            this.chartNameComboBox.Items.Clear();
             foreach (ChartItem item in this.chart.Charts) {
-                this.sortComboBox.Items.Add(item);
+                this.chartNameComboBox.Items.Add(item);
                 if (item.chart == this.chart.ActiveChart) {
                     selectedItem = item;
                 }
             }
-            this.sortComboBox.SelectedItem = selectedItem;
+            this.chartNameComboBox.SelectedItem = selectedItem;
         }
         /// <summary>
         /// Changes the location.
@@ -123,7 +123,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         private void dataLabelsContainComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            this.chart.DataLabelContain = ((DataLabelContainEnum)Utils.GetEnumValue(this.sortOrderComboBox.SelectedItem));
+            this.chart.DataLabelContain = ((DataLabelContainEnum)Utils.GetEnumValue(this.dataLabelContainComboBox.SelectedItem));
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
                 CanHide = false;
                 // Needs an item to be selected; clearing the list in UpdateChartNameComboBox can
                 // raise this handler with none, and the cast then throws.
-                this.chart.SelectChart(((ChartItem)this.sortComboBox.SelectedItem).chart);
+                this.chart.SelectChart(((ChartItem)this.chartNameComboBox.SelectedItem).chart);
                 SetValuesPane();
                 UpdateVisiblePanel(false);
                 CanHide = true;
@@ -151,7 +151,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         public void SetActiveChart(Chart chart_) {
             // Assigns the parent's name, but the list holds ChartItem objects, so the selection
             // only takes if the list's matching rules accept a name.
-            this.sortComboBox.SelectedItem = chart_.Parent.Name;
+            this.chartNameComboBox.SelectedItem = chart_.Parent.Name;
         }
 
         /// <summary>
@@ -162,12 +162,12 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         private void dateGroupedRadioButton_CheckedChanged(object sender, EventArgs e) {
             // The axis is brought up to date before the grouping flag is set, so UpdateXAxis runs
             // on the old grouping state.
-            if (this.dateAxisRadioButton.Checked) {
+            if (this.groupedDateRadioButton.Checked) {
                 this.UpdateXAxis();
             }
             // The flag is set on both check and uncheck, so switching buttons clears the old
             // grouping and sets the new one.
-            this.chart.GroupedDate = (this.dateAxisRadioButton.Checked);
+            this.chart.GroupedDate = (this.groupedDateRadioButton.Checked);
             this.UpdateLabels();
         }
 
@@ -178,10 +178,10 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void numberGroupedRadioButton_CheckedChanged(object sender, EventArgs e) {
             // Same order as the date grouping: axis first, then the flag, then the labels.
-            if (this.numericAxisRadioButton.Checked) {
+            if (this.groupedNumRadioButton.Checked) {
                 this.UpdateXAxis();
             }
-            this.chart.GroupedNum = (this.numericAxisRadioButton.Checked);
+            this.chart.GroupedNum = (this.groupedNumRadioButton.Checked);
             this.UpdateLabels();
         }
 
@@ -192,10 +192,10 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void timeGroupedRadioButton_CheckedChanged(object sender, EventArgs e) {
             // Same order as the date grouping: axis first, then the flag, then the labels.
-            if (this.timeAxisRadioButton.Checked) {
+            if (this.groupedTimeRadioButton.Checked) {
                 this.UpdateXAxis();
             }
-            this.chart.GroupedTime = (this.timeAxisRadioButton.Checked);
+            this.chart.GroupedTime = (this.groupedTimeRadioButton.Checked);
             this.UpdateLabels();
         }
 

@@ -25,12 +25,12 @@ namespace TeamMateVSTO.Controls.ChartWizard
       #region Designer
 
       private System.Windows.Forms.Panel panel1;
-      private OwnRadioButton chartTypeRadioButton1;
-      private OwnRadioButton chartTypeRadioButton2;
-      private OwnRadioButton chartTypeRadioButton3;
-      private OwnRadioButton chartTypeRadioButton4;
-      private OwnRadioButton chartTypeRadioButton5;
-      private OwnRadioButton chartTypeRadioButton6;
+      private OwnRadioButton radarRadioButton;
+      private OwnRadioButton areaRadioButton;
+      private OwnRadioButton lineRadioButton;
+      private OwnRadioButton pieRadioButton;
+      private OwnRadioButton barRadioButton;
+      private OwnRadioButton columnRadioButton;
       private OwnLabel chartStyleLabel;
       private OwnComboBox chartStyleComboBox;
       private OwnCollapsePanel chartTypeCollapsePanel;
@@ -43,20 +43,20 @@ namespace TeamMateVSTO.Controls.ChartWizard
       private OwnLabel xAxisLabel;
       private OwnCollapsePanel dateAxisPanel;
       private OwnCollapsePanel titlesCollapsePanel;
-      private OwnTextBox titleTextBox1;
-      private OwnTextBox titleTextBox2;
-      private OwnTextBox titleTextBox3;
-      private OwnLabel titleLabel1;
-      private OwnLabel titleLabel2;
-      private OwnLabel titleLabel3;
+      private OwnTextBox yAxisTitleTextBox;
+      private OwnTextBox xAxisTitleTextBox;
+      private OwnTextBox titleTextBox;
+      private OwnLabel yAxisTitleLabel;
+      private OwnLabel xAxisTitleLabel;
+      private OwnLabel titleLabel;
       private OwnCollapsePanel optionsCollapsePanel;
-      private OwnComboBox optionComboBox1;
-      private OwnComboBox optionComboBox2;
-      private OwnComboBox optionComboBox3;
-      private OwnCheckBox optionCheckBox1;
-      private OwnCheckBox optionCheckBox2;
-      private OwnCheckBox optionCheckBox3;
-      private OwnCheckBox optionCheckBox4;
+      private OwnComboBox dataLabelComboBox;
+      private OwnComboBox legendComboBox;
+      private OwnComboBox gridLinesComboBox;
+      private OwnCheckBox includeBlanksCheckBox;
+      private OwnCheckBox dataLabelCheckBox;
+      private OwnCheckBox legendCheckBox;
+      private OwnCheckBox gridLinesCheckBox;
       private OwnCollapsePanel outputCollapsePanel;
       private OwnTextBox newSheetTextBox;
       private OwnRadioButton existingSheetRadioButton;
@@ -79,28 +79,28 @@ namespace TeamMateVSTO.Controls.ChartWizard
       private Label numericMinLabel;
       private OwnTextBox numericStepTextBox;
       private Label numericStepLabel;
-      private OwnTextBox timeTextBox1;
-      private CheckBox timeCheckBox1;
+      private OwnTextBox groupEndTimeTextBox;
+      private CheckBox groupSecondCheckBox;
       private Label timeLabel1;
-      private CheckBox timeCheckBox2;
-      private OwnTextBox timeTextBox2;
-      private CheckBox timeCheckBox3;
+      private CheckBox groupMinuteCheckBox;
+      private OwnTextBox groupStartTimeTextBox;
+      private CheckBox groupHoursCheckBox;
       private Label timeLabel2;
       private OwnCollapsePanel textAxisPanel;
-      private System.Windows.Forms.RadioButton textOptionRadioButton1;
-      private System.Windows.Forms.RadioButton textOptionRadioButton2;
-      private System.Windows.Forms.RadioButton textOptionRadioButton3;
+      private System.Windows.Forms.RadioButton sortAlphabeticRadioButton;
+      private System.Windows.Forms.RadioButton sortDescendingRadioButton;
+      private System.Windows.Forms.RadioButton sortAscendingRadioButton;
       private OwnComboBox xAxisComboBox;
-      private OwnComboBox sortOrderComboBox;
-      private OwnLabel sortLabel;
-      private OwnComboBox sortComboBox;
-      private OwnCollapsePanel xAxisCollapsePanel;
-      private OwnRadioButton dateAxisRadioButton;
-      private OwnRadioButton axisRadioButton2;
-      private OwnRadioButton timeAxisRadioButton;
-      private OwnRadioButton axisRadioButton4;
-      private OwnRadioButton numericAxisRadioButton;
-      private OwnRadioButton axisRadioButton6;
+      private OwnComboBox dataLabelContainComboBox;
+      private OwnLabel chartNameLabel;
+      private OwnComboBox chartNameComboBox;
+      private OwnCollapsePanel chartNameCollapsePanel;
+      private OwnRadioButton groupedDateRadioButton;
+      private OwnRadioButton notGroupedDateRadioButton;
+      private OwnRadioButton groupedTimeRadioButton;
+      private OwnRadioButton notGroupedTimeRadioButton;
+      private OwnRadioButton groupedNumRadioButton;
+      private OwnRadioButton notGroupedNumRadioButton;
       private OwnLabel axisTypeLabel1;
       private OwnLabel axisTypeLabel2;
       private OwnLabel axisTypeLabel3;
@@ -115,13 +115,13 @@ namespace TeamMateVSTO.Controls.ChartWizard
       private void UpdateAccessibleNames()
       {
          // Screen readers announce each input under the caption of the control next to it.
-         sortComboBox.AccessibleName = sortLabel.Text;
+         chartNameComboBox.AccessibleName = chartNameLabel.Text;
          chartStyleComboBox.AccessibleName = chartStyleLabel.Text;
          xAxisComboBox.AccessibleName = xAxisLabel.Text;
          valueColumnComboBox.AccessibleName = valueColumnLabel.Text;
          seriesColumnComboBox.AccessibleName = seriesColumnLabel.Text;
-         optionComboBox3.AccessibleName = optionCheckBox4.Text;
-         optionComboBox2.AccessibleName = optionCheckBox3.Text;
+         gridLinesComboBox.AccessibleName = gridLinesCheckBox.Text;
+         legendComboBox.AccessibleName = legendCheckBox.Text;
          newSheetTextBox.AccessibleName = newSheetRadioButton.Text;
          sheetComboBox.AccessibleName = existingSheetRadioButton.Text;
       }
@@ -154,7 +154,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
       {
          // Events on the main panels are muted while the lists are refilled, so setting the
          // selected indexes here does not fire the chart update handlers.
-         using (new TeamMateVSTO.Model.EventAlluppressor(new System.Windows.Forms.Control[] { chartTypeCollapsePanel, dataCollapsePanel, xAxisCollapsePanel })) {
+         using (new TeamMateVSTO.Model.EventAlluppressor(new System.Windows.Forms.Control[] { chartTypeCollapsePanel, dataCollapsePanel, chartNameCollapsePanel })) {
             UpdateStaticCombobox();
             consolidationFunctionComboBox.Items.Clear();
             foreach(var item in consolidationFunctions) {
@@ -221,7 +221,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
          // When asked, every panel is collapsed except chart type, data and x axis, which keeps
          // the pane short after a reset.
          if (checkCollapse) {
-            var keepExpanded = new List<OwnCollapsePanel>(){ chartTypeCollapsePanel, dataCollapsePanel, xAxisCollapsePanel };
+            var keepExpanded = new List<OwnCollapsePanel>(){ chartTypeCollapsePanel, dataCollapsePanel, chartNameCollapsePanel };
             foreach(Control controlElement in mainFlowLayoutPanel.Controls) {
                OwnCollapsePanel panel = controlElement as OwnCollapsePanel;
                if (panel != null && !keepExpanded.Contains(panel)) {
@@ -249,7 +249,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                if (xAxisComboBox.SelectedIndex > 0) {
                   var selectedColumn = (ColumnsItemVisualizer)xAxisComboBox.SelectedItem;
                   if (selectedColumn.Type == TeamMateVSTO.Model.DataType.Numeric) {
-                     numericAxisRadioButton.Checked = true;
+                     groupedNumRadioButton.Checked = true;
                      // Step is picked from the column's spread so the axis gets roughly 2 to 20
                      // ticks. Example: min 3, max 17 gives a length of 14, which falls in the "<=
                      // 20" band, so the step is 1.
@@ -295,13 +295,13 @@ namespace TeamMateVSTO.Controls.ChartWizard
                      numericMaxTextBox.SetValue(Utils.ToString((object)maxAxisValue));
                   } else if (selectedColumn.Type == TeamMateVSTO.Model.DataType.DateTime) {
                      if (selectedColumn.OnlyTime) {
-                        timeAxisRadioButton.Checked = true;
+                        groupedTimeRadioButton.Checked = true;
                         // A time-only axis clears the first two time options and keeps only the
                         // third.
-                        timeCheckBox2.Checked = (timeCheckBox1.Checked = false);
-                        timeCheckBox3.Checked = true;
+                        groupMinuteCheckBox.Checked = (groupSecondCheckBox.Checked = false);
+                        groupHoursCheckBox.Checked = true;
                      } else {
-                        dateAxisRadioButton.Checked = true;
+                        groupedDateRadioButton.Checked = true;
                         // A zero-length date range is widened by one day so the pickers and the
                         // span below never describe an empty interval. This changes MaxDate on the
                         // column item itself, not only on the picker.
