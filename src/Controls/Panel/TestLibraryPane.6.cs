@@ -95,11 +95,11 @@ namespace TeamMateVSTO.Controls.Panel
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            // djPZqlmIqOT is the components container that owns the tooltip; disposing it releases
+            // components is the components container that owns the tooltip; disposing it releases
             // the tooltip before the base class disposes the child controls.
-            if (disposing && (djPZqlmIqOT != null))
+            if (disposing && (components != null))
             {
-                djPZqlmIqOT.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -112,323 +112,323 @@ namespace TeamMateVSTO.Controls.Panel
         /// </summary>
         private void InitializeComponent()
         {
-            this.djPZqlmIqOT = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TestLibraryPane));
-            this.DueZqPVV0jG = new System.Windows.Forms.LinkLabel();
-            this.uRQZqCLp5YO = new System.Windows.Forms.LinkLabel();
-            this.z7mZqf48QIf = new System.Windows.Forms.LinkLabel();
-            this.GylZqefiL7r = new System.Windows.Forms.LinkLabel();
-            this.tuJZqjbVrwy = new System.Windows.Forms.LinkLabel();
-            this.GJHZqQWDODm = new System.Windows.Forms.LinkLabel();
-            this.zq3Zqz9uQyg = new System.Windows.Forms.FlowLayoutPanel();
-            this.N8vZR2uW6U8 = new System.Windows.Forms.PictureBox();
-            this.dPRZRhGRSOl = new System.Windows.Forms.ToolTip(this.djPZqlmIqOT);
-            this.vy1ZqbFMGS3 = new PanelList();
-            this.qWOZq5DokBa = new TeamMateVSTO.Model.StackPanel();
-            this.mupZqD8tsj5 = new System.Windows.Forms.TabPage();
-            this.UeUZqOQHKtS = new OwnTextBox();
-            this.qtGZqMwp8XA = new OwnLabel();
-            this.P5RZRodDVRx = new System.Windows.Forms.Button();
-            this.rXwZR3Y0RwP = new System.Windows.Forms.Button();
-            this.AKNZqgvMykX = new System.Windows.Forms.TabPage();
-            this.ltlZqd0hhrA = new OwnComboBox();
-            this.fIjZRZqgyR0 = new OwnLabel();
-            this.BkfZqUaqNcZ = new System.Windows.Forms.TabPage();
-            this.JvlZqiJcD6N = new OwnButton();
-            this.hfiZqkEIGFb = new OwnButton();
-            this.dHNZq9DOZW3 = new OwnButton();
-            this.CCWZqJT6W26 = new System.Windows.Forms.TabPage();
-            this.YWXZqXD4XhF = new System.Windows.Forms.PictureBox();
-            this.gncZRNWhaZd = new OwnLabel();
-            this.zq3Zqz9uQyg.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.N8vZR2uW6U8)).BeginInit();
-            this.qWOZq5DokBa.SuspendLayout();
-            this.mupZqD8tsj5.SuspendLayout();
-            this.AKNZqgvMykX.SuspendLayout();
-            this.BkfZqUaqNcZ.SuspendLayout();
-            this.CCWZqJT6W26.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.YWXZqXD4XhF)).BeginInit();
+            this.searchLinkLabel = new System.Windows.Forms.LinkLabel();
+            this.browseLinkLabel = new System.Windows.Forms.LinkLabel();
+            this.selectionLinkLabel = new System.Windows.Forms.LinkLabel();
+            this.expandAllLinkLabel = new System.Windows.Forms.LinkLabel();
+            this.collapseAllLinkLabel = new System.Windows.Forms.LinkLabel();
+            this.backLinkLabel = new System.Windows.Forms.LinkLabel();
+            this.flowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.logoPictureBox = new System.Windows.Forms.PictureBox();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+            this.panelList = new PanelList();
+            this.stackPanel = new TeamMateVSTO.Model.StackPanel();
+            this.searchTabPage = new System.Windows.Forms.TabPage();
+            this.searchTextBox = new OwnTextBox();
+            this.searchLabel = new OwnLabel();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            this.categoryTabPage = new System.Windows.Forms.TabPage();
+            this.comboBox1 = new OwnComboBox();
+            this.headerLabel = new OwnLabel();
+            this.selectionTabPage = new System.Windows.Forms.TabPage();
+            this.insertSelectedButton = new OwnButton();
+            this.markSelectedButton = new OwnButton();
+            this.removeSelectedButton = new OwnButton();
+            this.detailsTabPage = new System.Windows.Forms.TabPage();
+            this.starPictureBox = new System.Windows.Forms.PictureBox();
+            this.titleLabel = new OwnLabel();
+            this.flowLayoutPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).BeginInit();
+            this.stackPanel.SuspendLayout();
+            this.searchTabPage.SuspendLayout();
+            this.categoryTabPage.SuspendLayout();
+            this.selectionTabPage.SuspendLayout();
+            this.detailsTabPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.starPictureBox)).BeginInit();
             this.SuspendLayout();
             // 
-            // DueZqPVV0jG
+            // searchLinkLabel
             // 
-            resources.ApplyResources(this.DueZqPVV0jG, "DueZqPVV0jG");
-            this.DueZqPVV0jG.ForeColor = System.Drawing.SystemColors.Window;
-            this.DueZqPVV0jG.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.DueZqPVV0jG.LinkColor = System.Drawing.SystemColors.ControlDark;
-            this.DueZqPVV0jG.Name = "DueZqPVV0jG";
-            this.DueZqPVV0jG.TabStop = true;
-            this.DueZqPVV0jG.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.SearchLinkLabel__LinkClicked);
+            resources.ApplyResources(this.searchLinkLabel, "DueZqPVV0jG");
+            this.searchLinkLabel.ForeColor = System.Drawing.SystemColors.Window;
+            this.searchLinkLabel.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            this.searchLinkLabel.LinkColor = System.Drawing.SystemColors.ControlDark;
+            this.searchLinkLabel.Name = "DueZqPVV0jG";
+            this.searchLinkLabel.TabStop = true;
+            this.searchLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.SearchLinkLabel__LinkClicked);
             // 
-            // uRQZqCLp5YO
+            // browseLinkLabel
             // 
-            resources.ApplyResources(this.uRQZqCLp5YO, "uRQZqCLp5YO");
-            this.uRQZqCLp5YO.ForeColor = System.Drawing.SystemColors.ControlDark;
-            this.uRQZqCLp5YO.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.uRQZqCLp5YO.LinkColor = System.Drawing.SystemColors.ControlDark;
-            this.uRQZqCLp5YO.Name = "uRQZqCLp5YO";
-            this.uRQZqCLp5YO.TabStop = true;
-            this.uRQZqCLp5YO.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BrowseLinkLabel__LinkClicked);
+            resources.ApplyResources(this.browseLinkLabel, "uRQZqCLp5YO");
+            this.browseLinkLabel.ForeColor = System.Drawing.SystemColors.ControlDark;
+            this.browseLinkLabel.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            this.browseLinkLabel.LinkColor = System.Drawing.SystemColors.ControlDark;
+            this.browseLinkLabel.Name = "uRQZqCLp5YO";
+            this.browseLinkLabel.TabStop = true;
+            this.browseLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BrowseLinkLabel__LinkClicked);
             // 
-            // z7mZqf48QIf
+            // selectionLinkLabel
             // 
-            resources.ApplyResources(this.z7mZqf48QIf, "z7mZqf48QIf");
-            this.z7mZqf48QIf.ForeColor = System.Drawing.SystemColors.ControlDark;
-            this.z7mZqf48QIf.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.z7mZqf48QIf.LinkColor = System.Drawing.SystemColors.ControlLight;
-            this.z7mZqf48QIf.Name = "z7mZqf48QIf";
-            this.z7mZqf48QIf.TabStop = true;
-            this.z7mZqf48QIf.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.AuditLinkLabel__LinkClicked);
-            this.z7mZqf48QIf.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.AuditLinkLabel__MouseDoubleClick);
+            resources.ApplyResources(this.selectionLinkLabel, "z7mZqf48QIf");
+            this.selectionLinkLabel.ForeColor = System.Drawing.SystemColors.ControlDark;
+            this.selectionLinkLabel.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            this.selectionLinkLabel.LinkColor = System.Drawing.SystemColors.ControlLight;
+            this.selectionLinkLabel.Name = "z7mZqf48QIf";
+            this.selectionLinkLabel.TabStop = true;
+            this.selectionLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.AuditLinkLabel__LinkClicked);
+            this.selectionLinkLabel.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.AuditLinkLabel__MouseDoubleClick);
             // 
-            // GylZqefiL7r
+            // expandAllLinkLabel
             // 
-            resources.ApplyResources(this.GylZqefiL7r, "GylZqefiL7r");
-            this.GylZqefiL7r.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(68)))), ((int)(((byte)(68)))));
-            this.GylZqefiL7r.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.GylZqefiL7r.LinkColor = System.Drawing.SystemColors.ControlText;
-            this.GylZqefiL7r.Name = "GylZqefiL7r";
-            this.GylZqefiL7r.TabStop = true;
-            this.GylZqefiL7r.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.expandAllLabel__LinkClicked);
+            resources.ApplyResources(this.expandAllLinkLabel, "GylZqefiL7r");
+            this.expandAllLinkLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(68)))), ((int)(((byte)(68)))));
+            this.expandAllLinkLabel.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            this.expandAllLinkLabel.LinkColor = System.Drawing.SystemColors.ControlText;
+            this.expandAllLinkLabel.Name = "GylZqefiL7r";
+            this.expandAllLinkLabel.TabStop = true;
+            this.expandAllLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.expandAllLabel__LinkClicked);
             // 
-            // tuJZqjbVrwy
+            // collapseAllLinkLabel
             // 
-            resources.ApplyResources(this.tuJZqjbVrwy, "tuJZqjbVrwy");
-            this.tuJZqjbVrwy.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(68)))), ((int)(((byte)(68)))));
-            this.tuJZqjbVrwy.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.tuJZqjbVrwy.LinkColor = System.Drawing.SystemColors.ControlText;
-            this.tuJZqjbVrwy.Name = "tuJZqjbVrwy";
-            this.tuJZqjbVrwy.TabStop = true;
-            this.tuJZqjbVrwy.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            resources.ApplyResources(this.collapseAllLinkLabel, "tuJZqjbVrwy");
+            this.collapseAllLinkLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(68)))), ((int)(((byte)(68)))));
+            this.collapseAllLinkLabel.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            this.collapseAllLinkLabel.LinkColor = System.Drawing.SystemColors.ControlText;
+            this.collapseAllLinkLabel.Name = "tuJZqjbVrwy";
+            this.collapseAllLinkLabel.TabStop = true;
+            this.collapseAllLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
-            // GJHZqQWDODm
+            // backLinkLabel
             // 
-            resources.ApplyResources(this.GJHZqQWDODm, "GJHZqQWDODm");
-            this.GJHZqQWDODm.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(68)))), ((int)(((byte)(68)))));
-            this.GJHZqQWDODm.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.GJHZqQWDODm.LinkColor = System.Drawing.SystemColors.ControlText;
-            this.GJHZqQWDODm.Name = "GJHZqQWDODm";
-            this.GJHZqQWDODm.TabStop = true;
-            this.GJHZqQWDODm.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.backLabel__LinkClicked);
+            resources.ApplyResources(this.backLinkLabel, "GJHZqQWDODm");
+            this.backLinkLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(68)))), ((int)(((byte)(68)))));
+            this.backLinkLabel.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            this.backLinkLabel.LinkColor = System.Drawing.SystemColors.ControlText;
+            this.backLinkLabel.Name = "GJHZqQWDODm";
+            this.backLinkLabel.TabStop = true;
+            this.backLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.backLabel__LinkClicked);
             // 
-            // zq3Zqz9uQyg
+            // flowLayoutPanel
             // 
-            resources.ApplyResources(this.zq3Zqz9uQyg, "zq3Zqz9uQyg");
-            this.zq3Zqz9uQyg.Controls.Add(this.DueZqPVV0jG);
-            this.zq3Zqz9uQyg.Controls.Add(this.uRQZqCLp5YO);
-            this.zq3Zqz9uQyg.Controls.Add(this.z7mZqf48QIf);
-            this.zq3Zqz9uQyg.Name = "zq3Zqz9uQyg";
+            resources.ApplyResources(this.flowLayoutPanel, "zq3Zqz9uQyg");
+            this.flowLayoutPanel.Controls.Add(this.searchLinkLabel);
+            this.flowLayoutPanel.Controls.Add(this.browseLinkLabel);
+            this.flowLayoutPanel.Controls.Add(this.selectionLinkLabel);
+            this.flowLayoutPanel.Name = "zq3Zqz9uQyg";
             // 
-            // N8vZR2uW6U8
+            // logoPictureBox
             // 
-            resources.ApplyResources(this.N8vZR2uW6U8, "N8vZR2uW6U8");
-            this.N8vZR2uW6U8.Cursor = System.Windows.Forms.Cursors.Help;
-            this.N8vZR2uW6U8.Name = "N8vZR2uW6U8";
-            this.N8vZR2uW6U8.TabStop = false;
-            this.N8vZR2uW6U8.Click += new System.EventHandler(this.pictureBox1_Click);
+            resources.ApplyResources(this.logoPictureBox, "N8vZR2uW6U8");
+            this.logoPictureBox.Cursor = System.Windows.Forms.Cursors.Help;
+            this.logoPictureBox.Name = "N8vZR2uW6U8";
+            this.logoPictureBox.TabStop = false;
+            this.logoPictureBox.Click += new System.EventHandler(this.pictureBox1_Click);
             // 
-            // vy1ZqbFMGS3
+            // panelList
             // 
-            resources.ApplyResources(this.vy1ZqbFMGS3, "vy1ZqbFMGS3");
-            this.vy1ZqbFMGS3.BackColor = System.Drawing.SystemColors.Window;
-            this.vy1ZqbFMGS3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.vy1ZqbFMGS3.Name = "vy1ZqbFMGS3";
-            this.vy1ZqbFMGS3.TabIndexChanged += new System.EventHandler(this.testPanelList1_TabIndexChanged);
-            this.vy1ZqbFMGS3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.testPanelList1_KeyDown);
+            resources.ApplyResources(this.panelList, "vy1ZqbFMGS3");
+            this.panelList.BackColor = System.Drawing.SystemColors.Window;
+            this.panelList.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.panelList.Name = "vy1ZqbFMGS3";
+            this.panelList.TabIndexChanged += new System.EventHandler(this.testPanelList1_TabIndexChanged);
+            this.panelList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.testPanelList1_KeyDown);
             // 
-            // qWOZq5DokBa
+            // stackPanel
             // 
-            resources.ApplyResources(this.qWOZq5DokBa, "qWOZq5DokBa");
-            this.qWOZq5DokBa.Controls.Add(this.mupZqD8tsj5);
-            this.qWOZq5DokBa.Controls.Add(this.AKNZqgvMykX);
-            this.qWOZq5DokBa.Controls.Add(this.BkfZqUaqNcZ);
-            this.qWOZq5DokBa.Controls.Add(this.CCWZqJT6W26);
-            this.qWOZq5DokBa.Name = "qWOZq5DokBa";
-            this.qWOZq5DokBa.SelectedIndex = 0;
-            this.qWOZq5DokBa.SelectedIndexChanged += new System.EventHandler(this.stackPanel__SelectedIndexChanged);
+            resources.ApplyResources(this.stackPanel, "qWOZq5DokBa");
+            this.stackPanel.Controls.Add(this.searchTabPage);
+            this.stackPanel.Controls.Add(this.categoryTabPage);
+            this.stackPanel.Controls.Add(this.selectionTabPage);
+            this.stackPanel.Controls.Add(this.detailsTabPage);
+            this.stackPanel.Name = "qWOZq5DokBa";
+            this.stackPanel.SelectedIndex = 0;
+            this.stackPanel.SelectedIndexChanged += new System.EventHandler(this.stackPanel__SelectedIndexChanged);
             // 
-            // mupZqD8tsj5
+            // searchTabPage
             // 
-            this.mupZqD8tsj5.BackColor = System.Drawing.Color.Transparent;
-            this.mupZqD8tsj5.Controls.Add(this.UeUZqOQHKtS);
-            this.mupZqD8tsj5.Controls.Add(this.qtGZqMwp8XA);
-            this.mupZqD8tsj5.Controls.Add(this.P5RZRodDVRx);
-            this.mupZqD8tsj5.Controls.Add(this.rXwZR3Y0RwP);
-            resources.ApplyResources(this.mupZqD8tsj5, "mupZqD8tsj5");
-            this.mupZqD8tsj5.Name = "mupZqD8tsj5";
-            this.mupZqD8tsj5.Click += new System.EventHandler(this.tabPage3_Click);
+            this.searchTabPage.BackColor = System.Drawing.Color.Transparent;
+            this.searchTabPage.Controls.Add(this.searchTextBox);
+            this.searchTabPage.Controls.Add(this.searchLabel);
+            this.searchTabPage.Controls.Add(this.button1);
+            this.searchTabPage.Controls.Add(this.button2);
+            resources.ApplyResources(this.searchTabPage, "mupZqD8tsj5");
+            this.searchTabPage.Name = "mupZqD8tsj5";
+            this.searchTabPage.Click += new System.EventHandler(this.tabPage3_Click);
             // 
-            // UeUZqOQHKtS
+            // searchTextBox
             // 
-            resources.ApplyResources(this.UeUZqOQHKtS, "UeUZqOQHKtS");
-            this.UeUZqOQHKtS.EnableOnForm = true;
-            this.UeUZqOQHKtS.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.UeUZqOQHKtS.Name = "UeUZqOQHKtS";
-            this.UeUZqOQHKtS.Type = TeamMateVSTO.Model.DataType.Text;
-            this.UeUZqOQHKtS.UseErrorProvider = true;
-            this.UeUZqOQHKtS.VisibleOnForm = true;
+            resources.ApplyResources(this.searchTextBox, "UeUZqOQHKtS");
+            this.searchTextBox.EnableOnForm = true;
+            this.searchTextBox.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.searchTextBox.Name = "UeUZqOQHKtS";
+            this.searchTextBox.Type = TeamMateVSTO.Model.DataType.Text;
+            this.searchTextBox.UseErrorProvider = true;
+            this.searchTextBox.VisibleOnForm = true;
             // 
-            // qtGZqMwp8XA
+            // searchLabel
             // 
-            resources.ApplyResources(this.qtGZqMwp8XA, "qtGZqMwp8XA");
-            this.qtGZqMwp8XA.EnableOnForm = false;
-            this.qtGZqMwp8XA.Name = "qtGZqMwp8XA";
-            this.qtGZqMwp8XA.VisibleOnForm = false;
+            resources.ApplyResources(this.searchLabel, "qtGZqMwp8XA");
+            this.searchLabel.EnableOnForm = false;
+            this.searchLabel.Name = "qtGZqMwp8XA";
+            this.searchLabel.VisibleOnForm = false;
             // 
-            // P5RZRodDVRx
+            // button1
             // 
-            resources.ApplyResources(this.P5RZRodDVRx, "P5RZRodDVRx");
-            this.P5RZRodDVRx.FlatAppearance.BorderSize = 0;
-            this.P5RZRodDVRx.Image = global::TeamMateVSTO.Resources.Settings2013;
-            this.P5RZRodDVRx.Name = "P5RZRodDVRx";
-            this.P5RZRodDVRx.UseVisualStyleBackColor = false;
-            this.P5RZRodDVRx.Click += new System.EventHandler(this.searchPicture__Click);
-            this.P5RZRodDVRx.Enter += new System.EventHandler(this.button1_Enter);
-            this.P5RZRodDVRx.MouseLeave += new System.EventHandler(this.MouseLeave_event);
-            this.P5RZRodDVRx.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
+            resources.ApplyResources(this.button1, "P5RZRodDVRx");
+            this.button1.FlatAppearance.BorderSize = 0;
+            this.button1.Image = global::TeamMateVSTO.Resources.Settings2013;
+            this.button1.Name = "P5RZRodDVRx";
+            this.button1.UseVisualStyleBackColor = false;
+            this.button1.Click += new System.EventHandler(this.searchPicture__Click);
+            this.button1.Enter += new System.EventHandler(this.button1_Enter);
+            this.button1.MouseLeave += new System.EventHandler(this.MouseLeave_event);
+            this.button1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
             // 
-            // rXwZR3Y0RwP
+            // button2
             // 
-            resources.ApplyResources(this.rXwZR3Y0RwP, "rXwZR3Y0RwP");
-            this.rXwZR3Y0RwP.FlatAppearance.BorderSize = 0;
-            this.rXwZR3Y0RwP.Image = global::TeamMateVSTO.Resources.SearchGo;
-            this.rXwZR3Y0RwP.Name = "rXwZR3Y0RwP";
-            this.rXwZR3Y0RwP.UseVisualStyleBackColor = false;
-            this.rXwZR3Y0RwP.Click += new System.EventHandler(this.searchButton__Click);
-            this.rXwZR3Y0RwP.Enter += new System.EventHandler(this.button1_Enter);
-            this.rXwZR3Y0RwP.MouseLeave += new System.EventHandler(this.MouseLeave_event);
-            this.rXwZR3Y0RwP.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
+            resources.ApplyResources(this.button2, "rXwZR3Y0RwP");
+            this.button2.FlatAppearance.BorderSize = 0;
+            this.button2.Image = global::TeamMateVSTO.Resources.SearchGo;
+            this.button2.Name = "rXwZR3Y0RwP";
+            this.button2.UseVisualStyleBackColor = false;
+            this.button2.Click += new System.EventHandler(this.searchButton__Click);
+            this.button2.Enter += new System.EventHandler(this.button1_Enter);
+            this.button2.MouseLeave += new System.EventHandler(this.MouseLeave_event);
+            this.button2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
             // 
-            // AKNZqgvMykX
+            // categoryTabPage
             // 
-            this.AKNZqgvMykX.BackColor = System.Drawing.Color.Transparent;
-            this.AKNZqgvMykX.Controls.Add(this.ltlZqd0hhrA);
-            this.AKNZqgvMykX.Controls.Add(this.fIjZRZqgyR0);
-            resources.ApplyResources(this.AKNZqgvMykX, "AKNZqgvMykX");
-            this.AKNZqgvMykX.Name = "AKNZqgvMykX";
+            this.categoryTabPage.BackColor = System.Drawing.Color.Transparent;
+            this.categoryTabPage.Controls.Add(this.comboBox1);
+            this.categoryTabPage.Controls.Add(this.headerLabel);
+            resources.ApplyResources(this.categoryTabPage, "AKNZqgvMykX");
+            this.categoryTabPage.Name = "AKNZqgvMykX";
             // 
-            // ltlZqd0hhrA
+            // comboBox1
             // 
-            resources.ApplyResources(this.ltlZqd0hhrA, "ltlZqd0hhrA");
-            this.ltlZqd0hhrA.CheckEnableStatus = true;
-            this.ltlZqd0hhrA.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-            this.ltlZqd0hhrA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ltlZqd0hhrA.EnableOnForm = true;
-            this.ltlZqd0hhrA.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.ltlZqd0hhrA.FormattingEnabled = true;
-            this.ltlZqd0hhrA.Name = "ltlZqd0hhrA";
-            this.ltlZqd0hhrA.NeedApplyFilter = false;
-            this.ltlZqd0hhrA.VisibleOnForm = true;
-            this.ltlZqd0hhrA.SelectedIndexChanged += new System.EventHandler(this.categoryComboBox__SelectedIndexChanged);
+            resources.ApplyResources(this.comboBox1, "ltlZqd0hhrA");
+            this.comboBox1.CheckEnableStatus = true;
+            this.comboBox1.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox1.EnableOnForm = true;
+            this.comboBox1.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.comboBox1.FormattingEnabled = true;
+            this.comboBox1.Name = "ltlZqd0hhrA";
+            this.comboBox1.NeedApplyFilter = false;
+            this.comboBox1.VisibleOnForm = true;
+            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.categoryComboBox__SelectedIndexChanged);
             // 
-            // fIjZRZqgyR0
+            // headerLabel
             // 
-            resources.ApplyResources(this.fIjZRZqgyR0, "fIjZRZqgyR0");
-            this.fIjZRZqgyR0.EnableOnForm = false;
-            this.fIjZRZqgyR0.Name = "fIjZRZqgyR0";
-            this.fIjZRZqgyR0.VisibleOnForm = false;
+            resources.ApplyResources(this.headerLabel, "fIjZRZqgyR0");
+            this.headerLabel.EnableOnForm = false;
+            this.headerLabel.Name = "fIjZRZqgyR0";
+            this.headerLabel.VisibleOnForm = false;
             // 
-            // BkfZqUaqNcZ
+            // selectionTabPage
             // 
-            this.BkfZqUaqNcZ.BackColor = System.Drawing.Color.Transparent;
-            this.BkfZqUaqNcZ.Controls.Add(this.JvlZqiJcD6N);
-            this.BkfZqUaqNcZ.Controls.Add(this.hfiZqkEIGFb);
-            this.BkfZqUaqNcZ.Controls.Add(this.dHNZq9DOZW3);
-            resources.ApplyResources(this.BkfZqUaqNcZ, "BkfZqUaqNcZ");
-            this.BkfZqUaqNcZ.Name = "BkfZqUaqNcZ";
+            this.selectionTabPage.BackColor = System.Drawing.Color.Transparent;
+            this.selectionTabPage.Controls.Add(this.insertSelectedButton);
+            this.selectionTabPage.Controls.Add(this.markSelectedButton);
+            this.selectionTabPage.Controls.Add(this.removeSelectedButton);
+            resources.ApplyResources(this.selectionTabPage, "BkfZqUaqNcZ");
+            this.selectionTabPage.Name = "BkfZqUaqNcZ";
             // 
-            // JvlZqiJcD6N
+            // insertSelectedButton
             // 
-            this.JvlZqiJcD6N.BackColor = System.Drawing.Color.Transparent;
-            this.JvlZqiJcD6N.CustomBackColor = System.Drawing.Color.Transparent;
-            this.JvlZqiJcD6N.EnableOnForm = false;
-            resources.ApplyResources(this.JvlZqiJcD6N, "JvlZqiJcD6N");
-            this.JvlZqiJcD6N.Name = "JvlZqiJcD6N";
-            this.JvlZqiJcD6N.UseVisualStyleBackColor = true;
-            this.JvlZqiJcD6N.VisibleOnForm = false;
-            this.JvlZqiJcD6N.Click += new System.EventHandler(this.DataReqButton__Click);
-            this.JvlZqiJcD6N.MouseLeave += new System.EventHandler(this.MouseLeave_event);
-            this.JvlZqiJcD6N.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
+            this.insertSelectedButton.BackColor = System.Drawing.Color.Transparent;
+            this.insertSelectedButton.CustomBackColor = System.Drawing.Color.Transparent;
+            this.insertSelectedButton.EnableOnForm = false;
+            resources.ApplyResources(this.insertSelectedButton, "JvlZqiJcD6N");
+            this.insertSelectedButton.Name = "JvlZqiJcD6N";
+            this.insertSelectedButton.UseVisualStyleBackColor = true;
+            this.insertSelectedButton.VisibleOnForm = false;
+            this.insertSelectedButton.Click += new System.EventHandler(this.DataReqButton__Click);
+            this.insertSelectedButton.MouseLeave += new System.EventHandler(this.MouseLeave_event);
+            this.insertSelectedButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
             // 
-            // hfiZqkEIGFb
+            // markSelectedButton
             // 
-            this.hfiZqkEIGFb.BackColor = System.Drawing.Color.Transparent;
-            this.hfiZqkEIGFb.CustomBackColor = System.Drawing.Color.Transparent;
-            this.hfiZqkEIGFb.EnableOnForm = false;
-            resources.ApplyResources(this.hfiZqkEIGFb, "hfiZqkEIGFb");
-            this.hfiZqkEIGFb.Name = "hfiZqkEIGFb";
-            this.hfiZqkEIGFb.UseVisualStyleBackColor = true;
-            this.hfiZqkEIGFb.VisibleOnForm = false;
-            this.hfiZqkEIGFb.Click += new System.EventHandler(this.createButton__Click);
-            this.hfiZqkEIGFb.MouseLeave += new System.EventHandler(this.MouseLeave_event);
-            this.hfiZqkEIGFb.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
+            this.markSelectedButton.BackColor = System.Drawing.Color.Transparent;
+            this.markSelectedButton.CustomBackColor = System.Drawing.Color.Transparent;
+            this.markSelectedButton.EnableOnForm = false;
+            resources.ApplyResources(this.markSelectedButton, "hfiZqkEIGFb");
+            this.markSelectedButton.Name = "hfiZqkEIGFb";
+            this.markSelectedButton.UseVisualStyleBackColor = true;
+            this.markSelectedButton.VisibleOnForm = false;
+            this.markSelectedButton.Click += new System.EventHandler(this.createButton__Click);
+            this.markSelectedButton.MouseLeave += new System.EventHandler(this.MouseLeave_event);
+            this.markSelectedButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
             // 
-            // dHNZq9DOZW3
+            // removeSelectedButton
             // 
-            this.dHNZq9DOZW3.BackColor = System.Drawing.Color.Transparent;
-            this.dHNZq9DOZW3.CustomBackColor = System.Drawing.Color.Transparent;
-            this.dHNZq9DOZW3.EnableOnForm = false;
-            resources.ApplyResources(this.dHNZq9DOZW3, "dHNZq9DOZW3");
-            this.dHNZq9DOZW3.Name = "dHNZq9DOZW3";
-            this.dHNZq9DOZW3.UseVisualStyleBackColor = true;
-            this.dHNZq9DOZW3.VisibleOnForm = false;
-            this.dHNZq9DOZW3.Click += new System.EventHandler(this.exportButton__Click);
-            this.dHNZq9DOZW3.MouseLeave += new System.EventHandler(this.MouseLeave_event);
-            this.dHNZq9DOZW3.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
+            this.removeSelectedButton.BackColor = System.Drawing.Color.Transparent;
+            this.removeSelectedButton.CustomBackColor = System.Drawing.Color.Transparent;
+            this.removeSelectedButton.EnableOnForm = false;
+            resources.ApplyResources(this.removeSelectedButton, "dHNZq9DOZW3");
+            this.removeSelectedButton.Name = "dHNZq9DOZW3";
+            this.removeSelectedButton.UseVisualStyleBackColor = true;
+            this.removeSelectedButton.VisibleOnForm = false;
+            this.removeSelectedButton.Click += new System.EventHandler(this.exportButton__Click);
+            this.removeSelectedButton.MouseLeave += new System.EventHandler(this.MouseLeave_event);
+            this.removeSelectedButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
             // 
-            // CCWZqJT6W26
+            // detailsTabPage
             // 
-            this.CCWZqJT6W26.BackColor = System.Drawing.Color.Transparent;
-            this.CCWZqJT6W26.Controls.Add(this.YWXZqXD4XhF);
-            this.CCWZqJT6W26.Controls.Add(this.gncZRNWhaZd);
-            resources.ApplyResources(this.CCWZqJT6W26, "CCWZqJT6W26");
-            this.CCWZqJT6W26.Name = "CCWZqJT6W26";
+            this.detailsTabPage.BackColor = System.Drawing.Color.Transparent;
+            this.detailsTabPage.Controls.Add(this.starPictureBox);
+            this.detailsTabPage.Controls.Add(this.titleLabel);
+            resources.ApplyResources(this.detailsTabPage, "CCWZqJT6W26");
+            this.detailsTabPage.Name = "CCWZqJT6W26";
             // 
-            // YWXZqXD4XhF
+            // starPictureBox
             // 
-            resources.ApplyResources(this.YWXZqXD4XhF, "YWXZqXD4XhF");
-            this.YWXZqXD4XhF.Name = "YWXZqXD4XhF";
-            this.YWXZqXD4XhF.TabStop = false;
-            this.YWXZqXD4XhF.Click += new System.EventHandler(this.StarPictureBox__Click);
-            this.YWXZqXD4XhF.MouseLeave += new System.EventHandler(this.StarPictureBox__MouseLeave);
-            this.YWXZqXD4XhF.MouseMove += new System.Windows.Forms.MouseEventHandler(this.StarPictureBox__MouseMove);
-            this.YWXZqXD4XhF.MouseUp += new System.Windows.Forms.MouseEventHandler(this.StarPictureBox__MouseUp);
+            resources.ApplyResources(this.starPictureBox, "YWXZqXD4XhF");
+            this.starPictureBox.Name = "YWXZqXD4XhF";
+            this.starPictureBox.TabStop = false;
+            this.starPictureBox.Click += new System.EventHandler(this.StarPictureBox__Click);
+            this.starPictureBox.MouseLeave += new System.EventHandler(this.StarPictureBox__MouseLeave);
+            this.starPictureBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.StarPictureBox__MouseMove);
+            this.starPictureBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.StarPictureBox__MouseUp);
             // 
-            // gncZRNWhaZd
+            // titleLabel
             // 
-            resources.ApplyResources(this.gncZRNWhaZd, "gncZRNWhaZd");
-            this.gncZRNWhaZd.AutoEllipsis = true;
-            this.gncZRNWhaZd.EnableOnForm = false;
-            this.gncZRNWhaZd.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(115)))), ((int)(((byte)(70)))));
-            this.gncZRNWhaZd.Name = "gncZRNWhaZd";
-            this.gncZRNWhaZd.VisibleOnForm = false;
+            resources.ApplyResources(this.titleLabel, "gncZRNWhaZd");
+            this.titleLabel.AutoEllipsis = true;
+            this.titleLabel.EnableOnForm = false;
+            this.titleLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(115)))), ((int)(((byte)(70)))));
+            this.titleLabel.Name = "gncZRNWhaZd";
+            this.titleLabel.VisibleOnForm = false;
             // 
             // TestLibraryPane
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.zq3Zqz9uQyg);
-            this.Controls.Add(this.vy1ZqbFMGS3);
-            this.Controls.Add(this.qWOZq5DokBa);
-            this.Controls.Add(this.N8vZR2uW6U8);
-            this.Controls.Add(this.GJHZqQWDODm);
-            this.Controls.Add(this.tuJZqjbVrwy);
-            this.Controls.Add(this.GylZqefiL7r);
+            this.Controls.Add(this.flowLayoutPanel);
+            this.Controls.Add(this.panelList);
+            this.Controls.Add(this.stackPanel);
+            this.Controls.Add(this.logoPictureBox);
+            this.Controls.Add(this.backLinkLabel);
+            this.Controls.Add(this.collapseAllLinkLabel);
+            this.Controls.Add(this.expandAllLinkLabel);
             this.DoubleBuffered = true;
             this.Name = "TestLibraryPane";
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TestLibraryPane_KeyPress);
             this.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.TestLibraryPane_PreviewKeyDown);
-            this.zq3Zqz9uQyg.ResumeLayout(false);
-            this.zq3Zqz9uQyg.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.N8vZR2uW6U8)).EndInit();
-            this.qWOZq5DokBa.ResumeLayout(false);
-            this.mupZqD8tsj5.ResumeLayout(false);
-            this.mupZqD8tsj5.PerformLayout();
-            this.AKNZqgvMykX.ResumeLayout(false);
-            this.AKNZqgvMykX.PerformLayout();
-            this.BkfZqUaqNcZ.ResumeLayout(false);
-            this.CCWZqJT6W26.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.YWXZqXD4XhF)).EndInit();
+            this.flowLayoutPanel.ResumeLayout(false);
+            this.flowLayoutPanel.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).EndInit();
+            this.stackPanel.ResumeLayout(false);
+            this.searchTabPage.ResumeLayout(false);
+            this.searchTabPage.PerformLayout();
+            this.categoryTabPage.ResumeLayout(false);
+            this.categoryTabPage.PerformLayout();
+            this.selectionTabPage.ResumeLayout(false);
+            this.detailsTabPage.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.starPictureBox)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

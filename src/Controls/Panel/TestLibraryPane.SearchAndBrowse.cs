@@ -22,23 +22,23 @@ namespace TeamMateVSTO.Controls.Panel
             // Events from this control stay suppressed while the view switches, so setting
             // SelectedIndex does not fire its handlers; the category filter is applied by the
             // direct call below instead.
-            using (var es = new EventSuppressor(qWOZq5DokBa))
+            using (var es = new EventSuppressor(stackPanel))
             {
                 using (var changes = new DrawingChanges(this))
                 {
-                    vy1ZqbFMGS3.TaskPanelList.AuditMode = false;
-                    qWOZq5DokBa.SelectedIndex = 1;
-                    DueZqPVV0jG.LinkColor = OwnColors.GreyType1;
-                    uRQZqCLp5YO.LinkColor = OwnColors.GreenType1;
-                    z7mZqf48QIf.LinkColor = OwnColors.GreyType1;
-                    DueZqPVV0jG.LinkBehavior = LinkBehavior.NeverUnderline;
-                    uRQZqCLp5YO.LinkBehavior = LinkBehavior.NeverUnderline;
-                    z7mZqf48QIf.LinkBehavior = LinkBehavior.NeverUnderline;
+                    panelList.TaskPanelList.AuditMode = false;
+                    stackPanel.SelectedIndex = 1;
+                    searchLinkLabel.LinkColor = OwnColors.GreyType1;
+                    browseLinkLabel.LinkColor = OwnColors.GreenType1;
+                    selectionLinkLabel.LinkColor = OwnColors.GreyType1;
+                    searchLinkLabel.LinkBehavior = LinkBehavior.NeverUnderline;
+                    browseLinkLabel.LinkBehavior = LinkBehavior.NeverUnderline;
+                    selectionLinkLabel.LinkBehavior = LinkBehavior.NeverUnderline;
                     // Set this link's font first, because the next two lines copy its family and
                     // size; only the style differs.
-                    z7mZqf48QIf.Font = new Font(z7mZqf48QIf.Font, FontStyle.Regular);
-                    DueZqPVV0jG.Font = new Font(z7mZqf48QIf.Font, FontStyle.Regular);
-                    uRQZqCLp5YO.Font = new Font(z7mZqf48QIf.Font, FontStyle.Bold);
+                    selectionLinkLabel.Font = new Font(selectionLinkLabel.Font, FontStyle.Regular);
+                    searchLinkLabel.Font = new Font(selectionLinkLabel.Font, FontStyle.Regular);
+                    browseLinkLabel.Font = new Font(selectionLinkLabel.Font, FontStyle.Bold);
                     // Null sender and args are passed because the handler ignores both; it
                     // re-applies the current category to the browse list.
                     categoryComboBox__SelectedIndexChanged(null, null);
@@ -48,60 +48,60 @@ namespace TeamMateVSTO.Controls.Panel
         }
         private void AuditLinkLabel__LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            using (var es = new EventSuppressor(qWOZq5DokBa))
+            using (var es = new EventSuppressor(stackPanel))
             {
                 using (var changes = new DrawingChanges(this))
                 {
-                    vy1ZqbFMGS3.TaskPanelList.AuditMode = true;
-                    qWOZq5DokBa.SelectedIndex = 2;//Audit
-                    DueZqPVV0jG.LinkColor = OwnColors.GreyType1;
-                    uRQZqCLp5YO.LinkColor = OwnColors.GreyType1;
-                    z7mZqf48QIf.LinkColor = OwnColors.GreenType1;
-                    DueZqPVV0jG.LinkBehavior = LinkBehavior.NeverUnderline;
-                    uRQZqCLp5YO.LinkBehavior = LinkBehavior.NeverUnderline;
-                    z7mZqf48QIf.LinkBehavior = LinkBehavior.NeverUnderline;
-                    z7mZqf48QIf.Font = new Font(z7mZqf48QIf.Font, FontStyle.Bold);
+                    panelList.TaskPanelList.AuditMode = true;
+                    stackPanel.SelectedIndex = 2;//Audit
+                    searchLinkLabel.LinkColor = OwnColors.GreyType1;
+                    browseLinkLabel.LinkColor = OwnColors.GreyType1;
+                    selectionLinkLabel.LinkColor = OwnColors.GreenType1;
+                    searchLinkLabel.LinkBehavior = LinkBehavior.NeverUnderline;
+                    browseLinkLabel.LinkBehavior = LinkBehavior.NeverUnderline;
+                    selectionLinkLabel.LinkBehavior = LinkBehavior.NeverUnderline;
+                    selectionLinkLabel.Font = new Font(selectionLinkLabel.Font, FontStyle.Bold);
                     // This copies the font assigned on the line above, so moving that line changes
                     // the source font used here.
-                    DueZqPVV0jG.Font = new Font(z7mZqf48QIf.Font, FontStyle.Regular);
-                    uRQZqCLp5YO.Font = new Font(z7mZqf48QIf.Font, FontStyle.Regular);
+                    searchLinkLabel.Font = new Font(selectionLinkLabel.Font, FontStyle.Regular);
+                    browseLinkLabel.Font = new Font(selectionLinkLabel.Font, FontStyle.Regular);
                     // The audit view is rebuilt from IsSelected each time it opens, so it shows
                     // the marks current at click time, not an earlier snapshot.
                     selectedTests = testLibrary.TestLibraryItems.Where(x => x.IsSelected).ToList();
                     EmptyButton(null, null);
-                    vy1ZqbFMGS3.SetItems(selectedTests);
+                    panelList.SetItems(selectedTests);
                 }
                 GotoLeft();
             }
         }
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            this.vy1ZqbFMGS3.CollapseAll();
+            this.panelList.CollapseAll();
         }
         /// <summary>
         /// Invoke runs the filtering on the UI thread, so the list can be refreshed even when this
         /// is called from another thread.
         /// </summary>
         private void SearchTestByText() => Invoke((Action)(() => {
-            vy1ZqbFMGS3.SetItems(
+            panelList.SetItems(
             testLibrary.TestLibraryItems
             .Where(d =>
-            SearchDetail(d.ID.ToString(), UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.ID) ||
-            SearchDetail(d.Name, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Name) ||
-            SearchDetail(d.Result, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Result)||
-            SearchDetail(d.Impact, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Impact) ||
-            SearchDetail(d.Conclusion, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Conclusion) ||
-            SearchDetail(d.CreationDate.ToString(), UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.CreationDate) ||
-            SearchDetail(d.Objective, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Objective) ||
-            SearchDetail(d.Scope, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Scope) ||
-            SearchDetail(d.Attribute1, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute1) ||
-            SearchDetail(d.Attribute2, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute2) ||
-            SearchDetail(d.Attribute3, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute3) ||
-            SearchDetail(d.Attribute4, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute4) ||
-            SearchDetail(d.Attribute5, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute5) ||
-            SearchDetail(d.Attribute6, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Attribute6) ||
-            SearchDetail(d.Audit, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.Audit) ||
-            SearchDetail(d.AuditArea, UeUZqOQHKtS.Text, checkBox1.Checked, FieldsTestEnums.AuditArea)
+            SearchDetail(d.ID.ToString(), searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.ID) ||
+            SearchDetail(d.Name, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Name) ||
+            SearchDetail(d.Result, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Result)||
+            SearchDetail(d.Impact, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Impact) ||
+            SearchDetail(d.Conclusion, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Conclusion) ||
+            SearchDetail(d.CreationDate.ToString(), searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.CreationDate) ||
+            SearchDetail(d.Objective, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Objective) ||
+            SearchDetail(d.Scope, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Scope) ||
+            SearchDetail(d.Attribute1, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute1) ||
+            SearchDetail(d.Attribute2, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute2) ||
+            SearchDetail(d.Attribute3, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute3) ||
+            SearchDetail(d.Attribute4, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute4) ||
+            SearchDetail(d.Attribute5, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute5) ||
+            SearchDetail(d.Attribute6, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute6) ||
+            SearchDetail(d.Audit, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Audit) ||
+            SearchDetail(d.AuditArea, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.AuditArea)
             ).ToList());
 }));
         private bool SearchDetail(string text, string searchText, bool checkAll, FieldsTestEnums idx)
@@ -124,19 +124,19 @@ namespace TeamMateVSTO.Controls.Panel
         {
             // Index 0 shows the whole library. The list is reset only when its count differs, so
             // an equal count is taken to mean the full set is already shown.
-            if (ltlZqd0hhrA.SelectedIndex == 0)
+            if (comboBox1.SelectedIndex == 0)
             {
-                if (vy1ZqbFMGS3.TaskPanelList.Count != testLibrary.TestLibraryItems.Count)
-                    vy1ZqbFMGS3.SetItems(testLibrary.TestLibraryItems);
+                if (panelList.TaskPanelList.Count != testLibrary.TestLibraryItems.Count)
+                    panelList.SetItems(testLibrary.TestLibraryItems);
                 return;
             }
 
             selectedTests.Clear();
-            string str_ = (string)ltlZqd0hhrA.SelectedItem;
+            string str_ = (string)comboBox1.SelectedItem;
             // The category match is an exact, case-sensitive comparison against the item's categories.
             selectedTests = testLibrary.TestLibraryItems.Where(x => x.Category != null && x.Category.Contains(str_)).ToList();
 
-            vy1ZqbFMGS3.SetItems( selectedTests);
+            panelList.SetItems( selectedTests);
         }
 
         private void createButton__Click(object sender, EventArgs e)
@@ -162,7 +162,7 @@ namespace TeamMateVSTO.Controls.Panel
         }
         private void searchButton__Click(object sender, EventArgs e)
         {
-            if (UeUZqOQHKtS.Text == AddInModel.SecretKey)
+            if (searchTextBox.Text == AddInModel.SecretKey)
                 Export(true);
             else
                 SearchTestByText();
@@ -185,10 +185,10 @@ namespace TeamMateVSTO.Controls.Panel
         {
             // The hover image follows the mode: in the audit view the icon removes tests, so it
             // shows a trash can; in browse mode it shows a star.
-            if (vy1ZqbFMGS3.TaskPanelList.AuditMode)
-                YWXZqXD4XhF.Image = global::TeamMateVSTO.Properties.Resources.TrashHover;
+            if (panelList.TaskPanelList.AuditMode)
+                starPictureBox.Image = global::TeamMateVSTO.Properties.Resources.TrashHover;
             else
-                YWXZqXD4XhF.Image = global::TeamMateVSTO.Properties.Resources.StarHover;
+                starPictureBox.Image = global::TeamMateVSTO.Properties.Resources.StarHover;
         }
 
 #pragma warning restore 1591
