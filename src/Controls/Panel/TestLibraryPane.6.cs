@@ -128,10 +128,10 @@ namespace TeamMateVSTO.Controls.Panel
             this.searchTabPage = new System.Windows.Forms.TabPage();
             this.searchTextBox = new OwnTextBox();
             this.searchLabel = new OwnLabel();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.searchSettingsButton = new System.Windows.Forms.Button();
+            this.searchButton = new System.Windows.Forms.Button();
             this.categoryTabPage = new System.Windows.Forms.TabPage();
-            this.comboBox1 = new OwnComboBox();
+            this.categoryComboBox = new OwnComboBox();
             this.headerLabel = new OwnLabel();
             this.selectionTabPage = new System.Windows.Forms.TabPage();
             this.insertSelectedButton = new OwnButton();
@@ -252,8 +252,8 @@ namespace TeamMateVSTO.Controls.Panel
             this.searchTabPage.BackColor = System.Drawing.Color.Transparent;
             this.searchTabPage.Controls.Add(this.searchTextBox);
             this.searchTabPage.Controls.Add(this.searchLabel);
-            this.searchTabPage.Controls.Add(this.button1);
-            this.searchTabPage.Controls.Add(this.button2);
+            this.searchTabPage.Controls.Add(this.searchSettingsButton);
+            this.searchTabPage.Controls.Add(this.searchButton);
             resources.ApplyResources(this.searchTabPage, "mupZqD8tsj5");
             this.searchTabPage.Name = "mupZqD8tsj5";
             this.searchTabPage.Click += new System.EventHandler(this.tabPage3_Click);
@@ -275,51 +275,51 @@ namespace TeamMateVSTO.Controls.Panel
             this.searchLabel.Name = "qtGZqMwp8XA";
             this.searchLabel.VisibleOnForm = false;
             // 
-            // button1
+            // searchSettingsButton
             // 
-            resources.ApplyResources(this.button1, "P5RZRodDVRx");
-            this.button1.FlatAppearance.BorderSize = 0;
-            this.button1.Image = global::TeamMateVSTO.Resources.Settings2013;
-            this.button1.Name = "P5RZRodDVRx";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.searchPicture__Click);
-            this.button1.Enter += new System.EventHandler(this.button1_Enter);
-            this.button1.MouseLeave += new System.EventHandler(this.MouseLeave_event);
-            this.button1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
+            resources.ApplyResources(this.searchSettingsButton, "P5RZRodDVRx");
+            this.searchSettingsButton.FlatAppearance.BorderSize = 0;
+            this.searchSettingsButton.Image = global::TeamMateVSTO.Resources.Settings2013;
+            this.searchSettingsButton.Name = "P5RZRodDVRx";
+            this.searchSettingsButton.UseVisualStyleBackColor = false;
+            this.searchSettingsButton.Click += new System.EventHandler(this.searchPicture__Click);
+            this.searchSettingsButton.Enter += new System.EventHandler(this.button1_Enter);
+            this.searchSettingsButton.MouseLeave += new System.EventHandler(this.MouseLeave_event);
+            this.searchSettingsButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
             // 
-            // button2
+            // searchButton
             // 
-            resources.ApplyResources(this.button2, "rXwZR3Y0RwP");
-            this.button2.FlatAppearance.BorderSize = 0;
-            this.button2.Image = global::TeamMateVSTO.Resources.SearchGo;
-            this.button2.Name = "rXwZR3Y0RwP";
-            this.button2.UseVisualStyleBackColor = false;
-            this.button2.Click += new System.EventHandler(this.searchButton__Click);
-            this.button2.Enter += new System.EventHandler(this.button1_Enter);
-            this.button2.MouseLeave += new System.EventHandler(this.MouseLeave_event);
-            this.button2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
+            resources.ApplyResources(this.searchButton, "rXwZR3Y0RwP");
+            this.searchButton.FlatAppearance.BorderSize = 0;
+            this.searchButton.Image = global::TeamMateVSTO.Resources.SearchGo;
+            this.searchButton.Name = "rXwZR3Y0RwP";
+            this.searchButton.UseVisualStyleBackColor = false;
+            this.searchButton.Click += new System.EventHandler(this.searchButton__Click);
+            this.searchButton.Enter += new System.EventHandler(this.button1_Enter);
+            this.searchButton.MouseLeave += new System.EventHandler(this.MouseLeave_event);
+            this.searchButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
             // 
             // categoryTabPage
             // 
             this.categoryTabPage.BackColor = System.Drawing.Color.Transparent;
-            this.categoryTabPage.Controls.Add(this.comboBox1);
+            this.categoryTabPage.Controls.Add(this.categoryComboBox);
             this.categoryTabPage.Controls.Add(this.headerLabel);
             resources.ApplyResources(this.categoryTabPage, "AKNZqgvMykX");
             this.categoryTabPage.Name = "AKNZqgvMykX";
             // 
-            // comboBox1
+            // categoryComboBox
             // 
-            resources.ApplyResources(this.comboBox1, "ltlZqd0hhrA");
-            this.comboBox1.CheckEnableStatus = true;
-            this.comboBox1.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.EnableOnForm = true;
-            this.comboBox1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Name = "ltlZqd0hhrA";
-            this.comboBox1.NeedApplyFilter = false;
-            this.comboBox1.VisibleOnForm = true;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.categoryComboBox__SelectedIndexChanged);
+            resources.ApplyResources(this.categoryComboBox, "ltlZqd0hhrA");
+            this.categoryComboBox.CheckEnableStatus = true;
+            this.categoryComboBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.categoryComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.categoryComboBox.EnableOnForm = true;
+            this.categoryComboBox.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.categoryComboBox.FormattingEnabled = true;
+            this.categoryComboBox.Name = "ltlZqd0hhrA";
+            this.categoryComboBox.NeedApplyFilter = false;
+            this.categoryComboBox.VisibleOnForm = true;
+            this.categoryComboBox.SelectedIndexChanged += new System.EventHandler(this.categoryComboBox__SelectedIndexChanged);
             // 
             // headerLabel
             // 

@@ -40,7 +40,7 @@ namespace TeamMateVSTO.Controls.Panel
                 // below, so the flow continues without a prompt.
                 if (formReplace.ShowDialog() != DialogResult.OK) return;
             }
-            keyValues = formReplace.DicReplace;
+            wildcardReplacements = formReplace.DicReplace;
 
             // The returned index follows the button list: 0 is a new workbook, 1 is the current
             // workbook, and -1 means the dialog was dismissed.

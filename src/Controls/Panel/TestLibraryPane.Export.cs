@@ -55,7 +55,7 @@ namespace TeamMateVSTO.Controls.Panel
 
             // The replacement map is read even when the dialog was skipped, so it reflects
             // whatever the form holds after Init.
-            keyValues = replaceForm.DicReplace;
+            wildcardReplacements = replaceForm.DicReplace;
 
             int selectedMenu = -1;
             selectedMenu = CustomButtonsDialogForm.ShowCustomButtonsDialog(

@@ -26,7 +26,7 @@ namespace TeamMateVSTO.Controls.Panel
       // Entries with an empty value are skipped, so their placeholders stay in the text as written
       // rather than being removed. Replacements run in dictionary order, so one value containing
       // another wildcard in braces may be replaced again.
-      foreach (KeyValuePair<string, string> current in keyValues)
+      foreach (KeyValuePair<string, string> current in wildcardReplacements)
       {
         if (current.Value.Length > 0)
           str = str.Replace("{" + current.Key + "}", current.Value);

@@ -21,7 +21,7 @@ namespace TeamMateVSTO.Controls.Panel
         private void FilterTests()
         {
             // Uppercased here once; the comparison inside SearchDetail must match on this casing.
-            string searchText = textSearch.Text.ToUpper();
+            string searchText = searchTextBox.Text.ToUpper();
 
             if (!string.IsNullOrEmpty(searchText))
             {
@@ -73,11 +73,11 @@ namespace TeamMateVSTO.Controls.Panel
                         selectedTests.Add(item);
                 }
 
-                taskList.SetItems(selectedTests);
+                panelList.SetItems(selectedTests);
             }
-            else if (taskList.TaskPanelList.Count != testLibrary.TestLibraryItems.Count)
+            else if (panelList.TaskPanelList.Count != testLibrary.TestLibraryItems.Count)
             {
-                taskList.SetItems(testLibrary.TestLibraryItems);
+                panelList.SetItems(testLibrary.TestLibraryItems);
             }
         }
     }

@@ -86,22 +86,22 @@ namespace TeamMateVSTO.Controls.Panel
             panelList.SetItems(
             testLibrary.TestLibraryItems
             .Where(d =>
-            SearchDetail(d.ID.ToString(), searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.ID) ||
-            SearchDetail(d.Name, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Name) ||
-            SearchDetail(d.Result, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Result)||
-            SearchDetail(d.Impact, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Impact) ||
-            SearchDetail(d.Conclusion, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Conclusion) ||
-            SearchDetail(d.CreationDate.ToString(), searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.CreationDate) ||
-            SearchDetail(d.Objective, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Objective) ||
-            SearchDetail(d.Scope, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Scope) ||
-            SearchDetail(d.Attribute1, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute1) ||
-            SearchDetail(d.Attribute2, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute2) ||
-            SearchDetail(d.Attribute3, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute3) ||
-            SearchDetail(d.Attribute4, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute4) ||
-            SearchDetail(d.Attribute5, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute5) ||
-            SearchDetail(d.Attribute6, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Attribute6) ||
-            SearchDetail(d.Audit, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.Audit) ||
-            SearchDetail(d.AuditArea, searchTextBox.Text, checkBox1.Checked, FieldsTestEnums.AuditArea)
+            SearchDetail(d.ID.ToString(), searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.ID) ||
+            SearchDetail(d.Name, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Name) ||
+            SearchDetail(d.Result, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Result)||
+            SearchDetail(d.Impact, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Impact) ||
+            SearchDetail(d.Conclusion, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Conclusion) ||
+            SearchDetail(d.CreationDate.ToString(), searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.CreationDate) ||
+            SearchDetail(d.Objective, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Objective) ||
+            SearchDetail(d.Scope, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Scope) ||
+            SearchDetail(d.Attribute1, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Attribute1) ||
+            SearchDetail(d.Attribute2, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Attribute2) ||
+            SearchDetail(d.Attribute3, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Attribute3) ||
+            SearchDetail(d.Attribute4, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Attribute4) ||
+            SearchDetail(d.Attribute5, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Attribute5) ||
+            SearchDetail(d.Attribute6, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Attribute6) ||
+            SearchDetail(d.Audit, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.Audit) ||
+            SearchDetail(d.AuditArea, searchTextBox.Text, searchAllFieldsCheckBox.Checked, FieldsTestEnums.AuditArea)
             ).ToList());
 }));
         private bool SearchDetail(string text, string searchText, bool checkAll, FieldsTestEnums idx)
@@ -124,7 +124,7 @@ namespace TeamMateVSTO.Controls.Panel
         {
             // Index 0 shows the whole library. The list is reset only when its count differs, so
             // an equal count is taken to mean the full set is already shown.
-            if (comboBox1.SelectedIndex == 0)
+            if (categoryComboBox.SelectedIndex == 0)
             {
                 if (panelList.TaskPanelList.Count != testLibrary.TestLibraryItems.Count)
                     panelList.SetItems(testLibrary.TestLibraryItems);
@@ -132,7 +132,7 @@ namespace TeamMateVSTO.Controls.Panel
             }
 
             selectedTests.Clear();
-            string str_ = (string)comboBox1.SelectedItem;
+            string str_ = (string)categoryComboBox.SelectedItem;
             // The category match is an exact, case-sensitive comparison against the item's categories.
             selectedTests = testLibrary.TestLibraryItems.Where(x => x.Category != null && x.Category.Contains(str_)).ToList();
 

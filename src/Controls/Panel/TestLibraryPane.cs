@@ -31,7 +31,7 @@ namespace TeamMateVSTO.Controls.Panel
         }
 
         int previousSelectedIndex;
-        Dictionary<string, string> keyValues;
+        Dictionary<string, string> wildcardReplacements;
         private IContainer components;
         private LinkLabel searchLinkLabel;
         private LinkLabel selectionLinkLabel;
@@ -44,7 +44,7 @@ namespace TeamMateVSTO.Controls.Panel
         private StackPanel stackPanel;
         private TabPage searchTabPage;
         private TabPage categoryTabPage;
-        private OwnComboBox comboBox1;
+        private OwnComboBox categoryComboBox;
         private TabPage selectionTabPage;
         private OwnButton insertSelectedButton;
         private OwnButton markSelectedButton;
@@ -57,8 +57,8 @@ namespace TeamMateVSTO.Controls.Panel
         private OwnLabel headerLabel;
         private OwnLabel titleLabel;
         private ToolTip toolTip;
-        private Button button1;
-        private Button button2;
+        private Button searchSettingsButton;
+        private Button searchButton;
         private OwnButton optionsButton;
 
         private void btn_SearchClear(object sender, EventArgs e)
@@ -80,8 +80,8 @@ namespace TeamMateVSTO.Controls.Panel
 
             // Positions follow the current search box width. Fixed pixel gaps are DPI-scaled so
             // spacing holds at high DPI.
-            button1.Location = new Point(searchTextBox.Location.X + searchTextBox.Width + TeamMateVSTO.Model.Utils.DPIScaling(2, this, false), button1.Location.Y);
-            button2.Location = new Point(button1.Location.X + button1.Width + TeamMateVSTO.Model.Utils.DPIScaling(6, this, false), button1.Location.Y);
+            searchSettingsButton.Location = new Point(searchTextBox.Location.X + searchTextBox.Width + TeamMateVSTO.Model.Utils.DPIScaling(2, this, false), searchSettingsButton.Location.Y);
+            searchButton.Location = new Point(searchSettingsButton.Location.X + searchSettingsButton.Width + TeamMateVSTO.Model.Utils.DPIScaling(6, this, false), searchSettingsButton.Location.Y);
             collapseAllLinkLabel.Location = new Point(logoPictureBox.Location.X - collapseAllLinkLabel.Width + TeamMateVSTO.Model.Utils.DPIScaling(18, this, false), collapseAllLinkLabel.Location.Y);
             // This depends on the collapse link's position, so it must be set after that link.
             expandAllLinkLabel.Location = new Point(collapseAllLinkLabel.Location.X - expandAllLinkLabel.Width - TeamMateVSTO.Model.Utils.DPIScaling(5, this, false), expandAllLinkLabel.Location.Y);
@@ -218,16 +218,16 @@ namespace TeamMateVSTO.Controls.Panel
         {
             // Events are suppressed so clearing and re-adding items does not trigger filtering on
             // each change.
-            using (EventSuppressor suppress = new EventSuppressor(comboBox1))
+            using (EventSuppressor suppress = new EventSuppressor(categoryComboBox))
             {
-                comboBox1.Items.Clear();
-                comboBox1.Items.Add(MessagesRes.TestLibraryPane_Allcategories);
+                categoryComboBox.Items.Clear();
+                categoryComboBox.Items.Add(MessagesRes.TestLibraryPane_Allcategories);
                 foreach (string category in testLibrary.Categories)
                 {
-                    comboBox1.Items.Add(category);
+                    categoryComboBox.Items.Add(category);
                 }
                 // Index 0 is always the "All categories" entry added above.
-                comboBox1.SelectedIndex = 0;
+                categoryComboBox.SelectedIndex = 0;
             }
         }
 
