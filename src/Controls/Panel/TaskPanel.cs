@@ -30,7 +30,7 @@ namespace TeamMateVSTO.Controls.Panel
         private IContainer components;
 
         private SelectablePanel pnlHeader_;
-        private OwnLabel label1_;
+        private OwnLabel titleLabel_;
 
         private SelectablePanel pnlDetail_;
         private PictureBox pictureBoxHuman_;
@@ -38,7 +38,7 @@ namespace TeamMateVSTO.Controls.Panel
         public OwnHtmlTextBox DetailLabel_;
 
         private OwnNoFocusCueButton starButton_;
-        private OwnNoFocusCueButton button2;
+        private OwnNoFocusCueButton runTestButton_;
 
         #endregion
 
@@ -124,9 +124,9 @@ namespace TeamMateVSTO.Controls.Panel
             float dpiX;
 
             DetailLabel_.ForeColor = OwnColors.GreyType1;
-            label1_.ForeColor = OwnColors.GreyType1;
+            titleLabel_.ForeColor = OwnColors.GreyType1;
 
-            label1_.Text = item.Title;
+            titleLabel_.Text = item.Title;
             pnlHeader_.AccessibleDescription = item.Title;
 
             pnlDetail_.AccessibleDescription = item.Details.Description;
@@ -134,13 +134,13 @@ namespace TeamMateVSTO.Controls.Panel
 
             // Centers the buttons vertically on the title line, one scaled pixel higher; a
             // negative result is clamped to 0 so the buttons stay inside the header.
-            buttonY = label1_.Location.Y + (label1_.Height / 2) - (starButton_.Height / 2) - Utils.DPIScaling(1, null);
+            buttonY = titleLabel_.Location.Y + (titleLabel_.Height / 2) - (starButton_.Height / 2) - Utils.DPIScaling(1, null);
             buttonY = buttonY < 0 ? 0 : buttonY;
 
             pictureBoxHuman_.Location = new Point(1, buttonY + Utils.DPIScaling(1, null));
 
             starButton_.Location = new Point(starButton_.Location.X, buttonY);
-            button2.Location = new Point(button2.Location.X, buttonY);
+            runTestButton_.Location = new Point(runTestButton_.Location.X, buttonY);
 
             // The Graphics object from CreateGraphics is not disposed here.
             dpiX = DetailLabel_.CreateGraphics().DpiX;
@@ -148,7 +148,7 @@ namespace TeamMateVSTO.Controls.Panel
             // The description box is scaled by the ratio of the screen DPI to 96, e.g. 1.5 at 144
             // DPI, then widened so its right edge meets the star button's right edge.
             DetailLabel_.Scale(new SizeF(dpiX / 96, dpiX / 96));
-            DetailLabel_.Location = new Point(label1_.Location.X + 2, DetailLabel_.Location.Y);
+            DetailLabel_.Location = new Point(titleLabel_.Location.X + 2, DetailLabel_.Location.Y);
             DetailLabel_.Width = starButton_.Location.X + starButton_.Width - DetailLabel_.Location.X;
         }
 
@@ -299,7 +299,7 @@ namespace TeamMateVSTO.Controls.Panel
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void button2_Click(object sender, EventArgs e)
+        private void runTestButton__Click(object sender, EventArgs e)
         {
             if (ClickTest != null)
             {
@@ -331,7 +331,7 @@ namespace TeamMateVSTO.Controls.Panel
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MorePictureBox__Click_1(object sender, EventArgs e)
+        private void DetailLabel__Click(object sender, EventArgs e)
         {
             if (ClickDetail != null)
             {
@@ -400,12 +400,12 @@ namespace TeamMateVSTO.Controls.Panel
 
             // The title takes whatever width remains after the icon and both buttons, less seven
             // scaled pixels of gaps.
-            label1_.Width = this.Width - pictureBoxHuman_.Width - button2.Width - starButton_.Width - Utils.DPIScaling(7, this);
+            titleLabel_.Width = this.Width - pictureBoxHuman_.Width - runTestButton_.Width - starButton_.Width - Utils.DPIScaling(7, this);
 
-            // The buttons are pinned to the right edge: button2 flush right and the star just left
+            // The buttons are pinned to the right edge: the run button flush right and the star just left
             // of it with a 4-pixel gap.
-            starButton_.Location = new Point(this.Width - button2.Width - starButton_.Width - 4, starButton_.Location.Y);
-            button2.Location = new Point(this.Width - button2.Width, button2.Location.Y);
+            starButton_.Location = new Point(this.Width - runTestButton_.Width - starButton_.Width - 4, starButton_.Location.Y);
+            runTestButton_.Location = new Point(this.Width - runTestButton_.Width, runTestButton_.Location.Y);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -415,7 +415,7 @@ namespace TeamMateVSTO.Controls.Panel
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void button2_MouseLeave(object sender, EventArgs e)
+        private void runTestButton__MouseLeave(object sender, EventArgs e)
         {
             // The cursor changes only when the test has a custom module.
             if (item.Details.CustomModule != null)
@@ -425,7 +425,7 @@ namespace TeamMateVSTO.Controls.Panel
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void button2_MouseMove(object sender, MouseEventArgs e)
+        private void runTestButton__MouseMove(object sender, MouseEventArgs e)
         {
             if (item.Details.CustomModule != null)
             {
@@ -448,17 +448,17 @@ namespace TeamMateVSTO.Controls.Panel
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void button1_Enter(object sender, EventArgs e)
+        private void headerButtons_Enter(object sender, EventArgs e)
         {
             starButton_.Refresh();
-            button2.Refresh();
+            runTestButton_.Refresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void button1_Leave(object sender, EventArgs e)
+        private void headerButtons_Leave(object sender, EventArgs e)
         {
             starButton_.Refresh();
-            button2.Refresh();
+            runTestButton_.Refresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -467,7 +467,7 @@ namespace TeamMateVSTO.Controls.Panel
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void button2_Paint(object sender, PaintEventArgs e)
+        private void runTestButton__Paint(object sender, PaintEventArgs e)
         {
         }
 
@@ -528,10 +528,10 @@ namespace TeamMateVSTO.Controls.Panel
             pnlDetail_ = new SelectablePanel();
             DetailLabel_ = new OwnHtmlTextBox();
             pnlHeader_ = new SelectablePanel();
-            label1_ = new OwnLabel();
+            titleLabel_ = new OwnLabel();
             pictureBoxHuman_ = new PictureBox();
             starButton_ = new OwnNoFocusCueButton();
-            button2 = new OwnNoFocusCueButton();
+            runTestButton_ = new OwnNoFocusCueButton();
             pnlDetail_.SuspendLayout();
             pnlHeader_.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)pictureBoxHuman_).BeginInit();
@@ -567,7 +567,7 @@ namespace TeamMateVSTO.Controls.Panel
             DetailLabel_.Text = "";
             DetailLabel_.TextHtml = null;
             DetailLabel_.ZoomFactor = 0.99F;
-            DetailLabel_.Click += new EventHandler(MorePictureBox__Click_1);
+            DetailLabel_.Click += new EventHandler(DetailLabel__Click);
             DetailLabel_.KeyDown += new KeyEventHandler(DetailLabel__KeyDown);
             DetailLabel_.KeyPress += new KeyPressEventHandler(DetailLabel__KeyPress);
             DetailLabel_.MouseLeave += new EventHandler(DetailLabel__MouseLeave);
@@ -577,10 +577,10 @@ namespace TeamMateVSTO.Controls.Panel
             // 
             pnlHeader_.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             pnlHeader_.BackColor = System.Drawing.Color.Transparent;
-            pnlHeader_.Controls.Add(label1_);
+            pnlHeader_.Controls.Add(titleLabel_);
             pnlHeader_.Controls.Add(pictureBoxHuman_);
             pnlHeader_.Controls.Add(starButton_);
-            pnlHeader_.Controls.Add(button2);
+            pnlHeader_.Controls.Add(runTestButton_);
             pnlHeader_.Location = new Point(0, 0);
             pnlHeader_.Margin = new Padding(0);
             pnlHeader_.Name = "pnlHeader_";
@@ -592,21 +592,21 @@ namespace TeamMateVSTO.Controls.Panel
             pnlHeader_.MouseMove += new MouseEventHandler(DetailLabel__MouseMove);
             pnlHeader_.PreviewKeyDown += new PreviewKeyDownEventHandler(pnlHeader_PreviewKeyDown);
             // 
-            // label1_
+            // titleLabel_
             // 
-            label1_.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            label1_.AutoEllipsis = true;
-            label1_.EnableOnForm = false;
-            label1_.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            label1_.ForeColor = System.Drawing.Color.FromArgb(68, 68, 68);
-            label1_.Location = new Point(38, 6);
-            label1_.Margin = new Padding(7, 0, 7, 0);
-            label1_.Name = "label1_";
-            label1_.Size = new Size(568, 39);
-            label1_.TabIndex = 0;
-            label1_.Text = "";
-            label1_.VisibleOnForm = false;
-            label1_.Click += new EventHandler(pictureBoxExpandCollapse_Click);
+            titleLabel_.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            titleLabel_.AutoEllipsis = true;
+            titleLabel_.EnableOnForm = false;
+            titleLabel_.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            titleLabel_.ForeColor = System.Drawing.Color.FromArgb(68, 68, 68);
+            titleLabel_.Location = new Point(38, 6);
+            titleLabel_.Margin = new Padding(7, 0, 7, 0);
+            titleLabel_.Name = "label1_";
+            titleLabel_.Size = new Size(568, 39);
+            titleLabel_.TabIndex = 0;
+            titleLabel_.Text = "";
+            titleLabel_.VisibleOnForm = false;
+            titleLabel_.Click += new EventHandler(pictureBoxExpandCollapse_Click);
             // 
             // pictureBoxHuman_
             // 
@@ -637,29 +637,29 @@ namespace TeamMateVSTO.Controls.Panel
             starButton_.TabIndex = 7;
             starButton_.UseVisualStyleBackColor = false;
             starButton_.Click += new EventHandler(starButton__Click);
-            starButton_.Enter += new EventHandler(button1_Enter);
-            starButton_.Leave += new EventHandler(button1_Leave);
+            starButton_.Enter += new EventHandler(headerButtons_Enter);
+            starButton_.Leave += new EventHandler(headerButtons_Leave);
             starButton_.MouseLeave += new EventHandler(DetailLabel__MouseLeave);
             starButton_.MouseMove += new MouseEventHandler(DetailLabel__MouseMove);
             // 
-            // button2
+            // runTestButton_
             // 
-            button2.AccessibleName = "Clear";
-            button2.BackgroundImageLayout = ImageLayout.Stretch;
-            button2.Cursor = Cursors.Hand;
-            button2.FlatAppearance.BorderSize = 0;
-            button2.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
-            button2.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
-            button2.FlatStyle = FlatStyle.Flat;
-            button2.Location = new Point(667, 11);
-            button2.Margin = new Padding(7, 6, 7, 6);
-            button2.Name = "button2";
-            button2.Size = new Size(33, 31);
-            button2.TabIndex = 8;
-            button2.UseVisualStyleBackColor = false;
-            button2.Click += new EventHandler(button2_Click);
-            button2.Enter += new EventHandler(button1_Enter);
-            button2.Leave += new EventHandler(button1_Leave);
+            runTestButton_.AccessibleName = "Clear";
+            runTestButton_.BackgroundImageLayout = ImageLayout.Stretch;
+            runTestButton_.Cursor = Cursors.Hand;
+            runTestButton_.FlatAppearance.BorderSize = 0;
+            runTestButton_.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            runTestButton_.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            runTestButton_.FlatStyle = FlatStyle.Flat;
+            runTestButton_.Location = new Point(667, 11);
+            runTestButton_.Margin = new Padding(7, 6, 7, 6);
+            runTestButton_.Name = "button2";
+            runTestButton_.Size = new Size(33, 31);
+            runTestButton_.TabIndex = 8;
+            runTestButton_.UseVisualStyleBackColor = false;
+            runTestButton_.Click += new EventHandler(runTestButton__Click);
+            runTestButton_.Enter += new EventHandler(headerButtons_Enter);
+            runTestButton_.Leave += new EventHandler(headerButtons_Leave);
             // 
             // TaskPanel
             // 
