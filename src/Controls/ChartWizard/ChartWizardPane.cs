@@ -24,7 +24,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
       #region Designer
 
-      private System.Windows.Forms.Panel panel1;
+      private System.Windows.Forms.Panel chartTypePanel;
       private OwnRadioButton radarRadioButton;
       private OwnRadioButton areaRadioButton;
       private OwnRadioButton lineRadioButton;
@@ -81,11 +81,11 @@ namespace TeamMateVSTO.Controls.ChartWizard
       private Label numericStepLabel;
       private OwnTextBox groupEndTimeTextBox;
       private CheckBox groupSecondCheckBox;
-      private Label timeLabel1;
+      private Label endTimeLabel;
       private CheckBox groupMinuteCheckBox;
       private OwnTextBox groupStartTimeTextBox;
       private CheckBox groupHoursCheckBox;
-      private Label timeLabel2;
+      private Label startTimeLabel;
       private OwnCollapsePanel textAxisPanel;
       private System.Windows.Forms.RadioButton sortAlphabeticRadioButton;
       private System.Windows.Forms.RadioButton sortDescendingRadioButton;
@@ -101,13 +101,13 @@ namespace TeamMateVSTO.Controls.ChartWizard
       private OwnRadioButton notGroupedTimeRadioButton;
       private OwnRadioButton groupedNumRadioButton;
       private OwnRadioButton notGroupedNumRadioButton;
-      private OwnLabel axisTypeLabel1;
-      private OwnLabel axisTypeLabel2;
-      private OwnLabel axisTypeLabel3;
-      private OwnLabel axisTypeLabel4;
+      private OwnLabel dateAxisTypeLabel;
+      private OwnLabel timeAxisTypeLabel;
+      private OwnLabel textAxisTypeLabel;
+      private OwnLabel numericAxisTypeLabel;
       private ErrorProvider errorProvider;
       private ErrorProvider warningProvider;
-      private System.Windows.Forms.Panel panel2;
+      private System.Windows.Forms.Panel locationPanel;
 
       #endregion 
 
