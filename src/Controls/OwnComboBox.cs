@@ -122,12 +122,12 @@ namespace TeamMateVSTO.Controls
                 this.SetBackColor();
                 if (this.Items.Count <= 0)
                     return;
-                EventHandler eventHandler1 = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
-                if (eventHandler1 != null)
-                    eventHandler1((object)this, (EventArgs)null);
-                EventHandler eventHandler2 = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
-                if (eventHandler2 != null)
-                    eventHandler2((object)this, (EventArgs)null);
+                EventHandler selectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
+                if (selectedIndexHandler != null)
+                    selectedIndexHandler(this, null);
+                EventHandler testSelectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
+                if (testSelectedIndexHandler != null)
+                    testSelectedIndexHandler(this, null);
             }
         }
 
@@ -294,7 +294,7 @@ namespace TeamMateVSTO.Controls
             this.ValueMember = "value";
             // Each enum value must carry a DescriptionAttribute, which becomes the display text.
             // Items are sorted by enum value, not by description.
-            this.DataSource = (object)System.Enum.GetValues(eType).Cast<Enum>().Select(value => new { Value = ((DescriptionAttribute)Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(DescriptionAttribute))).Description, value }).OrderBy(item => item.value).ToList();
+            this.DataSource = System.Enum.GetValues(eType).Cast<Enum>().Select(value => new { Value = ((DescriptionAttribute)Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(DescriptionAttribute))).Description, value }).OrderBy(item => item.value).ToList();
         }
 
         [TypeConverter(typeof(System.Enum))]
@@ -331,12 +331,12 @@ namespace TeamMateVSTO.Controls
         public void UpdateCustomBackColor()
         {
             this.UpdateBackColor();
-            EventHandler eventHandler1 = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
-            if (eventHandler1 != null)
-                eventHandler1((object)this, new EventArgs());
-            EventHandler eventHandler2 = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
-            if (eventHandler2 != null)
-                eventHandler2((object)this, (EventArgs)null);
+            EventHandler selectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
+            if (selectedIndexHandler != null)
+                selectedIndexHandler(this, new EventArgs());
+            EventHandler testSelectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
+            if (testSelectedIndexHandler != null)
+                testSelectedIndexHandler(this, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -358,12 +358,12 @@ namespace TeamMateVSTO.Controls
                 base.OnSelectedIndexChanged(e);
                 if (this.Items.Count > 0)
                 {
-                    EventHandler eventHandler1 = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
-                    if (eventHandler1 != null)
-                        eventHandler1.Invoke((object)this, e);
-                    EventHandler eventHandler2 = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
-                    if (eventHandler2 != null)
-                        eventHandler2.Invoke((object)this, e);
+                    EventHandler selectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
+                    if (selectedIndexHandler != null)
+                        selectedIndexHandler.Invoke(this, e);
+                    EventHandler testSelectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
+                    if (testSelectedIndexHandler != null)
+                        testSelectedIndexHandler.Invoke(this, e);
                 }
             }
             --this.selectionChangeDepth;
@@ -508,7 +508,7 @@ namespace TeamMateVSTO.Controls
                 }
                 // The base setter is used directly so that the marker text is not itself stored as
                 // AccessibleNameOrig by the overriding setter.
-                base.AccessibleName = string.Format("{0}, {1}", (object)this.AccessibleNameOrig, (object)MessagesRes.OwnTextBox_Required);
+                base.AccessibleName = string.Format("{0}, {1}", this.AccessibleNameOrig, MessagesRes.OwnTextBox_Required);
             }
             else
             {
@@ -519,7 +519,7 @@ namespace TeamMateVSTO.Controls
                     this.accessibleNameStored = true;
                     this.AccessibleNameOrig = this.AccessibleName;
                 }
-                base.AccessibleName = string.Format("{0}", (object)this.AccessibleNameOrig);
+                base.AccessibleName = string.Format("{0}", this.AccessibleNameOrig);
             }
         }
 

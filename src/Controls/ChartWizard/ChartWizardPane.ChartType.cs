@@ -199,7 +199,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 // disables them and nothing else turns them back on.
                 foreach (Control panel in collapsePanels)
                 {
-                    ((OwnCollapsePanel)(object)panel).Enabled = true;
+                    ((OwnCollapsePanel)panel).Enabled = true;
                 }
                 if (barRadioButton.Checked)
                 {
@@ -355,7 +355,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                     dataLabelComboBox.Enabled = dataLabelContainComboBox.Enabled = false;
                     foreach (Control panel in collapsePanels)
                     {
-                        ((OwnCollapsePanel)(object)panel).Enabled = false;
+                        ((OwnCollapsePanel)panel).Enabled = false;
                     }
                 }
             }

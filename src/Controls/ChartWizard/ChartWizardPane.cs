@@ -158,7 +158,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
             UpdateStaticCombobox();
             consolidationFunctionComboBox.Items.Clear();
             foreach(var item in consolidationFunctions) {
-               consolidationFunctionComboBox.Items.Add((object)item);
+               consolidationFunctionComboBox.Items.Add(item);
             }
             // This assumes at least one summary function exists, because index 0 on an empty list
             // throws.
@@ -168,7 +168,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                using (new TeamMateVSTO.Model.EventSuppressor(sheetComboBox)) {
                   sheetComboBox.Items.Clear();
                   foreach(string sheetName in BookHelper.GetExistSheets(BaseForm.model_.ExcelApplication.ActiveWorkbook, false)) {
-                     sheetComboBox.Items.Add((object)sheetName);
+                     sheetComboBox.Items.Add(sheetName);
                   }
                   // This assumes the active workbook has at least one sheet in the list, because
                   // index 0 on an empty list throws.
@@ -180,9 +180,9 @@ namespace TeamMateVSTO.Controls.ChartWizard
                // The same column items fill all three lists, so their indexes line up. UpdateXAxis
                // relies on this when it copies the x-axis index into the value list.
                foreach(ColumnsItemVisualizer columnNameItem in tColumns.Columns) {
-                  xAxisComboBox.Items.Add((object)columnNameItem);
-                  valueColumnComboBox.Items.Add((object)columnNameItem);
-                  seriesColumnComboBox.Items.Add((object)columnNameItem);
+                  xAxisComboBox.Items.Add(columnNameItem);
+                  valueColumnComboBox.Items.Add(columnNameItem);
+                  seriesColumnComboBox.Items.Add(columnNameItem);
                }
             }
             // Index 0 is chosen in each list, so the pane starts with no axis, value or series
@@ -255,27 +255,27 @@ namespace TeamMateVSTO.Controls.ChartWizard
                      // 20" band, so the step is 1.
                      var length = selectedColumn.MaxNumber - selectedColumn.MinNumber;
                      if (length <= 0.2) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)0.01));
+                        numericStepTextBox.SetValue(Utils.ToString(0.01));
                      } else if (length <= 2.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)0.1));
+                        numericStepTextBox.SetValue(Utils.ToString(0.1));
                      } else if (length <= 20.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)1));
+                        numericStepTextBox.SetValue(Utils.ToString(1));
                      } else if (length <= 200.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)10));
+                        numericStepTextBox.SetValue(Utils.ToString(10));
                      } else if (length <= 2000.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)100));
+                        numericStepTextBox.SetValue(Utils.ToString(100));
                      } else if (length <= 20000.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)1000));
+                        numericStepTextBox.SetValue(Utils.ToString(1000));
                      } else if (length <= 200000.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)10000));
+                        numericStepTextBox.SetValue(Utils.ToString(10000));
                      } else if (length <= 2000000.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)100000));
+                        numericStepTextBox.SetValue(Utils.ToString(100000));
                      } else if (length <= 2.0E+07) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)1000000));
+                        numericStepTextBox.SetValue(Utils.ToString(1000000));
                      } else if (length <= 2.0E+08) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)10000000));
+                        numericStepTextBox.SetValue(Utils.ToString(10000000));
                      } else if (length > 2.0E+08) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)100000000));
+                        numericStepTextBox.SetValue(Utils.ToString(100000000));
                      }
                      // The step is read back from the text box rather than kept as a number, so
                      // the bounds below use exactly the value the user sees. If parsing fails, the
@@ -291,8 +291,8 @@ namespace TeamMateVSTO.Controls.ChartWizard
                      if (minAxisValue == maxAxisValue) {
                         maxAxisValue = minAxisValue + 1.0;
                      }
-                     numericMinTextBox.SetValue(Utils.ToString((object)minAxisValue));
-                     numericMaxTextBox.SetValue(Utils.ToString((object)maxAxisValue));
+                     numericMinTextBox.SetValue(Utils.ToString(minAxisValue));
+                     numericMaxTextBox.SetValue(Utils.ToString(maxAxisValue));
                   } else if (selectedColumn.Type == TeamMateVSTO.Model.DataType.DateTime) {
                      if (selectedColumn.OnlyTime) {
                         groupedTimeRadioButton.Checked = true;
