@@ -174,12 +174,12 @@ namespace TeamMateVSTO.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                this.Events.AddHandler(OwnComboBox.CustomSelectedIndexKey, (Delegate)value);
+                this.Events.AddHandler(OwnComboBox.CustomSelectedIndexKey, value);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                this.Events.RemoveHandler(OwnComboBox.CustomSelectedIndexKey, (Delegate)value);
+                this.Events.RemoveHandler(OwnComboBox.CustomSelectedIndexKey, value);
             }
         }
 
@@ -188,12 +188,12 @@ namespace TeamMateVSTO.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                this.Events.AddHandler(OwnComboBox.CustomTestSelectedIndexKey, (Delegate)value);
+                this.Events.AddHandler(OwnComboBox.CustomTestSelectedIndexKey, value);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                this.Events.RemoveHandler(OwnComboBox.CustomTestSelectedIndexKey, (Delegate)value);
+                this.Events.RemoveHandler(OwnComboBox.CustomTestSelectedIndexKey, value);
             }
         }
 
@@ -490,8 +490,8 @@ namespace TeamMateVSTO.Controls
                 return;
             // Both providers are cleared first so that a control that has become valid loses any
             // earlier error.
-            this.ParentForm.ErrorProviderExc.SetError((Control)this, (string)null);
-            this.ParentForm.ErrorProviderReq.SetError((Control)this, (string)null);
+            this.ParentForm.ErrorProviderExc.SetError(this, null);
+            this.ParentForm.ErrorProviderReq.SetError(this, null);
             // Only an enabled control whose colour equals InvalidValue counts as missing a
             // required selection; the error is keyed on colour, so SetBackColor decides validity.
             if (this.Enabled && this.BackColor == OwnColors.InvalidValue)
@@ -513,7 +513,7 @@ namespace TeamMateVSTO.Controls
             else
             {
                 if (BaseForm.model_.Settings.ShowValidation)
-                    this.ParentForm.ErrorProviderReq.SetError((Control)this, (string)null);
+                    this.ParentForm.ErrorProviderReq.SetError(this, null);
                 if (!this.accessibleNameStored)
                 {
                     this.accessibleNameStored = true;

@@ -97,7 +97,7 @@ namespace PaneListView
             // AutoScroll stays off while row styles are appended so the table does not recompute
             // its scroll range once per row; it is turned back on before Rebuild reads the scroll
             // position.
-            this.Invoke((Delegate)new System.Action(() => this.panelControls.AutoScroll = false));
+            this.Invoke(new System.Action(() => this.panelControls.AutoScroll = false));
             foreach (TestLibraryItem testItem in this.testItems)
             {
                 if (!this.taskPanels.ContainsKey(testItem))
@@ -114,10 +114,10 @@ namespace PaneListView
                         this.panelCounter = this.panelCounter + 1;
                         taskPanel.Name = empty + this.panelCounter.ToString();
                         taskPanel.Margin = new Padding(0);
-                        taskPanel.ClickDetail = (EventHandler)Delegate.Combine((Delegate)taskPanel.ClickDetail, (Delegate)new EventHandler(this.onClickDetail));
-                        taskPanel.ClickCollapse = (EventHandler)Delegate.Combine((Delegate)taskPanel.ClickCollapse, (Delegate)new EventHandler(this.ClickCollapse));
-                        taskPanel.ClickStar = (EventHandler)Delegate.Combine((Delegate)taskPanel.ClickStar, (Delegate)new EventHandler(this.ClickStar));
-                        taskPanel.ClickTest = (EventHandler)Delegate.Combine((Delegate)taskPanel.ClickTest, (Delegate)new EventHandler(this.ClickTest));
+                        taskPanel.ClickDetail = (EventHandler)Delegate.Combine(taskPanel.ClickDetail, new EventHandler(this.onClickDetail));
+                        taskPanel.ClickCollapse = (EventHandler)Delegate.Combine(taskPanel.ClickCollapse, new EventHandler(this.ClickCollapse));
+                        taskPanel.ClickStar = (EventHandler)Delegate.Combine(taskPanel.ClickStar, new EventHandler(this.ClickStar));
+                        taskPanel.ClickTest = (EventHandler)Delegate.Combine(taskPanel.ClickTest, new EventHandler(this.ClickTest));
                         taskPanel.Margin = new Padding(0);
                         taskPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                         return taskPanel;
@@ -127,7 +127,7 @@ namespace PaneListView
                 // Every item gets a row style, including ones whose panel already exists, because
                 // Clear leaves exactly one row style behind; the header-only or header-plus-detail
                 // estimate stands in for panels not yet built.
-                this.Invoke((Delegate)new System.Action(() =>
+                this.Invoke(new System.Action(() =>
                 {
                     this.panelControls.RowStyles.Add(new RowStyle(SizeType.Absolute, (float)this.GetPreferredHeight(testItem.Collapse, this.taskPanels[testItem])));
                 }));
@@ -135,13 +135,13 @@ namespace PaneListView
             }
             // RowCount is one more than the styles appended here, leaving a trailing row beneath
             // the last panel.
-            this.Invoke((Delegate)new System.Action(() => this.panelControls.RowCount = this.panelControls.RowStyles.Count + 1));
-            this.Invoke((Delegate)new System.Action(() => this.panelControls.AutoScroll = true));
+            this.Invoke(new System.Action(() => this.panelControls.RowCount = this.panelControls.RowStyles.Count + 1));
+            this.Invoke(new System.Action(() => this.panelControls.AutoScroll = true));
             this.Rebuild(e, true);
             // Row styles past the item count are trimmed from the end so a shorter list leaves no
             // empty rows. Example: 5 items after a clear leave 1 + 5 = 6 styles; idx is 5, so one
             // style is removed.
-            this.Invoke((Delegate)new System.Action(() =>
+            this.Invoke(new System.Action(() =>
             {
                 while (idx < this.panelControls.RowStyles.Count)
                 {
@@ -163,7 +163,7 @@ namespace PaneListView
                 int preferredHeight = 0;
                 // Reading the height of a built panel touches the control, so it is marshalled to
                 // the UI thread even when called from a worker.
-                this.Invoke((Delegate)new System.Action(() => preferredHeight = tp.Value.GetPreferredHeight()));
+                this.Invoke(new System.Action(() => preferredHeight = tp.Value.GetPreferredHeight()));
                 return preferredHeight;
             }
             else
@@ -266,7 +266,7 @@ namespace PaneListView
                         // EmptyAuditMode fires only when the last favourite has been removed and a
                         // handler is attached.
                         if (this.testItems.Count == 0 && this.EmptyAuditMode != null)
-                            this.EmptyAuditMode.Invoke((object)this, (EventArgs)null);
+                            this.EmptyAuditMode.Invoke(this, null);
                         this.Rebuild((DoWorkEventArgs)null, false);
                         // Shrinking and restoring the minimum scroll size by one pixel makes the
                         // table recompute its scroll range after the row is removed.
@@ -359,7 +359,7 @@ namespace PaneListView
             TestPanelList.ScrollDown((Panel)this.panelControls, 0);
             this.Clear(false);
             this.testItems.ForEach((Action<TestLibraryItem>)(x => x.SetCollapse(true)));
-            this.BWorkerCreate_DoWork((object)null, (DoWorkEventArgs)null);
+            this.BWorkerCreate_DoWork(null, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -368,14 +368,14 @@ namespace PaneListView
             TestPanelList.ScrollDown((Panel)this.panelControls, 0);
             this.Clear(false);
             this.testItems.ForEach((Action<TestLibraryItem>)(x => x.SetCollapse(false)));
-            this.BWorkerCreate_DoWork((object)null, (DoWorkEventArgs)null);
+            this.BWorkerCreate_DoWork(null, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SafeAdd(Control ctrl, int i)
         {
             if (this.panelControls.InvokeRequired)
-                this.Invoke((Delegate)new TestPanelList.SafeAddCallback(this.SafeAdd), (object)ctrl, (object)i);
+                this.Invoke(new TestPanelList.SafeAddCallback(this.SafeAdd), ctrl, i);
             else
                 this.panelControls.Controls.Add(ctrl, 0, i);
         }
@@ -451,10 +451,10 @@ namespace PaneListView
         public void Rebuild(DoWorkEventArgs e = null, bool firstRun = false)
         {
             if (e == null)
-                e = new DoWorkEventArgs((object)null);
+                e = new DoWorkEventArgs(null);
             int y = 0;
             int vsvalue = 0;
-            this.Invoke((Delegate)new System.Action(() =>
+            this.Invoke(new System.Action(() =>
             {
                 if (firstRun)
                     TestPanelList.ScrollDown((Panel)this.panelControls, 0);
@@ -503,8 +503,8 @@ namespace PaneListView
                 // A panel is added only when it is not already in the table; reading Value here
                 // creates it if needed.
                 if (position == -1)
-                    this.SafeAdd((Control)this.taskPanels[key].Value, i);
-                this.Invoke((Delegate)new System.Action(() =>
+                    this.SafeAdd(this.taskPanels[key].Value, i);
+                this.Invoke(new System.Action(() =>
                 {
                     this.panelControls.RowStyles[i].Height = (float)lazyPanel.Value.GetPreferredHeight();
                     lazyPanel.Value.Height = (int)this.panelControls.RowStyles[i].Height;
@@ -524,7 +524,7 @@ namespace PaneListView
                 {
                     if (this.taskPanels[testItem].IsValueCreated)
                     {
-                        this.Invoke((Delegate)new System.Action(() =>
+                        this.Invoke(new System.Action(() =>
                         {
                             try
                             {
@@ -532,7 +532,7 @@ namespace PaneListView
                             }
                             catch (Exception ex)
                             {
-                                Console.WriteLine((object)ex);
+                                Console.WriteLine(ex);
                             }
                         }));
                     }
