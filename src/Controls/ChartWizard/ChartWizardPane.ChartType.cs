@@ -107,7 +107,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void chartType_barRadioButton__CheckedChanged(object sender, EventArgs e)
+        private void chartTypeRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             // Fires for both the button losing and the button gaining the check; only the newly
             // checked one proceeds, so the chart is rebuilt once per switch.

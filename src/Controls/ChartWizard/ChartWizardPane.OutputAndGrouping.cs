@@ -108,12 +108,12 @@ namespace TeamMateVSTO.Controls.ChartWizard {
         }
 
         /// <summary>
-        /// Handles the TextChanged event of the newSheetTextBox control.
+        /// Handles the Validated event of the newSheetTextBox control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void newSheetTextBox_TextChanged(object sender, EventArgs e) {
-            // Runs on every keystroke, so each partial name moves the chart onto a new sheet.
+        private void newSheetTextBox_Validated(object sender, EventArgs e) {
+            // Runs each time the box is left, so the chart moves onto a sheet of the name typed.
             this.ChangeLocation();
         }
 
@@ -220,7 +220,7 @@ namespace TeamMateVSTO.Controls.ChartWizard {
 
         public ErrorProvider ErrorProviderReq => this.warningProvider;
 
-        private void newSheetTextBox_TextChanged_1(object sender, EventArgs e)
+        private void newSheetTextBox_TextChanged(object sender, EventArgs e)
         {
 
         }
