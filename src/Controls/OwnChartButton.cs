@@ -80,8 +80,7 @@ namespace TeamMateVSTO.Controls
 
         public string Seriazable()
         {
-            string text_ = chartForm.Seriazable();
-            return text_;
+            return chartForm.Seriazable();
         }
         public void Deseriazable(string str)
         {
