@@ -245,7 +245,7 @@ namespace PaneListView
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ClickStar(TestLibraryItem item)
         {
-            if (item.Star != 0)
+            if (item.Star != StarEnum.NotStarred)
             {
                 if (!BaseForm.model_.Settings.markedTaskPane.Contains(item.ID))
                     BaseForm.model_.Settings.markedTaskPane.Add(item.ID);

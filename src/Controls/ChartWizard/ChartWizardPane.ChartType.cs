@@ -62,7 +62,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                 numericStepTextBox.SetValue(chart.GroupSize);
                 // SortText 1 means ascending and 2 descending; any other value, including 0,
                 // selects no sorting.
-                if (chart.SortText == 1) sortAscendingRadioButton.Checked = true; else if (chart.SortText == 2) sortDescendingRadioButton.Checked = true; else sortAlphabeticRadioButton.Checked = true;
+                if (chart.SortText == Sort.Asc) sortAscendingRadioButton.Checked = true; else if (chart.SortText == Sort.Dec) sortDescendingRadioButton.Checked = true; else sortAlphabeticRadioButton.Checked = true;
 
                 titleTextBox.Text = chart.Title;
                 xAxisTitleTextBox.Text = chart.XAxisTitle;

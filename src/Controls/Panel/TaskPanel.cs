@@ -191,7 +191,7 @@ namespace TeamMateVSTO.Controls.Panel
             starButton_.AccessibleName = MessagesRes.TaskPanel_Include_in_Audit_Program;
 
             // mouseOverOnText_ keeps the button image while the user's mouse is over the panel
-            if (item.Star == 0 && mouseOverOnText_ == false)
+            if (item.Star == StarEnum.NotStarred && mouseOverOnText_ == false)
             {
                 starButton_.BackgroundImage = null;
                 return;
@@ -200,7 +200,7 @@ namespace TeamMateVSTO.Controls.Panel
             if (this.Parent == null)
                 return;
 
-            if (item.Star == 0)
+            if (item.Star == StarEnum.NotStarred)
             {
                 starButton_.BackgroundImage = Resources.StarHover;
                 return;

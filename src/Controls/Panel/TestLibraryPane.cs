@@ -269,7 +269,7 @@ namespace TeamMateVSTO.Controls.Panel
         public void UpdateStar()
         {
             if (panelList.TaskPanelList.AuditMode == false)
-                starPictureBox.Image = panelList.DetailsPanelList.testItem.Star == 0 ? Resources.StarOff : Resources.StarOn;
+                starPictureBox.Image = panelList.DetailsPanelList.testItem.Star == StarEnum.NotStarred ? Resources.StarOff : Resources.StarOn;
             else
                 starPictureBox.Image = Resources.Trash;
         }
