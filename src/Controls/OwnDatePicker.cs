@@ -59,16 +59,16 @@ namespace TeamMateVSTO.Controls
         {
             get
             {
-                return datePicker1.WildCardType;
+                return datePicker.WildCardType;
             }
             // A positive wildcard replaces the stored date with the relative date it selects. Zero
             // means a fixed date, and the date is left unchanged.
             set
             {
-                datePicker1.WildCardType = value;
-                if (datePicker1.WildCardType > 0)
+                datePicker.WildCardType = value;
+                if (datePicker.WildCardType > 0)
                 {
-                    datePicker1.Value = datePicker1_EventGetCustomDate(datePicker1.WildCardType - 1);
+                    datePicker.Value = datePicker_EventGetCustomDate(datePicker.WildCardType - 1);
                 }
             }
         }
@@ -79,7 +79,7 @@ namespace TeamMateVSTO.Controls
 
         /// <summary>
         /// Resets the wildcard captions to the nine date options. The order fixes each option's
-        /// index, so it must stay aligned with the cases in datePicker1_EventGetCustomDate.
+        /// index, so it must stay aligned with the cases in datePicker_EventGetCustomDate.
         /// </summary>
         public void Clear()
         {
@@ -102,8 +102,8 @@ namespace TeamMateVSTO.Controls
         public string Seriazable()
         {
             var itemToStore = new CustomArg();
-            itemToStore.date = datePicker1.Value;
-            itemToStore.WildCardType = datePicker1.WildCardType;
+            itemToStore.date = datePicker.Value;
+            itemToStore.WildCardType = datePicker.WildCardType;
             using (var writer = new StringWriter())
             {
                 var ser = new XmlSerializer(itemToStore.GetType());
@@ -129,11 +129,11 @@ namespace TeamMateVSTO.Controls
                 var ser = new XmlSerializer(typeof(CustomArg));
                 var rdr = new StringReader(str);
                 var data = (CustomArg)ser.Deserialize(rdr);
-                datePicker1.Value = data.date;
-                datePicker1.WildCardType = data.WildCardType;
-                if (datePicker1.WildCardType > 0)
+                datePicker.Value = data.date;
+                datePicker.WildCardType = data.WildCardType;
+                if (datePicker.WildCardType > 0)
                 {
-                    datePicker1.Value = datePicker1_EventGetCustomDate(datePicker1.WildCardType - 1);
+                    datePicker.Value = datePicker_EventGetCustomDate(datePicker.WildCardType - 1);
                 }
             }
             catch { }
@@ -159,12 +159,12 @@ namespace TeamMateVSTO.Controls
         public void Init(AddInModel model)
         {
             this.model = model;
-            datePicker1.EventGetCustomDateDescription += datePicker1_EventGetCustomDateDescription;
+            datePicker.EventGetCustomDateDescription += datePicker_EventGetCustomDateDescription;
             var format = CustomFormat;
-            datePicker1.EventGetCustomDate += datePicker1_EventGetCustomDate;
+            datePicker.EventGetCustomDate += datePicker_EventGetCustomDate;
             Culture = Utils.CultureInfo.GetConsoleFallbackUICulture();
             CustomFormat = format;
-            datePicker1.CalculateSize();
+            datePicker.CalculateSize();
         }
 
         public new string AccessibleName
@@ -184,9 +184,9 @@ namespace TeamMateVSTO.Controls
         /// <summary>
         /// The four period entries are added at most once after each Clear. They are added only
         /// when an engagement with a YearEnd exists, so the list holds 9 or 13 items. Their
-        /// positions (9 to 12) must match the period cases in datePicker1_EventGetCustomDate.
+        /// positions (9 to 12) must match the period cases in datePicker_EventGetCustomDate.
         /// </summary>
-        private List<string> datePicker1_EventGetCustomDateDescription()
+        private List<string> datePicker_EventGetCustomDateDescription()
         {
             if (!isDefaltDescription
                 && model.ActiveEngagement != null
@@ -207,7 +207,7 @@ namespace TeamMateVSTO.Controls
         /// outside 0 to 12, the result stays today. Callers pass WildCardType - 1, so wildcard 1 is
         /// index 0 (today).
         /// </summary>
-        DateTime datePicker1_EventGetCustomDate(int index)
+        DateTime datePicker_EventGetCustomDate(int index)
         {
             DateTime result = DateTime.Today;
             DateTime currentDate = DateTime.Today;
@@ -316,12 +316,12 @@ namespace TeamMateVSTO.Controls
         {
             get
             {
-                return datePicker1.Culture;
+                return datePicker.Culture;
             }
             set
             {
-                datePicker1.Culture = value;
-                datePicker1.Refresh();
+                datePicker.Culture = value;
+                datePicker.Refresh();
             }
         }
 
@@ -329,12 +329,12 @@ namespace TeamMateVSTO.Controls
         {
             get
             {
-                return datePicker1.CultureCalendar;
+                return datePicker.CultureCalendar;
             }
             set
             {
-                datePicker1.CultureCalendar = value;
-                datePicker1.Refresh();
+                datePicker.CultureCalendar = value;
+                datePicker.Refresh();
             }
         }
 
@@ -346,7 +346,7 @@ namespace TeamMateVSTO.Controls
                 if (isControlNull)
                     return DateTime.MinValue;
                 else
-                    return datePicker1.Value;
+                    return datePicker.Value;
             }
             set
             {
@@ -365,7 +365,7 @@ namespace TeamMateVSTO.Controls
                 else
                 {
                     SetToDateTimeValue();
-                    datePicker1.Value = value;
+                    datePicker.Value = value;
                 }
             }
         }
@@ -410,27 +410,27 @@ namespace TeamMateVSTO.Controls
 
             // Without a format provider on the picker, no pattern can be applied, so the format
             // choice is only stored.
-            if (datePicker1.FormatProvider == null)
+            if (datePicker.FormatProvider == null)
             {
                 return;
             }
 
             if (format_ == DateTimePickerFormat.Short)
             {
-                datePicker1.Picker.FormatProvider.ShortDatePattern = format.ShortDatePattern;
+                datePicker.Picker.FormatProvider.ShortDatePattern = format.ShortDatePattern;
             }
             else if (format_ == DateTimePickerFormat.Long)
             {
-                datePicker1.Picker.FormatProvider.ShortDatePattern = format.LongDatePattern;
+                datePicker.Picker.FormatProvider.ShortDatePattern = format.LongDatePattern;
             }
             else if (format_ == DateTimePickerFormat.Time)
             {
-                datePicker1.Picker.FormatProvider.ShortDatePattern = format.ShortTimePattern;
+                datePicker.Picker.FormatProvider.ShortDatePattern = format.ShortTimePattern;
             }
             else if (format_ == DateTimePickerFormat.Custom)
             {
-                datePicker1.Picker.FormatProvider.ShortDatePattern = CustomFormat;
-                datePicker1.CustomFormat = CustomFormat;
+                datePicker.Picker.FormatProvider.ShortDatePattern = CustomFormat;
+                datePicker.CustomFormat = CustomFormat;
             }
         }
 
@@ -441,11 +441,11 @@ namespace TeamMateVSTO.Controls
         [DefaultValue("dd/MM/yyyy")]
         public string CustomFormat
         {
-            get { return datePicker1.CustomFormat; }
+            get { return datePicker.CustomFormat; }
             set
             {
-                datePicker1.FormatProvider.ShortDatePattern = value;
-                datePicker1.CustomFormat = value;
+                datePicker.FormatProvider.ShortDatePattern = value;
+                datePicker.CustomFormat = value;
             }
         }
 
@@ -469,9 +469,9 @@ namespace TeamMateVSTO.Controls
         private void SetToNullValue()
         {
             isControlNull = true;
-            datePicker1.FormatProvider.ShortDatePattern = "";
-            datePicker1.CustomFormat = "";
-            datePicker1.Value = DateTime.MinValue;
+            datePicker.FormatProvider.ShortDatePattern = "";
+            datePicker.CustomFormat = "";
+            datePicker.Value = DateTime.MinValue;
         }
 
         /// <summary>
@@ -490,21 +490,21 @@ namespace TeamMateVSTO.Controls
             SetBackColor();
         }
 
-        private void datePicker1_KeyUp(object sender, KeyEventArgs e)
+        private void datePicker_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
             {
                 // The Delete key clears the date, and the change handler is then called directly
                 // so the colour and listeners update.
                 Value = DateTime.MinValue;
-                datePicker1_ValueChanged(null, null);
+                datePicker_ValueChanged(null, null);
             }
             base.OnKeyUp(e);
         }
 
-        private void datePicker1_ValueChanged(object sender, CheckDateEventArgs e)
+        private void datePicker_ValueChanged(object sender, CheckDateEventArgs e)
         {
-            if (datePicker1.Value != DateTime.MinValue)
+            if (datePicker.Value != DateTime.MinValue)
             {
                 SetToDateTimeValue();
             }
@@ -538,7 +538,7 @@ namespace TeamMateVSTO.Controls
         /// </summary>
         private void SetBackColor()
         {
-            Color validColor = designMode_ && datePicker1.WildCardType > 0
+            Color validColor = designMode_ && datePicker.WildCardType > 0
                                    ? OwnColors.DateBlue
                                    : OwnColors.ValidValue;
 
@@ -615,16 +615,16 @@ namespace TeamMateVSTO.Controls
         {
             get
             {
-                return datePicker1.BackColor;
+                return datePicker.BackColor;
             }
             set
             {
                 // The colour is kept on the inner picker. While this control has focus, only the
                 // stored value changes and the visible colour is left as it is.
-                datePicker1.backColor_ = value;
+                datePicker.backColor_ = value;
                 if (!Focused)
                 {
-                    datePicker1.BackColor = datePicker1.backColor_;
+                    datePicker.BackColor = datePicker.backColor_;
                 }
                 Invalidate();
             }
@@ -670,7 +670,7 @@ namespace TeamMateVSTO.Controls
                     {
                         ParentForm.ErrorProviderReq.SetError(this, MessagesRes.OwnTextBox_Required);
                     }
-                    datePicker1.AccessibleDescription = string.Format("{0} {1}", AccessibleName, MessagesRes.OwnTextBox_Required);
+                    datePicker.AccessibleDescription = string.Format("{0} {1}", AccessibleName, MessagesRes.OwnTextBox_Required);
                 }
                 else
                 {
@@ -679,14 +679,14 @@ namespace TeamMateVSTO.Controls
                     {
                         ParentForm.ErrorProviderExc.SetError(this, MessagesRes.OwnTextBox_NotCorrect);
                     }
-                    datePicker1.AccessibleDescription = string.Format("{0} {1}", AccessibleName, MessagesRes.OwnTextBox_NotCorrect);
+                    datePicker.AccessibleDescription = string.Format("{0} {1}", AccessibleName, MessagesRes.OwnTextBox_NotCorrect);
                 }
                 return;
             }
 
             ParentForm.ErrorProviderExc.SetError(this, null);
             ParentForm.ErrorProviderReq.SetError(this, null);
-            datePicker1.AccessibleDescription = string.Format("{0} {1}", AccessibleName, datePicker1.Value.ToLongDateString());
+            datePicker.AccessibleDescription = string.Format("{0} {1}", AccessibleName, datePicker.Value.ToLongDateString());
         }
 
         public void SetDateFormat(DateFormats df)
@@ -746,7 +746,7 @@ namespace TeamMateVSTO.Controls
 
         private void OwnDatePicker_Resize(object sender, EventArgs e)
         {
-            datePicker1.Size = this.Size;
+            datePicker.Size = this.Size;
         }
 
         #endregion
