@@ -40,7 +40,7 @@ namespace TeamMateVSTO.Controls.Panel
             Cursor.Current = Cursors.Hand;
         }
 
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void logoPictureBox_Click(object sender, EventArgs e)
         {
             // The topic file name is resolved through Utils.GetHelpTopic before it is handed to
             // the help factory.
@@ -49,12 +49,12 @@ namespace TeamMateVSTO.Controls.Panel
             .SetTopic(Utils.GetHelpTopic(topicName), null);
         }
 
-        private void testPanelList1_TabIndexChanged(object sender, EventArgs e)
+        private void panelList_TabIndexChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void testPanelList1_KeyDown(object sender, KeyEventArgs e)
+        private void panelList_KeyDown(object sender, KeyEventArgs e)
         {
         }
 
@@ -71,7 +71,7 @@ namespace TeamMateVSTO.Controls.Panel
 
         }
 
-        private void tabPage3_Click(object sender, EventArgs e)
+        private void searchTabPage_Click(object sender, EventArgs e)
         {
 
         }
@@ -81,7 +81,7 @@ namespace TeamMateVSTO.Controls.Panel
 
         }
 
-        private void button1_Enter(object sender, EventArgs e)
+        private void searchButtons_Enter(object sender, EventArgs e)
         {
         }
 
@@ -199,7 +199,7 @@ namespace TeamMateVSTO.Controls.Panel
             this.collapseAllLinkLabel.LinkColor = System.Drawing.SystemColors.ControlText;
             this.collapseAllLinkLabel.Name = "tuJZqjbVrwy";
             this.collapseAllLinkLabel.TabStop = true;
-            this.collapseAllLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.collapseAllLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.collapseAllLinkLabel_LinkClicked);
             // 
             // backLinkLabel
             // 
@@ -225,7 +225,7 @@ namespace TeamMateVSTO.Controls.Panel
             this.logoPictureBox.Cursor = System.Windows.Forms.Cursors.Help;
             this.logoPictureBox.Name = "N8vZR2uW6U8";
             this.logoPictureBox.TabStop = false;
-            this.logoPictureBox.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.logoPictureBox.Click += new System.EventHandler(this.logoPictureBox_Click);
             // 
             // panelList
             // 
@@ -233,8 +233,8 @@ namespace TeamMateVSTO.Controls.Panel
             this.panelList.BackColor = System.Drawing.SystemColors.Window;
             this.panelList.ForeColor = System.Drawing.SystemColors.ControlText;
             this.panelList.Name = "vy1ZqbFMGS3";
-            this.panelList.TabIndexChanged += new System.EventHandler(this.testPanelList1_TabIndexChanged);
-            this.panelList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.testPanelList1_KeyDown);
+            this.panelList.TabIndexChanged += new System.EventHandler(this.panelList_TabIndexChanged);
+            this.panelList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.panelList_KeyDown);
             // 
             // stackPanel
             // 
@@ -256,7 +256,7 @@ namespace TeamMateVSTO.Controls.Panel
             this.searchTabPage.Controls.Add(this.searchButton);
             resources.ApplyResources(this.searchTabPage, "mupZqD8tsj5");
             this.searchTabPage.Name = "mupZqD8tsj5";
-            this.searchTabPage.Click += new System.EventHandler(this.tabPage3_Click);
+            this.searchTabPage.Click += new System.EventHandler(this.searchTabPage_Click);
             // 
             // searchTextBox
             // 
@@ -283,7 +283,7 @@ namespace TeamMateVSTO.Controls.Panel
             this.searchSettingsButton.Name = "P5RZRodDVRx";
             this.searchSettingsButton.UseVisualStyleBackColor = false;
             this.searchSettingsButton.Click += new System.EventHandler(this.searchPicture__Click);
-            this.searchSettingsButton.Enter += new System.EventHandler(this.button1_Enter);
+            this.searchSettingsButton.Enter += new System.EventHandler(this.searchButtons_Enter);
             this.searchSettingsButton.MouseLeave += new System.EventHandler(this.MouseLeave_event);
             this.searchSettingsButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
             // 
@@ -295,7 +295,7 @@ namespace TeamMateVSTO.Controls.Panel
             this.searchButton.Name = "rXwZR3Y0RwP";
             this.searchButton.UseVisualStyleBackColor = false;
             this.searchButton.Click += new System.EventHandler(this.searchButton__Click);
-            this.searchButton.Enter += new System.EventHandler(this.button1_Enter);
+            this.searchButton.Enter += new System.EventHandler(this.searchButtons_Enter);
             this.searchButton.MouseLeave += new System.EventHandler(this.MouseLeave_event);
             this.searchButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMove_event);
             // 

@@ -74,7 +74,7 @@ namespace TeamMateVSTO.Controls.Panel
                 GotoLeft();
             }
         }
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void collapseAllLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.panelList.CollapseAll();
         }
