@@ -141,7 +141,7 @@ namespace TeamMateVSTO.Controls
                 // repeats until a provider is found.
                 if (this.parentForm != null)
                     return this.parentForm;
-                Control control = (Control)this;
+                Control control = this;
                 while (control != null)
                 {
                     if (control is iErrorProvider)
@@ -497,7 +497,7 @@ namespace TeamMateVSTO.Controls
             if (this.Enabled && this.BackColor == OwnColors.InvalidValue)
             {
                 if (BaseForm.model_.Settings.ShowValidation)
-                    this.ParentForm.ErrorProviderReq.SetError((Control)this, MessagesRes.OwnTextBox_Required);
+                    this.ParentForm.ErrorProviderReq.SetError(this, MessagesRes.OwnTextBox_Required);
                 // The first time either branch runs, the current accessible name is saved as the
                 // base name. Later passes then append the required marker to that saved name, not
                 // to a name that already has the marker.

@@ -105,7 +105,7 @@ namespace PaneListView
                     // Panels are created lazily: the factory runs only when Rebuild first reads
                     // Value for an item in view, so off-screen tests cost only a row style until
                     // scrolled to.
-                    Lazy<TaskPanel> lazy = new Lazy<TaskPanel>((Func<TaskPanel>)(() =>
+                    Lazy<TaskPanel> lazy = new Lazy<TaskPanel>(() =>
                     {
                         TaskPanel taskPanel = new TaskPanel(testItem, this.toolTip);
                         string empty = string.Empty;
@@ -121,7 +121,7 @@ namespace PaneListView
                         taskPanel.Margin = new Padding(0);
                         taskPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                         return taskPanel;
-                    }));
+                    });
                     this.taskPanels.Add(testItem, lazy);
                 }
                 // Every item gets a row style, including ones whose panel already exists, because
@@ -129,7 +129,7 @@ namespace PaneListView
                 // estimate stands in for panels not yet built.
                 this.Invoke(new System.Action(() =>
                 {
-                    this.panelControls.RowStyles.Add(new RowStyle(SizeType.Absolute, (float)this.GetPreferredHeight(testItem.Collapse, this.taskPanels[testItem])));
+                    this.panelControls.RowStyles.Add(new RowStyle(SizeType.Absolute, this.GetPreferredHeight(testItem.Collapse, this.taskPanels[testItem])));
                 }));
                 idx = idx + 1;
             }
@@ -169,8 +169,8 @@ namespace PaneListView
             else
             {
                 if (!collapse)
-                    return Utils.DPIScaling(TaskPanel.heightPanelHeader + TaskPanel.heightPanelDetail, (Control)this, false);
-                return Utils.DPIScaling(TaskPanel.heightPanelHeader, (Control)this, false);
+                    return Utils.DPIScaling(TaskPanel.heightPanelHeader + TaskPanel.heightPanelDetail, this, false);
+                return Utils.DPIScaling(TaskPanel.heightPanelHeader, this, false);
             }
         }
 
@@ -414,7 +414,7 @@ namespace PaneListView
             base.OnResize(e);
             // The inner table is kept 6 DPI-scaled pixels smaller than the control, the same
             // 3-pixel inset its Location sets.
-            this.panelControls.Size = new Size(((Control)this).Width - Utils.DPIScaling(6, (Control)this, false), ((Control)this).Height - Utils.DPIScaling(6, (Control)this, false));
+            this.panelControls.Size = new Size(this.Width - Utils.DPIScaling(6, this, false), this.Height - Utils.DPIScaling(6, this, false));
         }
 
         /// <summary>
