@@ -122,12 +122,12 @@ namespace TeamMateVSTO.Controls
                 this.SetBackColor();
                 if (this.Items.Count <= 0)
                     return;
-                EventHandler eventHandler1 = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
-                if (eventHandler1 != null)
-                    eventHandler1((object)this, (EventArgs)null);
-                EventHandler eventHandler2 = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
-                if (eventHandler2 != null)
-                    eventHandler2((object)this, (EventArgs)null);
+                EventHandler selectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
+                if (selectedIndexHandler != null)
+                    selectedIndexHandler(this, null);
+                EventHandler testSelectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
+                if (testSelectedIndexHandler != null)
+                    testSelectedIndexHandler(this, null);
             }
         }
 
@@ -141,7 +141,7 @@ namespace TeamMateVSTO.Controls
                 // repeats until a provider is found.
                 if (this.parentForm != null)
                     return this.parentForm;
-                Control control = (Control)this;
+                Control control = this;
                 while (control != null)
                 {
                     if (control is iErrorProvider)
@@ -174,12 +174,12 @@ namespace TeamMateVSTO.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                this.Events.AddHandler(OwnComboBox.CustomSelectedIndexKey, (Delegate)value);
+                this.Events.AddHandler(OwnComboBox.CustomSelectedIndexKey, value);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                this.Events.RemoveHandler(OwnComboBox.CustomSelectedIndexKey, (Delegate)value);
+                this.Events.RemoveHandler(OwnComboBox.CustomSelectedIndexKey, value);
             }
         }
 
@@ -188,12 +188,12 @@ namespace TeamMateVSTO.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                this.Events.AddHandler(OwnComboBox.CustomTestSelectedIndexKey, (Delegate)value);
+                this.Events.AddHandler(OwnComboBox.CustomTestSelectedIndexKey, value);
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                this.Events.RemoveHandler(OwnComboBox.CustomTestSelectedIndexKey, (Delegate)value);
+                this.Events.RemoveHandler(OwnComboBox.CustomTestSelectedIndexKey, value);
             }
         }
 
@@ -294,7 +294,7 @@ namespace TeamMateVSTO.Controls
             this.ValueMember = "value";
             // Each enum value must carry a DescriptionAttribute, which becomes the display text.
             // Items are sorted by enum value, not by description.
-            this.DataSource = (object)System.Enum.GetValues(eType).Cast<Enum>().Select(value => new { Value = ((DescriptionAttribute)Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(DescriptionAttribute))).Description, value }).OrderBy(item => item.value).ToList();
+            this.DataSource = System.Enum.GetValues(eType).Cast<Enum>().Select(value => new { Value = ((DescriptionAttribute)Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(DescriptionAttribute))).Description, value }).OrderBy(item => item.value).ToList();
         }
 
         [TypeConverter(typeof(System.Enum))]
@@ -331,12 +331,12 @@ namespace TeamMateVSTO.Controls
         public void UpdateCustomBackColor()
         {
             this.UpdateBackColor();
-            EventHandler eventHandler1 = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
-            if (eventHandler1 != null)
-                eventHandler1((object)this, new EventArgs());
-            EventHandler eventHandler2 = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
-            if (eventHandler2 != null)
-                eventHandler2((object)this, (EventArgs)null);
+            EventHandler selectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
+            if (selectedIndexHandler != null)
+                selectedIndexHandler(this, new EventArgs());
+            EventHandler testSelectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
+            if (testSelectedIndexHandler != null)
+                testSelectedIndexHandler(this, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -358,12 +358,12 @@ namespace TeamMateVSTO.Controls
                 base.OnSelectedIndexChanged(e);
                 if (this.Items.Count > 0)
                 {
-                    EventHandler eventHandler1 = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
-                    if (eventHandler1 != null)
-                        eventHandler1.Invoke((object)this, e);
-                    EventHandler eventHandler2 = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
-                    if (eventHandler2 != null)
-                        eventHandler2.Invoke((object)this, e);
+                    EventHandler selectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomSelectedIndexKey];
+                    if (selectedIndexHandler != null)
+                        selectedIndexHandler.Invoke(this, e);
+                    EventHandler testSelectedIndexHandler = (EventHandler)this.Events[OwnComboBox.CustomTestSelectedIndexKey];
+                    if (testSelectedIndexHandler != null)
+                        testSelectedIndexHandler.Invoke(this, e);
                 }
             }
             --this.selectionChangeDepth;
@@ -490,14 +490,14 @@ namespace TeamMateVSTO.Controls
                 return;
             // Both providers are cleared first so that a control that has become valid loses any
             // earlier error.
-            this.ParentForm.ErrorProviderExc.SetError((Control)this, (string)null);
-            this.ParentForm.ErrorProviderReq.SetError((Control)this, (string)null);
+            this.ParentForm.ErrorProviderExc.SetError(this, null);
+            this.ParentForm.ErrorProviderReq.SetError(this, null);
             // Only an enabled control whose colour equals InvalidValue counts as missing a
             // required selection; the error is keyed on colour, so SetBackColor decides validity.
             if (this.Enabled && this.BackColor == OwnColors.InvalidValue)
             {
                 if (BaseForm.model_.Settings.ShowValidation)
-                    this.ParentForm.ErrorProviderReq.SetError((Control)this, MessagesRes.OwnTextBox_Required);
+                    this.ParentForm.ErrorProviderReq.SetError(this, MessagesRes.OwnTextBox_Required);
                 // The first time either branch runs, the current accessible name is saved as the
                 // base name. Later passes then append the required marker to that saved name, not
                 // to a name that already has the marker.
@@ -508,18 +508,18 @@ namespace TeamMateVSTO.Controls
                 }
                 // The base setter is used directly so that the marker text is not itself stored as
                 // AccessibleNameOrig by the overriding setter.
-                base.AccessibleName = string.Format("{0}, {1}", (object)this.AccessibleNameOrig, (object)MessagesRes.OwnTextBox_Required);
+                base.AccessibleName = string.Format("{0}, {1}", this.AccessibleNameOrig, MessagesRes.OwnTextBox_Required);
             }
             else
             {
                 if (BaseForm.model_.Settings.ShowValidation)
-                    this.ParentForm.ErrorProviderReq.SetError((Control)this, (string)null);
+                    this.ParentForm.ErrorProviderReq.SetError(this, null);
                 if (!this.accessibleNameStored)
                 {
                     this.accessibleNameStored = true;
                     this.AccessibleNameOrig = this.AccessibleName;
                 }
-                base.AccessibleName = string.Format("{0}", (object)this.AccessibleNameOrig);
+                base.AccessibleName = string.Format("{0}", this.AccessibleNameOrig);
             }
         }
 

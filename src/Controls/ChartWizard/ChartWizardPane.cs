@@ -24,13 +24,13 @@ namespace TeamMateVSTO.Controls.ChartWizard
 
       #region Designer
 
-      private System.Windows.Forms.Panel panel1;
-      private OwnRadioButton chartTypeRadioButton1;
-      private OwnRadioButton chartTypeRadioButton2;
-      private OwnRadioButton chartTypeRadioButton3;
-      private OwnRadioButton chartTypeRadioButton4;
-      private OwnRadioButton chartTypeRadioButton5;
-      private OwnRadioButton chartTypeRadioButton6;
+      private System.Windows.Forms.Panel chartTypePanel;
+      private OwnRadioButton radarRadioButton;
+      private OwnRadioButton areaRadioButton;
+      private OwnRadioButton lineRadioButton;
+      private OwnRadioButton pieRadioButton;
+      private OwnRadioButton barRadioButton;
+      private OwnRadioButton columnRadioButton;
       private OwnLabel chartStyleLabel;
       private OwnComboBox chartStyleComboBox;
       private OwnCollapsePanel chartTypeCollapsePanel;
@@ -43,20 +43,20 @@ namespace TeamMateVSTO.Controls.ChartWizard
       private OwnLabel xAxisLabel;
       private OwnCollapsePanel dateAxisPanel;
       private OwnCollapsePanel titlesCollapsePanel;
-      private OwnTextBox titleTextBox1;
-      private OwnTextBox titleTextBox2;
-      private OwnTextBox titleTextBox3;
-      private OwnLabel titleLabel1;
-      private OwnLabel titleLabel2;
-      private OwnLabel titleLabel3;
+      private OwnTextBox yAxisTitleTextBox;
+      private OwnTextBox xAxisTitleTextBox;
+      private OwnTextBox titleTextBox;
+      private OwnLabel yAxisTitleLabel;
+      private OwnLabel xAxisTitleLabel;
+      private OwnLabel titleLabel;
       private OwnCollapsePanel optionsCollapsePanel;
-      private OwnComboBox optionComboBox1;
-      private OwnComboBox optionComboBox2;
-      private OwnComboBox optionComboBox3;
-      private OwnCheckBox optionCheckBox1;
-      private OwnCheckBox optionCheckBox2;
-      private OwnCheckBox optionCheckBox3;
-      private OwnCheckBox optionCheckBox4;
+      private OwnComboBox dataLabelComboBox;
+      private OwnComboBox legendComboBox;
+      private OwnComboBox gridLinesComboBox;
+      private OwnCheckBox includeBlanksCheckBox;
+      private OwnCheckBox dataLabelCheckBox;
+      private OwnCheckBox legendCheckBox;
+      private OwnCheckBox gridLinesCheckBox;
       private OwnCollapsePanel outputCollapsePanel;
       private OwnTextBox newSheetTextBox;
       private OwnRadioButton existingSheetRadioButton;
@@ -79,35 +79,35 @@ namespace TeamMateVSTO.Controls.ChartWizard
       private Label numericMinLabel;
       private OwnTextBox numericStepTextBox;
       private Label numericStepLabel;
-      private OwnTextBox timeTextBox1;
-      private CheckBox timeCheckBox1;
-      private Label timeLabel1;
-      private CheckBox timeCheckBox2;
-      private OwnTextBox timeTextBox2;
-      private CheckBox timeCheckBox3;
-      private Label timeLabel2;
+      private OwnTextBox groupEndTimeTextBox;
+      private CheckBox groupSecondCheckBox;
+      private Label endTimeLabel;
+      private CheckBox groupMinuteCheckBox;
+      private OwnTextBox groupStartTimeTextBox;
+      private CheckBox groupHoursCheckBox;
+      private Label startTimeLabel;
       private OwnCollapsePanel textAxisPanel;
-      private System.Windows.Forms.RadioButton textOptionRadioButton1;
-      private System.Windows.Forms.RadioButton textOptionRadioButton2;
-      private System.Windows.Forms.RadioButton textOptionRadioButton3;
+      private System.Windows.Forms.RadioButton sortAlphabeticRadioButton;
+      private System.Windows.Forms.RadioButton sortDescendingRadioButton;
+      private System.Windows.Forms.RadioButton sortAscendingRadioButton;
       private OwnComboBox xAxisComboBox;
-      private OwnComboBox sortOrderComboBox;
-      private OwnLabel sortLabel;
-      private OwnComboBox sortComboBox;
-      private OwnCollapsePanel xAxisCollapsePanel;
-      private OwnRadioButton dateAxisRadioButton;
-      private OwnRadioButton axisRadioButton2;
-      private OwnRadioButton timeAxisRadioButton;
-      private OwnRadioButton axisRadioButton4;
-      private OwnRadioButton numericAxisRadioButton;
-      private OwnRadioButton axisRadioButton6;
-      private OwnLabel axisTypeLabel1;
-      private OwnLabel axisTypeLabel2;
-      private OwnLabel axisTypeLabel3;
-      private OwnLabel axisTypeLabel4;
+      private OwnComboBox dataLabelContainComboBox;
+      private OwnLabel chartNameLabel;
+      private OwnComboBox chartNameComboBox;
+      private OwnCollapsePanel chartNameCollapsePanel;
+      private OwnRadioButton groupedDateRadioButton;
+      private OwnRadioButton notGroupedDateRadioButton;
+      private OwnRadioButton groupedTimeRadioButton;
+      private OwnRadioButton notGroupedTimeRadioButton;
+      private OwnRadioButton groupedNumRadioButton;
+      private OwnRadioButton notGroupedNumRadioButton;
+      private OwnLabel dateAxisTypeLabel;
+      private OwnLabel timeAxisTypeLabel;
+      private OwnLabel textAxisTypeLabel;
+      private OwnLabel numericAxisTypeLabel;
       private ErrorProvider errorProvider;
       private ErrorProvider warningProvider;
-      private System.Windows.Forms.Panel panel2;
+      private System.Windows.Forms.Panel locationPanel;
 
       #endregion 
 
@@ -115,13 +115,13 @@ namespace TeamMateVSTO.Controls.ChartWizard
       private void UpdateAccessibleNames()
       {
          // Screen readers announce each input under the caption of the control next to it.
-         sortComboBox.AccessibleName = sortLabel.Text;
+         chartNameComboBox.AccessibleName = chartNameLabel.Text;
          chartStyleComboBox.AccessibleName = chartStyleLabel.Text;
          xAxisComboBox.AccessibleName = xAxisLabel.Text;
          valueColumnComboBox.AccessibleName = valueColumnLabel.Text;
          seriesColumnComboBox.AccessibleName = seriesColumnLabel.Text;
-         optionComboBox3.AccessibleName = optionCheckBox4.Text;
-         optionComboBox2.AccessibleName = optionCheckBox3.Text;
+         gridLinesComboBox.AccessibleName = gridLinesCheckBox.Text;
+         legendComboBox.AccessibleName = legendCheckBox.Text;
          newSheetTextBox.AccessibleName = newSheetRadioButton.Text;
          sheetComboBox.AccessibleName = existingSheetRadioButton.Text;
       }
@@ -154,11 +154,11 @@ namespace TeamMateVSTO.Controls.ChartWizard
       {
          // Events on the main panels are muted while the lists are refilled, so setting the
          // selected indexes here does not fire the chart update handlers.
-         using (new TeamMateVSTO.Model.EventAlluppressor(new System.Windows.Forms.Control[] { chartTypeCollapsePanel, dataCollapsePanel, xAxisCollapsePanel })) {
+         using (new TeamMateVSTO.Model.EventAlluppressor(new System.Windows.Forms.Control[] { chartTypeCollapsePanel, dataCollapsePanel, chartNameCollapsePanel })) {
             UpdateStaticCombobox();
             consolidationFunctionComboBox.Items.Clear();
             foreach(var item in consolidationFunctions) {
-               consolidationFunctionComboBox.Items.Add((object)item);
+               consolidationFunctionComboBox.Items.Add(item);
             }
             // This assumes at least one summary function exists, because index 0 on an empty list
             // throws.
@@ -168,7 +168,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
                using (new TeamMateVSTO.Model.EventSuppressor(sheetComboBox)) {
                   sheetComboBox.Items.Clear();
                   foreach(string sheetName in BookHelper.GetExistSheets(BaseForm.model_.ExcelApplication.ActiveWorkbook, false)) {
-                     sheetComboBox.Items.Add((object)sheetName);
+                     sheetComboBox.Items.Add(sheetName);
                   }
                   // This assumes the active workbook has at least one sheet in the list, because
                   // index 0 on an empty list throws.
@@ -180,9 +180,9 @@ namespace TeamMateVSTO.Controls.ChartWizard
                // The same column items fill all three lists, so their indexes line up. UpdateXAxis
                // relies on this when it copies the x-axis index into the value list.
                foreach(ColumnsItemVisualizer columnNameItem in tColumns.Columns) {
-                  xAxisComboBox.Items.Add((object)columnNameItem);
-                  valueColumnComboBox.Items.Add((object)columnNameItem);
-                  seriesColumnComboBox.Items.Add((object)columnNameItem);
+                  xAxisComboBox.Items.Add(columnNameItem);
+                  valueColumnComboBox.Items.Add(columnNameItem);
+                  seriesColumnComboBox.Items.Add(columnNameItem);
                }
             }
             // Index 0 is chosen in each list, so the pane starts with no axis, value or series
@@ -221,7 +221,7 @@ namespace TeamMateVSTO.Controls.ChartWizard
          // When asked, every panel is collapsed except chart type, data and x axis, which keeps
          // the pane short after a reset.
          if (checkCollapse) {
-            var keepExpanded = new List<OwnCollapsePanel>(){ chartTypeCollapsePanel, dataCollapsePanel, xAxisCollapsePanel };
+            var keepExpanded = new List<OwnCollapsePanel>(){ chartTypeCollapsePanel, dataCollapsePanel, chartNameCollapsePanel };
             foreach(Control controlElement in mainFlowLayoutPanel.Controls) {
                OwnCollapsePanel panel = controlElement as OwnCollapsePanel;
                if (panel != null && !keepExpanded.Contains(panel)) {
@@ -249,33 +249,33 @@ namespace TeamMateVSTO.Controls.ChartWizard
                if (xAxisComboBox.SelectedIndex > 0) {
                   var selectedColumn = (ColumnsItemVisualizer)xAxisComboBox.SelectedItem;
                   if (selectedColumn.Type == TeamMateVSTO.Model.DataType.Numeric) {
-                     numericAxisRadioButton.Checked = true;
+                     groupedNumRadioButton.Checked = true;
                      // Step is picked from the column's spread so the axis gets roughly 2 to 20
                      // ticks. Example: min 3, max 17 gives a length of 14, which falls in the "<=
                      // 20" band, so the step is 1.
                      var length = selectedColumn.MaxNumber - selectedColumn.MinNumber;
                      if (length <= 0.2) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)0.01));
+                        numericStepTextBox.SetValue(Utils.ToString(0.01));
                      } else if (length <= 2.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)0.1));
+                        numericStepTextBox.SetValue(Utils.ToString(0.1));
                      } else if (length <= 20.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)1));
+                        numericStepTextBox.SetValue(Utils.ToString(1));
                      } else if (length <= 200.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)10));
+                        numericStepTextBox.SetValue(Utils.ToString(10));
                      } else if (length <= 2000.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)100));
+                        numericStepTextBox.SetValue(Utils.ToString(100));
                      } else if (length <= 20000.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)1000));
+                        numericStepTextBox.SetValue(Utils.ToString(1000));
                      } else if (length <= 200000.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)10000));
+                        numericStepTextBox.SetValue(Utils.ToString(10000));
                      } else if (length <= 2000000.0) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)100000));
+                        numericStepTextBox.SetValue(Utils.ToString(100000));
                      } else if (length <= 2.0E+07) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)1000000));
+                        numericStepTextBox.SetValue(Utils.ToString(1000000));
                      } else if (length <= 2.0E+08) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)10000000));
+                        numericStepTextBox.SetValue(Utils.ToString(10000000));
                      } else if (length > 2.0E+08) {
-                        numericStepTextBox.SetValue(Utils.ToString((object)100000000));
+                        numericStepTextBox.SetValue(Utils.ToString(100000000));
                      }
                      // The step is read back from the text box rather than kept as a number, so
                      // the bounds below use exactly the value the user sees. If parsing fails, the
@@ -291,17 +291,17 @@ namespace TeamMateVSTO.Controls.ChartWizard
                      if (minAxisValue == maxAxisValue) {
                         maxAxisValue = minAxisValue + 1.0;
                      }
-                     numericMinTextBox.SetValue(Utils.ToString((object)minAxisValue));
-                     numericMaxTextBox.SetValue(Utils.ToString((object)maxAxisValue));
+                     numericMinTextBox.SetValue(Utils.ToString(minAxisValue));
+                     numericMaxTextBox.SetValue(Utils.ToString(maxAxisValue));
                   } else if (selectedColumn.Type == TeamMateVSTO.Model.DataType.DateTime) {
                      if (selectedColumn.OnlyTime) {
-                        timeAxisRadioButton.Checked = true;
+                        groupedTimeRadioButton.Checked = true;
                         // A time-only axis clears the first two time options and keeps only the
                         // third.
-                        timeCheckBox2.Checked = (timeCheckBox1.Checked = false);
-                        timeCheckBox3.Checked = true;
+                        groupMinuteCheckBox.Checked = (groupSecondCheckBox.Checked = false);
+                        groupHoursCheckBox.Checked = true;
                      } else {
-                        dateAxisRadioButton.Checked = true;
+                        groupedDateRadioButton.Checked = true;
                         // A zero-length date range is widened by one day so the pickers and the
                         // span below never describe an empty interval. This changes MaxDate on the
                         // column item itself, not only on the picker.
