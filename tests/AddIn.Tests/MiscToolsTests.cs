@@ -320,7 +320,7 @@ namespace AddIn.Tests
             using (var form = new ModuleSMManagerForm())
             {
                 Assert.True(form.Init(bench.Model, true, true));
-                Assert.Empty(Field<TreeView>(form, "treeView1").Nodes);
+                Assert.Empty(Field<TreeView>(form, "treeView").Nodes);
                 bool? existingOffered = null;
                 using (OnDialog<SelectGroupForm>(bench, d =>
                 {
@@ -359,7 +359,7 @@ namespace AddIn.Tests
                 var sections = Field<SectionModules2>(form, "_sectionModules");
                 sections.lstGroupModule[sections.AddGroupModule("Audit", TestLibraryType.USER)].lstModules.Add(module);
                 form.Open(ModulesFile);
-                var tree = Field<TreeView>(form, "treeView1");
+                var tree = Field<TreeView>(form, "treeView");
                 Assert.NotEqual(IntPtr.Zero, tree.Handle);
                 tree.SelectedNode = tree.Nodes[0].Nodes[0];
                 // The module passes the version and design checks; the run form gets a copy made through the

@@ -34,18 +34,18 @@ namespace TeamMateVSTO.Forms.CustomModules
       // The groups are split by type before importing so that the final list can be rebuilt with
       // user groups first and all other groups after them.
       SectionModules2 otherGroups = new SectionModules2();
-      if (M01Zoy53gK4 != null && M01Zoy53gK4.lstGroupModule != null)
-        otherGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType != TestLibraryType.USER).ToList());
+      if (_sectionModules != null && _sectionModules.lstGroupModule != null)
+        otherGroups.lstGroupModule.AddRange(_sectionModules.lstGroupModule.Where(q => q.GroupModuleType != TestLibraryType.USER).ToList());
       SectionModules2 userGroups = new SectionModules2();
-      if (M01Zoy53gK4 != null && M01Zoy53gK4.lstGroupModule != null)
-        userGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
+      if (_sectionModules != null && _sectionModules.lstGroupModule != null)
+        userGroups.lstGroupModule.AddRange(_sectionModules.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
 
-      if (M01Zoy53gK4 != null)
+      if (_sectionModules != null)
       {
         // First try: a plain grouped library. The out flag tells the later steps whether this read
         // already settled the file's format.
         SectionModules2 sectionModuleImport = Utils.Deserialize<SectionModules2>(fileName, out fileEncrypted);
-        if (sectionModuleImport != null && M01Zoy53gK4.lstGroupModule != null && sectionModuleImport.lstGroupModule != null)
+        if (sectionModuleImport != null && _sectionModules.lstGroupModule != null && sectionModuleImport.lstGroupModule != null)
         {
           foreach (GroupModule item in sectionModuleImport.lstGroupModule)
           {
@@ -75,7 +75,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
           // With no current groups to merge into, the imported library replaces them outright.
           userGroups = sectionModuleImport;
-          M01Zoy53gK4 = sectionModuleImport;
+          _sectionModules = sectionModuleImport;
           lastImportedGroupModule = sectionModuleImport.lstGroupModule.Last();
           op = true;
         }
@@ -86,8 +86,8 @@ namespace TeamMateVSTO.Forms.CustomModules
       if (fileEncrypted == false)
       {
         SectionModules2 decryptedSectionModules = Utils.DecryptAndDeserialize<SectionModules2>(fileName, AddInModel.Key, out fileEncrypted);
-        if (decryptedSectionModules != null && M01Zoy53gK4 != null
-            && M01Zoy53gK4.lstGroupModule != null && decryptedSectionModules.lstGroupModule != null)
+        if (decryptedSectionModules != null && _sectionModules != null
+            && _sectionModules.lstGroupModule != null && decryptedSectionModules.lstGroupModule != null)
         {
           op = AddModuleToSectionModule(rId, ref lastImportedGroupModule, ref lastImportedCModule,
                                         userGroups, decryptedSectionModules);
@@ -95,7 +95,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         else if (decryptedSectionModules != null)
         {
           userGroups = decryptedSectionModules;
-          M01Zoy53gK4 = decryptedSectionModules;
+          _sectionModules = decryptedSectionModules;
           lastImportedGroupModule = decryptedSectionModules.lstGroupModule.Last();
           op = true;
         }
@@ -114,7 +114,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             if (Count == 0)
             {
               AddNewGroup();
-              userGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
+              userGroups.lstGroupModule.AddRange(_sectionModules.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
               if (userGroups.lstGroupModule.Count > 0)
               {
                 userGroups.lstGroupModule.FirstOrDefault().lstModules.AddRange(moduleExport.Modules);
@@ -132,7 +132,7 @@ namespace TeamMateVSTO.Forms.CustomModules
               // cancelled dialog imports nothing, but op is still set to true.
               SelectGroupForm form = new SelectGroupForm();
               form.Init(model_, true, true, null);
-              form.Init(M01Zoy53gK4);
+              form.Init(_sectionModules);
 
               if (form.ShowDialog() == DialogResult.OK)
               {
@@ -167,7 +167,7 @@ namespace TeamMateVSTO.Forms.CustomModules
               if (Count == 0)
               {
                 AddNewGroup();
-                userGroups.lstGroupModule.AddRange(M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
+                userGroups.lstGroupModule.AddRange(_sectionModules.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList());
                 if (userGroups.lstGroupModule.Count > 0)
                 {
                   userGroups.lstGroupModule.FirstOrDefault().lstModules.AddRange(cModules);
@@ -183,7 +183,7 @@ namespace TeamMateVSTO.Forms.CustomModules
               {
                 SelectGroupForm form = new SelectGroupForm();
                 form.Init(model_, true, true, null);
-                form.Init(M01Zoy53gK4);
+                form.Init(_sectionModules);
 
                 if (form.ShowDialog() == DialogResult.OK)
                 {
@@ -205,35 +205,35 @@ namespace TeamMateVSTO.Forms.CustomModules
           }
         }
 
-        if (fileEncrypted == false && M01Zoy53gK4 == null)
-          M01Zoy53gK4 = new SectionModules2();
+        if (fileEncrypted == false && _sectionModules == null)
+          _sectionModules = new SectionModules2();
       }
 
       // The shared collection is rebuilt in place, user groups first and then the others. This
       // order is what the tree update relies on.
-      M01Zoy53gK4.lstGroupModule.Clear();
-      M01Zoy53gK4.lstGroupModule.AddRange(userGroups.lstGroupModule);
-      M01Zoy53gK4.lstGroupModule.AddRange(otherGroups.lstGroupModule);
+      _sectionModules.lstGroupModule.Clear();
+      _sectionModules.lstGroupModule.AddRange(userGroups.lstGroupModule);
+      _sectionModules.lstGroupModule.AddRange(otherGroups.lstGroupModule);
 
-      if (M01Zoy53gK4 != null && M01Zoy53gK4.lstGroupModule != null)
+      if (_sectionModules != null && _sectionModules.lstGroupModule != null)
       {
         // The company library file marks every user group as approved, so that imported company
         // modules are not shown as user modules.
         if (fileName.Contains(CompanyModuleFileName))
         {
-          M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList()
+          _sectionModules.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.USER).ToList()
             .ForEach(a => a.GroupModuleType = TestLibraryType.APPROVED);
         }
         else if (fileName.Contains(StandardModulesFileName))
         {
-          M01Zoy53gK4.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.STANDARD).ToList()
+          _sectionModules.lstGroupModule.Where(q => q.GroupModuleType == TestLibraryType.STANDARD).ToList()
             .ForEach(a => a.GroupModuleType = TestLibraryType.APPROVED);
         }
         else
         {
           // For other files, any group without a module list gets an empty list, so later AddRange
           // and Count calls do not meet null.
-          M01Zoy53gK4.lstGroupModule.Where(q => q.lstModules == null).ToList()
+          _sectionModules.lstGroupModule.Where(q => q.lstModules == null).ToList()
             .ForEach(a => a.lstModules = new List<CModule>());
         }
       }
@@ -318,7 +318,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         try
         {
-          ser.Serialize(stream, (object)M01Zoy53gK4);
+          ser.Serialize(stream, (object)_sectionModules);
         }
         finally
         {
@@ -328,20 +328,20 @@ namespace TeamMateVSTO.Forms.CustomModules
         return true;
       }
       // Names must be unique across every group, not only user groups.
-      if (M01Zoy53gK4.lstGroupModule.Where(q => q.Name == form.ValueString).FirstOrDefault() != null)
+      if (_sectionModules.lstGroupModule.Where(q => q.Name == form.ValueString).FirstOrDefault() != null)
       {
         ViewsHelper.ShowMessage(MessagesRes.SelectGroupForm_Please_set_unique_name);
-        GkiZotW79HU.Focus();
+        treeView.Focus();
         return false;
       }
 
-      key = M01Zoy53gK4.AddGroupModule(form.ValueString, TestLibraryType.USER);
-      groupModuleNode = GkiZotW79HU.Nodes.Insert(key, string.Format("{0}", form.ValueString), string.Format("{0}", form.ValueString), 2);
+      key = _sectionModules.AddGroupModule(form.ValueString, TestLibraryType.USER);
+      groupModuleNode = treeView.Nodes.Insert(key, string.Format("{0}", form.ValueString), string.Format("{0}", form.ValueString), 2);
       // The node tag holds the group object itself, so a selected node leads directly to its
       // group.
-      groupModuleNode.Tag = M01Zoy53gK4.lstGroupModule[key];
-      GkiZotW79HU.Focus();
-      GkiZotW79HU.SelectedNode = groupModuleNode;
+      groupModuleNode.Tag = _sectionModules.lstGroupModule[key];
+      treeView.Focus();
+      treeView.SelectedNode = groupModuleNode;
       return true;
     }
   }

@@ -18,7 +18,7 @@ namespace TeamMateVSTO.Forms.CustomModules
     {
         private void ModuleManagerForm_Load(object sender, EventArgs e)
         {
-            if (qUFZo4PqV6m == null)
+            if (_autoMdlList == null)
                 return;
 
             CModule list_ = null;
@@ -26,40 +26,40 @@ namespace TeamMateVSTO.Forms.CustomModules
             if (!frmGroup.Init(model_, false, true))
                 return;
 
-            if (!frmGroup.Init(M01Zoy53gK4))
+            if (!frmGroup.Init(_sectionModules))
                 return;
 
             if (frmGroup.ShowDialog() != DialogResult.OK)
                 return;
 
-            rHCZo6oiCnW = M01Zoy53gK4.lstGroupModule.FirstOrDefault(o => o.Name == frmGroup.GroupName);
+            _userModulesGroup = _sectionModules.lstGroupModule.FirstOrDefault(o => o.Name == frmGroup.GroupName);
 
             // Only a group created in the dialog needs a new tree node. Existing groups already
             // have one.
             if (frmGroup.IsNew)
-                GkiZotW79HU.Nodes.Add(string.Format("{0}", frmGroup.GroupName), string.Format("{0}", frmGroup.GroupName)).Tag = rHCZo6oiCnW;
+                treeView.Nodes.Add(string.Format("{0}", frmGroup.GroupName), string.Format("{0}", frmGroup.GroupName)).Tag = _userModulesGroup;
 
             // Every selected module is converted before either path runs, so both paths read the
             // same structure.
-            foreach (TestLibraryItem item in qUFZo4PqV6m)
+            foreach (TestLibraryItem item in _autoMdlList)
                 ModuleSMBaseForm.ConvertToCM3(item.Details.CustomModule, true);
 
-            if (OZFZoarKiep)
+            if (_isAutoOpenMode)
             {
                 progress_ = new ProgressFactory(model_, true, true);
                 using (progress_)
                 {
                     progress_.SetStep(MessagesRes.Preparing, this, true);
 
-                    foreach (TestLibraryItem item in qUFZo4PqV6m)
+                    foreach (TestLibraryItem item in _autoMdlList)
                     {
                         list_ = item.Details.CustomModule;
-                        rHCZo6oiCnW.lstModules.Add(item.Details.CustomModule);
+                        _userModulesGroup.lstModules.Add(item.Details.CustomModule);
                         item.Details.CustomModule.moduleName = item.Title;
                     }
                     // In this path no merge happens, so list_ points at the first item's module
                     // for the tree update.
-                    list_ = qUFZo4PqV6m[0]?.Details.CustomModule;
+                    list_ = _autoMdlList[0]?.Details.CustomModule;
                 }
             }
             else
@@ -81,7 +81,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                     List<KeyValuePair<string, string>> CustomColumnID = new List<KeyValuePair<string, string>>();
                     int offsetY = 2000, shift = 0, cntModule = 0, orderNode = 1;
 
-                    foreach (TestLibraryItem item in qUFZo4PqV6m)
+                    foreach (TestLibraryItem item in _autoMdlList)
                     {
                         dict_old_new_nodeModule.Clear();
                         CustomColumnID.Clear();
@@ -286,7 +286,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                         // below this one.
                         shift = shift + offsetY_new + 100;
                     }
-                    rHCZo6oiCnW.lstModules.Add(list_);
+                    _userModulesGroup.lstModules.Add(list_);
 
                     if (isDubble)
                         ViewsHelper.ShowMessage(MessagesRes.ModuleSMManagerForm_DupTable + "?" + Utils.ListToString(list_models3));
@@ -300,7 +300,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
             // After a merge the new module opens straight away for editing. Separately added
             // modules do not.
-            if (!OZFZoarKiep)
+            if (!_isAutoOpenMode)
                 modifyButton__Click(sender, e);
         }
     }

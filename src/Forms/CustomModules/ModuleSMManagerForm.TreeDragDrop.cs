@@ -19,10 +19,10 @@ namespace TeamMateVSTO.Forms.CustomModules
         private void treeView_DragDrop(object sender, DragEventArgs e)
         {
             // Retrieve the client coordinates of the drop location.
-            Point targetPoint = GkiZotW79HU.PointToClient(new Point(e.X, e.Y));
+            Point targetPoint = treeView.PointToClient(new Point(e.X, e.Y));
 
             // Retrieve the node at the drop location.
-            TreeNode targetNode = this.GkiZotW79HU.GetNodeAt(targetPoint);
+            TreeNode targetNode = this.treeView.GetNodeAt(targetPoint);
 
             // Nothing to do if you drag outside the control
             if (targetNode == null)
@@ -37,7 +37,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             // Dropped on itself
             if (draggedNode.Equals(targetNode))
             {
-                this.GkiZotW79HU.SelectedNode = draggedNode;
+                this.treeView.SelectedNode = draggedNode;
                 return;
             }
 
@@ -100,13 +100,13 @@ namespace TeamMateVSTO.Forms.CustomModules
                 // The target index is read after Remove, because removing an earlier sibling
                 // lowers it by one.
                 indexDstNode = targetNode.Index;
-                this.GkiZotW79HU.Nodes.Insert(indexDstNode + shift, draggedNode);
+                this.treeView.Nodes.Insert(indexDstNode + shift, draggedNode);
                 targetNode.Expand();
                 // The arrangement is rebuilt after every move so that it always follows the node
                 // order shown in the tree.
                 UpdateSM();
                 // Set the node as the selected node
-                this.GkiZotW79HU.SelectedNode = draggedNode;
+                this.treeView.SelectedNode = draggedNode;
                 return;
             }
 
@@ -127,7 +127,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 targetNode.Expand();
                 UpdateSM();
                 // Set the node as the selected node
-                this.GkiZotW79HU.SelectedNode = draggedNode;
+                this.treeView.SelectedNode = draggedNode;
                 return;
             }
 
@@ -142,7 +142,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 targetNode.Nodes.Insert(indexDstNode, draggedNode);
                 targetNode.Expand();
                 UpdateSM();
-                this.GkiZotW79HU.SelectedNode = draggedNode;
+                this.treeView.SelectedNode = draggedNode;
             }
         }
 
@@ -154,7 +154,7 @@ namespace TeamMateVSTO.Forms.CustomModules
     		 // replaces the old one as a whole; each top-level node's Tag must be a GroupModule
     		 // and each child's a CModule, or the casts throw.
     		 SectionModules2 _smanager = new SectionModules2();
-			 foreach (TreeNode sectionNode in GkiZotW79HU.Nodes) 
+			 foreach (TreeNode sectionNode in treeView.Nodes) 
 			 {
                 GroupModule g_module = (GroupModule)sectionNode.Tag;
 				int _index1 = _smanager.AddGroupModule(g_module.Name, g_module.GroupModuleType);
@@ -167,7 +167,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                     _smanager.lstGroupModule[_index1].lstModules.Add(module);
                 }
 			 }
-             M01Zoy53gK4= _smanager;
+             _sectionModules= _smanager;
         }
 
         // When element checked
@@ -175,7 +175,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
             // The suppressor keeps the Checked changes made below from raising this handler again
             // for the children and parent.
-            EventSuppressor _eventSuppressor = new EventSuppressor(this.GkiZotW79HU);
+            EventSuppressor _eventSuppressor = new EventSuppressor(this.treeView);
             using (_eventSuppressor)
             {
                 // if we are checking or unchecking a Sections - the same done for all children elements.
@@ -208,23 +208,23 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         private void treeView_MouseMove(object sender, MouseEventArgs e)
         {
-            TreeNode _node = this.GkiZotW79HU.GetNodeAt (e.X, e.Y);
+            TreeNode _node = this.treeView.GetNodeAt (e.X, e.Y);
 			if (_node != null) 
 			{
 				// The tooltip is shown only on entering a different node, so moving within one
 				// node does not show it again.
-				if (this.EwEZov94N2a != _node) 
+				if (this._toolTipNode != _node) 
 				{
-					this.EwEZov94N2a = _node;
+					this._toolTipNode = _node;
 					if (!string.IsNullOrEmpty (_node.ToolTipText)) 
 					{
-						this.VM7ZorgORAk.Show (_node.ToolTipText, this.GkiZotW79HU);
+						this.toolTip.Show (_node.ToolTipText, this.treeView);
 					}
 				}
 			}
 			else
 			{
-                VM7ZorgORAk.Hide(this.GkiZotW79HU);
+                toolTip.Hide(this.treeView);
 			}
         }
 
@@ -251,11 +251,11 @@ namespace TeamMateVSTO.Forms.CustomModules
                 }
                 else
                 {
-                    int ind = GkiZotW79HU.Nodes.IndexOf(node.Parent);
+                    int ind = treeView.Nodes.IndexOf(node.Parent);
                     // The last module of the last section stays where it is.
-                    if (ind == GkiZotW79HU.Nodes.Count - 1)
+                    if (ind == treeView.Nodes.Count - 1)
                         return;
-                    oNode = this.GkiZotW79HU.Nodes[ind + 1];
+                    oNode = this.treeView.Nodes[ind + 1];
                     if ((oNode != null) && (oNode.Tag != null) && ((GroupModule)oNode.Tag).GroupModuleType == TestLibraryType.USER)
                     {
                         node1.Nodes.RemoveAt(nodeindex);
@@ -278,7 +278,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                     {
                         // A section moves down only when the section below it is a user section,
                         // so it never passes a Company or TMA section.
-                        oUserNodeNew = this.GkiZotW79HU.Nodes[nodeuserindex + 1];
+                        oUserNodeNew = this.treeView.Nodes[nodeuserindex + 1];
                         if ((oUserNodeNew != null) && (oUserNodeNew.Tag is GroupModule) && ((GroupModule)oUserNodeNew.Tag).GroupModuleType == TestLibraryType.USER)
                         {
                             tv.Nodes.RemoveAt(nodeuserindex);
@@ -290,7 +290,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                     }
                 }
             }
-            this.GkiZotW79HU.SelectedNode = node;
+            this.treeView.SelectedNode = node;
         }
 
         public void MoveUp(TreeNode node)
@@ -304,12 +304,12 @@ namespace TeamMateVSTO.Forms.CustomModules
                 // when that section is a user section; in the first section nothing moves.
                 if (ouserIndex <= 0)
                 {
-                    int ind = GkiZotW79HU.Nodes.IndexOf(node.Parent);
+                    int ind = treeView.Nodes.IndexOf(node.Parent);
 
                     int pred_ind = ind - 1;
                     if (pred_ind < 0)
                         return;
-                    TreeNode oNode = this.GkiZotW79HU.Nodes[pred_ind];
+                    TreeNode oNode = this.treeView.Nodes[pred_ind];
                     if ((oNode != null) && (oNode.Tag != null) && ((GroupModule)oNode.Tag).GroupModuleType == TestLibraryType.USER)
                     {
                         oUserNode.Nodes.RemoveAt(ouserIndex);
@@ -339,16 +339,16 @@ namespace TeamMateVSTO.Forms.CustomModules
                     }
                 }
             }
-            this.GkiZotW79HU.SelectedNode = node;
+            this.treeView.SelectedNode = node;
         }
 
         private void treeView_MouseUp(object sender, MouseEventArgs e)
         {
             // Releasing the mouse with nothing selected drops the current item and refreshes the
             // buttons.
-            if ((object)this.GkiZotW79HU.SelectedNode == null)
+            if ((object)this.treeView.SelectedNode == null)
             {
-	            this.rHCZo6oiCnW = null;
+	            this._userModulesGroup = null;
                 UpdateControls();
             }
         }

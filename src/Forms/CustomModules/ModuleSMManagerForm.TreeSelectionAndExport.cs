@@ -30,7 +30,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             // The same ModuleID can appear under several groups; only nodes whose parent group is
             // USER count, and the last such node in flattened order wins. The parent cast assumes
             // every module node sits directly under a GroupModule node.
-            TreeNode starting = GkiZotW79HU.FlattenTree().Where(n2 =>
+            TreeNode starting = treeView.FlattenTree().Where(n2 =>
             {
                 if (n2.Tag is CModule)
                 {
@@ -44,11 +44,11 @@ namespace TeamMateVSTO.Forms.CustomModules
             // list rather than leaving the tree without a selection.
             if (starting == null)
             {
-                SelectGroupModuleInTree(M01Zoy53gK4.lstGroupModule.FirstOrDefault());
+                SelectGroupModuleInTree(_sectionModules.lstGroupModule.FirstOrDefault());
                 return;
             }
-            GkiZotW79HU.Focus();
-            GkiZotW79HU.SelectedNode = starting;
+            treeView.Focus();
+            treeView.SelectedNode = starting;
             starting.EnsureVisible();
         }
 
@@ -62,7 +62,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 return;
             }
 
-            TreeNode starting = GkiZotW79HU.FlattenTree().Where(n2 =>
+            TreeNode starting = treeView.FlattenTree().Where(n2 =>
             {
                 if (n2.Tag is GroupModule)
                 {
@@ -77,11 +77,11 @@ namespace TeamMateVSTO.Forms.CustomModules
             // contain a node for the first list entry.
             if (starting == null)
             {
-                SelectGroupModuleInTree(M01Zoy53gK4.lstGroupModule.FirstOrDefault());
+                SelectGroupModuleInTree(_sectionModules.lstGroupModule.FirstOrDefault());
                 return;
             }
-            GkiZotW79HU.Focus();
-            GkiZotW79HU.SelectedNode = starting;
+            treeView.Focus();
+            treeView.SelectedNode = starting;
             starting.EnsureVisible();
         }
 
@@ -92,28 +92,28 @@ namespace TeamMateVSTO.Forms.CustomModules
         /// </summary>
         private void UpdateControls()
         {
-            bool isModuleSelected = GkiZotW79HU.SelectedNode != null && GkiZotW79HU.SelectedNode.Tag is CModule;
-            bpPZoPx3yb6.Enabled = GkiZotW79HU.SelectedNode != null;
-            QiAZoCHWaIX.Enabled = isModuleSelected;
-            SHKZomoP0tZ.Enabled = isModuleSelected;
+            bool isModuleSelected = treeView.SelectedNode != null && treeView.SelectedNode.Tag is CModule;
+            modifyButton.Enabled = treeView.SelectedNode != null;
+            duplicateButton.Enabled = isModuleSelected;
+            runButton.Enabled = isModuleSelected;
 
             if (isModuleSelected &&
-                ((GroupModule)GkiZotW79HU.SelectedNode.Parent.Tag).GroupModuleType == TestLibraryType.USER)
+                ((GroupModule)treeView.SelectedNode.Parent.Tag).GroupModuleType == TestLibraryType.USER)
             {
-                zHUZocPxJeQ.Enabled = true;
-                iULZosPlZSc.Enabled = true;
+                upButton.Enabled = true;
+                downButton.Enabled = true;
             }
-            else if (GkiZotW79HU.SelectedNode != null &&
-                GkiZotW79HU.SelectedNode.Tag is GroupModule &&
-                ((GroupModule)GkiZotW79HU.SelectedNode.Tag).GroupModuleType == TestLibraryType.USER)
+            else if (treeView.SelectedNode != null &&
+                treeView.SelectedNode.Tag is GroupModule &&
+                ((GroupModule)treeView.SelectedNode.Tag).GroupModuleType == TestLibraryType.USER)
             {
-                zHUZocPxJeQ.Enabled = true;
-                iULZosPlZSc.Enabled = true;
+                upButton.Enabled = true;
+                downButton.Enabled = true;
             }
             else
             {
-                zHUZocPxJeQ.Enabled = false;
-                iULZosPlZSc.Enabled = false;
+                upButton.Enabled = false;
+                downButton.Enabled = false;
             }
 
             UpdateTreeView(false, null);
@@ -125,18 +125,18 @@ namespace TeamMateVSTO.Forms.CustomModules
         /// </summary>
         private void treeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (GkiZotW79HU.SelectedNode.Tag is GroupModule)
+            if (treeView.SelectedNode.Tag is GroupModule)
             {
-                rHCZo6oiCnW = (GroupModule)GkiZotW79HU.SelectedNode.Tag;
+                _userModulesGroup = (GroupModule)treeView.SelectedNode.Tag;
             }
-            else if (GkiZotW79HU.SelectedNode.Tag is CModule)
+            else if (treeView.SelectedNode.Tag is CModule)
             {
-                rHCZo6oiCnW = (GroupModule)GkiZotW79HU.SelectedNode.Parent.Tag;
+                _userModulesGroup = (GroupModule)treeView.SelectedNode.Parent.Tag;
             }
             UpdateControls();
             // Copies the normal icon into the selected icon so a node keeps its own image while
             // highlighted.
-            GkiZotW79HU.SelectedNode.SelectedImageIndex = GkiZotW79HU.SelectedNode.ImageIndex;
+            treeView.SelectedNode.SelectedImageIndex = treeView.SelectedNode.ImageIndex;
         }
 
         /// <summary>
@@ -145,18 +145,18 @@ namespace TeamMateVSTO.Forms.CustomModules
         /// </summary>
         private void modifyButton__Click(object sender, EventArgs e)
         {
-            if (GkiZotW79HU.SelectedNode == null)
+            if (treeView.SelectedNode == null)
             {
                 return;
             }
 
             EventLogHelper.CountlyActvity("Test - edit lib", "");
-            if (GkiZotW79HU.SelectedNode.Tag is CModule &&
-                GkiZotW79HU.SelectedNode.Parent != null &&
-                ((GroupModule)GkiZotW79HU.SelectedNode.Parent.Tag).GroupModuleType == TestLibraryType.USER)
+            if (treeView.SelectedNode.Tag is CModule &&
+                treeView.SelectedNode.Parent != null &&
+                ((GroupModule)treeView.SelectedNode.Parent.Tag).GroupModuleType == TestLibraryType.USER)
             {
-                CModule selectedmodule = (CModule)GkiZotW79HU.SelectedNode.Tag;
-                CModule module = M01Zoy53gK4.GetModule(selectedmodule.ModuleID);
+                CModule selectedmodule = (CModule)treeView.SelectedNode.Tag;
+                CModule module = _sectionModules.GetModule(selectedmodule.ModuleID);
                 // The module must pass ConvertToCM3 before it is edited; a false result ends the
                 // edit with nothing changed.
                 if (!ModuleSMBaseForm.ConvertToCM3(module, false))
@@ -178,7 +178,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                     {
                         return;
                     }
-                    using (SuperModuleForm superModuleForm = new SuperModuleForm(sources, M01Zoy53gK4))
+                    using (SuperModuleForm superModuleForm = new SuperModuleForm(sources, _sectionModules))
                     {
                         if (!superModuleForm.Init(model_, true, true, null))
                         {
@@ -194,10 +194,10 @@ namespace TeamMateVSTO.Forms.CustomModules
                             module.Dispose();
                             module = Utils.Clone2(superModuleForm.Module);
 
-                            GkiZotW79HU.SelectedNode.Tag = module;
+                            treeView.SelectedNode.Tag = module;
                             // The clone is passed as the key to replace, paired with the new copy
                             // taken from the editor.
-                            M01Zoy53gK4.SetModule(sources, module);
+                            _sectionModules.SetModule(sources, module);
 
                             SaveModule();
 
@@ -223,10 +223,10 @@ namespace TeamMateVSTO.Forms.CustomModules
                     }
                 }
             }
-            else if (GkiZotW79HU.SelectedNode.Tag is GroupModule &&
-                ((GroupModule)GkiZotW79HU.SelectedNode.Tag).GroupModuleType == TestLibraryType.USER)
+            else if (treeView.SelectedNode.Tag is GroupModule &&
+                ((GroupModule)treeView.SelectedNode.Tag).GroupModuleType == TestLibraryType.USER)
             {
-                GroupModule root = (GroupModule)GkiZotW79HU.SelectedNode.Tag;
+                GroupModule root = (GroupModule)treeView.SelectedNode.Tag;
                 // The dialog is preloaded with the current group name; a cancelled dialog leaves
                 // the name as it was.
                 EnterPositiveIntValueInputForm entervalueForm = new EnterPositiveIntValueInputForm(model_, OwnTextBoxValidationType.TextRequired)
@@ -239,29 +239,29 @@ namespace TeamMateVSTO.Forms.CustomModules
                 if (entervalueForm.ShowDialog() == DialogResult.OK)
                 {
                     root.Name = entervalueForm.ValueString;
-                    GkiZotW79HU.SelectedNode.Text = entervalueForm.ValueString;
+                    treeView.SelectedNode.Text = entervalueForm.ValueString;
                 }
             }
             else
             {
                 // A top-level node is taken to be a group, so its Tag is cast to GroupModule
                 // directly.
-                if (GkiZotW79HU.SelectedNode.Parent == null)
+                if (treeView.SelectedNode.Parent == null)
                 {
-                    if (((GroupModule)GkiZotW79HU.SelectedNode.Tag).GroupModuleType == TestLibraryType.TMA)
+                    if (((GroupModule)treeView.SelectedNode.Tag).GroupModuleType == TestLibraryType.TMA)
                     {
                         ViewsHelper.ShowMessage(string.Format(MessagesRes.CustomModule_ModifyTestWarning, TestLibraryType.TMA));
                     }
-                    else if (((GroupModule)GkiZotW79HU.SelectedNode.Tag).GroupModuleType == TestLibraryType.COMPANY)
+                    else if (((GroupModule)treeView.SelectedNode.Tag).GroupModuleType == TestLibraryType.COMPANY)
                     {
                         ViewsHelper.ShowMessage(string.Format(MessagesRes.CustomModule_ModifyTestWarning, TestLibraryType.COMPANY));
                     }
                 }
-                else if (((GroupModule)GkiZotW79HU.SelectedNode.Parent.Tag).GroupModuleType == TestLibraryType.COMPANY)
+                else if (((GroupModule)treeView.SelectedNode.Parent.Tag).GroupModuleType == TestLibraryType.COMPANY)
                 {
                     ViewsHelper.ShowMessage(string.Format(MessagesRes.CustomModule_ModifyTestWarning, TestLibraryType.COMPANY));
                 }
-                else if (((GroupModule)GkiZotW79HU.SelectedNode.Parent.Tag).GroupModuleType == TestLibraryType.TMA)
+                else if (((GroupModule)treeView.SelectedNode.Parent.Tag).GroupModuleType == TestLibraryType.TMA)
                 {
                     ViewsHelper.ShowMessage(string.Format(MessagesRes.CustomModule_ModifyTestWarning, TestLibraryType.TMA));
                 }
@@ -269,7 +269,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             }
 
             UpdateControls();
-            GkiZotW79HU.Focus();
+            treeView.Focus();
         }
 
         public void SaveModule()
@@ -291,7 +291,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 dialog.RestoreDirectory = true;
                 if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 {
-                    GkiZotW79HU.Focus();
+                    treeView.Focus();
                     return;
                 }
 
@@ -314,7 +314,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         /// </summary>
         private bool IsExistModuleID(string moduleID)
         {
-            foreach (GroupModule groupModule in M01Zoy53gK4.lstGroupModule)
+            foreach (GroupModule groupModule in _sectionModules.lstGroupModule)
             {
                 foreach (CModule module in groupModule.lstModules)
                 {
@@ -335,12 +335,12 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
             ModuleSelectForm moduleSelectForm = new ModuleSelectForm();
             moduleSelectForm.Init(model_, true, true, null);
-            moduleSelectForm.Init(woqZoMMx82K.Text, M01Zoy53gK4);
+            moduleSelectForm.Init(exportButton.Text, _sectionModules);
             moduleSelectForm.isExport = true;
 
             if (moduleSelectForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
-                GkiZotW79HU.Focus();
+                treeView.Focus();
                 return;
             }
 
@@ -353,7 +353,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
                 ViewsHelper.ShowMessage(MessagesRes.OptionForm_PleaseCheckList);
-                GkiZotW79HU.Focus();
+                treeView.Focus();
                 return;
             }
 
@@ -362,7 +362,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             serialSectionModules.XmlName = "CustomModule";
 
             Save(dialog.FileName, serialSectionModules);
-            GkiZotW79HU.Focus();
+            treeView.Focus();
         }
     }
 }

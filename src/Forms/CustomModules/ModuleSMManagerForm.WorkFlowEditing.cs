@@ -23,14 +23,14 @@ namespace TeamMateVSTO.Forms.CustomModules
         /// </summary>
         private void removeButton__Click(object sender, EventArgs e)
         {
-            TreeNode node = GkiZotW79HU.SelectedNode;
+            TreeNode node = treeView.SelectedNode;
 
             // Bails out before anything is detached when no group holds a module, so the restore
             // step is not needed on this path.
-            if (M01Zoy53gK4.lstGroupModule.Count(m => m.lstModules.Count > 0) == 0)
+            if (_sectionModules.lstGroupModule.Count(m => m.lstModules.Count > 0) == 0)
             {
                 ViewsHelper.ShowMessage(MessagesRes.CustomModule_RemoveGroupModuleWarning);
-                GkiZotW79HU.Focus();
+                treeView.Focus();
                 return;
             }
 
@@ -40,13 +40,13 @@ namespace TeamMateVSTO.Forms.CustomModules
             SectionModules2 delSectionModule = new SectionModules2();
             // The null checks here come after the Count call above, which has already read
             // lstGroupModule.
-            if (M01Zoy53gK4 != null && M01Zoy53gK4.lstGroupModule != null)
+            if (_sectionModules != null && _sectionModules.lstGroupModule != null)
             {
-                delSectionModule.lstGroupModule = M01Zoy53gK4.lstGroupModule.Where(i => i.GroupModuleType != TestLibraryType.USER).ToList();
-                M01Zoy53gK4.lstGroupModule = M01Zoy53gK4.lstGroupModule.Where(i => i.GroupModuleType == TestLibraryType.USER).ToList();
+                delSectionModule.lstGroupModule = _sectionModules.lstGroupModule.Where(i => i.GroupModuleType != TestLibraryType.USER).ToList();
+                _sectionModules.lstGroupModule = _sectionModules.lstGroupModule.Where(i => i.GroupModuleType == TestLibraryType.USER).ToList();
             }
 
-            moduleSelectForm.Init(s3QZoOFKT7E.Text, M01Zoy53gK4);
+            moduleSelectForm.Init(removeButton.Text, _sectionModules);
 
             if (moduleSelectForm.ShowDialog() == DialogResult.OK)
             {
@@ -55,7 +55,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 // enumerated.
                 foreach (CModule moduleToRemove in moduleSelectForm.SelectedModuleList)
                 {
-                    foreach (GroupModule groupModule in M01Zoy53gK4.lstGroupModule)
+                    foreach (GroupModule groupModule in _sectionModules.lstGroupModule)
                     {
                         if (!groupModule.lstModules.Contains(moduleToRemove)) continue;
                         groupModule.lstModules.Remove(moduleToRemove);
@@ -70,11 +70,11 @@ namespace TeamMateVSTO.Forms.CustomModules
                     {
                         // Clears the current group reference so a later new-module flow does not
                         // target a group that is no longer in the collection.
-                        if (rHCZo6oiCnW == groupModule)
+                        if (_userModulesGroup == groupModule)
                         {
-                            rHCZo6oiCnW = null;
+                            _userModulesGroup = null;
                         }
-                        M01Zoy53gK4.lstGroupModule.Remove(groupModule);
+                        _sectionModules.lstGroupModule.Remove(groupModule);
                     }
                 }
             }
@@ -83,7 +83,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             // first regardless of their earlier order.
             if (delSectionModule.lstGroupModule != null)
             {
-                M01Zoy53gK4.lstGroupModule.AddRange(delSectionModule.lstGroupModule);
+                _sectionModules.lstGroupModule.AddRange(delSectionModule.lstGroupModule);
             }
 
             UpdateControls();
@@ -104,17 +104,17 @@ namespace TeamMateVSTO.Forms.CustomModules
             }
             else
             {
-                SelectGroupModuleInTree(M01Zoy53gK4.lstGroupModule.FirstOrDefault());
+                SelectGroupModuleInTree(_sectionModules.lstGroupModule.FirstOrDefault());
             }
-            GkiZotW79HU.Focus();
+            treeView.Focus();
         }
 
         private void downButton__Click(object sender, EventArgs e)
         {
-            if (GkiZotW79HU.SelectedNode == null)
+            if (treeView.SelectedNode == null)
                 return;
 
-            TreeNode node = GkiZotW79HU.SelectedNode;
+            TreeNode node = treeView.SelectedNode;
 
             // A child node can be moved only inside a USER group. Its parent's Tag is cast
             // directly, so it must be a GroupModule.
@@ -140,10 +140,10 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         private void upButton__Click(object sender, EventArgs e)
         {
-            if (GkiZotW79HU.SelectedNode == null)
+            if (treeView.SelectedNode == null)
                 return;
 
-            TreeNode node = GkiZotW79HU.SelectedNode;
+            TreeNode node = treeView.SelectedNode;
 
             if (node.Parent != null)
             {
@@ -177,11 +177,11 @@ namespace TeamMateVSTO.Forms.CustomModules
 
             SelectGroupForm selectGroupForm = new SelectGroupForm();
             selectGroupForm.Init(BaseForm.model_, true, true, null);
-            selectGroupForm.Init(M01Zoy53gK4);
+            selectGroupForm.Init(_sectionModules);
             if (selectGroupForm.ShowDialog() != DialogResult.OK)
                 return;
 
-            rHCZo6oiCnW = selectGroupForm.SelectedGroupModule;
+            _userModulesGroup = selectGroupForm.SelectedGroupModule;
 
             CreateNewWorkFlow(updateControls);
             SaveModule();
@@ -196,7 +196,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         /// </summary>
         private void CreateNewWorkFlow(bool updateControls = true)
         {
-            int sel = M01Zoy53gK4.lstGroupModule.Where(m => m.GroupModuleType == TestLibraryType.USER).Count();
+            int sel = _sectionModules.lstGroupModule.Where(m => m.GroupModuleType == TestLibraryType.USER).Count();
             switch (sel)
             {
                 case 0:
@@ -206,21 +206,21 @@ namespace TeamMateVSTO.Forms.CustomModules
                     {
                         if (updateControls)
                         {
-                            GkiZotW79HU.Focus();
+                            treeView.Focus();
                         }
-                        M01Zoy53gK4.ActiveGroupModule = null;
+                        _sectionModules.ActiveGroupModule = null;
                         return;
                     }
-                    rHCZo6oiCnW = M01Zoy53gK4.lstGroupModule.Where(w => w.GroupModuleType == TestLibraryType.USER).FirstOrDefault();
+                    _userModulesGroup = _sectionModules.lstGroupModule.Where(w => w.GroupModuleType == TestLibraryType.USER).FirstOrDefault();
 
-                    M01Zoy53gK4.ActiveGroupModule = rHCZo6oiCnW;
-                    if (rHCZo6oiCnW == null)
+                    _sectionModules.ActiveGroupModule = _userModulesGroup;
+                    if (_userModulesGroup == null)
                     {
                         if (updateControls)
                         {
-                            GkiZotW79HU.Focus();
+                            treeView.Focus();
                         }
-                        M01Zoy53gK4.ActiveGroupModule = null;
+                        _sectionModules.ActiveGroupModule = null;
                         return;
                     }
 
@@ -235,15 +235,15 @@ namespace TeamMateVSTO.Forms.CustomModules
                     {
                         if (updateControls)
                         {
-                            GkiZotW79HU.Focus();
+                            treeView.Focus();
                         }
-                        M01Zoy53gK4.ActiveGroupModule = null;
+                        _sectionModules.ActiveGroupModule = null;
                         return;
                     }
 
                     module = modulePropertiesForm.Module;
 
-                    SuperModuleForm superModuleForm2 = new SuperModuleForm(module, M01Zoy53gK4);
+                    SuperModuleForm superModuleForm2 = new SuperModuleForm(module, _sectionModules);
                     if (!superModuleForm2.Init(model_, true, true, null))
                         return;
                     // IsSaved also accepts a dialog that was closed without OK after it had
@@ -255,9 +255,9 @@ namespace TeamMateVSTO.Forms.CustomModules
                         // Prevents adding the module twice when the dialog returns an instance
                         // that is already in the group. ID and Type are compared, not reference
                         // identity.
-                        if (!rHCZo6oiCnW.lstModules.Any(item => item.ID == module.ID && item.Type == module.Type))
+                        if (!_userModulesGroup.lstModules.Any(item => item.ID == module.ID && item.Type == module.Type))
                         {
-                            rHCZo6oiCnW.lstModules.Add(module);
+                            _userModulesGroup.lstModules.Add(module);
                         }
 
                         if (superModuleForm2.RunForce)
@@ -275,23 +275,23 @@ namespace TeamMateVSTO.Forms.CustomModules
 
                     if (updateControls)
                     {
-                        GkiZotW79HU.Focus();
+                        treeView.Focus();
                     }
-                    M01Zoy53gK4.ActiveGroupModule = null;
+                    _sectionModules.ActiveGroupModule = null;
                     return;
                 case 1:
 
-                    rHCZo6oiCnW = M01Zoy53gK4.lstGroupModule.Where(m => m.GroupModuleType == TestLibraryType.USER).FirstOrDefault();
+                    _userModulesGroup = _sectionModules.lstGroupModule.Where(m => m.GroupModuleType == TestLibraryType.USER).FirstOrDefault();
 
-                    M01Zoy53gK4.ActiveGroupModule = rHCZo6oiCnW;
-                    if (rHCZo6oiCnW == null)
+                    _sectionModules.ActiveGroupModule = _userModulesGroup;
+                    if (_userModulesGroup == null)
                     {
                         if (updateControls)
                         {
-                            GkiZotW79HU.Focus();
+                            treeView.Focus();
                         }
 
-                        M01Zoy53gK4.ActiveGroupModule = null;
+                        _sectionModules.ActiveGroupModule = null;
                         return;
                     }
                     break;
@@ -299,18 +299,18 @@ namespace TeamMateVSTO.Forms.CustomModules
                 default:
                     // Re-resolves the group chosen in SelectGroupForm against the current list. A
                     // stale or null selection becomes null here and produces the warning.
-                    rHCZo6oiCnW = M01Zoy53gK4.lstGroupModule.Where(w => w == rHCZo6oiCnW).FirstOrDefault();
+                    _userModulesGroup = _sectionModules.lstGroupModule.Where(w => w == _userModulesGroup).FirstOrDefault();
 
-                    M01Zoy53gK4.ActiveGroupModule = rHCZo6oiCnW;
-                    if (rHCZo6oiCnW == null)
+                    _sectionModules.ActiveGroupModule = _userModulesGroup;
+                    if (_userModulesGroup == null)
                     {
                         ViewsHelper.ShowMessage(MessagesRes.CustomModule_SelectGroupNewModule);
                         if (updateControls)
                         {
-                            GkiZotW79HU.Focus();
+                            treeView.Focus();
                         }
 
-                        M01Zoy53gK4.ActiveGroupModule = null;
+                        _sectionModules.ActiveGroupModule = null;
                         return;
                     }
                     else
@@ -318,15 +318,15 @@ namespace TeamMateVSTO.Forms.CustomModules
                         // Non-USER groups are accepted only when they are SHARED. This allows a
                         // new module to be added to a shared group even though the count above
                         // covers only USER groups.
-                        if (rHCZo6oiCnW.GroupModuleType != TestLibraryType.USER && rHCZo6oiCnW.GroupModuleType != TestLibraryType.SHARED)
+                        if (_userModulesGroup.GroupModuleType != TestLibraryType.USER && _userModulesGroup.GroupModuleType != TestLibraryType.SHARED)
                         {
                             ViewsHelper.ShowMessage(MessagesRes.CustomModule_SelectGroupNewModule);
                             if (updateControls)
                             {
-                                GkiZotW79HU.Focus();
+                                treeView.Focus();
                             }
 
-                            M01Zoy53gK4.ActiveGroupModule = null;
+                            _sectionModules.ActiveGroupModule = null;
                             return;
                         }
                     }
@@ -346,16 +346,16 @@ namespace TeamMateVSTO.Forms.CustomModules
             {
                 if (updateControls)
                 {
-                    GkiZotW79HU.Focus();
+                    treeView.Focus();
                 }
 
-                M01Zoy53gK4.ActiveGroupModule = null;
+                _sectionModules.ActiveGroupModule = null;
                 return;
             }
 
             module2 = modulePropertiesForm2.Module;
 
-            SuperModuleForm superModuleForm = new SuperModuleForm(module2, M01Zoy53gK4);
+            SuperModuleForm superModuleForm = new SuperModuleForm(module2, _sectionModules);
             if (!superModuleForm.Init(BaseForm.model_, true, true, null))
             {
                 return;
@@ -365,9 +365,9 @@ namespace TeamMateVSTO.Forms.CustomModules
                 module2 = superModuleForm.Module;
 
                 // Same duplicate guard as in case 0, comparing ID and Type.
-                if (!rHCZo6oiCnW.lstModules.Any(item => item.ID == module2.ID && item.Type == module2.Type))
+                if (!_userModulesGroup.lstModules.Any(item => item.ID == module2.ID && item.Type == module2.Type))
                 {
-                    rHCZo6oiCnW.lstModules.Add(module2);
+                    _userModulesGroup.lstModules.Add(module2);
                 }
 
                 if (superModuleForm.RunForce)
@@ -385,9 +385,9 @@ namespace TeamMateVSTO.Forms.CustomModules
 
             if (updateControls)
             {
-                GkiZotW79HU.Focus();
+                treeView.Focus();
             }
-            M01Zoy53gK4.ActiveGroupModule = null;
+            _sectionModules.ActiveGroupModule = null;
             return;
 
         }
@@ -406,17 +406,17 @@ namespace TeamMateVSTO.Forms.CustomModules
 
             // Matches on object reference through Tag, so the module must be the same instance
             // that the tree was rebuilt from.
-            TreeNode selectedNode = TreeExtension.FlattenTree(GkiZotW79HU).Where(t => t.Tag == module).FirstOrDefault();
+            TreeNode selectedNode = TreeExtension.FlattenTree(treeView).Where(t => t.Tag == module).FirstOrDefault();
             if (selectedNode != null)
             {
-                GkiZotW79HU.Focus();
-                GkiZotW79HU.SelectedNode = selectedNode;
+                treeView.Focus();
+                treeView.SelectedNode = selectedNode;
                 selectedNode.EnsureVisible();
             }
             else
             {
                 // When the module is not in the tree, the first group is selected instead.
-                SelectGroupModuleInTree(M01Zoy53gK4.lstGroupModule.FirstOrDefault());
+                SelectGroupModuleInTree(_sectionModules.lstGroupModule.FirstOrDefault());
             }
 
         }

@@ -12,57 +12,32 @@ namespace TeamMateVSTO.Forms.CustomModules
     {
         private SectionModules2 _sectionModules;
         private List<CModule> _mdlFavorites;
-        private GroupModule _mdlFavoritesContainer;
+        private GroupModule _userModulesGroup;
 
         public static string StandardModulesFileName;
         public static string CompanyModuleFileName;
-        private TreeNode _favoritesContainerNode;
+        private TreeNode _toolTipNode;
 
         private System.ComponentModel.IContainer components;
-        private TreeView treeView1;
-        private OwnButton ownButton1;
-        private OwnButton ownButton2;
-        private Button button1;
-        private Button button2;
-        private ToolTip toolTip1;
-        private Button button3;
-        private Button button4;
-        private Button button5;
-        private Button button6;
-        private Button button7;
-        private Button button8;
-        private Button button9;
-        private Button button10;
-        private OwnTooltipLabel ownTooltipLabel1;
+        private TreeView treeView;
+        private OwnButton upButton;
+        private OwnButton downButton;
+        private Button addGroupButton;
+        private Button cancelButton;
+        private ToolTip toolTip;
+        private Button runButton;
+        private Button newButton;
+        private Button modifyButton;
+        private Button duplicateButton;
+        private Button importButton;
+        private Button removeButton;
+        private Button exportButton;
+        private Button addStdButton;
+        private OwnTooltipLabel helpTooltipLabel;
         private ImageList imageList;
 
-        // The other parts of this form name the fields above by their scrambled names.
-        private SectionModules2 M01Zoy53gK4 { get => _sectionModules; set => _sectionModules = value; }
         private SectionModules2 _customModules => _sectionModules;
         private List<CModule> _stdCustomModules { get => _mdlFavorites; set => _mdlFavorites = value; }
-        private GroupModule rHCZo6oiCnW { get => _mdlFavoritesContainer; set => _mdlFavoritesContainer = value; }
-        private GroupModule _userModulesGroup => _mdlFavoritesContainer;
-        private TreeNode EwEZov94N2a { get => _favoritesContainerNode; set => _favoritesContainerNode = value; }
-        private List<TestLibraryItem> qUFZo4PqV6m => _autoMdlList;
-        private bool OZFZoarKiep => _isAutoOpenMode;
-        private System.ComponentModel.IContainer KLGZoTWH6E5 { get => components; set => components = value; }
-        private TreeView GkiZotW79HU { get => treeView1; set => treeView1 = value; }
-        private TreeView treeView => treeView1;
-        private OwnButton zHUZocPxJeQ { get => ownButton1; set => ownButton1 = value; }
-        private OwnButton iULZosPlZSc { get => ownButton2; set => ownButton2 = value; }
-        private Button PgBZoqJjqVm { get => button1; set => button1 = value; }
-        private Button x91ZoR7RlvR { get => button2; set => button2 = value; }
-        private ToolTip VM7ZorgORAk { get => toolTip1; set => toolTip1 = value; }
-        private Button SHKZomoP0tZ { get => button3; set => button3 = value; }
-        private Button bfTZolnZdu8 { get => button4; set => button4 = value; }
-        private Button bpPZoPx3yb6 { get => button5; set => button5 = value; }
-        private Button QiAZoCHWaIX { get => button6; set => button6 = value; }
-        private Button vKOZofUEQWl { get => button7; set => button7 = value; }
-        private Button s3QZoOFKT7E { get => button8; set => button8 = value; }
-        private Button woqZoMMx82K { get => button9; set => button9 = value; }
-        private Button BlEZoemxgbA { get => button10; set => button10 = value; }
-        private OwnTooltipLabel MU7Zojn0Nlw { get => ownTooltipLabel1; set => ownTooltipLabel1 = value; }
-        private ImageList snOZoQ0rWHH { get => imageList; set => imageList = value; }
 
         protected override void Dispose(bool disposing)
         {
@@ -77,7 +52,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
             _autoMdlList?.Clear();
             _autoMdlList = null;
-            _mdlFavoritesContainer = null;
+            _userModulesGroup = null;
             base.Dispose(disposing);
         }
 
@@ -122,7 +97,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
             if (!needClear)
             {
-                foreach (TreeNode cn in treeView1.Nodes)
+                foreach (TreeNode cn in treeView.Nodes)
                 {
                     var grp = (GroupModule)cn.Tag;
                     cn.Text = grp.Name;
@@ -138,21 +113,21 @@ namespace TeamMateVSTO.Forms.CustomModules
                 return;
             }
 
-            treeView1.BeginUpdate();
-            treeView1.Nodes.Clear();
+            treeView.BeginUpdate();
+            treeView.Nodes.Clear();
 
             // Slot 1 of the image list is used for company groups, so the company icon replaces
             // that slot when one is available.
             if (Utils.GetCompanyIconImage() != null)
                 imageList.Images[1] = Utils.GetCompanyIconImage();
 
-            treeView1.ImageList = imageList;
+            treeView.ImageList = imageList;
 
             foreach (var grp in _sectionModules.lstGroupModule)
             {
                 if (grp.GroupModuleType == TestLibraryType.COMPANY)
                 {
-                    var cn = treeView1.Nodes.Add(grp.Name, grp.Name, 1);
+                    var cn = treeView.Nodes.Add(grp.Name, grp.Name, 1);
                     cn.Tag = grp;
 
                     foreach (var mdl in grp.lstModules)
@@ -170,7 +145,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 }
                 else if (grp.GroupModuleType == TestLibraryType.TMA)
                 {
-                    var cn = treeView1.Nodes.Add(grp.Name, grp.Name, 0);
+                    var cn = treeView.Nodes.Add(grp.Name, grp.Name, 0);
                     cn.Tag = grp;
 
                     foreach (var mdl in grp.lstModules)
@@ -186,7 +161,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 }
                 else
                 {
-                    var cn = treeView1.Nodes.Add(grp.Name, grp.Name, 2);
+                    var cn = treeView.Nodes.Add(grp.Name, grp.Name, 2);
                     cn.Tag = grp;
 
                     foreach (var mdl in grp.lstModules)
@@ -203,13 +178,13 @@ namespace TeamMateVSTO.Forms.CustomModules
                         // Only modules in groups that are neither company nor TMA can become the
                         // selected node.
                         if (selectedModule?.ModuleID == mdl.ModuleID)
-                            treeView1.SelectedNode = mn;
+                            treeView.SelectedNode = mn;
                     }
                 }
             }
 
-            treeView1.ExpandAll();
-            treeView1.EndUpdate();
+            treeView.ExpandAll();
+            treeView.EndUpdate();
         }
 
         public void Save()
