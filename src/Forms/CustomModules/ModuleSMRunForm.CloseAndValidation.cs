@@ -22,17 +22,17 @@ namespace TeamMateVSTO.Forms.CustomModules
         /// <summary>
         /// Collects every input control of the level groups whose checkbox is not ticked, so only
         /// those are checked for missing values. Each ticked group is counted instead, and the
-        /// count is left in xXJZNXLQFmT.
+        /// count is left in checkedGroupCount_.
         /// </summary>
         private bool CheckMissedInputsRunForm()
         {
             List<Control> inputsControls;
             inputsControls = new List<Control>();
-            xXJZNXLQFmT = 0;
+            checkedGroupCount_ = 0;
             foreach (var group in levelsGroupControls)
                 if (!group.checkBox.Checked)
                 {
-                    foreach (Control control in TLEZhhJT45f.Controls[string.Format(HlXZRyMja(29696), group.idxControl)].Controls)
+                    foreach (Control control in mainPanel.Controls[string.Format(HlXZRyMja(29696), group.idxControl)].Controls)
                     {
                         // Both the child controls and the container itself are added, so inputs
                         // nested one level deep inside a panel are checked too.
@@ -42,7 +42,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                     }
                 }
                 else
-                    xXJZNXLQFmT++;
+                    checkedGroupCount_++;
             return CheckMissedInput(inputsControls);
         }
 
@@ -50,7 +50,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
             if (m8I10DkWM(4396))
                 return;
-            if (ue2ZND8mdJ8)
+            if (closed_)
                 return;
             // In MSI mode the result is preset to Cancel, so any early return below leaves the
             // dialog cancelled unless the snapshot path sets OK.
@@ -86,11 +86,11 @@ namespace TeamMateVSTO.Forms.CustomModules
                 DialogResult = DialogResult.OK;
                 return;
             }
-            if (ue2ZND8mdJ8)
+            if (closed_)
                 return;
             // Reaching the run path needs CheckLargeFileModeCM to pass. When it fails, the error
             // is set to OtherError and the form closes.
-            if (ue2ZND8mdJ8 || CheckLargeFileModeCM())
+            if (closed_ || CheckLargeFileModeCM())
             {
                 // Sources are validated in diagram order, skipping import nodes and inactive
                 // tests. The first checked source that fails validation stops the run and keeps
@@ -115,7 +115,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 foreach (var group in gcList)
                     if (!group.checkBox.Checked)
                     {
-                        foreach (Control control in TLEZhhJT45f.Controls[string.Format(HlXZRyMja(29696), group.idxControl)].Controls)
+                        foreach (Control control in mainPanel.Controls[string.Format(HlXZRyMja(29696), group.idxControl)].Controls)
                         {
                             foreach (Control control_ in control.Controls)
                                 inputsControls.Add(control_);
@@ -207,10 +207,10 @@ namespace TeamMateVSTO.Forms.CustomModules
             // Saves each panel's original visibility so that panels hidden by the user stay hidden
             // on every page. Entries are removed in step with the controls.
             var visiblePanels = new List<bool>();
-            for (int j = 0; j < TLEZhhJT45f.Controls.Count; j++)
-                visiblePanels.Add(TLEZhhJT45f.Controls[j].Visible);
+            for (int j = 0; j < mainPanel.Controls.Count; j++)
+                visiblePanels.Add(mainPanel.Controls[j].Visible);
 
-            while (TLEZhhJT45f.Controls.Count > 0)
+            while (mainPanel.Controls.Count > 0)
             {
                 Application.DoEvents();
 
@@ -222,19 +222,19 @@ namespace TeamMateVSTO.Forms.CustomModules
                 // The gap between panels is read from the first two panels and applied to all of
                 // them. For example, tops at 0 and 110 with a first height of 100 give a gap of
                 // 10, and a negative gap is clamped to 0.
-                if (TLEZhhJT45f.Controls.Count > 1)
+                if (mainPanel.Controls.Count > 1)
                 {
-                    Point prev = TLEZhhJT45f.Controls[1].Location;
+                    Point prev = mainPanel.Controls[1].Location;
                     var newY = prev.Y;
-                    prev = TLEZhhJT45f.Controls[0].Location;
-                    y = newY - prev.Y - TLEZhhJT45f.Controls[0].Height;
+                    prev = mainPanel.Controls[0].Location;
+                    y = newY - prev.Y - mainPanel.Controls[0].Height;
                     if (y < 0)
                         y = 0;
                 }
 
-                for (int ln = 0; ln < TLEZhhJT45f.Controls.Count; ln++)
+                for (int ln = 0; ln < mainPanel.Controls.Count; ln++)
                 {
-                    Control control = TLEZhhJT45f.Controls[ln];
+                    Control control = mainPanel.Controls[ln];
                     height += control.Height + y;
 
                     if (overflow)
@@ -247,22 +247,22 @@ namespace TeamMateVSTO.Forms.CustomModules
 
                     // The panel that would push the height past the panel's own height is hidden
                     // along with all panels after it, and it starts the next page.
-                    if ((ln < TLEZhhJT45f.Controls.Count - 1) && (height + TLEZhhJT45f.Controls[ln + 1].Height > TLEZhhJT45f.Height))
+                    if ((ln < mainPanel.Controls.Count - 1) && (height + mainPanel.Controls[ln + 1].Height > mainPanel.Height))
                         overflow = true;
                 }
 
                 BaseForm.bitmap = ScreenShot.PrintWindowToBitmap(Handle);
-                fZZZN5oDZSE.Add(BaseForm.bitmap);
+                images_.Add(BaseForm.bitmap);
 
                 if (BaseForm.model_.IsModeSchedule)
-                    DisableTabStop(TLEZhhJT45f);
+                    DisableTabStop(mainPanel);
 
                 // Removed panels go into DisposableList rather than being dropped, so they are
                 // kept for disposal later.
-                for (int removed = 0; removed < shownCount && TLEZhhJT45f.Controls.Count > 0; removed++)
+                for (int removed = 0; removed < shownCount && mainPanel.Controls.Count > 0; removed++)
                 {
-                    Control control2remove = TLEZhhJT45f.Controls[0];
-                    TLEZhhJT45f.Controls.RemoveAt(0);
+                    Control control2remove = mainPanel.Controls[0];
+                    mainPanel.Controls.RemoveAt(0);
                     visiblePanels.RemoveAt(0);
                     DisposableList.Controls.Add(control2remove);
                 }
@@ -311,13 +311,13 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         private void ModuleRunForm_Resize(object sender, EventArgs e)
         {
-            TLEZhhJT45f.PerformLayout();
+            mainPanel.PerformLayout();
         }
 
         protected override void OnClosing(CancelEventArgs e)
         {
-            // The hidden workbook is cleared on close unless ue2ZND8mdJ8 is set.
-            if (!ue2ZND8mdJ8)
+            // The hidden workbook is cleared on close unless closed_ is set.
+            if (!closed_)
             {
                 HiddenWorkbook.Clear();
             }

@@ -138,7 +138,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                     string fullFileName = SQLite.config.GetFullFileName(module_);
                     // A file is noted for deletion only when the database settings request it.
                     if (module_.dbProperty.NeedDelete && !userTokens.Contains(fullFileName))
-                        bwwZNb2CWy5.Add(fullFileName);
+                        workbookTemp.Add(fullFileName);
                 }
                 #region Создание файла
                 object ActiveSheet = BaseForm.model_.ExcelApplication.ActiveSheet;
@@ -186,9 +186,9 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
             if (disposing)
             {
-                if (syLZNzAtD5F != null)
+                if (components != null)
                 {
-                    syLZNzAtD5F.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);
@@ -200,81 +200,81 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
             InitializeComponent();
             test_ = test;
-            gyXZNUWKUPl = module != null;
+            hasModule_ = module != null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
-            this.syLZNzAtD5F = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModuleSMRunForm));
-            this.v7KZhZI3lRT = new System.Windows.Forms.Button();
-            this.dqmZhNoealU = new System.Windows.Forms.Button();
-            this.mhGZh2uFZl8 = new System.Windows.Forms.Button();
-            this.TLEZhhJT45f = new OwnFlowLayoutPanel();
-            this.l1EZh3CQSHS = new System.Windows.Forms.PictureBox();
-            this.Tv8ZhoHqE6l = new System.Windows.Forms.ToolTip(this.syLZNzAtD5F);
-            this.aBNZhxSsCML = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.l1EZh3CQSHS)).BeginInit();
+            this.cancelButton = new System.Windows.Forms.Button();
+            this.okButton = new System.Windows.Forms.Button();
+            this.helpButton = new System.Windows.Forms.Button();
+            this.mainPanel = new OwnFlowLayoutPanel();
+            this.logoPictureBox = new System.Windows.Forms.PictureBox();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.dbPropertyButton = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).BeginInit();
             SuspendLayout();
             // 
             // btnCancel
             // 
-            resources.ApplyResources(this.v7KZhZI3lRT, "btnCancel");
-            this.v7KZhZI3lRT.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.v7KZhZI3lRT.Name = "btnCancel";
-            this.v7KZhZI3lRT.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.cancelButton, "btnCancel");
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Name = "btnCancel";
+            this.cancelButton.UseVisualStyleBackColor = true;
             // 
             // btnOk
             // 
-            resources.ApplyResources(this.dqmZhNoealU, "btnOk");
-            this.dqmZhNoealU.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.dqmZhNoealU.Name = "btnOk";
-            this.dqmZhNoealU.UseVisualStyleBackColor = true;
-            this.dqmZhNoealU.Click += new System.EventHandler(this.okButton__Click);
+            resources.ApplyResources(this.okButton, "btnOk");
+            this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.okButton.Name = "btnOk";
+            this.okButton.UseVisualStyleBackColor = true;
+            this.okButton.Click += new System.EventHandler(this.okButton__Click);
             // 
             // btnCreateCredentialsMSI
             // 
-            resources.ApplyResources(this.mhGZh2uFZl8, "btnCreateCredentialsMSI");
-            this.mhGZh2uFZl8.Name = "btnCreateCredentialsMSI";
-            this.mhGZh2uFZl8.UseVisualStyleBackColor = true;
-            this.mhGZh2uFZl8.Click += new System.EventHandler(this.previewButton__Click);
+            resources.ApplyResources(this.helpButton, "btnCreateCredentialsMSI");
+            this.helpButton.Name = "btnCreateCredentialsMSI";
+            this.helpButton.UseVisualStyleBackColor = true;
+            this.helpButton.Click += new System.EventHandler(this.previewButton__Click);
             // 
             // mainPanel
             // 
-            resources.ApplyResources(this.TLEZhhJT45f, "mainPanel");
-            this.TLEZhhJT45f.Name = "mainPanel";
+            resources.ApplyResources(this.mainPanel, "mainPanel");
+            this.mainPanel.Name = "mainPanel";
             // 
             // pictureBox1
             // 
-            resources.ApplyResources(this.l1EZh3CQSHS, "pictureBox1");
-            this.l1EZh3CQSHS.Cursor = System.Windows.Forms.Cursors.Help;
-            this.l1EZh3CQSHS.Name = "pictureBox1";
-            this.l1EZh3CQSHS.TabStop = false;
-            this.l1EZh3CQSHS.Click += new System.EventHandler(this.pictureBox1_Click);
+            resources.ApplyResources(this.logoPictureBox, "pictureBox1");
+            this.logoPictureBox.Cursor = System.Windows.Forms.Cursors.Help;
+            this.logoPictureBox.Name = "pictureBox1";
+            this.logoPictureBox.TabStop = false;
+            this.logoPictureBox.Click += new System.EventHandler(this.pictureBox1_Click);
             // 
             // DbPropertyButton
             // 
-            resources.ApplyResources(this.aBNZhxSsCML, "DbPropertyButton");
-            this.aBNZhxSsCML.Name = "DbPropertyButton";
-            this.aBNZhxSsCML.UseVisualStyleBackColor = true;
-            this.aBNZhxSsCML.Click += new System.EventHandler(this.DbPropertyButton__Click);
+            resources.ApplyResources(this.dbPropertyButton, "DbPropertyButton");
+            this.dbPropertyButton.Name = "DbPropertyButton";
+            this.dbPropertyButton.UseVisualStyleBackColor = true;
+            this.dbPropertyButton.Click += new System.EventHandler(this.DbPropertyButton__Click);
             // 
             // ModuleRunForm
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            Controls.Add(this.aBNZhxSsCML);
-            Controls.Add(this.l1EZh3CQSHS);
-            Controls.Add(this.v7KZhZI3lRT);
-            Controls.Add(this.dqmZhNoealU);
-            Controls.Add(this.mhGZh2uFZl8);
-            Controls.Add(this.TLEZhhJT45f);
+            Controls.Add(this.dbPropertyButton);
+            Controls.Add(this.logoPictureBox);
+            Controls.Add(this.cancelButton);
+            Controls.Add(this.okButton);
+            Controls.Add(this.helpButton);
+            Controls.Add(this.mainPanel);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
             this.MaximizeBox = true;
             this.Name = "ModuleRunForm";
             this.Resize += new System.EventHandler(this.ModuleRunForm_Resize);
-            ((System.ComponentModel.ISupportInitialize)(this.l1EZh3CQSHS)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).EndInit();
             this.ResumeLayout(false);
         }
     }

@@ -40,7 +40,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         /// </summary>
         public void ExcecuteMSI()
         {
-            if (ue2ZND8mdJ8)
+            if (closed_)
                 return;
 
             if (!CheckLargeFileModeCM())
@@ -48,7 +48,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
             // Nothing runs unless this count is positive; zero or negative returns without
             // running.
-            if (xXJZNXLQFmT <= 0)
+            if (checkedGroupCount_ <= 0)
                 return;
 
             if (module_.processingMethodIsExcel)
@@ -81,7 +81,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 // can still read them.
                 TryRun(null, true);
 
-                foreach (string filePath in bwwZNb2CWy5)
+                foreach (string filePath in workbookTemp)
                 {
                     // Empty paths and files already gone are skipped, so a missing file never
                     // raises an error here.
@@ -98,7 +98,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             if (CMP != null)
             {
                 // Puts the stored module back before each test form is reset.
-                CMP.module_ = UEsZNdbOQ4u;
+                CMP.module_ = currentModule_;
             }
 
             if (gcList != null)

@@ -69,12 +69,12 @@ namespace TeamMateVSTO.Forms.CustomModules
 				else
 				{
 					// Steps recorded here are skipped later by Run.
-					RHmZNka4VjW.Add(node);
+					testTemp.Add(node);
 				}
 			}
 			if (node.Frm.GetNewSheets().Count > 0)
 			{
-				eESZN95DygI.Add(node, node.Frm.GetNewSheets());
+				tmpStepError.Add(node, node.Frm.GetNewSheets());
 			}
 			return true;
 		}
@@ -83,7 +83,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 		private bool Run(TestNodeViewModelBase node)
 		{
 			// Skipped and unchecked steps return true so the chain continues.
-			if (RHmZNka4VjW.Contains(node))
+			if (testTemp.Contains(node))
 			{
 				return true;
 			}
@@ -108,12 +108,12 @@ namespace TeamMateVSTO.Forms.CustomModules
 			catch (Exception)
 			{
 			}
-			if (!eESZN95DygI.ContainsKey(node))
+			if (!tmpStepError.ContainsKey(node))
 			{
 				return true;
 			}
 			// An empty first recorded sheet name means there are no result sheets to move.
-			if (string.IsNullOrEmpty(eESZN95DygI[node][0]))
+			if (string.IsNullOrEmpty(tmpStepError[node][0]))
 			{
 				return true;
 			}

@@ -50,9 +50,9 @@ namespace TeamMateVSTO.Forms.CustomModules
             }
             // A random file name in the temp folder, with the extension changed to png, so the
             // diagram picture does not overwrite an existing file.
-            A6SZNg0NAtE = Path.GetRandomFileName();
-            A6SZNg0NAtE = Path.ChangeExtension(A6SZNg0NAtE, "png");
-            A6SZNg0NAtE = Path.Combine(Path.GetTempPath(), A6SZNg0NAtE);
+            logFile_ = Path.GetRandomFileName();
+            logFile_ = Path.ChangeExtension(logFile_, "png");
+            logFile_ = Path.Combine(Path.GetTempPath(), logFile_);
             WindowDiagram windowDiagram = new WindowDiagram();
             windowDiagram.SmDiagram.Load();
             windowDiagram.Show();
@@ -63,7 +63,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             {
                 bitmap = new Bitmap(image);
             }
-            bitmap.Save(A6SZNg0NAtE);
+            bitmap.Save(logFile_);
             windowDiagram.Close();
             windowDiagram = null;
             if (Cancel(false, true))
@@ -163,7 +163,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 ConvertToTable(sheet, true, false, true);
                 SheetHelper.ProtectCustomModules(sheet);
             }
-            eESZN95DygI.Clear();
+            tmpStepError.Clear();
             BaseForm.model_.ExcelApplication.DefaultSaveFormat = defaultSaveFormat;
             OleMessageFilter.Revoke();
         }

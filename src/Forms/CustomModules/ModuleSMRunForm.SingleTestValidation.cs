@@ -161,7 +161,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 return;
 
             // The button turns red when the database settings are invalid after the dialog closes.
-            aBNZhxSsCML.BackColor = (DatabaseSettingForm.IsValid(module_)) ? OwnColors.Control : OwnColors.InvalidValue;
+            dbPropertyButton.BackColor = (DatabaseSettingForm.IsValid(module_)) ? OwnColors.Control : OwnColors.InvalidValue;
         }
 
         private void MainPanel_Resize(object sender, EventArgs e)
@@ -181,7 +181,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         protected void UpdateSingleTest(int idxcontrol, bool forceUpdate = false)
         {
 
-            var drawingChanges = new DrawingChanges(TLEZhhJT45f);
+            var drawingChanges = new DrawingChanges(mainPanel);
             try
             {
                 var gp = GetControlsByIdx(idxcontrol);
@@ -352,7 +352,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         private void UpdateDbProperyButton()
         {
-            aBNZhxSsCML.Visible = !module_.processingMethodIsExcel;
+            dbPropertyButton.Visible = !module_.processingMethodIsExcel;
         }
 
         protected override void checkBox_CheckedChanged(object sender, EventArgs e)

@@ -54,11 +54,11 @@ namespace TeamMateVSTO.Forms.CustomModules
             row++;
 
             // The diagram picture saved by Run before the steps started.
-            if (File.Exists(A6SZNg0NAtE))
+            if (File.Exists(logFile_))
             {
                 AddSummaryLine(sheet, ref row, MessagesRes.ModuleSMRunForm_AddSummary_Workflow_diagram, null);
                 Range cell = (Range)sheet.Cells[row, 1];
-                sheet.Shapes.AddPicture(A6SZNg0NAtE, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoTrue, (float)(double)cell.Left, (float)(double)cell.Top, -1, -1);
+                sheet.Shapes.AddPicture(logFile_, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoTrue, (float)(double)cell.Left, (float)(double)cell.Top, -1, -1);
             }
         }
 

@@ -16,7 +16,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
             // Each node is finished at most once per run: nodes already in this collection are
             // skipped along with their whole subtree.
-            if (RHmZNka4VjW.Contains(node))
+            if (testTemp.Contains(node))
                 return true;
             // A node counts as the start of its branch when the diagram's source node for it is
             // the node itself.
@@ -58,7 +58,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         protected override bool OnInit()
         {
             // Initialization fails and the title is left unchanged when this flag is not set.
-            if (!gyXZNUWKUPl)
+            if (!hasModule_)
                 return false;
      
             this.Text = module_.moduleName;
@@ -68,7 +68,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         protected override void checkBox_Click(object sender, EventArgs e)
         {
             var cb = (CheckBox)sender;
-            using (new DrawingChanges(TLEZhhJT45f))
+            using (new DrawingChanges(mainPanel))
             {
                 var checkBox = gcList.FirstOrDefault(p => p.checkBox == cb).checkBox;
                 var idx = (int)checkBox.Tag;
@@ -115,7 +115,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                 if (ValidationTest(gc = GetControlsByIdx(cti.idxControl)))
                     ValidateDependedTests(cti.idxControl);
 
-            using (new DrawingChanges(TLEZhhJT45f))
+            using (new DrawingChanges(mainPanel))
             {
                 // Until the form has loaded, source changes update only the button and do not
                 // cascade.
@@ -154,11 +154,11 @@ namespace TeamMateVSTO.Forms.CustomModules
                     return true;
             gc.frm.IsVisibleTest = visible;
 
-            using (new DrawingChanges(TLEZhhJT45f))
+            using (new DrawingChanges(mainPanel))
             {
                // Panels and group boxes are found by name, "panel" or "GroupBox" followed by the
                // control index, for example "panel3" and "GroupBox3".
-               Panel panel = (Panel)TLEZhhJT45f.Controls["panel" + idx];
+               Panel panel = (Panel)mainPanel.Controls["panel" + idx];
                 var gpId = "GroupBox" + idx;
                 var gp = (GroupBox)panel.Controls[gpId];
 

@@ -45,26 +45,10 @@ namespace TeamMateVSTO.Forms.CustomModules
         private ToolTip toolTip;
         private System.Windows.Forms.Button helpButton;
 
-        // The other parts of this form name the fields above by their scrambled names.
-        private IContainer syLZNzAtD5F { get => components; set => components = value; }
-        private System.Windows.Forms.Button v7KZhZI3lRT { get => cancelButton; set => cancelButton = value; }
-        private System.Windows.Forms.Button dqmZhNoealU { get => okButton; set => okButton = value; }
-        private System.Windows.Forms.Button mhGZh2uFZl8 { get => helpButton; set => helpButton = value; }
-        private System.Windows.Forms.Button aBNZhxSsCML { get => dbPropertyButton; set => dbPropertyButton = value; }
-        private OwnFlowLayoutPanel TLEZhhJT45f { get => mainPanel; set => mainPanel = value; }
-        private PictureBox l1EZh3CQSHS { get => logoPictureBox; set => logoPictureBox = value; }
-        private ToolTip Tv8ZhoHqE6l { get => toolTip1; set => toolTip1 = value; }
-        private List<TestNodeViewModelBase> RHmZNka4VjW => testTemp;
-        private Dictionary<TestNodeViewModelBase, List<string>> eESZN95DygI => tmpStepError;
-        private List<string> bwwZNb2CWy5 => workbookTemp;
-        private List<Bitmap> fZZZN5oDZSE => images_;
-        private CModule UEsZNdbOQ4u => currentModule_;
-        private bool ue2ZND8mdJ8 => closed_;
-        private string A6SZNg0NAtE { get => logFile_; set => logFile_ = value; }
         // Set by the constructor once a module is given; OnInit fails without it.
-        private bool gyXZNUWKUPl;
+        private bool hasModule_;
         // The number of ticked level groups counted by CheckMissedInputsRunForm.
-        private int xXJZNXLQFmT;
+        private int checkedGroupCount_;
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
