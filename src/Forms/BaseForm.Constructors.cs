@@ -17,15 +17,12 @@ namespace TeamMateVSTO.Forms
         // sheet-allowed check and the sheet validation. The sheet checker is the validation
         // itself, so it skips it. The about box reads the licence file in OnInit, also at start-up with
         // no workbook open: it needs no sheet, and a refused sheet would leave the licence unread.
-        private static readonly List<Type> L4YK4l7KHI = new List<Type> { typeof(AboutForm) };
-        private static readonly List<Type> XEyKaj3nwA = new List<Type> { typeof(AboutForm) };
-        private static readonly List<Type> EUHKv3PAkO = new List<Type> { typeof(SheetCheckerForm), typeof(AboutForm) };
-
-        // The window that had the focus when Init began.
-        private IntPtr Ql5KpiGWtw { get => highlightedWin; set => highlightedWin = value; }
+        private static readonly List<Type> workbookCheckExemptTypes = new List<Type> { typeof(AboutForm) };
+        private static readonly List<Type> sheetAllowedExemptTypes = new List<Type> { typeof(AboutForm) };
+        private static readonly List<Type> sheetValidationExemptTypes = new List<Type> { typeof(SheetCheckerForm), typeof(AboutForm) };
 
         // The accessible names the controls had before UpdateError marked them.
-        private readonly Dictionary<Control, string> LTuKmnc5WO = new Dictionary<Control, string>();
+        private readonly Dictionary<Control, string> accessibleNamesBeforeError = new Dictionary<Control, string>();
 
         // The pivot table version for this Excel, as the pivot helper works it out.
         protected XlPivotTableVersionList PivotVersion => pivot_.PivotVersion;

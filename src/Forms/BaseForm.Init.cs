@@ -30,7 +30,7 @@ namespace TeamMateVSTO.Forms
                 }
                 // The focused window is captured before any dialog work, while focus is still in
                 // the host application.
-                Ql5KpiGWtw = UnsafeNativeMethods.GetFocus();
+                highlightedWin = UnsafeNativeMethods.GetFocus();
                 if (model.Settings != null)
                 {
                     Thread.CurrentThread.CurrentUICulture = Utils.GetCultureInfo(model.Settings.UICulture);
@@ -59,9 +59,9 @@ namespace TeamMateVSTO.Forms
                     pivot_ = new PivotWrap(this.excelApplication_);
                     if (needCheckSheet)
                     {
-                        // Types listed in L4YK4l7KHI skip the open-workbook and sheet-availability
+                        // Types listed in workbookCheckExemptTypes skip the open-workbook and sheet-availability
                         // checks.
-                        if (!L4YK4l7KHI.Contains(GetType()))
+                        if (!workbookCheckExemptTypes.Contains(GetType()))
                         {
                             if (this.excelApplication_.ActiveWorkbook == null)
                             {
@@ -78,15 +78,15 @@ namespace TeamMateVSTO.Forms
                             }
                         }
                         // The sheet-allowed check runs even for types exempt from the workbook and
-                        // sheet checks above; only types in XEyKaj3nwA skip it, and a refusal also
+                        // sheet checks above; only types in sheetAllowedExemptTypes skip it, and a refusal also
                         // clears the cancel token.
-                        if (!XEyKaj3nwA.Contains(GetType()) && !SheetCheckerForm.IsSheetAllowed(sheet))
+                        if (!sheetAllowedExemptTypes.Contains(GetType()) && !SheetCheckerForm.IsSheetAllowed(sheet))
                         {
                             SetCancelToken(false);
                             return false;
                         }
                         BookHelper.CheckSheetNames(this.excelApplication_.ActiveWorkbook, sheetNames_, new List<string>());
-                        if (!EUHKv3PAkO.Contains(GetType()))
+                        if (!sheetValidationExemptTypes.Contains(GetType()))
                         {
                             if (!SheetCheckerForm.ValidateSheet(model_, false, null, true, false))
                             {

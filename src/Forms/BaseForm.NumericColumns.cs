@@ -72,9 +72,9 @@ namespace TeamMateVSTO.Forms
 
             // Keeps the first accessible name seen, so the required suffix is not added again on
             // repeated calls.
-            if (!LTuKmnc5WO.ContainsKey(ctrl))
+            if (!accessibleNamesBeforeError.ContainsKey(ctrl))
             {
-                LTuKmnc5WO.Add(ctrl, ctrl.AccessibleName);
+                accessibleNamesBeforeError.Add(ctrl, ctrl.AccessibleName);
             }
 
             Color errColor = ctrl.BackColor;
@@ -102,11 +102,11 @@ namespace TeamMateVSTO.Forms
             // hidden.
             if (ctrl.Enabled && errColor == OwnColors.InvalidValue)
             {
-                ctrl.AccessibleName = $"{LTuKmnc5WO[ctrl]}: {MessagesRes.OwnTextBox_Required}";
+                ctrl.AccessibleName = $"{accessibleNamesBeforeError[ctrl]}: {MessagesRes.OwnTextBox_Required}";
             }
             else
             {
-                ctrl.AccessibleName = $"{LTuKmnc5WO[ctrl]}";
+                ctrl.AccessibleName = $"{accessibleNamesBeforeError[ctrl]}";
             }
         }
     }

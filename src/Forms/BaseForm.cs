@@ -35,6 +35,7 @@ namespace TeamMateVSTO.Forms {
 
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+        // The window that had the focus when Init began.
         IntPtr highlightedWin;
 
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
