@@ -6,23 +6,19 @@ namespace TeamMateVSTO.Forms
 {
     public partial class LeadSchedulerForm
     {
-        // The controls of LeadSchedulerForm.cs under the names Run (.2) and the handlers of .3
+        // The controls of LeadSchedulerForm.cs under the names Run and the event handlers
         // read them by, in the order OnInit binds the column boxes.
         private OwnComboBox cmbPrimary => currentEndComboBox_;
         private OwnComboBox cmbSecondary => classificationComboBox_;
         private OwnComboBox cmbAccountNumber => reviewColumnsFormatComboBox_;
-        private OwnComboBox Ycg7vmJNw9 => reviewColumnsFormatComboBox_;
         private OwnComboBox cmbAccountName => priorEndComboBox_;
-        private OwnComboBox fuF76e75mo => priorEndComboBox_;
         private OwnComboBox cmbOptionalColumn1 => strategyComboBox_;
         private OwnComboBox cmbOptionalColumn2 => autoPosComboBox_;
         private OwnComboBox cmbBalance => thousandComboBox_;
         private OwnComboBox cmbPriorBalance => priorBalanceComboBox_;
         // The column captions of the schedules.
         private OwnTextBox txtAccountNumberCaption => ownTextBox1_;
-        private OwnTextBox ix17pp2UxN => ownTextBox1_;
         private OwnTextBox txtAccountNameCaption => ownTextBox2_;
-        private OwnTextBox C7N7yXFtni => ownTextBox2_;
         private OwnTextBox txtOptionalColumn1Caption => ownTextBox3_;
         private OwnTextBox txtOptionalColumn2Caption => ownTextBox4_;
         private OwnTextBox txtBalanceCaption => amountOwnTextBox_;
@@ -37,9 +33,6 @@ namespace TeamMateVSTO.Forms
         private RadioButton rbNumberFormat2 => poundsDistribution_;
         private CheckBox chkCurrencySuffix => currencySuffixCheckBox_;
         private CheckBox currencySuffixCheckBox_;
-        // The grand totals per value column (AddTotal) and the container of the components.
-        private Dictionary<string, double> UQ7BiXesm1 => burden_;
-        private System.ComponentModel.IContainer IeoBkb6VGX => components;
         // The schedule items still to be written; Run clears it when it ends.
         private readonly List<object> pendingItems_ = new List<object>();
 

@@ -41,8 +41,8 @@ namespace TeamMateVSTO.Forms
                 {
                     // This needs a prior summed block for this column, or the indexer throws.
                     // Removing the key makes the next block start a fresh grand total.
-                    range.Value2 = UQ7BiXesm1[valColumnChar];
-                    UQ7BiXesm1.Remove(valColumnChar);
+                    range.Value2 = columnTotals_[valColumnChar];
+                    columnTotals_.Remove(valColumnChar);
                 }
                 else
                 {
@@ -51,13 +51,13 @@ namespace TeamMateVSTO.Forms
                     // won't change if the source rows change.
                     double total = Convert.ToDouble(range.Value2);
                     range.Value2 = total;
-                    if (UQ7BiXesm1.ContainsKey(valColumnChar))
+                    if (columnTotals_.ContainsKey(valColumnChar))
                     {
-                        UQ7BiXesm1[valColumnChar] += total;
+                        columnTotals_[valColumnChar] += total;
                     }
                     else
                     {
-                        UQ7BiXesm1[valColumnChar] = total;
+                        columnTotals_[valColumnChar] = total;
                     }
                 }
 
@@ -85,12 +85,12 @@ namespace TeamMateVSTO.Forms
 
         private void AccCode2ComboBox__SelectedIndexChanged(object sender, EventArgs e)
         {
-            ix17pp2UxN.ValidationType =  (OwnTextBoxValidationType)(Ycg7vmJNw9.SelectedIndex > 0 ? 10 : 11);
+            txtAccountNumberCaption.ValidationType = cmbAccountNumber.SelectedIndex > 0 ? OwnTextBoxValidationType.TextRequired : OwnTextBoxValidationType.TextNotRequired;
         }
 
         private void AccName2ComboBox__SelectedIndexChanged(object sender, EventArgs e)
         {
-            C7N7yXFtni.ValidationType =  (OwnTextBoxValidationType)(fuF76e75mo.SelectedIndex > 0 ? 10 : 11);
+            txtAccountNameCaption.ValidationType = cmbAccountName.SelectedIndex > 0 ? OwnTextBoxValidationType.TextRequired : OwnTextBoxValidationType.TextNotRequired;
         }
 
         static string GetTotalFormula(string columnChar, int startRow, int endRow)
@@ -107,9 +107,9 @@ namespace TeamMateVSTO.Forms
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (IeoBkb6VGX != null))
+            if (disposing && (components != null))
             {
-                IeoBkb6VGX.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

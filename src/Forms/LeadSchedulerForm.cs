@@ -15,7 +15,8 @@ namespace TeamMateVSTO.Forms
         bool isCombinedBalancesCreditValue_ = false;
 
         bool bBurdenChangedByUser_ = false;
-        readonly Dictionary<string, double> burden_ = new Dictionary<string, double>();
+        // The grand totals per value column (AddTotal).
+        readonly Dictionary<string, double> columnTotals_ = new Dictionary<string, double>();
 
         private System.ComponentModel.IContainer components;
         private Button doneButton_;

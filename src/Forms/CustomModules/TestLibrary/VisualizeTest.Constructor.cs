@@ -69,7 +69,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             pictureBox7 = pictureLowerMiddle2;
         }
 
-        // Backing fields of the picture box _T properties (VisualizeTest.2.cs).
+        // Backing fields of the picture box _T properties (VisualizeTest.AxisControls.cs).
         private PictureBox b5vZ61fXKeH { get => pictureBox1; set => pictureBox1 = value; }
         private PictureBox AjIZ6KOqNXi { get => pictureBox2; set => pictureBox2 = value; }
         private PictureBox MquZ6nw5X5x { get => pictureBox3; set => pictureBox3 = value; }
