@@ -23,14 +23,14 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             SignificanceLevelTextBox_T = significanceLevelTextBox = txtDigitAssumption;
             SignificanceLevel_T = significanceLevelLabel = lblDigitAssumption;
             pictureBox3 = pbDigitAssumption;
-            TbSZKrmLXhU = txtDigitAssumptionLabel;
-            ApIZK5VVadU = lblPopulation;
-            o7OZKD6rgOn = txtPopulationAssumptionLabel;
-            QWiZKgJejDh = lblPopulationAssumption;
-            wG4ZKmQm6YE = lblDigitAssumptionLabel;
-            TpWZKdkSwd1 = lblTestOuputValueAssumption;
-            lhVZKUpilAM = txtTestOuputValueAssumptionLabel;
-            BJoZKiq2j0I = lblPopulationAssumption2010;
+            firstDigitColumnLabel = txtDigitAssumptionLabel;
+            secondDigitColumnLabel = lblPopulation;
+            thirdDigitColumnLabel = txtPopulationAssumptionLabel;
+            firstTwoDigitsColumnLabel = lblPopulationAssumption;
+            firstDigitSheetLabel = lblDigitAssumptionLabel;
+            secondDigitSheetLabel = lblTestOuputValueAssumption;
+            thirdDigitSheetLabel = txtTestOuputValueAssumptionLabel;
+            firstTwoDigitsSheetLabel = lblPopulationAssumption2010;
         }
 
         /// <summary>

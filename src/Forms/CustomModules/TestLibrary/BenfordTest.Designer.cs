@@ -48,25 +48,15 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         private OwnLabel label7;
         private OwnLabel label8;
         private OwnRadioButton radioButton1;
-        private OwnCheckBox P89ZKPPOerS => firstDigitCheckBox;
-        private OwnCheckBox EjTZKleMUcI => secondDigitCheckBox;
-        private OwnCheckBox VeiZKOncNad => thirdDigitCheckBox;
-        private OwnCheckBox qg3ZKfXPgiF => firstTwoDigitsCheckBox;
-        private OwnComboBox VrhZKqMBFy2 => sourceComboBox;
-        private System.ComponentModel.IContainer ubcZKcL9X0N => components;
-        private List<string> lEwZKBf7PRf => sheetNames_;
-        private TypeSourceEnum pGlZKFI65Y5 { get => sourceType; set => sourceType = value; }
-        private int o0iZKGcKNUK { get => LastColumn; set => LastColumn = value; }
-        private int HVvZKwrJE2L { get => recordCount; set => recordCount = value; }
-        private int sXjZKnZgERN;
-        private OwnLabel TbSZKrmLXhU;
-        private OwnLabel ApIZK5VVadU;
-        private OwnLabel o7OZKD6rgOn;
-        private OwnLabel QWiZKgJejDh;
-        private OwnLabel wG4ZKmQm6YE;
-        private OwnLabel TpWZKdkSwd1;
-        private OwnLabel lhVZKUpilAM;
-        private OwnLabel BJoZKiq2j0I;
+        private int emptyAmountCount;
+        private OwnLabel firstDigitColumnLabel;
+        private OwnLabel secondDigitColumnLabel;
+        private OwnLabel thirdDigitColumnLabel;
+        private OwnLabel firstTwoDigitsColumnLabel;
+        private OwnLabel firstDigitSheetLabel;
+        private OwnLabel secondDigitSheetLabel;
+        private OwnLabel thirdDigitSheetLabel;
+        private OwnLabel firstTwoDigitsSheetLabel;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string FormulaBensFirstDigit(string value)

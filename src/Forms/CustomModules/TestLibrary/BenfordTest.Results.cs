@@ -16,7 +16,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // cannot tell a failure from a test with no result rows.
             try
             {
-                count = this.HVvZKwrJE2L;
+                count = this.recordCount;
             }
             catch (Exception)
             {
@@ -42,9 +42,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 test = test,
                 Frm = this,
                 IsCalc = true,
-                IsForceAvailable = GetBoolValueControl(P89ZKPPOerS),
-                Name = test.GetText(TbSZKrmLXhU), 
-                ColumnName = test.GetText(TbSZKrmLXhU),
+                IsForceAvailable = GetBoolValueControl(firstDigitCheckBox),
+                Name = test.GetText(firstDigitColumnLabel), 
+                ColumnName = test.GetText(firstDigitColumnLabel),
                 Type2 = DataTypeTest.Numeric,
                 ID = string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(17892), test.idxControl, idxItemTmp01++),
             };
@@ -56,9 +56,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 test = test,
                 Frm = this,
                 IsCalc = true,
-                IsForceAvailable = GetBoolValueControl(EjTZKleMUcI),
-                Name = test.GetText(ApIZK5VVadU),
-                ColumnName = test.GetText(ApIZK5VVadU),
+                IsForceAvailable = GetBoolValueControl(secondDigitCheckBox),
+                Name = test.GetText(secondDigitColumnLabel),
+                ColumnName = test.GetText(secondDigitColumnLabel),
                 Type2 = DataTypeTest.Numeric,
                 ID = string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(17892), test.idxControl, idxItemTmp01++),
             };
@@ -69,9 +69,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 test = test,
                 Frm = this,
                 IsCalc = true,
-                IsForceAvailable = GetBoolValueControl(VeiZKOncNad),
-                Name = test.GetText(o7OZKD6rgOn),
-                ColumnName = test.GetText(o7OZKD6rgOn),
+                IsForceAvailable = GetBoolValueControl(thirdDigitCheckBox),
+                Name = test.GetText(thirdDigitColumnLabel),
+                ColumnName = test.GetText(thirdDigitColumnLabel),
                 Type2 = DataTypeTest.Numeric,
                 ID = string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(17892), test.idxControl, idxItemTmp01++),
             };
@@ -82,9 +82,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 test = test,
                 Frm = this,
                 IsCalc = true,
-                IsForceAvailable = GetBoolValueControl(qg3ZKfXPgiF),
-                Name = test.GetText(QWiZKgJejDh),
-                ColumnName = test.GetText(QWiZKgJejDh),
+                IsForceAvailable = GetBoolValueControl(firstTwoDigitsCheckBox),
+                Name = test.GetText(firstTwoDigitsColumnLabel),
+                ColumnName = test.GetText(firstTwoDigitsColumnLabel),
                 Type2 = DataTypeTest.Numeric,
                 ID = string.Format(dl4pTOyHsMQbSo8Rxd.bymALRf1lpiBkvXQPs.HlXZRyMja(17892), test.idxControl, idxItemTmp01++),
             };
@@ -104,9 +104,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // finalization.
             if (disposing)
             {
-                if (ubcZKcL9X0N != null)
+                if (components != null)
                 {
-                    ubcZKcL9X0N.Dispose();
+                    components.Dispose();
                 }
             }
 

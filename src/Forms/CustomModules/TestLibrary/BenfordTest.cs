@@ -25,15 +25,15 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             // The order here fixes the index used below: 0 first digit, 1 second digit, 2 third
             // digit, 3 first two digits.
-            columnCaptions_.Add(test.GetText(TbSZKrmLXhU));
-            columnCaptions_.Add(test.GetText(ApIZK5VVadU));
-            columnCaptions_.Add(test.GetText(o7OZKD6rgOn));
-            columnCaptions_.Add(test.GetText(QWiZKgJejDh));
+            columnCaptions_.Add(test.GetText(firstDigitColumnLabel));
+            columnCaptions_.Add(test.GetText(secondDigitColumnLabel));
+            columnCaptions_.Add(test.GetText(thirdDigitColumnLabel));
+            columnCaptions_.Add(test.GetText(firstTwoDigitsColumnLabel));
 
-            lEwZKBf7PRf.Add(test.GetText(wG4ZKmQm6YE));
-            lEwZKBf7PRf.Add(test.GetText(TpWZKdkSwd1));
-            lEwZKBf7PRf.Add(test.GetText(lhVZKUpilAM));
-            lEwZKBf7PRf.Add(test.GetText(BJoZKiq2j0I));
+            sheetNames_.Add(test.GetText(firstDigitSheetLabel));
+            sheetNames_.Add(test.GetText(secondDigitSheetLabel));
+            sheetNames_.Add(test.GetText(thirdDigitSheetLabel));
+            sheetNames_.Add(test.GetText(firstTwoDigitsSheetLabel));
 
             var destinationRange = module_.GetDestinationData(test);
             using (var dataProviderPK = new AnyValuesCM(destinationRange, false, false))
@@ -42,7 +42,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 LastColumn = dataProviderPK.SourceData.LastCol;
                 if (Cancel()) return;
 
-                var amountColumnName = test.GetValue(VrhZKqMBFy2);
+                var amountColumnName = test.GetValue(sourceComboBox);
                 // FirstOrDefault yields null when no field caption matches the chosen amount
                 // column, and that null goes straight into GetIndexColumn.
                 ColumnIndex_first = dataProviderPK.GetIndexColumn(AnyFields.FirstOrDefault(b => b.ColCaptionControl.Name == amountColumnName));
@@ -50,7 +50,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                 // Counts rows whose amount text is null or empty; the count restarts at zero on
                 // every run.
-                sXjZKnZgERN = 0;
+                emptyAmountCount = 0;
                 int rowIndex;
                 rowIndex = 1;
                 // Rows are addressed from 1 through Lenght inclusive, so the loop bound uses <=
@@ -58,13 +58,13 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 while (rowIndex <= dataProviderPK.Lenght)
                 {
                     if (string.IsNullOrEmpty(dataProviderPK[rowIndex, ColumnIndex_first].ToString()))
-                        sXjZKnZgERN++;
+                        emptyAmountCount++;
                     rowIndex += 1;
                 }
 
                 // The first-digit loop has no periodic Cancel() check, unlike the other three, so
                 // it always runs to the last row once started.
-                if (GetBoolValueControl(P89ZKPPOerS))
+                if (GetBoolValueControl(firstDigitCheckBox))
                 {
                     strAddedText_first = columnCaptions_[0];
                     oColumnIndex = dataProviderPK.AddColumn(strAddedText_first
@@ -79,7 +79,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     }
                 }
 
-                if (GetBoolValueControl(EjTZKleMUcI))
+                if (GetBoolValueControl(secondDigitCheckBox))
                 {
                     strAddedText_sec = columnCaptions_[1];
                     oColumnIndex = dataProviderPK.AddColumn(strAddedText_sec
@@ -98,7 +98,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     }
                 }
 
-                if (GetBoolValueControl(VeiZKOncNad))
+                if (GetBoolValueControl(thirdDigitCheckBox))
                 {
                     strAddedText_first = columnCaptions_[2];
                     oColumnIndex = dataProviderPK.AddColumn(strAddedText_first
@@ -114,7 +114,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     }
                 }
 
-                if (GetBoolValueControl(qg3ZKfXPgiF))
+                if (GetBoolValueControl(firstTwoDigitsCheckBox))
                 {
                     strAddedText_sec = columnCaptions_[3];
                     oColumnIndex = dataProviderPK.AddColumn(strAddedText_sec
@@ -143,10 +143,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public override List<String> GetLockedSheet()
         {
             var LockedSheet = new List<String>();
-            if (!GetBoolValueControl(P89ZKPPOerS)) LockedSheet.Add(test.GetText(wG4ZKmQm6YE));
-            if (!GetBoolValueControl(qg3ZKfXPgiF)) LockedSheet.Add(test.GetText(BJoZKiq2j0I));
-            if (!GetBoolValueControl(EjTZKleMUcI)) LockedSheet.Add(test.GetText(TpWZKdkSwd1));
-            if (!GetBoolValueControl(VeiZKOncNad)) LockedSheet.Add(test.GetText(lhVZKUpilAM));
+            if (!GetBoolValueControl(firstDigitCheckBox)) LockedSheet.Add(test.GetText(firstDigitSheetLabel));
+            if (!GetBoolValueControl(firstTwoDigitsCheckBox)) LockedSheet.Add(test.GetText(firstTwoDigitsSheetLabel));
+            if (!GetBoolValueControl(secondDigitCheckBox)) LockedSheet.Add(test.GetText(secondDigitSheetLabel));
+            if (!GetBoolValueControl(thirdDigitCheckBox)) LockedSheet.Add(test.GetText(thirdDigitSheetLabel));
             return LockedSheet;
         }
 
@@ -159,27 +159,27 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 // tests write their output.
                 SheetHelper.SetActiveSheet(module_.GetDestinationData(test).Sheet);
                 int oColumnIndex;
-                pGlZKFI65Y5 = dataProviderPK.SourceData.TypeSource;
-                o0iZKGcKNUK = dataProviderPK.SourceData.LastCol;
-                HVvZKwrJE2L = dataProviderPK.Lenght;
-                var amountColumnName = test.GetValue(VrhZKqMBFy2);
+                sourceType = dataProviderPK.SourceData.TypeSource;
+                LastColumn = dataProviderPK.SourceData.LastCol;
+                recordCount = dataProviderPK.Lenght;
+                var amountColumnName = test.GetValue(sourceComboBox);
                 oColumnIndex = dataProviderPK.GetIndexColumn(AnyFields.FirstOrDefault(b => b.ColCaptionControl.Name == amountColumnName));
                 if (Cancel()) return;
                 // The second argument is the same test index used for columnCaptions_, so each
                 // PerformTest call matches the column that PrepareRun added.
-                if (GetBoolValueControl(P89ZKPPOerS))
+                if (GetBoolValueControl(firstDigitCheckBox))
                 {
                     PerformTest(oColumnIndex, 0, dataProviderPK);
                 }
-                if (GetBoolValueControl(EjTZKleMUcI))
+                if (GetBoolValueControl(secondDigitCheckBox))
                 {
                     PerformTest(oColumnIndex, 1, dataProviderPK);
                 }
-                if (GetBoolValueControl(VeiZKOncNad))
+                if (GetBoolValueControl(thirdDigitCheckBox))
                 {
                     PerformTest(oColumnIndex, 2, dataProviderPK);
                 }
-                if (GetBoolValueControl(qg3ZKfXPgiF))
+                if (GetBoolValueControl(firstTwoDigitsCheckBox))
                 {
                     PerformTest(oColumnIndex, 3, dataProviderPK);
                 }
@@ -242,7 +242,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             }
 
             var sheet = (Microsoft.Office.Interop.Excel.Worksheet)module_.ResultWorkbook.Worksheets.Add(After: module_.ResultWorkbook.Worksheets[module_.ResultWorkbook.Worksheets.Count]);
-            BookHelper.SetSheetName(sheet, BaseForm.model_, lEwZKBf7PRf[testIndex], progress_);
+            BookHelper.SetSheetName(sheet, BaseForm.model_, sheetNames_[testIndex], progress_);
             ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[1, 1]).Value2 = columnCaptions_[testIndex];
             ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[1, 2]).Value2 = Localization.MessagesRes.BenfordsForm_Act_obs;
             ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[1, 3]).Value2 = Localization.MessagesRes.BenfordsForm_Sample_Occurrence;
