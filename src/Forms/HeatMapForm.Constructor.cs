@@ -30,46 +30,12 @@ namespace TeamMateVSTO.Forms
         private CheckBox pageFieldCheckBox;
         private int oldWidth_;
 
-        private int z4CKC869QH { get => oldWidth_; set => oldWidth_ = value; }
-        private List<Control> kxVKf19V4r { get => containersLabels_; set => containersLabels_ = value; }
-        private List<Control> MuyKOSjYvZ { get => containerStatusOnLabels_; set => containerStatusOnLabels_ = value; }
-        private List<Control> i1TKMav2RF { get => containerStatusOffLabels_; set => containerStatusOffLabels_ = value; }
         private List<Control> groupBoxTypes2 => containerStatusOnLabels_;
         private List<Control> groupBoxTypes => containerStatusOffLabels_;
-        private List<ConsolidationFunctionData> NxoKP202vQ => consolidationFunctionData_;
         private Control document => this;
 
         // Designer names (the scrambled ones are the controls' Name values).
-        private OwnHidePanel N5uLacJtW6 => hidePanel;
         private OwnHidePanel hidePanel_ => hidePanel;
-        private OwnGroupBox f80KJex14Y => valueGroupBox;
-        private OwnGroupBox kcjnNWy0qp => rowsGroupBox;
-        private OwnGroupBox gMnnUJHymI => secondDateGroupBox;
-        private GroupBox LufnP0y6Zm => outputGroupBox;
-        private GroupBox qAmnMftRiJ => secondTimeGroupBox;
-        private GroupBox Rs3LvitDXn => infoGroupBox;
-        private OwnGroupBox SdGLx5xijQ => columnsGroupBox;
-        private OwnGroupBox sxCn0LKufJ => dateGroupBox;
-        private GroupBox PggLNkiXdV => sortGroupBox;
-        private GroupBox OHHLErIgyw => timeGroupBox;
-        private GroupBox V70LpCoB72 => noteGroupBox;
-        private OwnGroupBox JAnnuluHlP => colorGroupBox;
-        private OwnGroupBox eNBnFDJFOc => otherGroupBox;
-        private OwnComboBox UNQKzk7hNF => summaryComboBox;
-        private OwnComboBox GGHKXL1qYO => valueFieldComboBox;
-        private OwnDatePicker DTencN2rjV => fromDatePicker;
-        private OwnDatePicker V9pnqwlweZ => toDatePicker;
-        private OwnDatePicker NEEnipKEhY => secondFromDatePicker;
-        private OwnDatePicker U85n94QNJr => secondToDatePicker;
-        private OwnComboBox TrrnAv1ew6 => minTypeComboBox;
-        private OwnComboBox bOWnL2DbOu => midTypeComboBox;
-        private OwnComboBox cGPnEefYAl => maxTypeComboBox;
-        private OwnComboBox YPPnBFOgO9 => minColorComboBox;
-        private OwnComboBox LmDnKtFX5J => midColorComboBox;
-        private OwnComboBox iCwnHsx6xn => maxColorComboBox;
-        private OwnTextBox wt9n7hyYpb => minValueTextBox;
-        private OwnTextBox t3OnnCZu0I => midValueTextBox;
-        private OwnTextBox yKInI9ck3Q => maxValueTextBox;
 
         // Run: the fields, the value, the row field's and the column field's grouping, the colours.
         private OwnComboBox cmbFilterField => pageFieldComboBox;

@@ -19,46 +19,46 @@ namespace TeamMateVSTO.Forms
             {
                 // Stores the starting width, presumably as a reference when the panel is hidden or
                 // shown again.
-                z4CKC869QH = Width;
+                oldWidth_ = Width;
 
-                kxVKf19V4r = new List<Control>
+                containersLabels_ = new List<Control>
                 {
-                    f80KJex14Y,
-                    kcjnNWy0qp,
-                    gMnnUJHymI,
-                    LufnP0y6Zm,
-                    qAmnMftRiJ,
-                    SdGLx5xijQ,
-                    sxCn0LKufJ,
-                    PggLNkiXdV,
-                    OHHLErIgyw,
-                    JAnnuluHlP,
-                    eNBnFDJFOc
+                    valueGroupBox,
+                    rowsGroupBox,
+                    secondDateGroupBox,
+                    outputGroupBox,
+                    secondTimeGroupBox,
+                    columnsGroupBox,
+                    dateGroupBox,
+                    sortGroupBox,
+                    timeGroupBox,
+                    colorGroupBox,
+                    otherGroupBox
                 };
 
-                N5uLacJtW6.Init();
+                hidePanel.Init();
 
-                MuyKOSjYvZ = new List<Control>
+                containerStatusOnLabels_ = new List<Control>
                 {
-                    kcjnNWy0qp,
-                    gMnnUJHymI,
-                    LufnP0y6Zm,
-                    qAmnMftRiJ,
-                    Rs3LvitDXn
+                    rowsGroupBox,
+                    secondDateGroupBox,
+                    outputGroupBox,
+                    secondTimeGroupBox,
+                    infoGroupBox
                 };
 
-                i1TKMav2RF = new List<Control>
+                containerStatusOffLabels_ = new List<Control>
                 {
-                    SdGLx5xijQ,
-                    sxCn0LKufJ,
-                    PggLNkiXdV,
-                    OHHLErIgyw,
-                    V70LpCoB72
+                    columnsGroupBox,
+                    dateGroupBox,
+                    sortGroupBox,
+                    timeGroupBox,
+                    noteGroupBox
                 };
 
-                foreach (var consolidationFunctionData in NxoKP202vQ)
+                foreach (var consolidationFunctionData in consolidationFunctionData_)
                 {
-                    UNQKzk7hNF.Items.Add(consolidationFunctionData);
+                    summaryComboBox.Items.Add(consolidationFunctionData);
                 }
 
                 // The column types are read from the active sheet, so the sheet active when the
@@ -66,14 +66,14 @@ namespace TeamMateVSTO.Forms
                 var ws = (Worksheet)model_.ExcelApplication.ActiveSheet;
 
                 DeterminingTypeColumns(ws);
-                BindingComboBox(GGHKXL1qYO, DataTypeCombo.Numeric, null, false);
+                BindingComboBox(valueFieldComboBox, DataTypeCombo.Numeric, null, false);
                 // All four date pickers start on the current date and time.
-                V9pnqwlweZ.Value = DateTime.Now;
-                DTencN2rjV.Value = DateTime.Now;
-                U85n94QNJr.Value = DateTime.Now;
-                NEEnipKEhY.Value = DateTime.Now;
+                toDatePicker.Value = DateTime.Now;
+                fromDatePicker.Value = DateTime.Now;
+                secondToDatePicker.Value = DateTime.Now;
+                secondFromDatePicker.Value = DateTime.Now;
 
-                Utils.SetEnumValues(TrrnAv1ew6, typeof(TypeMinEnum),
+                Utils.SetEnumValues(minTypeComboBox, typeof(TypeMinEnum),
                         new List<object>
                         {
                             TypeMinEnum.LowestValue,
@@ -82,7 +82,7 @@ namespace TeamMateVSTO.Forms
                         }
                     );
 
-                Utils.SetEnumValues(bOWnL2DbOu, typeof(TypeMinEnum),
+                Utils.SetEnumValues(midTypeComboBox, typeof(TypeMinEnum),
                         new List<object>
                         {
                             TypeMinEnum.Number,
@@ -91,7 +91,7 @@ namespace TeamMateVSTO.Forms
                         }
                     );
 
-                Utils.SetEnumValues(cGPnEefYAl, typeof(TypeMinEnum),
+                Utils.SetEnumValues(maxTypeComboBox, typeof(TypeMinEnum),
                         new List<object>
                         {
                             TypeMinEnum.HighestValue,
@@ -102,22 +102,22 @@ namespace TeamMateVSTO.Forms
 
                 // The defaults are a lowest value for the minimum, a percentile for the midpoint
                 // (index 1 of its list) and a highest value for the maximum.
-                TrrnAv1ew6.SelectedIndex = 0;
-                bOWnL2DbOu.SelectedIndex = 1;
-                cGPnEefYAl.SelectedIndex = 0;
+                minTypeComboBox.SelectedIndex = 0;
+                midTypeComboBox.SelectedIndex = 1;
+                maxTypeComboBox.SelectedIndex = 0;
 
-                Utils.SetEnumValues(YPPnBFOgO9, typeof(TypeColor), null);
-                Utils.SetEnumValues(LmDnKtFX5J, typeof(TypeColor), null);
-                Utils.SetEnumValues(iCwnHsx6xn, typeof(TypeColor), null);
+                Utils.SetEnumValues(minColorComboBox, typeof(TypeColor), null);
+                Utils.SetEnumValues(midColorComboBox, typeof(TypeColor), null);
+                Utils.SetEnumValues(maxColorComboBox, typeof(TypeColor), null);
                 // Different starting indexes give the three thresholds distinct default colours.
                 // UpdateColor then runs so the previews match the selections before any user
                 // change.
-                YPPnBFOgO9.SelectedIndex = 0;
-                LmDnKtFX5J.SelectedIndex = 1;
-                iCwnHsx6xn.SelectedIndex = 2;
-                UpdateColor(YPPnBFOgO9);
-                UpdateColor(LmDnKtFX5J);
-                UpdateColor(iCwnHsx6xn);
+                minColorComboBox.SelectedIndex = 0;
+                midColorComboBox.SelectedIndex = 1;
+                maxColorComboBox.SelectedIndex = 2;
+                UpdateColor(minColorComboBox);
+                UpdateColor(midColorComboBox);
+                UpdateColor(maxColorComboBox);
 
                 // The handlers are called directly with null arguments to sync the dependent
                 // controls with the defaults set above. They must run after the selections are
@@ -154,7 +154,7 @@ namespace TeamMateVSTO.Forms
 
             // The colour pickers are passed explicitly, apart from the other inputs, and are
             // listed as maximum, minimum then midpoint.
-            TryRun(new List<Control> { iCwnHsx6xn, YPPnBFOgO9, LmDnKtFX5J }, true);
+            TryRun(new List<Control> { maxColorComboBox, minColorComboBox, midColorComboBox }, true);
         }
 
         /// <summary>
@@ -165,15 +165,15 @@ namespace TeamMateVSTO.Forms
         /// </summary>
         private bool ValidExecute()
         {
-            var minType = (KeyValuePair<string, int>)TrrnAv1ew6.SelectedItem;
-            var midType = (KeyValuePair<string, int>)bOWnL2DbOu.SelectedItem;
-            var maxType = (KeyValuePair<string, int>)cGPnEefYAl.SelectedItem;
+            var minType = (KeyValuePair<string, int>)minTypeComboBox.SelectedItem;
+            var midType = (KeyValuePair<string, int>)midTypeComboBox.SelectedItem;
+            var maxType = (KeyValuePair<string, int>)maxTypeComboBox.SelectedItem;
 
             // Type value 2 is compared here as numbers and value 3 below as percentiles. Equal
             // values fail too, so min 10 with mid 10 is rejected and only strictly increasing
             // thresholds pass.
             if (minType.Value == 2 && midType.Value == 2
-                && wt9n7hyYpb.Text.ToDouble() >= t3OnnCZu0I.Text.ToDouble())
+                && minValueTextBox.Text.ToDouble() >= midValueTextBox.Text.ToDouble())
             {
                 ViewsHelper.ShowMessage(string.Format(MessagesRes.HeatMapForm_must_be_greater_mid_min,
                     MessagesRes.HeatMapForm_midpoint, MessagesRes.HeatMapForm_minimum));
@@ -181,7 +181,7 @@ namespace TeamMateVSTO.Forms
             }
 
             if (minType.Value == 2 && maxType.Value == 2
-                && wt9n7hyYpb.Text.ToDouble() >= yKInI9ck3Q.Text.ToDouble())
+                && minValueTextBox.Text.ToDouble() >= maxValueTextBox.Text.ToDouble())
             {
                 ViewsHelper.ShowMessage(string.Format(MessagesRes.HeatMapForm_must_be_greater_max_min,
                     MessagesRes.HeatMapForm_maximum, MessagesRes.HeatMapForm_minimum));
@@ -189,7 +189,7 @@ namespace TeamMateVSTO.Forms
             }
 
             if (midType.Value == 2 && maxType.Value == 2
-                && t3OnnCZu0I.Text.ToDouble() >= yKInI9ck3Q.Text.ToDouble())
+                && midValueTextBox.Text.ToDouble() >= maxValueTextBox.Text.ToDouble())
             {
                 ViewsHelper.ShowMessage(string.Format(MessagesRes.HeatMapForm_must_be_greater_max_mid,
                     MessagesRes.HeatMapForm_maximum, MessagesRes.HeatMapForm_midpoint));
@@ -197,7 +197,7 @@ namespace TeamMateVSTO.Forms
             }
 
             if (minType.Value == 3 && midType.Value == 3
-                && wt9n7hyYpb.Text.ToDouble() >= t3OnnCZu0I.Text.ToDouble())
+                && minValueTextBox.Text.ToDouble() >= midValueTextBox.Text.ToDouble())
             {
                 ViewsHelper.ShowMessage(string.Format(MessagesRes.HeatMapForm_must_be_greater_mid_min,
                     MessagesRes.HeatMapForm_midpoint, MessagesRes.HeatMapForm_minimum));
@@ -205,7 +205,7 @@ namespace TeamMateVSTO.Forms
             }
 
             if (minType.Value == 3 && maxType.Value == 3
-                && wt9n7hyYpb.Text.ToDouble() >= yKInI9ck3Q.Text.ToDouble())
+                && minValueTextBox.Text.ToDouble() >= maxValueTextBox.Text.ToDouble())
             {
                 ViewsHelper.ShowMessage(string.Format(MessagesRes.HeatMapForm_must_be_greater_max_min,
                     MessagesRes.HeatMapForm_maximum, MessagesRes.HeatMapForm_minimum));
@@ -213,7 +213,7 @@ namespace TeamMateVSTO.Forms
             }
 
             if (midType.Value == 3 && maxType.Value == 3
-                && t3OnnCZu0I.Text.ToDouble() >= yKInI9ck3Q.Text.ToDouble())
+                && midValueTextBox.Text.ToDouble() >= maxValueTextBox.Text.ToDouble())
             {
                 ViewsHelper.ShowMessage(string.Format(MessagesRes.HeatMapForm_must_be_greater_max_mid,
                     MessagesRes.HeatMapForm_maximum, MessagesRes.HeatMapForm_midpoint));
