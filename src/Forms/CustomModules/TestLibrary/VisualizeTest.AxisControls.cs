@@ -13,44 +13,44 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
     {
         public PictureBox pictureBoxTime64_T
         {
-            get => b5vZ61fXKeH;
-            set => b5vZ61fXKeH = value;
+            get => pictureBox1;
+            set => pictureBox1 = value;
         }
 
         public PictureBox pictureBox55_T
         {
-            get => AjIZ6KOqNXi;
-            set => AjIZ6KOqNXi = value;
+            get => pictureBox2;
+            set => pictureBox2 = value;
         }
 
         public PictureBox pictureBoxTime63_T
         {
-            get => MquZ6nw5X5x;
-            set => MquZ6nw5X5x = value;
+            get => pictureBox3;
+            set => pictureBox3 = value;
         }
 
         public PictureBox pictureBoxTime336_T
         {
-            get => F7oZ6LNfaNZ;
-            set => F7oZ6LNfaNZ = value;
+            get => pictureBox4;
+            set => pictureBox4 = value;
         }
 
         public PictureBox pictureBoxTime244_T
         {
-            get => Rm5Z6S4Baeb;
-            set => Rm5Z6S4Baeb = value;
+            get => pictureBox5;
+            set => pictureBox5 = value;
         }
 
         public PictureBox pictureBoxTime26_T
         {
-            get => qXeZ6BqNeZR;
-            set => qXeZ6BqNeZR = value;
+            get => pictureBox6;
+            set => pictureBox6 = value;
         }
 
         public PictureBox pictureBoxTime27_T
         {
-            get => LKcZ67wdcxY;
-            set => LKcZ67wdcxY = value;
+            get => pictureBox7;
+            set => pictureBox7 = value;
         }
 
         protected override bool OnInit()
@@ -60,7 +60,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             if (!IsInit)
             {
                 // Groups are keyed 1 to 4: sort order, numeric ranges, date parts and time parts.
-                qbAZplOQlUr.Add(1, new List<Control>
+                controlsByStep.Add(1, new List<Control>
                 {
                     AscRadioButton_T,
                     DescRadioButton_T,
@@ -68,7 +68,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     AlphaAZRadioButton_T,
                     pictureBox55_T
                 });
-                qbAZplOQlUr.Add(2, new List<Control>
+                controlsByStep.Add(2, new List<Control>
                 {
                     GroupSizeTextBox_T,
                     StartOwnTextBox_T,
@@ -80,7 +80,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     GroupSizeLabel_T,
                     pictureBoxNum6_T
                 });
-                qbAZplOQlUr.Add(3, new List<Control>
+                controlsByStep.Add(3, new List<Control>
                 {
                     YearsCheckBox_T,
                     MonthsCheckBox_T,
@@ -94,7 +94,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     StartDatePicker_T,
                     EndDatePicker_T
                 });
-                qbAZplOQlUr.Add(4, new List<Control>
+                controlsByStep.Add(4, new List<Control>
                 {
                     HoursCheckBox_T,
                     pictureBoxTime26_T,
@@ -114,7 +114,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             BindCombobox(XAxisComboBox_T, AnyFields, true);
             BindCombobox(SeriesComboBox_T, AnyFields, true);
             BindCombobox(YAxisComboBox_T, AnyFields, true);
-            BindCombobox(g8ZZvKxPjP1, AnyFields, true);
+            BindCombobox(comboResults, AnyFields, true);
 
             // Enum lists and event handlers are set only once; subscribing again would run each
             // handler several times.
@@ -145,7 +145,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             // A value already stored is kept; a default is written only while the setting is
             // empty.
-            if (string.IsNullOrEmpty(test.GetValue(sDDZ6t8MZtH)))
+            if (string.IsNullOrEmpty(test.GetValue(comboSampling)))
             {
                 // Only checked fields that can be measured qualify; if none qualifies the stored
                 // value stays empty.
@@ -154,7 +154,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 {
                     return;
                 }
-                test.SetValue(sDDZ6t8MZtH, column.ID);
+                test.SetValue(comboSampling, column.ID);
             }
         }
 
@@ -229,7 +229,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             try
             {
-                fquZpmc7bKq.SetElement(t);
+                chart.SetElement(t);
                 return true;
             }
             catch
@@ -271,16 +271,16 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             {
                 Utils.SetEnumValues(SeriesTypeComboBox_T, typeof(SubTypeChartEnum), full);
 
-                int typeId = Utils.ToInt(test.GetValue(rE2ZvYqIYtP));
+                int typeId = Utils.ToInt(test.GetValue(comboFieldOption));
                 // If the stored subtype is not allowed for the new chart type, it falls back to
                 // the first allowed one, e.g. type 2 resets it to None.
                 if (full.Count(p => (int)p == typeId) == 0)
-                    test.SetValue(rE2ZvYqIYtP, (int)full[0]);
+                    test.SetValue(comboFieldOption, (int)full[0]);
             }
 
-            // The subtype list is enabled only when jReZvuKFI5q has a selection past its first
+            // The subtype list is enabled only when comboField has a selection past its first
             // entry.
-            SetEnabled(SeriesTypeComboBox_T, jReZvuKFI5q.SelectedIndex > 0);
+            SetEnabled(SeriesTypeComboBox_T, comboField.SelectedIndex > 0);
         }
 
         public override List<CustomColumn> GetOutputSheet()
@@ -296,7 +296,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     Frm = this,
                     IsCalc = true,
                     IsUsed = 0,
-                    Name = test.GetText(BOtZ6FybN4J),
+                    Name = test.GetText(labelOutputSheet),
                     Type2 = DataTypeTest.Text
                 }
             };

@@ -13,9 +13,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// </summary>
         bool RecordCol(CustomColumn x) { return x.ColumnName == test.RECORD_ID_NAME; }
         /// <summary>
-        /// Matches pivot fields by name against the value stored under L9mZ6wiD0IQ, compared with
+        /// Matches pivot fields by name against the value stored under comboDate, compared with
         /// exact string equality.
         /// </summary>
-        bool filter(PivotCommonFieldDescr x) { return x.Name == test.GetValue(L9mZ6wiD0IQ); }
+        bool filter(PivotCommonFieldDescr x) { return x.Name == test.GetValue(comboDate); }
     }
 }
