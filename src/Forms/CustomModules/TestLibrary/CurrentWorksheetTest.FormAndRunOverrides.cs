@@ -17,12 +17,12 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             if (!Loaded) return;
             // An empty sheet list clears the loaded flag so the next call reloads the sheets
             // instead of keeping an empty combo box.
-            if (ITVZEYH9Kr4.Count == 0)
-                ibEZE3m5MdJ = false;
+            if (_worksheetNames.Count == 0)
+                worksheetsUpdated = false;
 
             // Once the sheet list is filled and flagged, later calls skip the reload; only
             // forceUpdate reloads it anyway, and nothing happens before the form is initialised.
-            if (!forceUpdate && (ibEZE3m5MdJ || !Inited))
+            if (!forceUpdate && (worksheetsUpdated || !Inited))
                 return;
             // A forced update keeps the current field values; a normal update clears them before
             // reloading.
@@ -35,28 +35,28 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             {
                 if (WorksheetOtherRadioButton_T.Checked)
                 {
-                    ibEZE3m5MdJ = true;
+                    worksheetsUpdated = true;
                     // The stored sheet name is kept before the list is cleared so it can be
                     // selected again after the reload; an empty stored value keeps the previous
                     // one.
-                    var newValue = test.GetValue(lHtZETwaybu);
-                    if (!string.IsNullOrEmpty(newValue)) l9NZEVU2kbK = newValue;
+                    var newValue = test.GetValue(WorksheetComboBox_T);
+                    if (!string.IsNullOrEmpty(newValue)) _sheetName = newValue;
 
                     string message;
-                    test.SetValue(VdKZEpgLgRV, WorkbookFileTextBox_T.Text);
-                    ITVZEYH9Kr4.Clear();
+                    test.SetValue(WorkbookFileTextBox_T, WorkbookFileTextBox_T.Text);
+                    _worksheetNames.Clear();
                     // The combo box is marked invalid until a sheet is selected again, so a failed
                     // or empty load leaves it flagged.
                     WorksheetComboBox_T.BackColor = OwnColors.InvalidValue;
                     if (!WorkbookOtherRadioButton_T.Checked)
                     {
-                        message = Ge7ZE060vei.Parent.Path;
+                        message = _activeSheet.Parent.Path;
                     }
                     else
                     {
                         // With another workbook chosen but no file path stored, there is nothing
                         // to open, so the method stops with the combo box left empty.
-                        if (string.IsNullOrEmpty(test.GetValue(VdKZEpgLgRV)))
+                        if (string.IsNullOrEmpty(test.GetValue(WorkbookFileTextBox_T)))
                         {
                             WorksheetComboBox_T.UpdateBackColor();
                             return;
@@ -73,12 +73,12 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                             // The hidden workbook is created once and reopened on later calls
                             // rather than created again.
-                            if (AGXZExi2NUN == null)
-                                AGXZExi2NUN = new HiddenWorkbook(test);
-                            else AGXZExi2NUN.Open(test);
-                            foreach (var s in AGXZExi2NUN.GetSheets())
+                            if (_hiddenWorkbook == null)
+                                _hiddenWorkbook = new HiddenWorkbook(test);
+                            else _hiddenWorkbook.Open(test);
+                            foreach (var s in _hiddenWorkbook.GetSheets())
                             {
-                                ITVZEYH9Kr4.Add(s);
+                                _worksheetNames.Add(s);
                             }
                         }
                         catch (Exception ex)
@@ -91,11 +91,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         }
                     }
 
-                    SetValueWorksheetComboBox_(l9NZEVU2kbK);
+                    SetValueWorksheetComboBox_(_sheetName);
                 }
                 else
                 {
-                    ibEZE3m5MdJ = false;
+                    worksheetsUpdated = false;
                 }
             }
         }
@@ -117,11 +117,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             if (WorksheetComboBox_T.SelectedItem != null)
             {
-                test.SetValue(lHtZETwaybu, WorksheetComboBox_T.SelectedItem);
+                test.SetValue(WorksheetComboBox_T, WorksheetComboBox_T.SelectedItem);
             }
             else
             {
-                test.SetValue(lHtZETwaybu, string.Empty);
+                test.SetValue(WorksheetComboBox_T, string.Empty);
             }
 
             WorksheetComboBox_T.UpdateBackColor();
@@ -130,25 +130,25 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void UpdateDefaultButton()
         {
-            SetEnabled(SelectWorkbookButton_T, rFyZEWWQLc9.Checked);
-            SetEnabled(WorkbookFileTextBox_T, rFyZEWWQLc9.Checked);
+            SetEnabled(SelectWorkbookButton_T, WorkbookOtherRadioButton_T.Checked);
+            SetEnabled(WorkbookFileTextBox_T, WorkbookOtherRadioButton_T.Checked);
             // The current worksheet only exists in the current workbook, so choosing another
             // workbook forces the other-worksheet option and stores that choice.
             SetEnabled(WorksheetCurrentRadioButton_T, !WorkbookOtherRadioButton_T.Checked);
             if (WorkbookOtherRadioButton_T.Checked)
             {
                 WorksheetOtherRadioButton_T.Checked = true;
-                test.SetValue(atqZE4OxrEN, WorksheetOtherRadioButton_T.Checked);
+                test.SetValue(WorksheetOtherRadioButton_T, WorksheetOtherRadioButton_T.Checked);
             }
 
             SetEnabled(WorksheetComboBox_T, WorksheetOtherRadioButton_T.Checked);
 
-            SetVisible(panel2, InOZE78Yd84.Checked);
-            SetVisible(HteZE60kfE5, InOZE78Yd84.Checked);
-            SetVisible(RBJZEPILkfj, CSVRadioButton_T.Checked);
-            SetVisible(areZEfLxJHU, ki2ZECCuRdF.Checked);
+            SetVisible(panel2, excelRadioButton.Checked);
+            SetVisible(worksheetPanel, excelRadioButton.Checked);
+            SetVisible(panel3, CSVRadioButton_T.Checked);
+            SetVisible(importWizardPanel, importWizardRadioButton.Checked);
 
-            if (HteZE60kfE5.Visible) UpdateStatusPrepareButton();
+            if (worksheetPanel.Visible) UpdateStatusPrepareButton();
             UpdateColorPrepareButton(true);
         }
 
@@ -162,7 +162,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 if (CSVRadioButton_T.Checked)
                     SetEnabled(PrepareButton_T,
                         FilenameTextBox_T.BackColor != OwnColors.InvalidValue);
-                else if (InOZE78Yd84.Checked)
+                else if (excelRadioButton.Checked)
                 {
                     // With another worksheet chosen, Prepare needs a selected sheet that is not
                     // marked invalid.
@@ -181,7 +181,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             // The flag is set before the panels update so the sheet list is not reloaded while
             // they change; UpdateWorksheet(true) still reloads it.
-            ibEZE3m5MdJ = true;
+            worksheetsUpdated = true;
             UpdateCSVPanel(false);
             UpdateWBPanel(true);
             UpdateFormIWPanel(false);
@@ -197,33 +197,33 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             }
             else if (IsExcel)
             {
-                if (Utils.ToBoolean(test.GetValue(rFyZEWWQLc9)))
-                    AuditLog(rFyZEWWQLc9, GetTextValueControl(VdKZEpgLgRV, null, false, false, ""),
+                if (Utils.ToBoolean(test.GetValue(WorkbookOtherRadioButton_T)))
+                    AuditLog(WorkbookOtherRadioButton_T, GetTextValueControl(WorkbookFileTextBox_T, null, false, false, ""),
                         DelimiterLogEnum.CR, this);
-                if (Utils.ToBoolean(test.GetValue(atqZE4OxrEN)))
-                    AuditLog(atqZE4OxrEN, test.GetValue(lHtZETwaybu), DelimiterLogEnum.CR, this);
+                if (Utils.ToBoolean(test.GetValue(WorksheetOtherRadioButton_T)))
+                    AuditLog(WorksheetOtherRadioButton_T, test.GetValue(WorksheetComboBox_T), DelimiterLogEnum.CR, this);
             }
             else if (IsImportWizard)
             {
-                AuditLog(xS6ZEitnkBr, GetTextValueControl(NWcZEdMSEeS, null, false, false, ""),
+                AuditLog(templateFileLabel, GetTextValueControl(iwTemplateFileTextBox, null, false, false, ""),
                     DelimiterLogEnum.CR, null);
-                AuditLog(dliZE5HLfQ6, GetTextValueControl(vwCZEODTJRN, null, false, false, ""),
+                AuditLog(dataFileLabel, GetTextValueControl(iwDataFileTextBox, null, false, false, ""),
                     DelimiterLogEnum.CR, null);
-                AuditLog(EqFZE9Xwo2s, GetTextValueControl(hu2ZEXierVY, typeof(SourceFileType), false, false, ""),
+                AuditLog(fileTypeLabel, GetTextValueControl(IWFileTypeComboBox_T, typeof(SourceFileType), false, false, ""),
                     DelimiterLogEnum.CR, null);
 
                 // Input type 2 logs its own stored value; any other type logs the encoding name
                 // instead.
-                if (Utils.ToInt(test.GetValue(hu2ZEXierVY)) == 2)
-                    AuditLog(lWkZEbstYBP, test.GetValue(Y2aZEJ2IXwF), DelimiterLogEnum.CR, null);
+                if (Utils.ToInt(test.GetValue(IWFileTypeComboBox_T)) == 2)
+                    AuditLog(sheetLabel, test.GetValue(iwSheetComboBox), DelimiterLogEnum.CR, null);
                 else
-                    AuditLog(qBwZEMIpR67,
+                    AuditLog(IWFileSetButton_T,
                         MessagesRes.CurrentWorksheetTest_Encoding,
                         Utils.GetEnumDescription((EncodingEnum)Utils.ToInt(test.GetValue(config.Encoding))),
                         DelimiterLogEnum.CR, "");
             }
 
-            if (!frXZIPL11gy)
+            if (!report)
             {
                 AuditLog(null, MessagesRes.CurrentWorksheetTest_notbeRrefreshed, DelimiterLogEnum.CR, null);
             }

@@ -28,11 +28,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void Reset()
 		{
-			if (AGXZExi2NUN != null)
+			if (_hiddenWorkbook != null)
 			{
-				AGXZExi2NUN.Dispose();
+				_hiddenWorkbook.Dispose();
 			}
-			AGXZExi2NUN = null;
+			_hiddenWorkbook = null;
 			if (importModel != null)
 			{
 				importModel.Dispose();
@@ -55,7 +55,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 		public void UpdateImportModel()
 		{
 			importModel.EncodingCustom = (EncodingEnum)Utils.ToInt(test.GetValue(SuperModules.ViewModels.SQLite.config.Encoding));
-			importModel.SetSourceFile(test.GetValue(vwCZEODTJRN), (SourceFileType)hu2ZEXierVY.SelectedValue);
+			importModel.SetSourceFile(test.GetValue(iwDataFileTextBox), (SourceFileType)IWFileTypeComboBox_T.SelectedValue);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -66,7 +66,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 				try
 				{
 					base.TopMost = false;
-					TmSZEu42dLD = true;
+					_isPreviewed = true;
 					using (NativeWindowsChanges nativeWindowsChanges = new NativeWindowsChanges())
 					{
 						if (!importModel.OpenIWModel(test, false))
@@ -115,30 +115,30 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 					{
 						return;
 					}
-					NWcZEdMSEeS.Text = openFileDialog.FileName;
+					iwTemplateFileTextBox.Text = openFileDialog.FileName;
 					if (File.Exists(importModel.SourceFile))
 					{
-						if (vwCZEODTJRN.Text.Length > 0)
+						if (iwDataFileTextBox.Text.Length > 0)
 						{
 							importModel.IsChanged = true;
 							UpdateFormIWPanel(true);
 						}
 						else
 						{
-							test.SetValue(Y2aZEJ2IXwF, importModel.SourceSheetName);
+							test.SetValue(iwSheetComboBox, importModel.SourceSheetName);
 							test.SetValue(SuperModules.ViewModels.SQLite.config.Encoding, Utils.ToString((int)importModel.EncodingCustom));
-							hu2ZEXierVY.SelectedValue = (int)importModel.SourceType;
-							vwCZEODTJRN.Text = importModel.SourceFile;
+							IWFileTypeComboBox_T.SelectedValue = (int)importModel.SourceType;
+							iwDataFileTextBox.Text = importModel.SourceFile;
 						}
-						importModel.SetSourceFile(vwCZEODTJRN.Text);
+						importModel.SetSourceFile(iwDataFileTextBox.Text);
 					}
 					else
 					{
-						if (hu2ZEXierVY.SelectedIndex == 0)
+						if (IWFileTypeComboBox_T.SelectedIndex == 0)
 						{
 							UpdateFormIWPanel(true);
 						}
-						hu2ZEXierVY.SelectedIndex = 0;
+						IWFileTypeComboBox_T.SelectedIndex = 0;
 					}
 				}
 			}
@@ -164,7 +164,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 					{
 						SetStep(MessagesRes.ProgressForm_OpeningSourceDataFile, true);
 						this.UseWaitCursor = true;
-						vwCZEODTJRN.Text = openFileDialog.FileName;
+						iwDataFileTextBox.Text = openFileDialog.FileName;
 					}
 				}
 			}
@@ -196,31 +196,31 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 			}
 			using (DrawingChanges drawingChanges = new DrawingChanges(this))
 			{
-				SetEnabled(U6KZEgpJY4g, true);
+				SetEnabled(importWizardPanel, true);
 				bool flag = true;
-				if (!File.Exists(NWcZEdMSEeS.Text))
+				if (!File.Exists(iwTemplateFileTextBox.Text))
 				{
-					NWcZEdMSEeS.BackColor = OwnColors.InvalidValue;
+					iwTemplateFileTextBox.BackColor = OwnColors.InvalidValue;
 					flag = false;
 				}
-				if (!File.Exists(vwCZEODTJRN.Text))
+				if (!File.Exists(iwDataFileTextBox.Text))
 				{
-					vwCZEODTJRN.BackColor = OwnColors.InvalidValue;
+					iwDataFileTextBox.BackColor = OwnColors.InvalidValue;
 					flag = false;
 				}
 				if (flag)
 				{
-					importModel.SetSourceFile(vwCZEODTJRN.Text, (SourceFileType)Utils.ToInt(test.GetValue(hu2ZEXierVY)));
+					importModel.SetSourceFile(iwDataFileTextBox.Text, (SourceFileType)Utils.ToInt(test.GetValue(IWFileTypeComboBox_T)));
 				}
-				SetEnabled(IWPreviewButton_T, vwCZEODTJRN.BackColor != OwnColors.InvalidValue && NWcZEdMSEeS.BackColor != OwnColors.InvalidValue);
+				SetEnabled(IWPreviewButton_T, iwDataFileTextBox.BackColor != OwnColors.InvalidValue && iwTemplateFileTextBox.BackColor != OwnColors.InvalidValue);
 				if (!module_.IsDesignMode)
 				{
-					SetEnabled(PrepareButton_T, vwCZEODTJRN.BackColor != OwnColors.InvalidValue && NWcZEdMSEeS.BackColor != OwnColors.InvalidValue);
+					SetEnabled(PrepareButton_T, iwDataFileTextBox.BackColor != OwnColors.InvalidValue && iwTemplateFileTextBox.BackColor != OwnColors.InvalidValue);
 				}
-				if ((SourceFileType)hu2ZEXierVY.SelectedValue == SourceFileType.Excel)
+				if ((SourceFileType)IWFileTypeComboBox_T.SelectedValue == SourceFileType.Excel)
 				{
-					string text2 = test.GetValue(Y2aZEJ2IXwF);
-					if (!uomZELTBWFy.Equals(test.GetValue(vwCZEODTJRN)))
+					string text2 = test.GetValue(iwSheetComboBox);
+					if (!_dataFileName.Equals(test.GetValue(iwDataFileTextBox)))
 					{
 						using (ProgressFactory progressFactory = progress_ = new ProgressFactory(BaseForm.model_, false, true))
 						{
@@ -230,31 +230,31 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 								{
 									progress_.SetStep(MessagesRes.ProgressForm_OpenFile, progress_.caller, true);
 									importModel.SourceSheetName = text2;
-									AGXZExi2NUN.Open(test);
-									using (new EventSuppressor(Y2aZEJ2IXwF))
+									_hiddenWorkbook.Open(test);
+									using (new EventSuppressor(iwSheetComboBox))
 									{
-										Y2aZEJ2IXwF.Items.Clear();
-										O2GZIChYFwR.Clear();
-										if (AGXZExi2NUN.ActiveWorkbook != null)
+										iwSheetComboBox.Items.Clear();
+										_sheets.Clear();
+										if (_hiddenWorkbook.ActiveWorkbook != null)
 										{
-											for (int i = 1; i <= AGXZExi2NUN.ActiveWorkbook.Worksheets.Count; i++)
+											for (int i = 1; i <= _hiddenWorkbook.ActiveWorkbook.Worksheets.Count; i++)
 											{
-												Y2aZEJ2IXwF.Items.Add(((Worksheet)AGXZExi2NUN.ActiveWorkbook.Worksheets[i]).Name);
-												if (!TeamMateVSTO.Model.SheetHelper.IsEmptyWorksheet((Worksheet)AGXZExi2NUN.ActiveWorkbook.Worksheets[i]))
+												iwSheetComboBox.Items.Add(((Worksheet)_hiddenWorkbook.ActiveWorkbook.Worksheets[i]).Name);
+												if (!TeamMateVSTO.Model.SheetHelper.IsEmptyWorksheet((Worksheet)_hiddenWorkbook.ActiveWorkbook.Worksheets[i]))
 												{
-													O2GZIChYFwR.Add(((Worksheet)AGXZExi2NUN.ActiveWorkbook.Worksheets[i]).Name);
+													_sheets.Add(((Worksheet)_hiddenWorkbook.ActiveWorkbook.Worksheets[i]).Name);
 												}
 											}
 										}
-										test.SetObjectValue(SuperModules.ViewModels.SQLite.config.SheetsIW, O2GZIChYFwR);
+										test.SetObjectValue(SuperModules.ViewModels.SQLite.config.SheetsIW, _sheets);
 									}
-									using (new EventSuppressor(Y2aZEJ2IXwF))
+									using (new EventSuppressor(iwSheetComboBox))
 									{
-										Y2aZEJ2IXwF.SelectedItem = text2;
-										if (string.IsNullOrEmpty(Utils.ToString(Y2aZEJ2IXwF.SelectedItem)))
+										iwSheetComboBox.SelectedItem = text2;
+										if (string.IsNullOrEmpty(Utils.ToString(iwSheetComboBox.SelectedItem)))
 										{
-											Y2aZEJ2IXwF.SelectedIndex = 0;
-											test.SetValue(Y2aZEJ2IXwF, Y2aZEJ2IXwF.SelectedItem);
+											iwSheetComboBox.SelectedIndex = 0;
+											test.SetValue(iwSheetComboBox, iwSheetComboBox.SelectedItem);
 										}
 										SheetComboBox_SelectedIndexChanged(null, null);
 									}
@@ -265,12 +265,12 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 							}
 						}
 					}
-					SetVisible(Y2aZEJ2IXwF, true);
-					SetVisible(lWkZEbstYBP, true);
+					SetVisible(iwSheetComboBox, true);
+					SetVisible(sheetLabel, true);
 					return;
 				}
-				SetVisible(Y2aZEJ2IXwF, false);
-				SetVisible(lWkZEbstYBP, false);
+				SetVisible(iwSheetComboBox, false);
+				SetVisible(sheetLabel, false);
 			}
 		}
 
@@ -279,16 +279,16 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 		{
 			if (!module_.IsDesignMode && sender != null)
 			{
-				Y2aZEJ2IXwF.SetWildcard(false, false);
+				iwSheetComboBox.SetWildcard(false, false);
 			}
-			importModel.SourceSheetName = Utils.ToString(Y2aZEJ2IXwF.SelectedItem);
-			if (O2GZIChYFwR.Contains(importModel.SourceSheetName))
+			importModel.SourceSheetName = Utils.ToString(iwSheetComboBox.SelectedItem);
+			if (_sheets.Contains(importModel.SourceSheetName))
 			{
-				Y2aZEJ2IXwF.BackColor = Y2aZEJ2IXwF.ValidColor;
+				iwSheetComboBox.BackColor = iwSheetComboBox.ValidColor;
 				return;
 			}
 			TeamMateVSTO.Model.ViewsHelper.ShowMessage(MessagesRes.ImportWizard_SelectedSheetIsBlank);
-			Y2aZEJ2IXwF.BackColor = OwnColors.InvalidValue;
+			iwSheetComboBox.BackColor = OwnColors.InvalidValue;
 		}
 	}
 }

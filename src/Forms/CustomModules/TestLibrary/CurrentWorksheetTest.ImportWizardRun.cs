@@ -33,7 +33,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
         public void PrepareImportWizardRun()
         {
-            test.SourceData.FileNameSource = Utils.ToString(test.GetValue(ut0ZErBxRQA));
+            test.SourceData.FileNameSource = Utils.ToString(test.GetValue(FilenameTextBox_T));
             test.SourceData.TypeSource = TypeSourceEnum.CVS;
             module_.GetDestinationData(test).Workbook = module_.ResultWorkbook;
 
@@ -59,10 +59,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 test.DestinationData.CountRows = 0;
             }
 
-            R8EZEnEgPMd = GetActiveOutputColumns2;
+            _customColumns = GetActiveOutputColumns2;
             // LastCol must be set before the inserter is initialised with these columns in
             // SaveThreadData.
-            module_.GetDestinationData(test).LastCol = R8EZEnEgPMd.Count; // Enables adaptation to column imports
+            module_.GetDestinationData(test).LastCol = _customColumns.Count; // Enables adaptation to column imports
 
             if (Cancel(false, true)) return;
             
@@ -79,7 +79,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             module_.GetSourceData(test).FileNameSource = this.importModel.SourceFile;
 
-            if (he3ZE81jcFV)
+            if (tooManyRows)
             {
                 test.SourceData.CountRows = 0;
                 test.DestinationData.CountRows = 0;
@@ -116,7 +116,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // flag; later ones reuse it.
             module_.IsFirstSource = false;
 
-            incerter.Init(R8EZEnEgPMd, module_.GetDestinationData(test).CountRows);
+            incerter.Init(_customColumns, module_.GetDestinationData(test).CountRows);
 
             if (!BaseForm.model_.MSI)
             {
@@ -135,13 +135,13 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 // The reader thread enqueues a null item as the end-of-data marker, so a dequeued
                 // null means no more rows will come; the count is read under the same lock so the
                 // wait below only happens when the queue was empty.
-                lock (NHYZEEHOKvX)
+                lock (_pendingLock)
                 {
-                    fieldsCount = yPNZEIhgwfW.Count;
+                    fieldsCount = _pendingItems.Count;
 
-                    if (yPNZEIhgwfW.Count > 0)
+                    if (_pendingItems.Count > 0)
                     {
-                        fieldValues = yPNZEIhgwfW.Dequeue();
+                        fieldValues = _pendingItems.Dequeue();
                         thereAreNoMoreRows = fieldValues == null;
                     }
                 }
@@ -152,7 +152,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 {
                     // Blocks until the reader thread signals new data, so the loop does not spin
                     // while the queue is empty.
-                    iKDZE1dHr5f.WaitOne();
+                    _waitHandle.WaitOne();
                 }
 
                 // Cancel is checked only every 45000 rows, so a cancel request can go unnoticed
@@ -168,7 +168,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 if (fieldValues == null) continue;
 
                 i = 1;
-                foreach (CustomColumn cc in this.R8EZEnEgPMd)
+                foreach (CustomColumn cc in this._customColumns)
                 {
                     // Columns with a negative index are skipped without advancing i, so
                     // destination columns stay contiguous.
@@ -230,7 +230,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             incerter.Dispose();
 
-            if (he3ZE81jcFV)
+            if (tooManyRows)
             {
                 ViewsHelper.ShowMessage(MessagesRes.CurrentWorksheetTest_SaveThreadData_More1m);
             }
@@ -257,19 +257,19 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // counts are then stored as zero and a message is shown.
             if (importModel.RunParse(null, true, putIch) == null)
             {
-                lock (NHYZEEHOKvX)
+                lock (_pendingLock)
                 {
-                    he3ZE81jcFV = true;
+                    tooManyRows = true;
                 }
             }
 
             // The end marker is always enqueued, even when parsing fails, so the consumer loop in
             // SaveThreadData can finish.
-            lock (NHYZEEHOKvX)
+            lock (_pendingLock)
             {
-                yPNZEIhgwfW.Enqueue(null);
+                _pendingItems.Enqueue(null);
 
-                CurrentWorksheetTest.iKDZE1dHr5f.Set();
+                CurrentWorksheetTest._waitHandle.Set();
             }
         }
 

@@ -24,8 +24,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             // The option flags are read from the stored test values, not the radio buttons, so the
             // dialog chosen follows the saved test settings.
-            bool IsWorkbookCSVRecCurrentRadioButton = test.GetValue(WE4ZEAL5yLT).ToDouble() > 0;
-            bool IsExcelRecCurrentRadioButton = test.GetValue(InOZE78Yd84).ToDouble() > 0;
+            bool IsWorkbookCSVRecCurrentRadioButton = test.GetValue(currentWorkbookRadioButton).ToDouble() > 0;
+            bool IsExcelRecCurrentRadioButton = test.GetValue(excelRadioButton).ToDouble() > 0;
 
             if (IsExcelRecCurrentRadioButton)
             {
@@ -78,8 +78,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public bool AutoGenerateMatchingColumns()
         {
             bool result = true;
-            bool IsWorkbookCSVRecCurrentRadioButton = test.GetValue(WE4ZEAL5yLT).ToDouble() > 0;
-            bool IsExcelRecCurrentRadioButton = test.GetValue(InOZE78Yd84).ToDouble() > 0;
+            bool IsWorkbookCSVRecCurrentRadioButton = test.GetValue(currentWorkbookRadioButton).ToDouble() > 0;
+            bool IsExcelRecCurrentRadioButton = test.GetValue(excelRadioButton).ToDouble() > 0;
 
             // Neither the worksheet option nor the CSV option is set, so the source is the
             // other-workbook model. Matching there goes by field name alone, with no type check.
@@ -114,7 +114,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             if (IsExcelRecCurrentRadioButton)
             {
-                test.ColumnsWorksheet = AGXZExi2NUN.GetColumns(true);
+                test.ColumnsWorksheet = _hiddenWorkbook.GetColumns(true);
             }
             else if (IsWorkbookCSVRecCurrentRadioButton)
             {
@@ -189,7 +189,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 }
                 if (Enabled)
                 {
-                    if (CSVRadioButton_T.Checked || ki2ZECCuRdF.Checked)
+                    if (CSVRadioButton_T.Checked || importWizardRadioButton.Checked)
                     {
                         bool isRequired = false;
                         bool isOptional = false;
@@ -210,7 +210,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                             foreach (CustomColumn item in list)
                             {
                                 bool IsSetColumn = !string.IsNullOrEmpty(item.ColumnName);
-                                if (ki2ZECCuRdF.Checked)
+                                if (importWizardRadioButton.Checked)
                                 {
                                     // For the workbook source, a column counts as set only when
                                     // its index is above 0. For CSV, a non-empty column name is
@@ -260,7 +260,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                             }
                         }
                     } 
-                    else if (InOZE78Yd84.Checked)
+                    else if (excelRadioButton.Checked)
                     {
                         if (module_.IsDesignMode)
                         {
@@ -349,15 +349,15 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                     DelimitedSetting setting = GetDelimitedSetting(); 
                     Encoding encoding = Utils.GetEncoding(setting.Encoding);
-                    string filenameCsv = test.GetValue(ut0ZErBxRQA);
+                    string filenameCsv = test.GetValue(FilenameTextBox_T);
                     if (File.Exists(filenameCsv))
                     {
                         object[] dataCSV = new object[1];
                         using (StreamReader streamReader = new StreamReader(filenameCsv, encoding))
                         {
                             int row = 0;
-                            string delimiter = I1WZIOcnIi6[setting.Delimiter];
-                            string textQualifier = OTnZIMQMee0[setting.Qualifier];
+                            string delimiter = _delimiters[setting.Delimiter];
+                            string textQualifier = _textQualifiers[setting.Qualifier];
                             while (true)
                             {
                                 string str = streamReader.ReadLine();

@@ -69,7 +69,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                 importModel.ReadMarkerRows(true);
 
-                switch ((SourceFileType)Utils.ToInt(test.GetValue(hu2ZEXierVY)))
+                switch ((SourceFileType)Utils.ToInt(test.GetValue(IWFileTypeComboBox_T)))
                 {
                     case SourceFileType.Excel:
                         // Excel estimate: parsed rows plus one, scaled by total lines over preview
@@ -128,15 +128,15 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             if (IsCSV)
             {
-                string file = test.GetValue(ut0ZErBxRQA);
+                string file = test.GetValue(FilenameTextBox_T);
                 if (File.Exists(file))
                 {
                     // Lines are recounted only when the file hash differs from the stored one.
                     string hash = Utils.GetHashCodeFile(file);
 
-                    if (hash != dLjZIf2fbUp)
+                    if (hash != sourceFileHash)
                     {
-                        dLjZIf2fbUp = hash;
+                        sourceFileHash = hash;
                         int count = File.ReadAllLines(file).Length;
                         // An empty file is treated as one line so the record count becomes zero,
                         // not minus one.
@@ -190,8 +190,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
         public override void UpdateToolTip(ToolTip tp)
         {
-            tp.SetToolTip(qBwZEMIpR67, MessagesRes.CurrentWorksheetTest_UpdateToolTip_File_settings);
-            tp.SetToolTip(Et4ZEeqNQhZ, MessagesRes.CurrentWorksheetTest_UpdateToolTip_Preview);
+            tp.SetToolTip(IWFileSetButton_T, MessagesRes.CurrentWorksheetTest_UpdateToolTip_File_settings);
+            tp.SetToolTip(IWPreviewButton_T, MessagesRes.CurrentWorksheetTest_UpdateToolTip_Preview);
         }
 
         #region Код, автоматически созданный конструктором форм Windows
@@ -202,9 +202,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// <param name="disposing">истинно, если управляемый ресурс должен быть удален; иначе ложно.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (XfOZESYkoqj != null))
+            if (disposing && (components != null))
             {
-                XfOZESYkoqj.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

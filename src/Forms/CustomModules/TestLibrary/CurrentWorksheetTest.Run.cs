@@ -51,9 +51,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             {
                 range = (Range)ActiveSheet.Range[rangeName, Type.Missing];
             }
-            else if (!string.IsNullOrEmpty(w4nZEhj6FyX))
+            else if (!string.IsNullOrEmpty(sourceRangeAddress))
             {
-                range = (Range)ActiveSheet.Range[w4nZEhj6FyX, Type.Missing];
+                range = (Range)ActiveSheet.Range[sourceRangeAddress, Type.Missing];
             }
             else
             {
@@ -91,7 +91,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        w4nZEhj6FyX = BaseForm.GetAddress(range);
+                        sourceRangeAddress = BaseForm.GetAddress(range);
                     }
                 }
             }
@@ -122,8 +122,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         private void ReadValues()
         {
             DelimitedSetting delimitedSetting = GetDelimitedSetting();
-            string delimiter = I1WZIOcnIi6[delimitedSetting.Delimiter];
-            string qualifier = OTnZIMQMee0[delimitedSetting.Qualifier];
+            string delimiter = _delimiters[delimitedSetting.Delimiter];
+            string qualifier = _textQualifiers[delimitedSetting.Qualifier];
             int i = 0;
             // The two separators swap together. With the Dot setting, "1,234.5" drops "," and
             // keeps "." as the decimal point; otherwise "1.234,5" drops "." and treats "," as the
@@ -156,7 +156,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     string[] lines = Utils.SplitQuoted2(inputLine, delimiter[0], (0 < qualifier.Length) ?
                          qualifier[0] : '\0');
                     package = new object[lines.Length];
-                    foreach (CustomColumn col in R8EZEnEgPMd)
+                    foreach (CustomColumn col in _customColumns)
                     {
                         if (0 > col.ColumnIndex)
                         {
@@ -241,13 +241,13 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     int queueCount;
                     // The queue is shared with the consumer thread, so enqueue and count are read
                     // under the same lock.
-                    lock (NHYZEEHOKvX)
+                    lock (_pendingLock)
                     {
-                        yPNZEIhgwfW.Enqueue(package);
-                        queueCount = yPNZEIhgwfW.Count;
+                        _pendingItems.Enqueue(package);
+                        queueCount = _pendingItems.Count;
                     }
                     // The event wakes the consumer after each row is queued.
-                    iKDZE1dHr5f.Set();
+                    _waitHandle.Set();
                     // Once 800000 rows are waiting, the reader pauses a second per row so the
                     // consumer can drain the queue and memory stays bounded.
                     if (queueCount >= 800000)
@@ -257,10 +257,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 }
                 // A null row is the end-of-input marker; it is queued and signalled even when the
                 // file had only a header.
-                lock (NHYZEEHOKvX)
+                lock (_pendingLock)
                 {
-                    yPNZEIhgwfW.Enqueue(null);
-                    iKDZE1dHr5f.Set();
+                    _pendingItems.Enqueue(null);
+                    _waitHandle.Set();
                 }
             }
         }

@@ -26,14 +26,14 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             }
 
             bool isValid = true;
-            if (!HteZE60kfE5.Visible)
+            if (!worksheetPanel.Visible)
             {
                 return;
             }
 
-            // The browse button and the path box are usable only while rFyZEWWQLc9 is checked;
+            // The browse button and the path box are usable only while WorkbookOtherRadioButton_T is checked;
             // this runs before validation, so it applies even when the file later proves invalid.
-            SelectWorkbookButton_T.Enabled = WorkbookFileTextBox_T.Enabled = rFyZEWWQLc9.Checked;
+            SelectWorkbookButton_T.Enabled = WorkbookFileTextBox_T.Enabled = WorkbookOtherRadioButton_T.Checked;
             this.WorkbookFileTextBox_T.UpdateStatus(false);
 
             if (WorkbookOtherRadioButton_T.Checked)
@@ -61,7 +61,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     this.WorkbookFileTextBox_T.BackColor = OwnColors.InvalidValue;
                     // The worksheet list is emptied so sheet names from a previous valid workbook
                     // are not offered for an invalid one.
-                    this.ITVZEYH9Kr4.Clear();
+                    this._worksheetNames.Clear();
                     this.WorksheetComboBox_T.BackColor = OwnColors.InvalidValue;
                 }
             }
@@ -70,8 +70,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // refresh also runs for the current-workbook choice.
             if (isValid)
             {
-                this.ibEZE3m5MdJ = false;
-                this.m9YZEoL6X31 = true;
+                this.worksheetsUpdated = false;
+                this.needClearColumns = true;
                 this.UpdateWorksheet(force);
             }
 
@@ -147,7 +147,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             using (progress_)
             {
-                this.m9YZEoL6X31 = true;
+                this.needClearColumns = true;
                 this.ClearColumnWorksheet();
                 this.UpdateWorksheet(false);
                 this.UpdateDefaultButton();
@@ -166,18 +166,18 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             using (progress_)
             {
                 this.ClearColumnWorksheet();
-                this.ibEZE3m5MdJ = false;
+                this.worksheetsUpdated = false;
                 this.UpdateWBPanel(false);
             }
         }
 
         /// <summary>
-        /// Sets m9YZEoL6X31 so a later ClearFields also clears the columns, then empties the stored
+        /// Sets needClearColumns so a later ClearFields also clears the columns, then empties the stored
         /// worksheet columns.
         /// </summary>
         private void ClearColumnWorksheet()
         {
-            this.m9YZEoL6X31 = true;
+            this.needClearColumns = true;
             this.test.ColumnsWorksheet.Clear();
             this.UpdateDefaultButton();
         }
@@ -197,7 +197,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             // The stored value is set before the text box so the rule step below works with the
             // new path.
-            this.test.SetValue(VdKZEpgLgRV, ofd.FileName);
+            this.test.SetValue(WorkbookFileTextBox_T, ofd.FileName);
             this.WorkbookFileTextBox_T.Text = ofd.FileName;
             this.ApplyRules(true, false, true);
         }
@@ -234,7 +234,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             using (progress_)
             {
-                this.m9YZEoL6X31 = true;
+                this.needClearColumns = true;
                 this.ClearFields(false);
                 this.UpdateDefaultButton();
                 // Rules update values only outside design mode; the panel chosen afterwards is
@@ -245,7 +245,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 {
                     this.UpdateCSVPanel(true);
                 }
-                else if (this.InOZE78Yd84.Checked)
+                else if (this.excelRadioButton.Checked)
                 {
                     this.UpdateWBPanel(false);
                 }
@@ -291,19 +291,19 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             if (!module_.IsDesignMode)
             {
                 this.test.SetValue(config.CountRows, "");
-                this.he3ZE81jcFV = false;
+                this.tooManyRows = false;
                 this.IsCheckedPDF = false;
-                this.dLjZIf2fbUp = string.Empty;
+                this.sourceFileHash = string.Empty;
             }
 
             // In design mode the pending column clear is dropped, so only force clears columns
             // there.
-            if (this.m9YZEoL6X31 && module_.IsDesignMode)
+            if (this.needClearColumns && module_.IsDesignMode)
             {
-                this.m9YZEoL6X31 = false;
+                this.needClearColumns = false;
             }
 
-            if (this.m9YZEoL6X31 || force)
+            if (this.needClearColumns || force)
             {
                 this.ClearColumns();
             }
@@ -325,7 +325,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                     if (IsCSV)
                     {
-                        ownTextBox = ut0ZErBxRQA;
+                        ownTextBox = FilenameTextBox_T;
                     }
 
                     // The import-wizard check comes last, so it wins when several conditions hold.
@@ -336,14 +336,14 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                     if (this.IsImportWizard)
                     {
-                        ownTextBox = vwCZEODTJRN;
+                        ownTextBox = iwDataFileTextBox;
                     }
 
                     if (ownTextBox != null)
                     {
                         ownTextBox.Text = rulesForm.GetFile();
                         this.test.SetValue(ownTextBox, ownTextBox.Text);
-                        uomZELTBWFy = "";
+                        _dataFileName = "";
                     }
                 }
 
@@ -353,12 +353,12 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                     if (IsExcel && !this.IsCurrentWorksheet)
                     {
-                        comboBox = lHtZETwaybu;
+                        comboBox = WorksheetComboBox_T;
                     }
 
                     if (this.IsImportWizard)
                     {
-                        comboBox = Y2aZEJ2IXwF;
+                        comboBox = iwSheetComboBox;
                     }
 
                     if (comboBox != null)
@@ -377,8 +377,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             if (applyWorkbook)
             {
-                vwCZEODTJRN.SetWildcard(rulesForm.IsActiveRuleWorkbook, module_.IsDesignMode);
-                ut0ZErBxRQA.SetWildcard(rulesForm.IsActiveRuleWorkbook, module_.IsDesignMode);
+                iwDataFileTextBox.SetWildcard(rulesForm.IsActiveRuleWorkbook, module_.IsDesignMode);
+                FilenameTextBox_T.SetWildcard(rulesForm.IsActiveRuleWorkbook, module_.IsDesignMode);
                 WorkbookFileTextBox_T.SetWildcard(rulesForm.IsActiveRuleWorkbook, module_.IsDesignMode);
             }
 
@@ -387,8 +387,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 return;
             }
 
-            Y2aZEJ2IXwF.SetWildcard(rulesForm.IsActiveRuleWorksheet, module_.IsDesignMode);
-            lHtZETwaybu.SetWildcard(rulesForm.IsActiveRuleWorksheet, module_.IsDesignMode);
+            iwSheetComboBox.SetWildcard(rulesForm.IsActiveRuleWorksheet, module_.IsDesignMode);
+            WorksheetComboBox_T.SetWildcard(rulesForm.IsActiveRuleWorksheet, module_.IsDesignMode);
         }
     }
 }

@@ -13,33 +13,33 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 		/// </summary>
 		static CurrentWorksheetTest()
 		{
-			iKDZE1dHr5f = new AutoResetEvent(false);
+			_waitHandle = new AutoResetEvent(false);
 		}
 
 		private void sourcefile_changed(object sender, EventArgs args)
 		{
 			// Re-entrancy guard: the control updates below can raise change events that would
 			// re-enter this handler.
-			if (sQnZIlQXXG1) return;
-			sQnZIlQXXG1 = true;
+			if (_isRefreshing) return;
+			_isRefreshing = true;
 			IsCheckedPDF = false;
 			if (!module_.IsDesignMode & sender != null)
 			{
-				vwCZEODTJRN.SetWildcard(false, false);
+				iwDataFileTextBox.SetWildcard(false, false);
 			}
 
 			if (IsImportWizard)
 			{
-				string absolutePathText = vwCZEODTJRN.Text;
+				string absolutePathText = iwDataFileTextBox.Text;
 				string extFile = Utils.GetExtFile(absolutePathText);
-				test.SetValue(vwCZEODTJRN, absolutePathText);
+				test.SetValue(iwDataFileTextBox, absolutePathText);
 				if (!lstExt.ContainsKey(extFile))
 				{
-					hu2ZEXierVY.SelectedIndex = 0;
+					IWFileTypeComboBox_T.SelectedIndex = 0;
 				}
 				else
 				{
-					hu2ZEXierVY.SelectedIndex = (int) lstExt[extFile];
+					IWFileTypeComboBox_T.SelectedIndex = (int) lstExt[extFile];
 				}
 
 				UpdateImportModel();
@@ -49,19 +49,19 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 				UpdateFormIWPanel(true);
 				ResetFields();
 				UpdateColorPrepareButton(false);
-				uomZELTBWFy = vwCZEODTJRN.Text;
+				_dataFileName = iwDataFileTextBox.Text;
 			}
 
-			sQnZIlQXXG1 = false;
+			_isRefreshing = false;
 		}
 
 		private void togglepdf(object sender, EventArgs args)
 		{
-			if (sQnZIlQXXG1)
+			if (_isRefreshing)
 			{
 				return;
 			}
-			sQnZIlQXXG1 = true;
+			_isRefreshing = true;
 			IsCheckedPDF = false;
 			if (IsImportWizard)
 			{
@@ -69,7 +69,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 				ResetFields();
 				UpdateColorPrepareButton(false);
 			}
-			sQnZIlQXXG1 = false;
+			_isRefreshing = false;
 		}
 
 		private void clearandtogglecsv(object sender, EventArgs args)
@@ -88,14 +88,14 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 		{
 			// The lock covers only the enqueue and count; the signal and throttle run after it is
 			// released.
-			object obj = NHYZEEHOKvX;
+			object obj = _pendingLock;
 			bool flag = false;
 			int result;
 			try
 			{
 				Monitor.Enter(obj, ref flag);
-				yPNZEIhgwfW.Enqueue(list);
-				result = yPNZEIhgwfW.Count;
+				_pendingItems.Enqueue(list);
+				result = _pendingItems.Count;
 			}
 			finally
 			{
@@ -104,7 +104,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 					Monitor.Exit(obj);
 				}
 			}
-			iKDZE1dHr5f.Set();
+			_waitHandle.Set();
 			// Once 600000 or more rows are queued, the producer pauses one second per call to let
 			// the consumer catch up.
 			if (result >= 600000)

@@ -100,54 +100,19 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         private OwnComboBox comboBox1;
         private OwnLabel label5;
         private OwnButton button7;
-        private HiddenWorkbook AGXZExi2NUN { get => _hiddenWorkbook; set => _hiddenWorkbook = value; }
-        private BindingList<string> ITVZEYH9Kr4 => _worksheetNames;
-        private List<string> O2GZIChYFwR => _sheets;
-        private object NHYZEEHOKvX => _pendingLock;
-        private ref Queue<object[]> yPNZEIhgwfW => ref _pendingItems;
-        private static EventWaitHandle iKDZE1dHr5f { get => _waitHandle; set => _waitHandle = value; }
-        private Dictionary<DelimiterEnum, string> I1WZIOcnIi6 => _delimiters;
-        private Dictionary<TextQuatiferEnum, string> OTnZIMQMee0 => _textQualifiers;
-        private List<CustomColumn> R8EZEnEgPMd { get => _customColumns; set => _customColumns = value; }
-        private AnyValuesCM wLIZEHy9fkk { get => _anyValues; set => _anyValues = value; }
-        private Excel.Worksheet Ge7ZE060vei => _activeSheet;
-        private IContainer XfOZESYkoqj => components;
-        private string l9NZEVU2kbK { get => _sheetName; set => _sheetName = value; }
-        private string uomZELTBWFy { get => _dataFileName; set => _dataFileName = value; }
-        private bool TmSZEu42dLD { get => _isPreviewed; set => _isPreviewed = value; }
-        private bool sQnZIlQXXG1 { get => _isRefreshing; set => _isRefreshing = value; }
-        private bool ibEZE3m5MdJ;
-        private bool m9YZEoL6X31;
-        private bool he3ZE81jcFV;
+        private bool worksheetsUpdated;
+        private bool needClearColumns;
+        private bool tooManyRows;
         /// <summary>False once a query refresh of the source failed.</summary>
         private bool report = true;
-        private bool frXZIPL11gy => report;
         /// <summary>Raised when a preview has counted the source's records.</summary>
         public EventHandler UpdateDBProperty;
-        private string dLjZIf2fbUp;
-        private string w4nZEhj6FyX;
-        private OwnRadioButton rFyZEWWQLc9 => WorkbookOtherRadioButton_T;
-        private OwnRadioButton atqZE4OxrEN => WorksheetOtherRadioButton_T;
-        private OwnRadioButton WE4ZEAL5yLT => currentWorkbookRadioButton;
-        private OwnRadioButton InOZE78Yd84 => excelRadioButton;
-        private OwnRadioButton ki2ZECCuRdF => importWizardRadioButton;
-        private OwnTextBox VdKZEpgLgRV => WorkbookFileTextBox_T;
-        private OwnTextBox ut0ZErBxRQA => FilenameTextBox_T;
-        private OwnTextBox vwCZEODTJRN => iwDataFileTextBox;
-        private OwnTextBox NWcZEdMSEeS => iwTemplateFileTextBox;
-        private OwnComboBox lHtZETwaybu => WorksheetComboBox_T;
-        private OwnComboBox Y2aZEJ2IXwF => iwSheetComboBox;
-        private OwnComboBox hu2ZEXierVY => IWFileTypeComboBox_T;
-        private OwnButton qBwZEMIpR67 => IWFileSetButton_T;
-        private OwnButton Et4ZEeqNQhZ => IWPreviewButton_T;
-        private Panel HteZE60kfE5 => worksheetPanel;
-        private Panel RBJZEPILkfj => panel3;
-        private Panel areZEfLxJHU => importWizardPanel;
-        private Panel U6KZEgpJY4g => importWizardPanel;
-        private OwnLabel xS6ZEitnkBr;
-        private OwnLabel dliZE5HLfQ6;
-        private OwnLabel EqFZE9Xwo2s;
-        private OwnLabel lWkZEbstYBP;
+        private string sourceFileHash;
+        private string sourceRangeAddress;
+        private OwnLabel templateFileLabel;
+        private OwnLabel dataFileLabel;
+        private OwnLabel fileTypeLabel;
+        private OwnLabel sheetLabel;
         /// <summary>The columns the source passes on, which the import fills.</summary>
         private List<CustomColumn> GetActiveOutputColumns2 => GetActiveOutputColumns(-1, true, false);
 

@@ -19,7 +19,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
         public void PrepareCSVRun()
         {
-            test.SourceData.FileNameSource = Utils.ToString(test.GetValue(ut0ZErBxRQA));
+            test.SourceData.FileNameSource = Utils.ToString(test.GetValue(FilenameTextBox_T));
             test.SourceData.TypeSource = TypeSourceEnum.CVS;
 
             module_.GetDestinationData(test).Workbook = module_.ResultWorkbook;
@@ -52,8 +52,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 UpdaterRecordCount();
             }
 
-            R8EZEnEgPMd = GetActiveOutputColumns2;
-            module_.GetDestinationData(test).LastCol = R8EZEnEgPMd.Count;
+            _customColumns = GetActiveOutputColumns2;
+            module_.GetDestinationData(test).LastCol = _customColumns.Count;
             if (Cancel(false, true))
             {
                 return;
@@ -61,10 +61,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             new System.Threading.Thread(ReadValues) { Priority = System.Threading.ThreadPriority.Highest }.Start();
 
-            using (wLIZEHy9fkk = new AnyValuesCM(module_.GetDestinationData(test), module_.IsFirstSource, true, 0, true, false))
+            using (_anyValues = new AnyValuesCM(module_.GetDestinationData(test), module_.IsFirstSource, true, 0, true, false))
             {
                 module_.IsFirstSource = false;
-                wLIZEHy9fkk.Init(R8EZEnEgPMd, test.SourceData.CountRows);
+                _anyValues.Init(_customColumns, test.SourceData.CountRows);
                 if (!model_.MSI)
                     CreateCredentials();
                 var pos = 1;
@@ -73,12 +73,12 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 {
                     object[] row = null;
                     var finished = false;
-                    lock (NHYZEEHOKvX)
+                    lock (_pendingLock)
                     {
-                        cntArray = yPNZEIhgwfW.Count;
+                        cntArray = _pendingItems.Count;
                         if (cntArray > 0)
                         {
-                            row = yPNZEIhgwfW.Dequeue();
+                            row = _pendingItems.Dequeue();
                             finished = row == null;
                         }
                     }
@@ -86,23 +86,23 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         break;
 
                     if (cntArray == 0)
-                        iKDZE1dHr5f.WaitOne();
+                        _waitHandle.WaitOne();
 
                     if (row != null)
                     {
                         var col = 1;
-                        foreach (var column in R8EZEnEgPMd)
+                        foreach (var column in _customColumns)
                         {
                             if (column.ColumnIndex < 0)
                                 continue;
                             if (row.Length > column.ColumnIndex)
-                                wLIZEHy9fkk[pos, col] = row[column.ColumnIndex];
+                                _anyValues[pos, col] = row[column.ColumnIndex];
                             col++;
                         }
                         row = null;
                         pos++;
                         CountResult++;
-                        wLIZEHy9fkk.AddRow();
+                        _anyValues.AddRow();
                     }
 
                     if (pos % 35000 == 0)
@@ -114,11 +114,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     }
                 }
 
-                lock (NHYZEEHOKvX)
+                lock (_pendingLock)
                 {
-                    yPNZEIhgwfW.Clear();
-                    Utils.Release(ref yPNZEIhgwfW);
-                    yPNZEIhgwfW = null;
+                    _pendingItems.Clear();
+                    Utils.Release(ref _pendingItems);
+                    _pendingItems = null;
                 }
 
                 if (Cancel(false, true))
@@ -160,10 +160,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         private void PreviewButtonTOnClick(object sender, EventArgs eventArgs)
         {
             var delimitedSetting = GetDelimitedSetting();
-            var fileName = Utils.ToString(test.GetValue(ut0ZErBxRQA));
+            var fileName = Utils.ToString(test.GetValue(FilenameTextBox_T));
             var settingForm = new PreviewCM2Form(fileName,
-                I1WZIOcnIi6[delimitedSetting.Delimiter],
-                OTnZIMQMee0[delimitedSetting.Qualifier],
+                _delimiters[delimitedSetting.Delimiter],
+                _textQualifiers[delimitedSetting.Qualifier],
                 Utils.GetEncoding(delimitedSetting.Encoding));
             if (!settingForm.Init(model_, true, true))
                 return;
@@ -182,7 +182,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             using (progress_ = new ProgressFactory(model_, true, true))
             {
                 progress_.SetStep(MessagesRes.CurrentWorksheetTest_DefineFields, this, true);
-                test.SetValue(ut0ZErBxRQA, ofd.FileName);
+                test.SetValue(FilenameTextBox_T, ofd.FileName);
                 UpdaterRecordCount();
                 if (FilenameTextBox_T.Text != ofd.FileName && !string.IsNullOrEmpty(ofd.FileName))
                 {
