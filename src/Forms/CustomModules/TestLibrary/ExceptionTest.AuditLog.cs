@@ -22,41 +22,41 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 			string action_MN = string.Empty;
 
             KeyValuePair<string, int> pair;
-            AuditLog(NRHZGEUCS26, GetTextValueControl(bfsZGuqnaqi), DelimiterLogEnum.Space);
+            AuditLog(selection1Label, GetTextValueControl(column1ComboBox), DelimiterLogEnum.Space);
             // The stored value is a combo index, mapped back to its caption through the pairs
             // built in UpdateList; an index with no pair yields a default pair whose Key is null,
             // which then matches none of the branches below and falls to the specific-value
             // branch.
-            int action1ComboBoxIdx = Utils.ToInt(test.GetValue(kabZGYVLj2j));
+            int action1ComboBoxIdx = Utils.ToInt(test.GetValue(action1ComboBox));
             // Lookup is by Value, so each index in the list must be unique or only the first
             // caption is logged.
-            pair = beKZG06VYR6.FirstOrDefault(item => item.Value == action1ComboBoxIdx);
+            pair = exceptionTypes.FirstOrDefault(item => item.Value == action1ComboBoxIdx);
             string action = pair.Key;
-            AuditLog(kabZGYVLj2j, string.Empty, action, DelimiterLogEnum.Space);
+            AuditLog(action1ComboBox, string.Empty, action, DelimiterLogEnum.Space);
             // Blank and NotBlank take no operand, so only an empty line is written for them.
             if (action == MessagesRes.ExceptionExtractionForm_Action_Blank || action == MessagesRes.ExceptionExtractionForm_Action_NotBlank)
             {
-                AuditLog(kabZGYVLj2j, string.Empty, string.Empty, DelimiterLogEnum.CR);
+                AuditLog(action1ComboBox, string.Empty, string.Empty, DelimiterLogEnum.CR);
             }
             else if (action == MessagesRes.ExceptionExtractionForm_Action_Is_between || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_between)
             {
-                // Row 0 of XZhZGx4Srkl holds the captions for the first target; column 0 and 1
+                // Row 0 of exceptionData holds the captions for the first target; column 0 and 1
                 // frame the between range, column 2 labels the single value.
-                action_T += string.Format("  - {0}: {1} {2}" + NewLine, XZhZGx4Srkl[0, 0], xrcZGtUIDbi.Text, XZhZGx4Srkl[0, 1]);
-                AuditLog(v2AZGTYeC5r, string.Empty, action_T, DelimiterLogEnum.CR);
+                action_T += string.Format("  - {0}: {1} {2}" + NewLine, exceptionData[0, 0], and1Label.Text, exceptionData[0, 1]);
+                AuditLog(inputValueTo1TextBox, string.Empty, action_T, DelimiterLogEnum.CR);
             }
             else
             {
-                if (GetBoolValueControl(PFLZGKEvHnd))
-                    action_T += string.Format("  - {0}: {1}" + NewLine, XZhZGx4Srkl[0, 2], PFLZGKEvHnd.Text);
-                else if (GetBoolValueControl(rq7ZGnqAXLk))
-                    action_T += string.Format("  - {0}: {1}" + NewLine, GetTextValueControl(n7sZG4m0BLs), test.GetText(rq7ZGnqAXLk));
+                if (GetBoolValueControl(values1RadioButton))
+                    action_T += string.Format("  - {0}: {1}" + NewLine, exceptionData[0, 2], values1RadioButton.Text);
+                else if (GetBoolValueControl(field1RadioButton))
+                    action_T += string.Format("  - {0}: {1}" + NewLine, GetTextValueControl(inputColumn1ComboBox), test.GetText(field1RadioButton));
                 else
                 {
-                    action_T += string.Format("  - {0}" + NewLine, brkZG1kgwit.Text);
+                    action_T += string.Format("  - {0}" + NewLine, date1RadioButton.Text);
                     // Each date group is logged on its own line as "name: d1, d2, ..."; a group
                     // with no dates logs the name followed by an empty list.
-                    foreach (KeyValuePair<IDateData, List<double>> dateData in KW1ZGvYPNqS.DateSearcher)
+                    foreach (KeyValuePair<IDateData, List<double>> dateData in column1SpeficDatesButton.DateSearcher)
                     {
                         string dates = string.Empty;
                         foreach (double date in dateData.Value)
@@ -70,24 +70,24 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         action_T += string.Format("  - {0}: {1}" + NewLine, dateData.Key.Name, dates);
                     }
                 }
-                AuditLog(PFLZGKEvHnd, string.Empty, action_T, DelimiterLogEnum.CR);
+                AuditLog(values1RadioButton, string.Empty, action_T, DelimiterLogEnum.CR);
             }
 
             // The second target is logged only when one of these two options is checked; otherwise
             // its whole block, including its action, is skipped.
-            if (GetBoolValueControl(pqmZGHvDqUy))
-                action_MN += string.Format("  - {0}" + NewLine, pqmZGHvDqUy.Text);
-            else if (GetBoolValueControl(fJyZGI36LG3))
-                action_MN += string.Format("  - {0}" + NewLine, fJyZGI36LG3.Text);
+            if (GetBoolValueControl(oneOr2RadioButton))
+                action_MN += string.Format("  - {0}" + NewLine, oneOr2RadioButton.Text);
+            else if (GetBoolValueControl(oneAnd2RadioButton))
+                action_MN += string.Format("  - {0}" + NewLine, oneAnd2RadioButton.Text);
             if (!string.IsNullOrEmpty(action_MN))
             {
                 // This reuses pair and action from the first target, so anything below that needs
                 // the first action must read it before this point.
-                int action2ComboBoxIdx = Utils.ToInt(test.GetValue(g6NZGpu5A6o));
-                pair = beKZG06VYR6.FirstOrDefault(item => item.Value == action2ComboBoxIdx);
+                int action2ComboBoxIdx = Utils.ToInt(test.GetValue(action2ComboBox));
+                pair = exceptionTypes.FirstOrDefault(item => item.Value == action2ComboBoxIdx);
                 action = pair.Key;
-                AuditLog(pqmZGHvDqUy, string.Empty, action_MN, DelimiterLogEnum.CR);
-                AuditLog(hmbZGyBtIiB, GetTextValueControl(X9NZG6pjpG7), DelimiterLogEnum.Space);
+                AuditLog(oneOr2RadioButton, string.Empty, action_MN, DelimiterLogEnum.CR);
+                AuditLog(selection2Label, GetTextValueControl(column2ComboBox), DelimiterLogEnum.Space);
                 AuditLog(action2ComboBox_T, string.Empty, action, DelimiterLogEnum.Space);
                 // Cleared so the operand text for the second target does not repeat the option
                 // line already logged.
@@ -96,21 +96,21 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 {
                     if (action == MessagesRes.ExceptionExtractionForm_Action_Is_between || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_between)
                     {
-                        // Row 1 of XZhZGx4Srkl holds the same captions as row 0, for the second
+                        // Row 1 of exceptionData holds the same captions as row 0, for the second
                         // target.
-                        action_MN += string.Format("  - {0}: {1} {2}" + NewLine, XZhZGx4Srkl[1, 0], fyNZGmHng71.Text, XZhZGx4Srkl[1, 1]);
-                        AuditLog(SZGZGrRt5bA, string.Empty, action_MN, DelimiterLogEnum.CR);
+                        action_MN += string.Format("  - {0}: {1} {2}" + NewLine, exceptionData[1, 0], and2Label.Text, exceptionData[1, 1]);
+                        AuditLog(inputValueTo2TextBox, string.Empty, action_MN, DelimiterLogEnum.CR);
                     }
                     else
                     {
-                        if (GetBoolValueControl(uZaZGWrs9lQ))
-                            action_MN += string.Format("  - {0}: {1}" + NewLine, XZhZGx4Srkl[1, 2], uZaZGWrs9lQ.Text);
-                        else if (GetBoolValueControl(CoXZGFlaAep))
-                            action_MN += string.Format("  - {0}: {1}" + NewLine, GetTextValueControl(p0XZGqJIBZn), test.GetText(CoXZGFlaAep));
+                        if (GetBoolValueControl(values2RadioButton))
+                            action_MN += string.Format("  - {0}: {1}" + NewLine, exceptionData[1, 2], values2RadioButton.Text);
+                        else if (GetBoolValueControl(field2RadioButton))
+                            action_MN += string.Format("  - {0}: {1}" + NewLine, GetTextValueControl(inputColumn2ComboBox), test.GetText(field2RadioButton));
                         else
                         {
-                            action_MN += string.Format("  - {0}" + NewLine, xmbZGwbCYmY.Text);
-                            foreach (KeyValuePair<IDateData, List<double>> dateData in DUXZGsZs8lh.DateSearcher)
+                            action_MN += string.Format("  - {0}" + NewLine, date2RadioButton.Text);
+                            foreach (KeyValuePair<IDateData, List<double>> dateData in column2SpeficDatesButton.DateSearcher)
                             {
                                 string dates = string.Empty;
                                 foreach (double date in dateData.Value)
@@ -122,14 +122,14 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                                 action_MN += string.Format("  - {0}: {1}" + NewLine, dateData.Key.Name, dates);
                             }
                         }
-                        AuditLog(uZaZGWrs9lQ, string.Empty, action_MN, DelimiterLogEnum.CR);
+                        AuditLog(values2RadioButton, string.Empty, action_MN, DelimiterLogEnum.CR);
                     }
                 }
             }
 
-            // The output type falls through the two checked tests to C8sZGjQvQ3p, so that option
+            // The output type falls through the two checked tests to noneRadioButton, so that option
             // is logged whenever neither of the others is checked.
-            AuditLog(fBXZGei1KHw, TeamMateVSTO.Localization.MessagesRes.BetweenTest_OutputType, GetBoolValueControl(fBXZGei1KHw) ? fBXZGei1KHw.Text : (GetBoolValueControl(deQZG5b9r8i) ? deQZG5b9r8i.Text : C8sZGjQvQ3p.Text), DelimiterLogEnum.CR);
+            AuditLog(pivotRadioButton, TeamMateVSTO.Localization.MessagesRes.BetweenTest_OutputType, GetBoolValueControl(pivotRadioButton) ? pivotRadioButton.Text : (GetBoolValueControl(reportRadioButton) ? reportRadioButton.Text : noneRadioButton.Text), DelimiterLogEnum.CR);
 		}
 
 		/// <summary>
@@ -139,49 +139,49 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateList()
 		{
-			columnCaptions_.Add(test.GetText(WOsZGPokb8E));
+			columnCaptions_.Add(test.GetText(lblCalculatedField));
 			columnCaptions_.Add(MessagesRes.ExceptionExtractionForm_Column_TC_CRITERIA_1);
 			columnCaptions_.Add(MessagesRes.ExceptionExtractionForm_Column_TC_CRITERIA_2);
 			columnCaptions_.Add(MessagesRes.ExceptionExtractionForm_Column_TC_CRITERIA_3);
 
 			// Cleared first so repeated calls rebuild the list without duplicate pairs.
-			beKZG06VYR6.Clear();
+			exceptionTypes.Clear();
 			// The int in each pair is the combo index that UpdateAuditLog matches against the
 			// stored value, so this order must stay in step with the combo items.
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_between, 0));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_not_between, 1));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_equal_to, 2));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_not_equal_to, 3));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_greater_than, 4));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_less_than, 5));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_greater_than_or_equal_to, 6));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_less_than_or_equal_to, 7));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_like, 8));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_not_like, 9));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Blank, 10));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_NotBlank, 11));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Begins, 12));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Ends, 13));
-			beKZG06VYR6.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Contains, 14));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_between, 0));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_not_between, 1));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_equal_to, 2));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_not_equal_to, 3));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_greater_than, 4));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_less_than, 5));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_greater_than_or_equal_to, 6));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_less_than_or_equal_to, 7));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_like, 8));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Is_not_like, 9));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Blank, 10));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_NotBlank, 11));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Begins, 12));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Ends, 13));
+			exceptionTypes.Add(new System.Collections.Generic.KeyValuePair<string, int>(TeamMateVSTO.Localization.MessagesRes.ExceptionExtractionForm_Action_Contains, 14));
 
 			// Each list below pairs a first-target control at index 0 with its second-target
 			// control at index 1.
-			WTUZAFQeJ4A = new List<OwnComboBox>() { kabZGYVLj2j, g6NZGpu5A6o };
+			action1comboboxlist = new List<OwnComboBox>() { action1ComboBox, action2ComboBox };
 			// The first target has no control of this kind, so index 0 is null and any code
 			// walking this list must allow for it.
-			TPcZAyTAhXT = new List<RadioButton>() { null, pqmZGHvDqUy };
-			fPiZApVgrqT = new List<OwnComboBox>() { bfsZGuqnaqi, X9NZG6pjpG7 };
-			woAZA6M3d2L = new List<RadioButton>() { rq7ZGnqAXLk, CoXZGFlaAep };
-			IPqZAvN9cnj = new List<OwnSpecificDatesButton>() { KW1ZGvYPNqS, DUXZGsZs8lh };
-			lE7ZA4KbZiY = new List<RadioButton>() { brkZG1kgwit, xmbZGwbCYmY };
-			BA8ZAa4OcSQ = new List<Label>() { xrcZGtUIDbi, fyNZGmHng71 };
-			DyyZATPkUc4 = new List<OwnComboBox>() { n7sZG4m0BLs, p0XZGqJIBZn };
-			xULZAt0JWLl = new List<TextBox>() { YvSZGcHNnrN, jo3ZGlApHsu };
-			WCKZAcjoHQZ = new List<TextBox>() { vwZZGaZOYBs, quyZGRaySpY };
-			cKiZAsEke1r = new List<TextBox>() { v2AZGTYeC5r, SZGZGrRt5bA };
-			// Index 0 is null for the same reason as in TPcZAyTAhXT.
-			D7TZARvsHA4 = new List<RadioButton>() { null, fJyZGI36LG3 };
-			vycZArSS5DW = new List<RadioButton>() { PFLZGKEvHnd, uZaZGWrs9lQ };
+			radioButton1 = new List<RadioButton>() { null, oneOr2RadioButton };
+			comboBox1select = new List<OwnComboBox>() { column1ComboBox, column2ComboBox };
+			Field1radiobuttonList = new List<RadioButton>() { field1RadioButton, field2RadioButton };
+			column12specificButton = new List<OwnSpecificDatesButton>() { column1SpeficDatesButton, column2SpeficDatesButton };
+			Field2radiobuttonList = new List<RadioButton>() { date1RadioButton, date2RadioButton };
+			andlabellist = new List<Label>() { and1Label, and2Label };
+			comboBox2select = new List<OwnComboBox>() { inputColumn1ComboBox, inputColumn2ComboBox };
+			value2FROMtextboxlist = new List<TextBox>() { inputValueFrom1TextBox, inputValueFrom2TextBox };
+			value1textboxlist = new List<TextBox>() { inputValue1TextBox, inputValue2TextBox };
+			value2textboxlist = new List<TextBox>() { inputValueTo1TextBox, inputValueTo2TextBox };
+			// Index 0 is null for the same reason as in radioButton1.
+			radioButton2 = new List<RadioButton>() { null, oneAnd2RadioButton };
+			value1radiobuttonlist = new List<RadioButton>() { values1RadioButton, values2RadioButton };
 		}
 	}
 }

@@ -11,15 +11,15 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
             if (!IsInit) {
                 UpdateList();
 
-                xhvZAWphynT.Add(Values1RadioButton_T, 1);
-                xhvZAWphynT.Add(Field1RadioButton_T, 1);
-                xhvZAWphynT.Add(Date1RadioButton_T, 1);
-                xhvZAWphynT.Add(Values2RadioButton_T, 2);
-                xhvZAWphynT.Add(Field2RadioButton_T, 2);
-                xhvZAWphynT.Add(Date2RadioButton_T, 2);
-                xhvZAWphynT.Add(OneOr2RadioButton_T, 3);
-                xhvZAWphynT.Add(OneAnd2RadioButton_T, 3);
-                xhvZAWphynT.Add(Only1RadioButton_T, 3);
+                controlradioselecteddic.Add(Values1RadioButton_T, 1);
+                controlradioselecteddic.Add(Field1RadioButton_T, 1);
+                controlradioselecteddic.Add(Date1RadioButton_T, 1);
+                controlradioselecteddic.Add(Values2RadioButton_T, 2);
+                controlradioselecteddic.Add(Field2RadioButton_T, 2);
+                controlradioselecteddic.Add(Date2RadioButton_T, 2);
+                controlradioselecteddic.Add(OneOr2RadioButton_T, 3);
+                controlradioselecteddic.Add(OneAnd2RadioButton_T, 3);
+                controlradioselecteddic.Add(Only1RadioButton_T, 3);
 
                 Values1RadioButton_T.CheckedChanged += OnValuesOrColumnRadioButtonCheckedChanged;
                 Values2RadioButton_T.CheckedChanged += OnValuesOrColumnRadioButtonCheckedChanged;
@@ -43,13 +43,13 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
                 this.OneAnd2RadioButton_T.Click += this.Values2RadioButtonTOnClick;
                 this.Only1RadioButton_T.Click += this.Values2RadioButtonTOnClick;
 
-                yvVZAw65MAG.AddRange(fPiZApVgrqT);
-                yvVZAw65MAG.AddRange(DyyZATPkUc4);
+                comboBoxes.AddRange(comboBox1select);
+                comboBoxes.AddRange(comboBox2select);
                 column1SpeficDatesButton_T.Init(BaseForm.model_);
                 column2SpeficDatesButton_T.Init(BaseForm.model_);
             }
 
-            foreach (OwnComboBox own in yvVZAw65MAG) {
+            foreach (OwnComboBox own in comboBoxes) {
                 BindCombobox(own, AnyFields, true);
             }
 
@@ -57,8 +57,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
                 return true;
             }
 
-            foreach (var comboBox in WTUZAFQeJ4A) {
-                foreach (KeyValuePair<string, int> item in this.beKZG06VYR6) {
+            foreach (var comboBox in action1comboboxlist) {
+                foreach (KeyValuePair<string, int> item in this.exceptionTypes) {
                     comboBox.Items.Add(item);
                 }
                 comboBox.ValueMember = "Value";
@@ -83,17 +83,17 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
         }
         private object inputValueFrom1TextBox_T_GetCustomValue(object sender, EventArgs e) {
             OwnTextBox textbox = (OwnTextBox)sender;
-            int index = xULZAt0JWLl.IndexOf(textbox);
+            int index = value2FROMtextboxlist.IndexOf(textbox);
             if (index == -1) {
-                index = cKiZAsEke1r.IndexOf(textbox);
+                index = value2textboxlist.IndexOf(textbox);
             }
-            if (index != 0 && !TPcZAyTAhXT[index].Checked && !D7TZARvsHA4[index].Checked) {
+            if (index != 0 && !radioButton1[index].Checked && !radioButton2[index].Checked) {
                 return textbox.Text;
             }
             if (!(textbox.Visible)) {
                 return textbox.Text;
             }
-            string action = WTUZAFQeJ4A[index].SelectedItem is KeyValuePair<string, int> ? ((KeyValuePair<string, int>)WTUZAFQeJ4A[index].SelectedItem).Key : null;
+            string action = action1comboboxlist[index].SelectedItem is KeyValuePair<string, int> ? ((KeyValuePair<string, int>)action1comboboxlist[index].SelectedItem).Key : null;
             if (action == MessagesRes.ExceptionExtractionForm_Action_Is_between
                 || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_between) {
                 decimal decimalValue;
@@ -131,7 +131,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
 
         private void OnActionComboBoxSelectedIndexChanged(object sender, EventArgs e) {
             OwnComboBox comboBox = (OwnComboBox)sender;
-            int index = WTUZAFQeJ4A.IndexOf(comboBox);
+            int index = action1comboboxlist.IndexOf(comboBox);
 
             using (DrawingChanges drawingChanges = new DrawingChanges(comboBox.Parent)) {
                 string action = "";
@@ -142,82 +142,82 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
                 if (action == MessagesRes.ExceptionExtractionForm_Action_Is_equal_to || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_equal_to
                     || action == MessagesRes.ExceptionExtractionForm_Action_Is_greater_than || action == MessagesRes.ExceptionExtractionForm_Action_Is_less_than
                     || action == MessagesRes.ExceptionExtractionForm_Action_Is_greater_than_or_equal_to || action == MessagesRes.ExceptionExtractionForm_Action_Is_less_than_or_equal_to) {
-                    SetVisible(xULZAt0JWLl[index], false);
-                    SetVisible(cKiZAsEke1r[index], false);
-                    SetVisible(BA8ZAa4OcSQ[index], false);
-                    SetEnabled(vycZArSS5DW[index], true);
-                    SetEnabled(woAZA6M3d2L[index], true);
-                    SetEnabled(lE7ZA4KbZiY[index], action == MessagesRes.ExceptionExtractionForm_Action_Is_equal_to
+                    SetVisible(value2FROMtextboxlist[index], false);
+                    SetVisible(value2textboxlist[index], false);
+                    SetVisible(andlabellist[index], false);
+                    SetEnabled(value1radiobuttonlist[index], true);
+                    SetEnabled(Field1radiobuttonList[index], true);
+                    SetEnabled(Field2radiobuttonList[index], action == MessagesRes.ExceptionExtractionForm_Action_Is_equal_to
                         || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_equal_to);
-                    if (vycZArSS5DW[index].Checked) {
-                        SetVisible(WCKZAcjoHQZ[index], true);
-                        SetVisible(IPqZAvN9cnj[index], false);
-                        SetVisible(DyyZATPkUc4[index], false);
+                    if (value1radiobuttonlist[index].Checked) {
+                        SetVisible(value1textboxlist[index], true);
+                        SetVisible(column12specificButton[index], false);
+                        SetVisible(comboBox2select[index], false);
                         /////////////////validate when user change action
-                        OnInputValueTextBoxTextChanged(WCKZAcjoHQZ[index], null);
-                    } else if (woAZA6M3d2L[index].Checked) {
-                        SetVisible(WCKZAcjoHQZ[index], false);
-                        SetVisible(DyyZATPkUc4[index], true);
-                        SetVisible(IPqZAvN9cnj[index], false);
+                        OnInputValueTextBoxTextChanged(value1textboxlist[index], null);
+                    } else if (Field1radiobuttonList[index].Checked) {
+                        SetVisible(value1textboxlist[index], false);
+                        SetVisible(comboBox2select[index], true);
+                        SetVisible(column12specificButton[index], false);
                     } else {
-                        SetVisible(WCKZAcjoHQZ[index], false);
-                        SetVisible(DyyZATPkUc4[index], false);
-                        SetVisible(IPqZAvN9cnj[index], true);
+                        SetVisible(value1textboxlist[index], false);
+                        SetVisible(comboBox2select[index], false);
+                        SetVisible(column12specificButton[index], true);
                     }
                 } else if (action == MessagesRes.ExceptionExtractionForm_Action_Is_between || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_between) {
-                    SetVisible(WCKZAcjoHQZ[index], false);
-                    SetVisible(xULZAt0JWLl[index], true);
-                    SetVisible(cKiZAsEke1r[index], true);
-                    SetVisible(DyyZATPkUc4[index], false);
-                    SetVisible(BA8ZAa4OcSQ[index], true);
-                    SetEnabled(vycZArSS5DW[index], false);
-                    SetEnabled(woAZA6M3d2L[index], false);
-                    SetEnabled(lE7ZA4KbZiY[index], false);
-                    vycZArSS5DW[index].Checked = true;
-                    lE7ZA4KbZiY[index].Checked = false;
-                    woAZA6M3d2L[index].Checked = false;
-                    SetVisible(IPqZAvN9cnj[index], false);
+                    SetVisible(value1textboxlist[index], false);
+                    SetVisible(value2FROMtextboxlist[index], true);
+                    SetVisible(value2textboxlist[index], true);
+                    SetVisible(comboBox2select[index], false);
+                    SetVisible(andlabellist[index], true);
+                    SetEnabled(value1radiobuttonlist[index], false);
+                    SetEnabled(Field1radiobuttonList[index], false);
+                    SetEnabled(Field2radiobuttonList[index], false);
+                    value1radiobuttonlist[index].Checked = true;
+                    Field2radiobuttonList[index].Checked = false;
+                    Field1radiobuttonList[index].Checked = false;
+                    SetVisible(column12specificButton[index], false);
                 } else if (action == MessagesRes.ExceptionExtractionForm_Action_Contains || action == MessagesRes.ExceptionExtractionForm_Action_Ends
                     || action == MessagesRes.ExceptionExtractionForm_Action_Is_like || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_like
                     || action == MessagesRes.ExceptionExtractionForm_Action_Begins) {
-                    SetVisible(xULZAt0JWLl[index], false);
-                    SetVisible(cKiZAsEke1r[index], false);
-                    SetEnabled(vycZArSS5DW[index], true);
-                    SetEnabled(woAZA6M3d2L[index], true);
-                    SetEnabled(lE7ZA4KbZiY[index], false);
-                    SetVisible(BA8ZAa4OcSQ[index], false);
-                    if (vycZArSS5DW[index].Checked) {
-                        SetVisible(WCKZAcjoHQZ[index], true);
-                        SetVisible(DyyZATPkUc4[index], false);
+                    SetVisible(value2FROMtextboxlist[index], false);
+                    SetVisible(value2textboxlist[index], false);
+                    SetEnabled(value1radiobuttonlist[index], true);
+                    SetEnabled(Field1radiobuttonList[index], true);
+                    SetEnabled(Field2radiobuttonList[index], false);
+                    SetVisible(andlabellist[index], false);
+                    if (value1radiobuttonlist[index].Checked) {
+                        SetVisible(value1textboxlist[index], true);
+                        SetVisible(comboBox2select[index], false);
                     } else {
-                        SetVisible(WCKZAcjoHQZ[index], false);
-                        SetVisible(DyyZATPkUc4[index], true);
+                        SetVisible(value1textboxlist[index], false);
+                        SetVisible(comboBox2select[index], true);
                     }
-                    SetVisible(IPqZAvN9cnj[index], false);
+                    SetVisible(column12specificButton[index], false);
                 } else if (action == MessagesRes.ExceptionExtractionForm_Action_Blank || action == MessagesRes.ExceptionExtractionForm_Action_NotBlank) {
-                    SetVisible(WCKZAcjoHQZ[index], false);
-                    SetVisible(IPqZAvN9cnj[index], false);
-                    SetVisible(xULZAt0JWLl[index], false);
-                    SetVisible(cKiZAsEke1r[index], false);
-                    SetVisible(DyyZATPkUc4[index], false);
-                    SetVisible(BA8ZAa4OcSQ[index], false);
-                    SetEnabled(vycZArSS5DW[index], false);
-                    SetEnabled(woAZA6M3d2L[index], false);
-                    SetEnabled(lE7ZA4KbZiY[index], false);
+                    SetVisible(value1textboxlist[index], false);
+                    SetVisible(column12specificButton[index], false);
+                    SetVisible(value2FROMtextboxlist[index], false);
+                    SetVisible(value2textboxlist[index], false);
+                    SetVisible(comboBox2select[index], false);
+                    SetVisible(andlabellist[index], false);
+                    SetEnabled(value1radiobuttonlist[index], false);
+                    SetEnabled(Field1radiobuttonList[index], false);
+                    SetEnabled(Field2radiobuttonList[index], false);
                 } else {
-                    SetVisible(WCKZAcjoHQZ[index], false);
-                    SetVisible(IPqZAvN9cnj[index], false);
-                    SetVisible(xULZAt0JWLl[index], false);
-                    SetVisible(cKiZAsEke1r[index], false);
-                    SetVisible(DyyZATPkUc4[index], false);
-                    SetVisible(BA8ZAa4OcSQ[index], false);
-                    SetEnabled(vycZArSS5DW[index], false);
-                    SetEnabled(woAZA6M3d2L[index], false);
-                    SetEnabled(lE7ZA4KbZiY[index], false);
+                    SetVisible(value1textboxlist[index], false);
+                    SetVisible(column12specificButton[index], false);
+                    SetVisible(value2FROMtextboxlist[index], false);
+                    SetVisible(value2textboxlist[index], false);
+                    SetVisible(comboBox2select[index], false);
+                    SetVisible(andlabellist[index], false);
+                    SetEnabled(value1radiobuttonlist[index], false);
+                    SetEnabled(Field1radiobuttonList[index], false);
+                    SetEnabled(Field2radiobuttonList[index], false);
                 }
-                OnInputValueFromOrToTextBoxTextChanged(xULZAt0JWLl[index], null);//call to update action
-                OnInputValueFromOrToTextBoxTextChanged(cKiZAsEke1r[index], null);//call to update action
-                OnInputValueTextBoxTextChanged(WCKZAcjoHQZ[index], null);
+                OnInputValueFromOrToTextBoxTextChanged(value2FROMtextboxlist[index], null);//call to update action
+                OnInputValueFromOrToTextBoxTextChanged(value2textboxlist[index], null);//call to update action
+                OnInputValueTextBoxTextChanged(value1textboxlist[index], null);
             }
         }
     }

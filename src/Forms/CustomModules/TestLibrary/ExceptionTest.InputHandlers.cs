@@ -21,10 +21,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // Handles both bound text boxes of a between or not-between rule, so the index is
             // looked up in the first bound list and then in the second.
             OwnTextBox txtInput = (OwnTextBox)sender; //text which was edited
-            int index = xULZAt0JWLl.IndexOf(txtInput); //index of the corresponding control from control's list
+            int index = value2FROMtextboxlist.IndexOf(txtInput); //index of the corresponding control from control's list
 
             if (index == -1) //if we do not find the corresponding row index at the column with values==true, then try with the other text
-                index = cKiZAsEke1r.IndexOf(txtInput);
+                index = value2textboxlist.IndexOf(txtInput);
 
             // Type is reset before parsing so a value that no longer parses does not keep the
             // Numeric or DateTime type set by an earlier edit.
@@ -32,13 +32,13 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             // Row 0 is checked even with neither row radio button ticked; other rows, and hidden
             // boxes, are shown neutral white instead of being validated.
-            if ((index != 0 && !TPcZAyTAhXT[index].Checked && !D7TZARvsHA4[index].Checked) || !txtInput.Visible)
+            if ((index != 0 && !radioButton1[index].Checked && !radioButton2[index].Checked) || !txtInput.Visible)
             {
                 txtInput.BackColor = OwnColors.White;
                 return;
             }
 
-            KeyValuePair<string, int> selectedItem = ((KeyValuePair<string, int>) WTUZAFQeJ4A[index].SelectedItem);
+            KeyValuePair<string, int> selectedItem = ((KeyValuePair<string, int>) action1comboboxlist[index].SelectedItem);
             string action = selectedItem.Key;
 
             // A bound box is only valid under a between or not-between action; with any other
@@ -74,32 +74,32 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // The sender may belong to any of three radio button lists; the first list that holds
             // it gives the row index, which then selects that row's action combo box.
             RadioButton radioButton = (RadioButton) sender;
-            int index = vycZArSS5DW.IndexOf(radioButton);
+            int index = value1radiobuttonlist.IndexOf(radioButton);
             if (index == -1)
-                index = woAZA6M3d2L.IndexOf(radioButton);
+                index = Field1radiobuttonList.IndexOf(radioButton);
             if (index == -1)
-                index = lE7ZA4KbZiY.IndexOf(radioButton);
+                index = Field2radiobuttonList.IndexOf(radioButton);
 
-            OnActionComboBoxSelectedIndexChanged(WTUZAFQeJ4A[index], null);
+            OnActionComboBoxSelectedIndexChanged(action1comboboxlist[index], null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnInputValueTextBoxTextChanged(object sender, EventArgs e)
         {
             OwnTextBox txtInput = (OwnTextBox) sender;
-            int index = WCKZAcjoHQZ.IndexOf(txtInput);
+            int index = value1textboxlist.IndexOf(txtInput);
 
             // Cleared for the same reason as in the bound handler: a stale type must not survive
             // an edit that no longer parses.
             txtInput.Type = DataType.Text;//for validations it does not matter, but we use it in order to retrieve proper index
 
-            if ((index != 0 && !TPcZAyTAhXT[index].Checked && !D7TZARvsHA4[index].Checked) || !txtInput.Visible)
+            if ((index != 0 && !radioButton1[index].Checked && !radioButton2[index].Checked) || !txtInput.Visible)
             {
                 txtInput.BackColor = OwnColors.White;
                 return;
             }
 
-            KeyValuePair<string, int> selectedItem = ((KeyValuePair<string, int>)WTUZAFQeJ4A[index].SelectedItem);
+            KeyValuePair<string, int> selectedItem = ((KeyValuePair<string, int>)action1comboboxlist[index].SelectedItem);
             string action = selectedItem.Key;
 
             // Comparison actions need a number or a date; text that parses as neither is marked
@@ -186,7 +186,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             rb.Checked = !rb.Checked;
             // Buttons sharing the clicked button's group value form one exclusive set; each other
             // member of the set is cleared, matched by Name.
-            foreach (var control in xhvZAWphynT.Where(x => x.Value == xhvZAWphynT[rb]))
+            foreach (var control in controlradioselecteddic.Where(x => x.Value == controlradioselecteddic[rb]))
             {
                 if (control.Key.Name != rb.Name)
                     ((RadioButton)control.Key).Checked = !rb.Checked;

@@ -8,7 +8,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         public override TeamMateVSTO.Forms.Standalone.ReportProperty GetDefaultReportProperty()
         {
             TeamMateVSTO.Forms.Standalone.ReportProperty functionReturnValue = new TeamMateVSTO.Forms.Standalone.ReportProperty();
-            string resultCaption = test.GetText(this.v4OZGf7x2rU, null);
+            string resultCaption = test.GetText(this.ownLabel5, null);
             functionReturnValue.OutputNames.Add(resultCaption);
             return functionReturnValue;
         }
@@ -16,9 +16,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override TeamMateVSTO.Forms.Standalone.PivotTableProperty GetDefaultPivotTableValue()
         {
-            string destId = GetCustomColumnByName(test.GetText(this.WOsZGPokb8E, null), true).ID;
+            string destId = GetCustomColumnByName(test.GetText(this.lblCalculatedField, null), true).ID;
             TeamMateVSTO.Forms.Standalone.PivotTableProperty pivot = new TeamMateVSTO.Forms.Standalone.PivotTableProperty();
-            string countCaption = string.Format(TeamMateVSTO.Localization.MessagesRes.QuickVisualizer_CountOf, test.GetText(this.WOsZGPokb8E, null));
+            string countCaption = string.Format(TeamMateVSTO.Localization.MessagesRes.QuickVisualizer_CountOf, test.GetText(this.lblCalculatedField, null));
             pivot.Fields.Add(new TeamMateVSTO.Model.PivotDataFieldDescr(destId, countCaption, Microsoft.Office.Interop.Excel.XlConsolidationFunction.xlCount, "", false));
 
             if (columnCaptions_.Count > 0)
@@ -32,15 +32,15 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void Run()
         {
-            if (TeamMateVSTO.Model.Utils.ToBoolean(test.GetValue(this.C8sZGjQvQ3p)))
+            if (TeamMateVSTO.Model.Utils.ToBoolean(test.GetValue(this.noneRadioButton)))
             {
                 return;
             }
 
-            string sourceId = test.GetText(this.WOsZGPokb8E, null);
-            string sheetName = test.GetText(this.QZ6ZGOeBwlK, null);
-            bool excludeNotes = TeamMateVSTO.Model.Utils.ToBoolean(test.GetValue(this.deQZG5b9r8i));
-            sheetNames_.Add(test.GetText(this.QZ6ZGOeBwlK, null));
+            string sourceId = test.GetText(this.lblCalculatedField, null);
+            string sheetName = test.GetText(this.lblOutputSheet, null);
+            bool excludeNotes = TeamMateVSTO.Model.Utils.ToBoolean(test.GetValue(this.reportRadioButton));
+            sheetNames_.Add(test.GetText(this.lblOutputSheet, null));
 
             if (excludeNotes)
             {
@@ -77,7 +77,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 resultSheetSite.Target(resultSheetSite, global::System.Type.GetTypeFromHandle(OZxTKXuvsl9D34LWhP.eUSyMrHINaKJgywaWM.e53w34m968awCm9P85taUZe(33555032)), pivot.Parent, BaseForm.model_, sheetNames_[0], null);
             }
 
-            TeamMateVSTO.Model.SheetHelper.ActivateFirstCell((Microsoft.Office.Interop.Excel._Worksheet)TeamMateVSTO.Model.BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(this.QZ6ZGOeBwlK, null)));
+            TeamMateVSTO.Model.SheetHelper.ActivateFirstCell((Microsoft.Office.Interop.Excel._Worksheet)TeamMateVSTO.Model.BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(this.lblOutputSheet, null)));
             ConvertToTable(TeamMateVSTO.Model.BookHelper.GetWorksheetByName(module_.GetDestinationData(test).Workbook, sheetName), false, false, true);
         }
 
@@ -104,9 +104,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && lOwZGVqMJvV != null)
+            if (disposing && components != null)
             {
-                lOwZGVqMJvV.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

@@ -236,25 +236,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// </summary>
         private List<KeyValuePair<string, int>> exceptionTypes = new List<KeyValuePair<string, int>>();
 
-        private Dictionary<Control, int> xhvZAWphynT => controlradioselecteddic;
-        private List<OwnComboBox> yvVZAw65MAG => comboBoxes;
-        private List<KeyValuePair<string, int>> beKZG06VYR6 => exceptionTypes;
-        private string[,] XZhZGx4Srkl => exceptionData;
         private string[,] criteriaTexts => exceptionData;
-        private System.ComponentModel.IContainer lOwZGVqMJvV => components;
-        private List<OwnComboBox> WTUZAFQeJ4A { get => action1comboboxlist; set => action1comboboxlist = value; }
-        private List<RadioButton> TPcZAyTAhXT { get => radioButton1; set => radioButton1 = value; }
-        private List<RadioButton> D7TZARvsHA4 { get => radioButton2; set => radioButton2 = value; }
-        private List<OwnComboBox> fPiZApVgrqT { get => comboBox1select; set => comboBox1select = value; }
-        private List<OwnComboBox> DyyZATPkUc4 { get => comboBox2select; set => comboBox2select = value; }
-        private List<RadioButton> vycZArSS5DW { get => value1radiobuttonlist; set => value1radiobuttonlist = value; }
-        private List<RadioButton> woAZA6M3d2L { get => Field1radiobuttonList; set => Field1radiobuttonList = value; }
-        private List<RadioButton> lE7ZA4KbZiY { get => Field2radiobuttonList; set => Field2radiobuttonList = value; }
-        private List<OwnSpecificDatesButton> IPqZAvN9cnj { get => column12specificButton; set => column12specificButton = value; }
-        private List<Label> BA8ZAa4OcSQ { get => andlabellist; set => andlabellist = value; }
-        private List<TextBox> WCKZAcjoHQZ { get => value1textboxlist; set => value1textboxlist = value; }
-        private List<TextBox> xULZAt0JWLl { get => value2FROMtextboxlist; set => value2FROMtextboxlist = value; }
-        private List<TextBox> cKiZAsEke1r { get => value2textboxlist; set => value2textboxlist = value; }
         private List<OwnSpecificDatesButton> specificDatesButtons => column12specificButton;
         private List<TextBox> compareValueControls => value1textboxlist;
         private List<TextBox> fromValueControls => value2FROMtextboxlist;
@@ -265,42 +247,12 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         private List<RadioButton> chkCompareToField => Field1radiobuttonList;
         /// <summary>The caption of the action chosen for each criterion, with the criterion's number (1 or 2).</summary>
         private IEnumerable<KeyValuePair<string, int>> selectedActions => action1comboboxlist.Select((comboBox, i) => new KeyValuePair<string, int>(exceptionTypes.FirstOrDefault(item => item.Value == Utils.ToInt(test.GetValue(comboBox))).Key, i + 1));
-        private OwnComboBox kabZGYVLj2j => action1ComboBox;
-        private OwnComboBox g6NZGpu5A6o => action2ComboBox;
-        private RadioButton pqmZGHvDqUy => oneOr2RadioButton;
-        private RadioButton fJyZGI36LG3 => oneAnd2RadioButton;
         private RadioButton chkAllConditions => oneAnd2RadioButton;
         private RadioButton chkSingleTest => only1RadioButton;
-        private OwnComboBox bfsZGuqnaqi => column1ComboBox;
-        private OwnComboBox X9NZG6pjpG7 => column2ComboBox;
-        private RadioButton rq7ZGnqAXLk => field1RadioButton;
-        private RadioButton CoXZGFlaAep => field2RadioButton;
-        private OwnSpecificDatesButton KW1ZGvYPNqS => column1SpeficDatesButton;
-        private OwnSpecificDatesButton DUXZGsZs8lh => column2SpeficDatesButton;
-        private RadioButton brkZG1kgwit => date1RadioButton;
-        private RadioButton xmbZGwbCYmY => date2RadioButton;
-        private Label xrcZGtUIDbi => and1Label;
-        private Label fyNZGmHng71 => and2Label;
-        private OwnComboBox n7sZG4m0BLs => inputColumn1ComboBox;
-        private OwnComboBox p0XZGqJIBZn => inputColumn2ComboBox;
-        private OwnTextBox YvSZGcHNnrN => inputValueFrom1TextBox;
-        private OwnTextBox jo3ZGlApHsu => inputValueFrom2TextBox;
-        private OwnTextBox vwZZGaZOYBs => inputValue1TextBox;
-        private OwnTextBox quyZGRaySpY => inputValue2TextBox;
-        private OwnTextBox v2AZGTYeC5r => inputValueTo1TextBox;
-        private OwnTextBox SZGZGrRt5bA => inputValueTo2TextBox;
-        private RadioButton PFLZGKEvHnd => values1RadioButton;
-        private RadioButton uZaZGWrs9lQ => values2RadioButton;
-        private OwnRadioButton fBXZGei1KHw => pivotRadioButton;
-        private OwnRadioButton deQZG5b9r8i => reportRadioButton;
-        private OwnRadioButton C8sZGjQvQ3p => noneRadioButton;
-        private TeamMateVSTO.Controls.OwnLabel WOsZGPokb8E => lblCalculatedField;
-        private TeamMateVSTO.Controls.OwnLabel QZ6ZGOeBwlK => lblOutputSheet;
-        private OwnLabel v4OZGf7x2rU => ownLabel5;
         private OwnLabel txtExceptionLabel => ownLabel5;
         private OwnLabel txtNoExceptionLabel => ownLabel3;
-        private OwnLabel NRHZGEUCS26;
-        private OwnLabel hmbZGyBtIiB;
+        private OwnLabel selection1Label;
+        private OwnLabel selection2Label;
 
         /// <summary>
         /// Builds a fresh list on every call, so callers may change the returned list without
