@@ -113,7 +113,7 @@ namespace TeamMateVSTO.Forms
                 {
                     if (progress != null)
                     {
-                        ((IDisposable)progress).Dispose();
+                        progress.Dispose();
                     }
                 }
                 // Focus is returned to the Excel main window after initialization finishes,

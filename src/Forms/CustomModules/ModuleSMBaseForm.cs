@@ -1010,7 +1010,7 @@ namespace TeamMateVSTO.Forms.CustomModules
                         var val = test.GetValue(control);
                         if (test.TestID == 29)
                         {
-                            var prop_ = ((List<CustomColumn>)desReqTableColumn).FirstOrDefault(x => (x).Name == val);
+                            var prop_ = desReqTableColumn.FirstOrDefault(x => (x).Name == val);
                             if (prop_ != null)
                             {
                                 test.SetValue(control, prop_.ID);
@@ -1118,7 +1118,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
                 status.TableName = MessagesRes.Mus_Sheet_Source_data;
                 status.IsIncludeTable = true;
-                status.FieldItems2 = (List<CustomColumn>)Utils.Clone(status.FieldItems2);
+                status.FieldItems2 = Utils.Clone(status.FieldItems2);
                 status.SetValue(config.DELIMSET, status.GetValue(config.DELIMSET));
 
                 // This uses the largest idxControl in the module, not the index of the status step

@@ -318,7 +318,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         try
         {
-          ser.Serialize(stream, (object)_sectionModules);
+          ser.Serialize(stream, _sectionModules);
         }
         finally
         {

@@ -346,7 +346,7 @@ namespace TeamMateVSTO.Forms.CustomModules
         {
             // Releasing the mouse with nothing selected drops the current item and refreshes the
             // buttons.
-            if ((object)this.treeView.SelectedNode == null)
+            if (this.treeView.SelectedNode == null)
             {
 	            this._userModulesGroup = null;
                 UpdateControls();

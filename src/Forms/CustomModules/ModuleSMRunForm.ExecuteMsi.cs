@@ -55,9 +55,9 @@ namespace TeamMateVSTO.Forms.CustomModules
             {
                 // Only nodes whose form is a CurrentWorksheetTest are checked, and the list is
                 // copied first so the node collection is not enumerated while the run proceeds.
-                foreach (var testNodeView in module_.dataDiagram.NodeViews.Where(t => (t as TestNodeViewModelBase)?.Frm is CurrentWorksheetTest).ToList())
+                foreach (var testNodeView in module_.dataDiagram.NodeViews.Where(t => t?.Frm is CurrentWorksheetTest).ToList())
                 {
-                    if (((CurrentWorksheetTest)((TestNodeViewModelBase)testNodeView).Frm).IsCSV)
+                    if (((CurrentWorksheetTest)testNodeView.Frm).IsCSV)
                     {
                         // Any single CSV-based worksheet test, when the estimated row count
                         // exceeds one million, shows one message and stops the run entirely.

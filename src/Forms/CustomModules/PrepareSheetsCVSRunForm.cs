@@ -293,7 +293,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             {
                 if (progress != null)
                 {
-                    ((IDisposable)progress).Dispose();
+                    progress.Dispose();
                 }
             }
         }

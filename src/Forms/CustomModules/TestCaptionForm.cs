@@ -51,7 +51,7 @@ namespace TeamMateVSTO.Forms.CustomModules
 			List<Control> disabledControls = new List<Control>();
 			int num = 1;
 			myTestForm = TestForm.GetTestForm(CustomTestItem.TestID, false);
-			base.Text = string.Format(MessagesRes.OutputForTest, (object)myTestForm.Text, (object)base.Text);
+			base.Text = string.Format(MessagesRes.OutputForTest, myTestForm.Text, base.Text);
 			foreach (Control control in myTestForm.Controls)
 			{
 				if (control.Enabled)

@@ -228,7 +228,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             get
             {
-                return TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue((Control)excelRadioButton));
+                return TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue(excelRadioButton));
             }
         }
 
@@ -236,7 +236,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             get
             {
-                return TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue((Control)importWizardRadioButton));
+                return TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue(importWizardRadioButton));
             }
         }
 
@@ -244,7 +244,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             get
             {
-                return TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue((Control)csvFileRadioButton));
+                return TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue(csvFileRadioButton));
             }
         }
 
@@ -252,7 +252,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             get
             {
-                return IsExcel && TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue((Control)currentWorksheetRadioButton));
+                return IsExcel && TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue(currentWorksheetRadioButton));
             }
         }
 
@@ -260,7 +260,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         {
             get
             {
-                return IsExcel && TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue((Control)currentWorkbookRadioButton));
+                return IsExcel && TeamMateVSTO.Model.Utils.ToBoolean(base.test.GetValue(currentWorkbookRadioButton));
             }
         }
 

@@ -249,7 +249,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 return;
 
             if (this.SourceChanged != null)
-                this.SourceChanged((object)this, (EventArgs)null);
+                this.SourceChanged(this, null);
         }
 
         public override void UpdateLabels()
@@ -260,9 +260,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             {
                 // In "Different values" mode, the field labels take the text of the alternate
                 // labels.
-                this.field1Label.Text = test.GetProperty(this.field1AltLabel, SectionModules2.GetResourseText(this, GetBaseName(this.field1AltLabel), true), (string)null).Text;
-                this.field2Label.Text = test.GetProperty(this.field2AltLabel, SectionModules2.GetResourseText(this, GetBaseName(this.field2AltLabel), true), (string)null).Text;
-                this.field3Label.Text = test.GetProperty(this.field3AltLabel, SectionModules2.GetResourseText(this, GetBaseName(this.field3AltLabel), true), (string)null).Text;
+                this.field1Label.Text = test.GetProperty(this.field1AltLabel, SectionModules2.GetResourseText(this, GetBaseName(this.field1AltLabel), true), null).Text;
+                this.field2Label.Text = test.GetProperty(this.field2AltLabel, SectionModules2.GetResourseText(this, GetBaseName(this.field2AltLabel), true), null).Text;
+                this.field3Label.Text = test.GetProperty(this.field3AltLabel, SectionModules2.GetResourseText(this, GetBaseName(this.field3AltLabel), true), null).Text;
             }
             else
             {
@@ -341,17 +341,17 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 int firstIndex = values.AddColumn(columnName, DataTypeTest.Text);
                 if (!string.IsNullOrEmpty(field1ComboBoxName))
                 {
-                    first = values.GetIndexColumn(AnyFields.FirstOrDefault((Func<CustomColumn, bool>)(x => x.ID == field1ComboBoxName)));
+                    first = values.GetIndexColumn(AnyFields.FirstOrDefault(x => x.ID == field1ComboBoxName));
                     values.SetReadingMethod(first, true);
                 }
                 if (!string.IsNullOrEmpty(field2ComboBoxName))
                 {
-                    second = values.GetIndexColumn(AnyFields.FirstOrDefault((Func<CustomColumn, bool>)(x => x.ID == field2ComboBoxName)));
+                    second = values.GetIndexColumn(AnyFields.FirstOrDefault(x => x.ID == field2ComboBoxName));
                     values.SetReadingMethod(second, true);
                 }
                 if (!string.IsNullOrEmpty(field3ComboBoxName))
                 {
-                    dupsColumn3 = values.GetIndexColumn(AnyFields.FirstOrDefault((Func<CustomColumn, bool>)(x => x.ID == field3ComboBoxName)));
+                    dupsColumn3 = values.GetIndexColumn(AnyFields.FirstOrDefault(x => x.ID == field3ComboBoxName));
                     values.SetReadingMethod(dupsColumn3, true);
                 }
                 // This list excludes the record ID column and columns whose ID ends in "_S043".

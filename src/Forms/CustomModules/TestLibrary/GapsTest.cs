@@ -129,19 +129,19 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             AuditLog(labelRep, GetTextValueControl(refComboBox, null, false, false, ""), DelimiterLogEnum.CR, null);
             AuditLog(labelOutput, GetTextValueControl(tbAllOnly, null, false, false, ""), DelimiterLogEnum.CR, null);
             AuditLog(rbSummary, MessagesRes.GapsTest_Output, GetBoolValueControl(rbSummary) ? rbSummary.Text : rbList.Text, DelimiterLogEnum.CR, "");
-            AuditLog((Control)null, MessagesRes.GapsTest_FirstRecord, _firstRecord, DelimiterLogEnum.CR, "");
-            AuditLog((Control)null, MessagesRes.GapsTest_LastRecord, _lastRecord, DelimiterLogEnum.CR, "");
+            AuditLog(null, MessagesRes.GapsTest_FirstRecord, _firstRecord, DelimiterLogEnum.CR, "");
+            AuditLog(null, MessagesRes.GapsTest_LastRecord, _lastRecord, DelimiterLogEnum.CR, "");
             if (_firstRecord == null && _lastRecord == null)
             {
                 comment = string.Format(TestRes.TwoColumnMatch + CR + TestRes.GapsExcludes, MessagesRes.GapsForm_Sorry_no_any_column_value_matches_the_mask);
-                AuditLog((Control)null, string.Empty, comment, DelimiterLogEnum.CR, "");
+                AuditLog(null, string.Empty, comment, DelimiterLogEnum.CR, "");
             }
             // _differenceRecords holds the size of the last gap found, not the total, so this note
             // fires only when that single gap exceeds the sheet's row budget.
             if (_differenceRecords > _lastRow)
             {
                 comment = string.Format(MessagesRes.GapsTest_more1M, _lastRecord);
-                AuditLog((Control)null, string.Empty, comment, DelimiterLogEnum.CR, "");
+                AuditLog(null, string.Empty, comment, DelimiterLogEnum.CR, "");
             }
         }
 
@@ -200,14 +200,14 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         }
 
         public override void PrepareRun() {
-            var refColumn = test.GetValue((Control)this.refComboBox);
+            var refColumn = test.GetValue(this.refComboBox);
 
             using (AnyValuesCM source = new AnyValuesCM(module_.GetDestinationData(test), false, false, 0, true, false)) {
 
                 this.LastColumn = source.SourceData.LastCol;
 
                 int num = source.GetIndexColumn(AnyFields.FirstOrDefault(x => x.ID == refColumn));
-                string mask = test.GetValue((Control)this.tbAllOnly).ToUpper();
+                string mask = test.GetValue(this.tbAllOnly).ToUpper();
                 // firstIndickMask is the length of the fixed prefix, and maskLength is the width
                 // of the numeric span from the first to the last digit position. For example, a
                 // mask of "CCNNNC" gives 2 and 3.
@@ -371,7 +371,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                 Utils.Release<SortedList<Tuple<string, long>, int>>(ref sortedIndexJnlN);
                 resultWorksheet = BookHelper.AddWorksheet(module_.GetDestinationData(test).Workbook);
-                resultWorksheet.Name = test.GetText((Control)this.labelAll, null);
+                resultWorksheet.Name = test.GetText(this.labelAll, null);
 
                 // The row budget is the sheet's row count minus 100, leaving headroom below the
                 // header rows.
@@ -500,8 +500,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 // instead of being treated as a temporary sheet.
                 exitSheets.Remove(resultWorksheet.Name);
             }
-            SheetHelper.ActivateFirstCell(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText((Control)this.labelAll, null)), false);
-            ConvertToTable(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText((Control)this.labelAll, null)), false, false, true);
+            SheetHelper.ActivateFirstCell(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(this.labelAll, null)), false);
+            ConvertToTable(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(this.labelAll, null)), false, false, true);
         }
         #region
 

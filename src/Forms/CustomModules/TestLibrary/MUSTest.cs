@@ -233,7 +233,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         continue;
                     }
 
-                    double value = Utils.ToDouble(data[i, sampleFieldIndex_], numberStyles, (CultureInfo)null);
+                    double value = Utils.ToDouble(data[i, sampleFieldIndex_], numberStyles, null);
                     // The sign filter is inverted against the button names: Positive keeps values
                     // below zero and Negative keeps values above zero. With neither box set, only
                     // All gives a nonzero amount. Rows left out get amount 0 and fall into the

@@ -211,7 +211,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 else if (this.GetBoolValueControl(roundTo1000000RadioButton))
                     divider = 1000000;
                 else if (this.GetBoolValueControl(roundToCustomRadioButton))
-                    divider = TeamMateVSTO.Model.Utils.ToDouble(GetTextValueControl(customValueTextBox), numberStyles, (CultureInfo)null);
+                    divider = TeamMateVSTO.Model.Utils.ToDouble(GetTextValueControl(customValueTextBox), numberStyles, null);
 
                 // Computed once outside the loop; they decide which outcomes add to CountResult.
                 bool findRoundedNumber = GetReportProperty(null).OutputNames.Count(x => x == RoundedTxt) > 0;
@@ -231,7 +231,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
                     if (TeamMateVSTO.Model.Utils.IsDouble(workingData[i, fieldIndex], numberStyles, null, true))
                     {
-                        double number = TeamMateVSTO.Model.Utils.ToDouble(workingData[i, fieldIndex], numberStyles, (CultureInfo)null);
+                        double number = TeamMateVSTO.Model.Utils.ToDouble(workingData[i, fieldIndex], numberStyles, null);
                         // Zero is reported as not rounded even though 0 % divider is 0, so a run
                         // of zeros is never counted as rounded.
                         if (number == 0)

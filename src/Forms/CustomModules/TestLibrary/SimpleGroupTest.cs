@@ -93,9 +93,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             AuditLog(lblGroupBy, groupByDataFiledName, DelimiterLogEnum.CR, null);//Summarize By
             if (!String.IsNullOrEmpty(thenByCombo1DataFiledName))
-                AuditLog((Control)null, String.Format("Function1 for '{0}' is '{1}'.", test.GetText(lblThenBy1, null), thenByCombo1DataFiledName), DelimiterLogEnum.CR, null);
+                AuditLog(null, String.Format("Function1 for '{0}' is '{1}'.", test.GetText(lblThenBy1, null), thenByCombo1DataFiledName), DelimiterLogEnum.CR, null);
             if (!String.IsNullOrEmpty(thenByCombo2DataFiledName))
-                AuditLog((Control)null, String.Format("Function1 for '{0}' is '{1}'.", test.GetText(lblThenBy2, null), thenByCombo2DataFiledName), DelimiterLogEnum.CR, null);
+                AuditLog(null, String.Format("Function1 for '{0}' is '{1}'.", test.GetText(lblThenBy2, null), thenByCombo2DataFiledName), DelimiterLogEnum.CR, null);
 
             // A value that Convert.ToInt16 cannot parse, such as an empty string, throws here;
             // NotUsed entries are skipped when logging.
@@ -738,7 +738,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             if (e != null && this.SourceChanged != null && this.runTimeMode && val_val)
             {
-                this.SourceChanged(this, (System.EventArgs)null);
+                this.SourceChanged(this, null);
             }
 
             this.isEventEnabled = val_val;
@@ -766,7 +766,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             if (e != null && this.SourceChanged != null && this.runTimeMode && valEvent)
             {
-                this.SourceChanged(this, (System.EventArgs)null);
+                this.SourceChanged(this, null);
             }
 
             this.isEventEnabled = valEvent;

@@ -197,7 +197,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                         if (!funcCellIsText || rawValue != null)
                         {
                             DateTime dt = Utils.ToDateTime(wcm[i, accFieldIndex]);
-                            value = Utils.ToString((object)dt.ToOADate());
+                            value = Utils.ToString(dt.ToOADate());
 
                         }
                     // A non-negative amount counts as a debit and a negative one as a credit, so

@@ -201,7 +201,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // checked, else none.
             this.AuditLog(this.PivotOutputRadioButton, MessagesRes.BetweenTest_OutputType, this.GetBoolValueControl(this.PivotOutputRadioButton) ? this.PivotOutputRadioButton.Text : this.GetBoolValueControl(this.ReportOutputRadioButton) ? this.ReportOutputRadioButton.Text : this.NoOutputRadioButton.Text, DelimiterLogEnum.CR, string.Empty);
             // The tie warning from the last PrepareRun is logged last, with no control attached.
-            this.AuditLog((Control)null, string.Empty, this.messages_, DelimiterLogEnum.CR, string.Empty);
+            this.AuditLog(null, string.Empty, this.messages_, DelimiterLogEnum.CR, string.Empty);
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             {
                 // The object cast makes this a reference null check that skips any == operator on
                 // the view model; with no node, FullName is just Name.
-                return (object)Node == null ? Name : String.Format("{0}-{1}", Node.NameNode, Name);
+                return Node == null ? Name : String.Format("{0}-{1}", Node.NameNode, Name);
             }
         }
         public override string ToString()

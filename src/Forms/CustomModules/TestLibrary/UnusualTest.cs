@@ -246,7 +246,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
               case UnusualCombinationEnum.Xproc:
                 // Percent modes turn the threshold into a count of distinct combinations, rounded
                 // up: 120 transactions in a group at threshold 10 gives ceil(12.0) = 12.
-                res = Math.Ceiling((double)Summa * WorkDouble / 100);
+                res = Math.Ceiling(Summa * WorkDouble / 100);
                 break;
 
               case UnusualCombinationEnum.ComnX:
@@ -254,7 +254,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 break;
 
               case UnusualCombinationEnum.CombXproc:
-                res = Math.Ceiling((double)Summa * WorkDouble / 100);
+                res = Math.Ceiling(Summa * WorkDouble / 100);
                 break;
             }
 

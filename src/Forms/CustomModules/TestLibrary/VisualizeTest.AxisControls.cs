@@ -317,7 +317,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             }
             // Any non-zero data type gets the full Y function list; type 0 allows only Unique
             // Count, bound as Key/Value pairs.
-            if ((int)column.Type2 != 0)
+            if (column.Type2 != DataTypeTest.Text)
             {
                 Utils.SetEnumValues(FuncYTypeComboBox_T, typeof(YTypeTestEnum));
             }
@@ -361,7 +361,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             {
                 FuncXTypeComboBox_T.SelectedIndex = 1;
             }
-            if ((int)column.Type2 == 0)
+            if (column.Type2 == DataTypeTest.Text)
             {
                 FuncXTypeComboBox_T.SelectedIndex = 0;
             }
