@@ -169,7 +169,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 			action1comboboxlist = new List<OwnComboBox>() { action1ComboBox, action2ComboBox };
 			// The first target has no control of this kind, so index 0 is null and any code
 			// walking this list must allow for it.
-			radioButton1 = new List<RadioButton>() { null, oneOr2RadioButton };
+			orRadioButtons = new List<RadioButton>() { null, oneOr2RadioButton };
 			comboBox1select = new List<OwnComboBox>() { column1ComboBox, column2ComboBox };
 			Field1radiobuttonList = new List<RadioButton>() { field1RadioButton, field2RadioButton };
 			column12specificButton = new List<OwnSpecificDatesButton>() { column1SpeficDatesButton, column2SpeficDatesButton };
@@ -179,8 +179,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 			value2FROMtextboxlist = new List<TextBox>() { inputValueFrom1TextBox, inputValueFrom2TextBox };
 			value1textboxlist = new List<TextBox>() { inputValue1TextBox, inputValue2TextBox };
 			value2textboxlist = new List<TextBox>() { inputValueTo1TextBox, inputValueTo2TextBox };
-			// Index 0 is null for the same reason as in radioButton1.
-			radioButton2 = new List<RadioButton>() { null, oneAnd2RadioButton };
+			// Index 0 is null for the same reason as in orRadioButtons.
+			andRadioButtons = new List<RadioButton>() { null, oneAnd2RadioButton };
 			value1radiobuttonlist = new List<RadioButton>() { values1RadioButton, values2RadioButton };
 		}
 	}

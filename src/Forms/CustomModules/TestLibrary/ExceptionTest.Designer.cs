@@ -87,7 +87,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary {
             if (index == -1) {
                 index = value2textboxlist.IndexOf(textbox);
             }
-            if (index != 0 && !radioButton1[index].Checked && !radioButton2[index].Checked) {
+            if (index != 0 && !orRadioButtons[index].Checked && !andRadioButtons[index].Checked) {
                 return textbox.Text;
             }
             if (!(textbox.Visible)) {

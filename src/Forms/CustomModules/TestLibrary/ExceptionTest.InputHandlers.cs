@@ -32,7 +32,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 
             // Row 0 is checked even with neither row radio button ticked; other rows, and hidden
             // boxes, are shown neutral white instead of being validated.
-            if ((index != 0 && !radioButton1[index].Checked && !radioButton2[index].Checked) || !txtInput.Visible)
+            if ((index != 0 && !orRadioButtons[index].Checked && !andRadioButtons[index].Checked) || !txtInput.Visible)
             {
                 txtInput.BackColor = OwnColors.White;
                 return;
@@ -93,7 +93,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
             // an edit that no longer parses.
             txtInput.Type = DataType.Text;//for validations it does not matter, but we use it in order to retrieve proper index
 
-            if ((index != 0 && !radioButton1[index].Checked && !radioButton2[index].Checked) || !txtInput.Visible)
+            if ((index != 0 && !orRadioButtons[index].Checked && !andRadioButtons[index].Checked) || !txtInput.Visible)
             {
                 txtInput.BackColor = OwnColors.White;
                 return;

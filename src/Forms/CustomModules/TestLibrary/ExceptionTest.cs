@@ -23,9 +23,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// holding a reference to an earlier list would then see stale contents.
         /// </summary>
         private List<OwnComboBox> comboBox1select = new List<OwnComboBox>();
-        private List<RadioButton> radioButton1 = new List<RadioButton>();
+        private List<RadioButton> orRadioButtons = new List<RadioButton>();
         private List<OwnComboBox> comboBox2select = new List<OwnComboBox>();
-        private List<RadioButton> radioButton2 = new List<RadioButton>();
+        private List<RadioButton> andRadioButtons = new List<RadioButton>();
         private List<OwnSpecificDatesButton> column12specificButton = new List<OwnSpecificDatesButton>();
         private List<RadioButton> value1radiobuttonlist = new List<RadioButton>();
         private List<Label> andlabellist = new List<Label>();
