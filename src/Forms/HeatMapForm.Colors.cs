@@ -362,13 +362,13 @@ namespace TeamMateVSTO.Forms
             // Only the option panel that matches the selected column's kind is shown, using the
             // index from GetIndexGroupBox. Index 4 matches no panel in a list shorter than five,
             // and then every panel is hidden.
-            for (int i = 0; i < groupBoxTypes2.Count; ++i)
+            for (int i = 0; i < rowFieldGroupBoxes_.Count; ++i)
             {
-                groupBoxTypes2[i].Visible = i == GetIndexGroupBox(columnsComboBox);
+                rowFieldGroupBoxes_[i].Visible = i == GetIndexGroupBox(columnsComboBox);
             }
-            for (int i = 0; i < groupBoxTypes.Count; ++i)
+            for (int i = 0; i < columnFieldGroupBoxes_.Count; ++i)
             {
-                groupBoxTypes[i].Visible = i == GetIndexGroupBox(visualizeComboBox);
+                columnFieldGroupBoxes_[i].Visible = i == GetIndexGroupBox(visualizeComboBox);
             }
 
             // Index 0 of the grouping list is the entry with no column. Value grouping and the

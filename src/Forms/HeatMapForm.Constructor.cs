@@ -30,8 +30,6 @@ namespace TeamMateVSTO.Forms
         private CheckBox pageFieldCheckBox;
         private int oldWidth_;
 
-        private List<Control> groupBoxTypes2 => containerStatusOnLabels_;
-        private List<Control> groupBoxTypes => containerStatusOffLabels_;
         private Control document => this;
 
         // Designer names (the scrambled ones are the controls' Name values).

@@ -21,7 +21,7 @@ namespace TeamMateVSTO.Forms
                 // shown again.
                 oldWidth_ = Width;
 
-                containersLabels_ = new List<Control>
+                groupBoxes_ = new List<Control>
                 {
                     valueGroupBox,
                     rowsGroupBox,
@@ -38,7 +38,7 @@ namespace TeamMateVSTO.Forms
 
                 hidePanel.Init();
 
-                containerStatusOnLabels_ = new List<Control>
+                rowFieldGroupBoxes_ = new List<Control>
                 {
                     rowsGroupBox,
                     secondDateGroupBox,
@@ -47,7 +47,7 @@ namespace TeamMateVSTO.Forms
                     infoGroupBox
                 };
 
-                containerStatusOffLabels_ = new List<Control>
+                columnFieldGroupBoxes_ = new List<Control>
                 {
                     columnsGroupBox,
                     dateGroupBox,

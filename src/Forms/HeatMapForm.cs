@@ -27,9 +27,9 @@ namespace TeamMateVSTO.Forms
 
     public List<ComboBox> comboBoxes_;
     private int colors_ = 0;
-    private List<Control> containerStatusOnLabels_;
-    private List<Control> containerStatusOffLabels_;
-    private List<Control> containersLabels_;
+    private List<Control> rowFieldGroupBoxes_;
+    private List<Control> columnFieldGroupBoxes_;
+    private List<Control> groupBoxes_;
 
     private List<ColumnsItemVisualizer> columns_;
 
@@ -156,9 +156,9 @@ namespace TeamMateVSTO.Forms
     {
       base.Dispose();
       Utils.Release(ref comboBoxes_);
-      Utils.Release(ref containerStatusOnLabels_);
-      Utils.Release(ref containerStatusOffLabels_);
-      Utils.Release(ref containersLabels_);
+      Utils.Release(ref rowFieldGroupBoxes_);
+      Utils.Release(ref columnFieldGroupBoxes_);
+      Utils.Release(ref groupBoxes_);
       Utils.Release(ref columns_);
     }
 
