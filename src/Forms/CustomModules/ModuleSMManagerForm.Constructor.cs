@@ -33,177 +33,177 @@ namespace TeamMateVSTO.Forms.CustomModules
         /// </summary>
         private bool isSameGroup(GroupModule x)
         {
-            return x.Name == rHCZo6oiCnW.Name && x.GroupModuleType == TeamMateVSTO.Model.TestLibraryType.USER;
+            return x.Name == _userModulesGroup.Name && x.GroupModuleType == TeamMateVSTO.Model.TestLibraryType.USER;
         }
 
         private void InitializeComponent()
         {
-            this.KLGZoTWH6E5 = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModuleSMManagerForm));
-            this.GkiZotW79HU = new System.Windows.Forms.TreeView();
-            this.zHUZocPxJeQ = new TeamMateVSTO.Controls.OwnButton();
-            this.iULZosPlZSc = new TeamMateVSTO.Controls.OwnButton();
-            this.PgBZoqJjqVm = new System.Windows.Forms.Button();
-            this.x91ZoR7RlvR = new System.Windows.Forms.Button();
-            this.VM7ZorgORAk = new System.Windows.Forms.ToolTip(this.KLGZoTWH6E5);
-            this.SHKZomoP0tZ = new System.Windows.Forms.Button();
-            this.bfTZolnZdu8 = new System.Windows.Forms.Button();
-            this.bpPZoPx3yb6 = new System.Windows.Forms.Button();
-            this.QiAZoCHWaIX = new System.Windows.Forms.Button();
-            this.vKOZofUEQWl = new System.Windows.Forms.Button();
-            this.s3QZoOFKT7E = new System.Windows.Forms.Button();
-            this.woqZoMMx82K = new System.Windows.Forms.Button();
-            this.BlEZoemxgbA = new System.Windows.Forms.Button();
-            this.MU7Zojn0Nlw = new TeamMateVSTO.Controls.OwnTooltipLabel();
-            this.snOZoQ0rWHH = new System.Windows.Forms.ImageList(this.KLGZoTWH6E5);
+            this.treeView = new System.Windows.Forms.TreeView();
+            this.upButton = new TeamMateVSTO.Controls.OwnButton();
+            this.downButton = new TeamMateVSTO.Controls.OwnButton();
+            this.addGroupButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+            this.runButton = new System.Windows.Forms.Button();
+            this.newButton = new System.Windows.Forms.Button();
+            this.modifyButton = new System.Windows.Forms.Button();
+            this.duplicateButton = new System.Windows.Forms.Button();
+            this.importButton = new System.Windows.Forms.Button();
+            this.removeButton = new System.Windows.Forms.Button();
+            this.exportButton = new System.Windows.Forms.Button();
+            this.addStdButton = new System.Windows.Forms.Button();
+            this.helpTooltipLabel = new TeamMateVSTO.Controls.OwnTooltipLabel();
+            this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.SuspendLayout();
             // 
-            // GkiZotW79HU
+            // treeView
             // 
-            resources.ApplyResources(this.GkiZotW79HU, "GkiZotW79HU");
-            this.GkiZotW79HU.AllowDrop = true;
-            this.GkiZotW79HU.HideSelection = false;
-            this.GkiZotW79HU.Name = "GkiZotW79HU";
-            this.GkiZotW79HU.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterCheck);
-            this.GkiZotW79HU.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
-            this.GkiZotW79HU.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView_DragDrop);
-            this.GkiZotW79HU.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView_DragEnter);
-            this.GkiZotW79HU.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeView_MouseDown);
-            this.GkiZotW79HU.MouseMove += new System.Windows.Forms.MouseEventHandler(this.treeView_MouseMove);
-            this.GkiZotW79HU.MouseUp += new System.Windows.Forms.MouseEventHandler(this.treeView_MouseUp);
+            resources.ApplyResources(this.treeView, "GkiZotW79HU");
+            this.treeView.AllowDrop = true;
+            this.treeView.HideSelection = false;
+            this.treeView.Name = "GkiZotW79HU";
+            this.treeView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterCheck);
+            this.treeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+            this.treeView.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView_DragDrop);
+            this.treeView.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView_DragEnter);
+            this.treeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeView_MouseDown);
+            this.treeView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.treeView_MouseMove);
+            this.treeView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.treeView_MouseUp);
             // 
-            // zHUZocPxJeQ
+            // upButton
             // 
-            resources.ApplyResources(this.zHUZocPxJeQ, "zHUZocPxJeQ");
-            this.zHUZocPxJeQ.BackColor = System.Drawing.SystemColors.Control;
-            this.zHUZocPxJeQ.CustomBackColor = System.Drawing.SystemColors.Control;
-            this.zHUZocPxJeQ.EnableOnForm = false;
-            this.zHUZocPxJeQ.Name = "zHUZocPxJeQ";
-            this.VM7ZorgORAk.SetToolTip(this.zHUZocPxJeQ, resources.GetString("zHUZocPxJeQ.ToolTip"));
-            this.zHUZocPxJeQ.UseVisualStyleBackColor = true;
-            this.zHUZocPxJeQ.VisibleOnForm = false;
-            this.zHUZocPxJeQ.Click += new System.EventHandler(this.upButton__Click);
+            resources.ApplyResources(this.upButton, "zHUZocPxJeQ");
+            this.upButton.BackColor = System.Drawing.SystemColors.Control;
+            this.upButton.CustomBackColor = System.Drawing.SystemColors.Control;
+            this.upButton.EnableOnForm = false;
+            this.upButton.Name = "zHUZocPxJeQ";
+            this.toolTip.SetToolTip(this.upButton, resources.GetString("zHUZocPxJeQ.ToolTip"));
+            this.upButton.UseVisualStyleBackColor = true;
+            this.upButton.VisibleOnForm = false;
+            this.upButton.Click += new System.EventHandler(this.upButton__Click);
             // 
-            // iULZosPlZSc
+            // downButton
             // 
-            resources.ApplyResources(this.iULZosPlZSc, "iULZosPlZSc");
-            this.iULZosPlZSc.BackColor = System.Drawing.SystemColors.Control;
-            this.iULZosPlZSc.CustomBackColor = System.Drawing.SystemColors.Control;
-            this.iULZosPlZSc.EnableOnForm = false;
-            this.iULZosPlZSc.Name = "iULZosPlZSc";
-            this.VM7ZorgORAk.SetToolTip(this.iULZosPlZSc, resources.GetString("iULZosPlZSc.ToolTip"));
-            this.iULZosPlZSc.UseVisualStyleBackColor = true;
-            this.iULZosPlZSc.VisibleOnForm = false;
-            this.iULZosPlZSc.Click += new System.EventHandler(this.downButton__Click);
+            resources.ApplyResources(this.downButton, "iULZosPlZSc");
+            this.downButton.BackColor = System.Drawing.SystemColors.Control;
+            this.downButton.CustomBackColor = System.Drawing.SystemColors.Control;
+            this.downButton.EnableOnForm = false;
+            this.downButton.Name = "iULZosPlZSc";
+            this.toolTip.SetToolTip(this.downButton, resources.GetString("iULZosPlZSc.ToolTip"));
+            this.downButton.UseVisualStyleBackColor = true;
+            this.downButton.VisibleOnForm = false;
+            this.downButton.Click += new System.EventHandler(this.downButton__Click);
             // 
-            // PgBZoqJjqVm
+            // addGroupButton
             // 
-            resources.ApplyResources(this.PgBZoqJjqVm, "PgBZoqJjqVm");
-            this.PgBZoqJjqVm.Name = "PgBZoqJjqVm";
-            this.PgBZoqJjqVm.UseVisualStyleBackColor = true;
-            this.PgBZoqJjqVm.Click += new System.EventHandler(this.addGroupButton__Click);
+            resources.ApplyResources(this.addGroupButton, "PgBZoqJjqVm");
+            this.addGroupButton.Name = "PgBZoqJjqVm";
+            this.addGroupButton.UseVisualStyleBackColor = true;
+            this.addGroupButton.Click += new System.EventHandler(this.addGroupButton__Click);
             // 
-            // x91ZoR7RlvR
+            // cancelButton
             // 
-            resources.ApplyResources(this.x91ZoR7RlvR, "x91ZoR7RlvR");
-            this.x91ZoR7RlvR.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.x91ZoR7RlvR.Name = "x91ZoR7RlvR";
-            this.x91ZoR7RlvR.UseVisualStyleBackColor = true;
-            this.x91ZoR7RlvR.Click += new System.EventHandler(this.cancelButton__Click);
+            resources.ApplyResources(this.cancelButton, "x91ZoR7RlvR");
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Name = "x91ZoR7RlvR";
+            this.cancelButton.UseVisualStyleBackColor = true;
+            this.cancelButton.Click += new System.EventHandler(this.cancelButton__Click);
             // 
-            // SHKZomoP0tZ
+            // runButton
             // 
-            resources.ApplyResources(this.SHKZomoP0tZ, "SHKZomoP0tZ");
-            this.SHKZomoP0tZ.Name = "SHKZomoP0tZ";
-            this.SHKZomoP0tZ.UseVisualStyleBackColor = true;
-            this.SHKZomoP0tZ.Click += new System.EventHandler(this.runButton__Click);
+            resources.ApplyResources(this.runButton, "SHKZomoP0tZ");
+            this.runButton.Name = "SHKZomoP0tZ";
+            this.runButton.UseVisualStyleBackColor = true;
+            this.runButton.Click += new System.EventHandler(this.runButton__Click);
             // 
-            // bfTZolnZdu8
+            // newButton
             // 
-            resources.ApplyResources(this.bfTZolnZdu8, "bfTZolnZdu8");
-            this.bfTZolnZdu8.Name = "bfTZolnZdu8";
-            this.bfTZolnZdu8.UseVisualStyleBackColor = true;
-            this.bfTZolnZdu8.Click += new System.EventHandler(this.newButton__Click);
+            resources.ApplyResources(this.newButton, "bfTZolnZdu8");
+            this.newButton.Name = "bfTZolnZdu8";
+            this.newButton.UseVisualStyleBackColor = true;
+            this.newButton.Click += new System.EventHandler(this.newButton__Click);
             // 
-            // bpPZoPx3yb6
+            // modifyButton
             // 
-            resources.ApplyResources(this.bpPZoPx3yb6, "bpPZoPx3yb6");
-            this.bpPZoPx3yb6.Name = "bpPZoPx3yb6";
-            this.bpPZoPx3yb6.UseVisualStyleBackColor = true;
-            this.bpPZoPx3yb6.Click += new System.EventHandler(this.modifyButton__Click);
+            resources.ApplyResources(this.modifyButton, "bpPZoPx3yb6");
+            this.modifyButton.Name = "bpPZoPx3yb6";
+            this.modifyButton.UseVisualStyleBackColor = true;
+            this.modifyButton.Click += new System.EventHandler(this.modifyButton__Click);
             // 
-            // QiAZoCHWaIX
+            // duplicateButton
             // 
-            resources.ApplyResources(this.QiAZoCHWaIX, "QiAZoCHWaIX");
-            this.QiAZoCHWaIX.Name = "QiAZoCHWaIX";
-            this.QiAZoCHWaIX.UseVisualStyleBackColor = true;
-            this.QiAZoCHWaIX.Click += new System.EventHandler(this.duplicateButton__Click);
+            resources.ApplyResources(this.duplicateButton, "QiAZoCHWaIX");
+            this.duplicateButton.Name = "QiAZoCHWaIX";
+            this.duplicateButton.UseVisualStyleBackColor = true;
+            this.duplicateButton.Click += new System.EventHandler(this.duplicateButton__Click);
             // 
-            // vKOZofUEQWl
+            // importButton
             // 
-            resources.ApplyResources(this.vKOZofUEQWl, "vKOZofUEQWl");
-            this.vKOZofUEQWl.Name = "vKOZofUEQWl";
-            this.vKOZofUEQWl.UseVisualStyleBackColor = true;
-            this.vKOZofUEQWl.Click += new System.EventHandler(this.importButton__Click);
+            resources.ApplyResources(this.importButton, "vKOZofUEQWl");
+            this.importButton.Name = "vKOZofUEQWl";
+            this.importButton.UseVisualStyleBackColor = true;
+            this.importButton.Click += new System.EventHandler(this.importButton__Click);
             // 
-            // s3QZoOFKT7E
+            // removeButton
             // 
-            resources.ApplyResources(this.s3QZoOFKT7E, "s3QZoOFKT7E");
-            this.s3QZoOFKT7E.Name = "s3QZoOFKT7E";
-            this.s3QZoOFKT7E.UseVisualStyleBackColor = true;
-            this.s3QZoOFKT7E.Click += new System.EventHandler(this.removeButton__Click);
+            resources.ApplyResources(this.removeButton, "s3QZoOFKT7E");
+            this.removeButton.Name = "s3QZoOFKT7E";
+            this.removeButton.UseVisualStyleBackColor = true;
+            this.removeButton.Click += new System.EventHandler(this.removeButton__Click);
             // 
-            // woqZoMMx82K
+            // exportButton
             // 
-            resources.ApplyResources(this.woqZoMMx82K, "woqZoMMx82K");
-            this.woqZoMMx82K.Name = "woqZoMMx82K";
-            this.woqZoMMx82K.UseVisualStyleBackColor = true;
-            this.woqZoMMx82K.Click += new System.EventHandler(this.exportButton__Click);
+            resources.ApplyResources(this.exportButton, "woqZoMMx82K");
+            this.exportButton.Name = "woqZoMMx82K";
+            this.exportButton.UseVisualStyleBackColor = true;
+            this.exportButton.Click += new System.EventHandler(this.exportButton__Click);
             // 
-            // BlEZoemxgbA
+            // addStdButton
             // 
-            resources.ApplyResources(this.BlEZoemxgbA, "BlEZoemxgbA");
-            this.BlEZoemxgbA.Name = "BlEZoemxgbA";
-            this.BlEZoemxgbA.UseVisualStyleBackColor = true;
-            this.BlEZoemxgbA.Click += new System.EventHandler(this.addStdButton__Click);
+            resources.ApplyResources(this.addStdButton, "BlEZoemxgbA");
+            this.addStdButton.Name = "BlEZoemxgbA";
+            this.addStdButton.UseVisualStyleBackColor = true;
+            this.addStdButton.Click += new System.EventHandler(this.addStdButton__Click);
             // 
-            // MU7Zojn0Nlw
+            // helpTooltipLabel
             // 
-            this.MU7Zojn0Nlw.ActiveLinkColor = System.Drawing.Color.FromArgb(0, 102, 204);
-            resources.ApplyResources(this.MU7Zojn0Nlw, "MU7Zojn0Nlw");
-            this.MU7Zojn0Nlw.ForeColor = System.Drawing.Color.FromArgb(0, 102, 204);
-            this.MU7Zojn0Nlw.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            this.MU7Zojn0Nlw.LinkColor = System.Drawing.Color.FromArgb(0, 102, 204);
-            this.MU7Zojn0Nlw.Name = "MU7Zojn0Nlw";
-            this.MU7Zojn0Nlw.TabStop = true;
+            this.helpTooltipLabel.ActiveLinkColor = System.Drawing.Color.FromArgb(0, 102, 204);
+            resources.ApplyResources(this.helpTooltipLabel, "MU7Zojn0Nlw");
+            this.helpTooltipLabel.ForeColor = System.Drawing.Color.FromArgb(0, 102, 204);
+            this.helpTooltipLabel.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            this.helpTooltipLabel.LinkColor = System.Drawing.Color.FromArgb(0, 102, 204);
+            this.helpTooltipLabel.Name = "MU7Zojn0Nlw";
+            this.helpTooltipLabel.TabStop = true;
             // 
-            // snOZoQ0rWHH
+            // imageList
             // 
-            this.snOZoQ0rWHH.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("snOZoQ0rWHH.ImageStream")));
-            this.snOZoQ0rWHH.TransparentColor = System.Drawing.Color.Transparent;
-            this.snOZoQ0rWHH.Images.SetKeyName(0, "image0");
-            this.snOZoQ0rWHH.Images.SetKeyName(1, "image1");
-            this.snOZoQ0rWHH.Images.SetKeyName(2, "image2");
-            this.snOZoQ0rWHH.Images.SetKeyName(3, "image3");
+            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("snOZoQ0rWHH.ImageStream")));
+            this.imageList.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList.Images.SetKeyName(0, "image0");
+            this.imageList.Images.SetKeyName(1, "image1");
+            this.imageList.Images.SetKeyName(2, "image2");
+            this.imageList.Images.SetKeyName(3, "image3");
             // 
             // ModuleSMManagerForm
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.MU7Zojn0Nlw);
-            this.Controls.Add(this.x91ZoR7RlvR);
-            this.Controls.Add(this.PgBZoqJjqVm);
-            this.Controls.Add(this.BlEZoemxgbA);
-            this.Controls.Add(this.woqZoMMx82K);
-            this.Controls.Add(this.s3QZoOFKT7E);
-            this.Controls.Add(this.vKOZofUEQWl);
-            this.Controls.Add(this.QiAZoCHWaIX);
-            this.Controls.Add(this.bpPZoPx3yb6);
-            this.Controls.Add(this.bfTZolnZdu8);
-            this.Controls.Add(this.SHKZomoP0tZ);
-            this.Controls.Add(this.iULZosPlZSc);
-            this.Controls.Add(this.zHUZocPxJeQ);
-            this.Controls.Add(this.GkiZotW79HU);
+            this.Controls.Add(this.helpTooltipLabel);
+            this.Controls.Add(this.cancelButton);
+            this.Controls.Add(this.addGroupButton);
+            this.Controls.Add(this.addStdButton);
+            this.Controls.Add(this.exportButton);
+            this.Controls.Add(this.removeButton);
+            this.Controls.Add(this.importButton);
+            this.Controls.Add(this.duplicateButton);
+            this.Controls.Add(this.modifyButton);
+            this.Controls.Add(this.newButton);
+            this.Controls.Add(this.runButton);
+            this.Controls.Add(this.downButton);
+            this.Controls.Add(this.upButton);
+            this.Controls.Add(this.treeView);
             this.Name = "ModuleSMManagerForm";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ModuleManagerForm_FormClosing);
             this.Load += new System.EventHandler(this.ModuleManagerForm_Load);

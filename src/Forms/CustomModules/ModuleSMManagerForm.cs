@@ -38,26 +38,6 @@ namespace TeamMateVSTO.Forms.CustomModules
 
         private SectionModules2 _customModules => _sectionModules;
         private List<CModule> _stdCustomModules { get => _mdlFavorites; set => _mdlFavorites = value; }
-        // The constructor piece (InitializeComponent, isSameGroup) names the fields above by
-        // their scrambled names.
-        private GroupModule rHCZo6oiCnW { get => _userModulesGroup; set => _userModulesGroup = value; }
-        private System.ComponentModel.IContainer KLGZoTWH6E5 { get => components; set => components = value; }
-        private TreeView GkiZotW79HU { get => treeView; set => treeView = value; }
-        private OwnButton zHUZocPxJeQ { get => upButton; set => upButton = value; }
-        private OwnButton iULZosPlZSc { get => downButton; set => downButton = value; }
-        private Button PgBZoqJjqVm { get => addGroupButton; set => addGroupButton = value; }
-        private Button x91ZoR7RlvR { get => cancelButton; set => cancelButton = value; }
-        private ToolTip VM7ZorgORAk { get => toolTip; set => toolTip = value; }
-        private Button SHKZomoP0tZ { get => runButton; set => runButton = value; }
-        private Button bfTZolnZdu8 { get => newButton; set => newButton = value; }
-        private Button bpPZoPx3yb6 { get => modifyButton; set => modifyButton = value; }
-        private Button QiAZoCHWaIX { get => duplicateButton; set => duplicateButton = value; }
-        private Button vKOZofUEQWl { get => importButton; set => importButton = value; }
-        private Button s3QZoOFKT7E { get => removeButton; set => removeButton = value; }
-        private Button woqZoMMx82K { get => exportButton; set => exportButton = value; }
-        private Button BlEZoemxgbA { get => addStdButton; set => addStdButton = value; }
-        private OwnTooltipLabel MU7Zojn0Nlw { get => helpTooltipLabel; set => helpTooltipLabel = value; }
-        private ImageList snOZoQ0rWHH { get => imageList; set => imageList = value; }
 
         protected override void Dispose(bool disposing)
         {

@@ -21,7 +21,7 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     key = 3;
                 if (FuncXTypeComboBox_T.SelectedIndex == 3)
                     key = 4;
-                foreach (KeyValuePair<int, List<System.Windows.Forms.Control>> item0 in qbAZplOQlUr) {
+                foreach (KeyValuePair<int, List<System.Windows.Forms.Control>> item0 in controlsByStep) {
                     foreach (System.Windows.Forms.Control control in item0.Value) {
                         if (control == null)
                             continue;
@@ -50,67 +50,67 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         }
 
         public override void UpdateAuditLog() {
-            AuditLog(zaHZ6WmTMod, GetTextValueControl(L9mZ6wiD0IQ), DelimiterLogEnum.Comma, null);
-            AuditLog(YjFZ6vL7WKp, MessagesRes.VisiualizeTest_Type, GetTextValueControl(YjFZ6vL7WKp, typeof(XTypeTestEnum)));
-            bt8ZvNaSsDM.SetValue(test.GetValue(bt8ZvNaSsDM));
-            GRTZvhrsv4d.SetValue(test.GetValue(GRTZvhrsv4d));
-            int type1 = Utils.ToInt(test.GetValue(YjFZ6vL7WKp));
+            AuditLog(labelDate, GetTextValueControl(comboDate), DelimiterLogEnum.Comma, null);
+            AuditLog(comboDateOption, MessagesRes.VisiualizeTest_Type, GetTextValueControl(comboDateOption, typeof(XTypeTestEnum)));
+            dateUpper.SetValue(test.GetValue(dateUpper));
+            dateLower.SetValue(test.GetValue(dateLower));
+            int type1 = Utils.ToInt(test.GetValue(comboDateOption));
             if (type1 == 0) {
                 string str2 = (string.Empty);
-                if (GetBoolValueControl(rqiZ6p396p9))
-                    str2 += (rqiZ6p396p9.Text);
-                if (GetBoolValueControl(U7tZ6q2U6fZ))
-                    str2 += (U7tZ6q2U6fZ.Text);
-                if (GetBoolValueControl(NSmZ6s5BvpI))
-                    str2 += (NSmZ6s5BvpI.Text);
-                if (GetBoolValueControl(bWkZ6yjlnKD))
-                    str2 += (bWkZ6yjlnKD.Text);
-                AuditLog(rqiZ6p396p9, string.Empty, str2);
+                if (GetBoolValueControl(radioUpperLeft))
+                    str2 += (radioUpperLeft.Text);
+                if (GetBoolValueControl(radioUpperRight))
+                    str2 += (radioUpperRight.Text);
+                if (GetBoolValueControl(radioLowerRight))
+                    str2 += (radioLowerRight.Text);
+                if (GetBoolValueControl(radioLowerLeft))
+                    str2 += (radioLowerLeft.Text);
+                AuditLog(radioUpperLeft, string.Empty, str2);
             }
             if (type1 == 1) {
-                AuditLog(TEqZ6mYO3bu, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", TEqZ6mYO3bu.Text, GetTextValueControl(XeXZ6rsAn7b)));
-                if (!string.IsNullOrEmpty(test.GetValue(YhTZvoFUnu0, true)))
-                    AuditLog(E3YZ6lNeBmD, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", E3YZ6lNeBmD.Text, GetTextValueControl(YhTZvoFUnu0)));
-                if (!string.IsNullOrEmpty(test.GetValue(yTFZv33Q2YP, true)))
-                    AuditLog(bs9Z6PmBa2e, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", bs9Z6PmBa2e.Text, GetTextValueControl(yTFZv33Q2YP)));
+                AuditLog(labelPeriod, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", labelPeriod.Text, GetTextValueControl(textValue)));
+                if (!string.IsNullOrEmpty(test.GetValue(textUpper, true)))
+                    AuditLog(labelUpper1, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", labelUpper1.Text, GetTextValueControl(textUpper)));
+                if (!string.IsNullOrEmpty(test.GetValue(textLower, true)))
+                    AuditLog(labelLower3, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", labelLower3.Text, GetTextValueControl(textLower)));
             }
             if (type1 == 2) {
                 string empty = string.Empty;
-                if (!string.IsNullOrEmpty(bt8ZvNaSsDM.ValueString)) {
-                    empty = string.Format("{.cs]<0}: \t{.cs]<1}", dKrZ69Del9G.Text, GetTextValueControl(bt8ZvNaSsDM));
-                    AuditLog(dKrZ69Del9G, string.Empty, empty);
+                if (!string.IsNullOrEmpty(dateUpper.ValueString)) {
+                    empty = string.Format("{.cs]<0}: \t{.cs]<1}", labelUpper2.Text, GetTextValueControl(dateUpper));
+                    AuditLog(labelUpper2, string.Empty, empty);
                 }
-                if (!string.IsNullOrEmpty(GRTZvhrsv4d.ValueString))
-                    AuditLog(GRTZvhrsv4d, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", Ab2Z6i7SbX6.Text, GetTextValueControl(GRTZvhrsv4d)));
-                if (GetBoolValueControl(KNyZ6jXuESW))
-                    AuditLog(KNyZ6jXuESW, string.Empty, string.Format("{.cs]<0}", KNyZ6jXuESW.Text));
-                if (GetBoolValueControl(b8XZ6MCaPxa))
-                    AuditLog(b8XZ6MCaPxa, string.Empty, string.Format("{.cs]<0}", b8XZ6MCaPxa.Text));
-                if (GetBoolValueControl(cINZ6eFtwPs))
-                    AuditLog(cINZ6eFtwPs, string.Empty, string.Format("{.cs]<0}", cINZ6eFtwPs.Text));
-                if (GetBoolValueControl(tkvZ6OV4Dst))
-                    AuditLog(tkvZ6OV4Dst, string.Empty, string.Format("{.cs]<0}", tkvZ6OV4Dst.Text));
+                if (!string.IsNullOrEmpty(dateLower.ValueString))
+                    AuditLog(dateLower, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", labelLower2.Text, GetTextValueControl(dateLower)));
+                if (GetBoolValueControl(checkUpper1))
+                    AuditLog(checkUpper1, string.Empty, string.Format("{.cs]<0}", checkUpper1.Text));
+                if (GetBoolValueControl(checkLower1))
+                    AuditLog(checkLower1, string.Empty, string.Format("{.cs]<0}", checkLower1.Text));
+                if (GetBoolValueControl(checkUpper3))
+                    AuditLog(checkUpper3, string.Empty, string.Format("{.cs]<0}", checkUpper3.Text));
+                if (GetBoolValueControl(checkLower3))
+                    AuditLog(checkLower3, string.Empty, string.Format("{.cs]<0}", checkLower3.Text));
             }
             if (type1 == 3) {
-                if (!string.IsNullOrEmpty(test.GetValue(mihZ6Jjs2ZK, true)))
-                    AuditLog(rAmZ65v6QRG, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", rAmZ65v6QRG.Text, GetTextValueControl(mihZ6Jjs2ZK)));
-                if (!string.IsNullOrEmpty(test.GetValue(kcrZ6k3Y0wr, true)))
-                    AuditLog(JKkZ6Q6ccoc, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", JKkZ6Q6ccoc.Text, GetTextValueControl(kcrZ6k3Y0wr)));
-                if (GetBoolValueControl(sIcZ6zTdyLM))
-                    AuditLog(sIcZ6zTdyLM, string.Empty, string.Format("{.cs]<0}", sIcZ6zTdyLM.Text));
-                if (GetBoolValueControl(kwjZ6bt0TMn))
-                    AuditLog(kwjZ6bt0TMn, string.Empty, string.Format("{.cs]<0}", kwjZ6bt0TMn.Text));
-                if (GetBoolValueControl(Mx1Z6Xo26Hi))
-                    AuditLog(Mx1Z6Xo26Hi, string.Empty, string.Format("{.cs]<0}", Mx1Z6Xo26Hi.Text));
+                if (!string.IsNullOrEmpty(test.GetValue(timeUpper, true)))
+                    AuditLog(labelUpper3, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", labelUpper3.Text, GetTextValueControl(timeUpper)));
+                if (!string.IsNullOrEmpty(test.GetValue(timeLower, true)))
+                    AuditLog(labelLower1, string.Empty, string.Format("{.cs]<0}: \t{.cs]<1}", labelLower1.Text, GetTextValueControl(timeLower)));
+                if (GetBoolValueControl(checkUpper2))
+                    AuditLog(checkUpper2, string.Empty, string.Format("{.cs]<0}", checkUpper2.Text));
+                if (GetBoolValueControl(checkUpper4))
+                    AuditLog(checkUpper4, string.Empty, string.Format("{.cs]<0}", checkUpper4.Text));
+                if (GetBoolValueControl(checkLower2))
+                    AuditLog(checkLower2, string.Empty, string.Format("{.cs]<0}", checkLower2.Text));
             }
-            AuditLog(CmcZ6cmN6Ce, GetTextValueControl(sDDZ6t8MZtH), DelimiterLogEnum.Comma, null);
-            AuditLog(goDZ6an3Hvw, MessagesRes.VisiualizeTest_Function, GetTextValueControl(goDZ6an3Hvw, typeof(YTypeTestEnum)));
-            if (!string.IsNullOrEmpty(test.GetValue(jReZvuKFI5q, true))) {
-                AuditLog(TfAZvIKYQlt, GetTextValueControl(jReZvuKFI5q), DelimiterLogEnum.Comma, null);
-                AuditLog(rE2ZvYqIYtP, MessagesRes.VisiualizeTest_Type, GetTextValueControl(rE2ZvYqIYtP, typeof(SubTypeChartEnum)));
+            AuditLog(labelSampling, GetTextValueControl(comboSampling), DelimiterLogEnum.Comma, null);
+            AuditLog(comboSamplingOption, MessagesRes.VisiualizeTest_Function, GetTextValueControl(comboSamplingOption, typeof(YTypeTestEnum)));
+            if (!string.IsNullOrEmpty(test.GetValue(comboField, true))) {
+                AuditLog(labelField, GetTextValueControl(comboField), DelimiterLogEnum.Comma, null);
+                AuditLog(comboFieldOption, MessagesRes.VisiualizeTest_Type, GetTextValueControl(comboFieldOption, typeof(SubTypeChartEnum)));
             }
-            if (!string.IsNullOrEmpty(test.GetValue(g8ZZvKxPjP1, true)))
-                AuditLog(rxBZv1aC9WK, string.Empty, string.Format(MessagesRes.VisualizeTest_Filter, GetTextValueControl(g8ZZvKxPjP1), string.IsNullOrEmpty(GetTextValueControl(dC2ZvLUJVBm)) ? string.Empty : string.Format(MessagesRes.VisualizeTest_Filter_for, GetTextValueControl(dC2ZvLUJVBm))));
+            if (!string.IsNullOrEmpty(test.GetValue(comboResults, true)))
+                AuditLog(labelResults, string.Empty, string.Format(MessagesRes.VisualizeTest_Filter, GetTextValueControl(comboResults), string.IsNullOrEmpty(GetTextValueControl(textResultName)) ? string.Empty : string.Format(MessagesRes.VisualizeTest_Filter_for, GetTextValueControl(textResultName))));
         }
 
         public override void PrepareRun()
@@ -125,13 +125,13 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 return;
             }
             CreateChart();
-            SheetHelper.ActivateFirstCell(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(BOtZ6FybN4J)));
-            ConvertToTable(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(BOtZ6FybN4J)), false, false, true);
+            SheetHelper.ActivateFirstCell(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(labelOutputSheet)));
+            ConvertToTable(BookHelper.GetWorksheetByName(module_.ResultWorkbook, test.GetText(labelOutputSheet)), false, false, true);
         }
 
         public override void UpdateToolTip(ToolTip tp)
         {
-            tp.SetToolTip(fygZvxnNKkx, MessagesRes.VisualizeTest_UpdateToolTip_Format_chart);
+            tp.SetToolTip(chartButton, MessagesRes.VisualizeTest_UpdateToolTip_Format_chart);
         }
 
         #region Component Designer generated code
@@ -141,8 +141,8 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && twxZ6ApEEOp != null)
-                twxZ6ApEEOp.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
             base.Dispose(disposing);
         }
 
