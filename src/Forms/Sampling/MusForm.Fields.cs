@@ -16,7 +16,6 @@ namespace TeamMateVSTO.Forms.Sampling
         private TextBox textBoxPositiveTotal;
         private TextBox textBoxNegativeTotal;
         private TextBox textBoxAbsoluteTotal;
-        private TextBox rY3RBftUfT => textBoxSamplingInterval;
         private TextBox textBoxConfidenceLevel;
         private double samplingInterval_ => estimatedSamplingInterval;
         private CheckBox HighThresholdModCheck => checkBoxHighThresholdMod;

@@ -53,7 +53,7 @@ namespace TeamMateVSTO.Forms.Sampling
             // Any change of sample marks these two fields invalid. The value-type and confidence
             // handlers do the same.
             textBoxSampleSize.BackColor = OwnColors.InvalidValue;
-            rY3RBftUfT.BackColor = OwnColors.InvalidValue;
+            textBoxSamplingInterval.BackColor = OwnColors.InvalidValue;
         }
 
         #endregion
@@ -67,7 +67,7 @@ namespace TeamMateVSTO.Forms.Sampling
             textBoxNegativeTotal.Enabled = false;
             textBoxAbsoluteTotal.Enabled = false;
             textBoxSampleSize.BackColor = OwnColors.InvalidValue;
-            rY3RBftUfT.BackColor = OwnColors.InvalidValue;
+            textBoxSamplingInterval.BackColor = OwnColors.InvalidValue;
         }
 
         #endregion
@@ -80,7 +80,7 @@ namespace TeamMateVSTO.Forms.Sampling
             textBoxNegativeTotal.Enabled = true;
             textBoxAbsoluteTotal.Enabled = false;
             textBoxSampleSize.BackColor = OwnColors.InvalidValue;
-            rY3RBftUfT.BackColor = OwnColors.InvalidValue;
+            textBoxSamplingInterval.BackColor = OwnColors.InvalidValue;
         }
 
         #endregion
@@ -93,7 +93,7 @@ namespace TeamMateVSTO.Forms.Sampling
             textBoxNegativeTotal.Enabled = false;
             textBoxAbsoluteTotal.Enabled = true;
             textBoxSampleSize.BackColor = OwnColors.InvalidValue;
-            rY3RBftUfT.BackColor = OwnColors.InvalidValue;
+            textBoxSamplingInterval.BackColor = OwnColors.InvalidValue;
         }
 
         #endregion
@@ -113,7 +113,7 @@ namespace TeamMateVSTO.Forms.Sampling
 
             textBoxConfidenceLevel.BackColor = backColor;
             textBoxSampleSize.BackColor = OwnColors.InvalidValue;
-            rY3RBftUfT.BackColor = OwnColors.InvalidValue;
+            textBoxSamplingInterval.BackColor = OwnColors.InvalidValue;
         }
 
         #endregion
