@@ -47,7 +47,6 @@ namespace TeamMateVSTO.Controls
         NumericPositiveRequiredAndZero,
         IntRequired,
         IntPositiveRequired,
-        // 10 and 11: the lead scheduler's caption boxes are cast from these numbers.
         TextRequired,
         TextNotRequired,
         IntPositiveNotRequired,
