@@ -113,7 +113,7 @@ public static class NStringResources
     }
 }
 
-// Named by src/Model/Utils.5.cs through `using TeamMateVSTO.MagicLibrary;`: numbered strings, none decoded.
+// Named by src/Model/Utils.CloneAndClipboard.cs through `using TeamMateVSTO.MagicLibrary;`: numbered strings, none decoded.
 namespace TeamMateVSTO.MagicLibrary
 {
     public static class MagicLib
