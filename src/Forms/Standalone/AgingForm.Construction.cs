@@ -72,15 +72,5 @@ namespace TeamMateVSTO.Forms.Standalone
         private RadioButton radioPivotOnly_ => outputOption1RadioButton;
         private CheckBox checkBoxCharts_ => outputOptionCheckBox;
         private OwnCheckBox checkBoxDeleteTempSheet_ => refDateCheckBox;
-
-        // AgingForm.3.cs
-        private int Jbae1gn7Ui => lastRowIndex_;
-        private string sT6eIcuqK6 => agingType_;
-        private OwnDatePicker SFSeghBX4D => refDatePicker;
-        private OwnComboBox kjUek2SXN3 => refDateCombo;
-        private RadioButton VMyeUt1piw => refDateColumnRadioButton;
-        private CheckBox gvBej9RKwr => outputOptionCheckBox;
-        private RadioButton myTeen0CwZ => outputOption2RadioButton;
-        private OwnComboBox TujeLIaXBE => qtyAndAmtFieldCombo;
     }
 }

@@ -31,7 +31,7 @@ namespace TeamMateVSTO.Forms.Standalone
             if (agingBandsSetSpecifiedOrder)
             {
                 //remove fields fixed in TM
-                ((Range)workSheet.Rows[$"{Jbae1gn7Ui + 1}:{Jbae1gn7Ui + agingBands.Count}"]).EntireRow.Delete(XlDeleteShiftDirection.xlShiftUp); // 1) delete
+                ((Range)workSheet.Rows[$"{lastRowIndex_ + 1}:{lastRowIndex_ + agingBands.Count}"]).EntireRow.Delete(XlDeleteShiftDirection.xlShiftUp); // 1) delete
                 // The pivot cache must be refreshed after the rows are deleted so the band items
                 // exist again before their positions are set.
                 ptTable.PivotCache().Refresh();
@@ -46,7 +46,7 @@ namespace TeamMateVSTO.Forms.Standalone
             else //should be auto-sorted 
             {
                 PivotField pivotField = (PivotField)ptTable.PivotFields(MessagesRes.AgingForm_Column_TC_AGING_BANDS);
-                if (sT6eIcuqK6 == MessagesRes.AgingType_Month)
+                if (agingType_ == MessagesRes.AgingType_Month)
                 {
                     SheetHelper.AutoSort(pivotField, XlSortOrder.xlDescending);
                     // move "no date" / "invalid date" items from the top to the bottom
@@ -69,7 +69,7 @@ namespace TeamMateVSTO.Forms.Standalone
                     // Constants.xlManual automatically sorts date format as old style date and not fy format. Changing that.
                     BaseForm.GetWorksheet(sheetNames_[0]).Range["A2"].NumberFormat = "M/d/yyyy h:mm:ss AM/PM";
                 }
-                else if (sT6eIcuqK6 == MessagesRes.AgingType_Months_old)
+                else if (agingType_ == MessagesRes.AgingType_Months_old)
                 {
                     SheetHelper.AutoSort(pivotField, XlSortOrder.xlAscending);
                 }
@@ -88,15 +88,15 @@ namespace TeamMateVSTO.Forms.Standalone
         {
             // The two controls take turns being visible, so exactly one shows for each radio
             // state.
-            SFSeghBX4D.Visible = VMyeUt1piw.Checked;
-            kjUek2SXN3.Visible = !VMyeUt1piw.Checked;
+            refDatePicker.Visible = refDateColumnRadioButton.Checked;
+            refDateCombo.Visible = !refDateColumnRadioButton.Checked;
         }
 
         private void OnSummaryOutputRadioButtonCheckedChanged(object sender, EventArgs e)
         {
-            gvBej9RKwr.Enabled = myTeen0CwZ.Checked;
+            outputOptionCheckBox.Enabled = outputOption2RadioButton.Checked;
             // The validation type follows the same radio state that enables the control above.
-            TujeLIaXBE.ValidationType = myTeen0CwZ.Checked ? OwnComboBoxValidationType.DeletedWithSelectedOption : OwnComboBoxValidationType.DeletedWithoutSelectedOption;
+            qtyAndAmtFieldCombo.ValidationType = outputOption2RadioButton.Checked ? OwnComboBoxValidationType.DeletedWithSelectedOption : OwnComboBoxValidationType.DeletedWithoutSelectedOption;
         }
         #endregion Events
 
