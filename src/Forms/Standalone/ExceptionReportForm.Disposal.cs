@@ -18,9 +18,9 @@ namespace TeamMateVSTO.Forms.Standalone
         protected override void Dispose(bool disposing)
         {
             // Managed objects are released only on explicit disposal, never during finalization.
-            if (disposing && (Eq2DhjqDEL != null))
+            if (disposing && (components != null))
             {
-                Eq2DhjqDEL.Dispose();
+                components.Dispose();
             }
             // Base disposal always runs, whatever the value of disposing.
             base.Dispose(disposing);

@@ -15,9 +15,8 @@ namespace TeamMateVSTO.Forms.Standalone
         private Panel DI0DC6WvDU { get => condition3JoinGroupBox; set => condition3JoinGroupBox = value; }
         private RadioButton JUvDG65Y2U { get => condition3FirstRadioButton; set => condition3FirstRadioButton = value; }
         private RadioButton EDKDAV8DbR { get => condition3SecondRadioButton; set => condition3SecondRadioButton = value; }
-        private RadioButton KjyDwUkC5Q { get => condition3DefaultRadioButton; set => condition3DefaultRadioButton = value; }
-        private Panel lXdDPY9KbN;
-        private RadioButton t2ZD7BF6SF;
+        private Panel condition2JoinPanel;
+        private RadioButton condition2DefaultRadioButton;
         private RadioButton Rp0DSN0uD4 { get => condition2FirstRadioButton; set => condition2FirstRadioButton = value; }
         private RadioButton ckTDLUCHr3 { get => condition2SecondRadioButton; set => condition2SecondRadioButton = value; }
         private OwnGroupBox b9PDBIEIR7 { get => condition1Panel; set => condition1Panel = value; }
@@ -34,23 +33,10 @@ namespace TeamMateVSTO.Forms.Standalone
         private OwnSpecificDatesButton csjDdQOuAh { get => specificDatesButton3; set => specificDatesButton3 = value; }
         private OwnCheckBox Xo3D9l4I2E { get => ownCheckBox1; set => ownCheckBox1 = value; }
         private OwnTooltipLabel C9gDJOd8fN { get => ownTooltipLabel1; set => ownTooltipLabel1 = value; }
-        private RadioButton HfPDH5xx3F, ImRDIus2Vp, OjuDgHZ9DL, RZSD1YNexU, tp7DEtxLCS, HcjDDAD55G, rgwDnMD5bD, xINDKjeqFx, GXND5Vi3gq;
-        private OwnComboBox DT6DObgM7o, bRmDM6Zgdx, gVDDjqFJ72;
-        private OwnTextBox uWgDfyjMM8, iBTDy7SdhY, DakD6DKxwC, i8QDec7vun, AyQDR9GZlU, KaKDsIogm4, FusDQhDvkE, GL6DrXwdyv, pWwDqfVv9o;
-        private Label U79DprvQQ6, PkBDxGnb7L, OluDYNm0sQ, yBFDme9Jau, DAvDuJL0al, vKkD0gmWpG, xKMDlQyBbk, qUFD8teYnv, RhCDVGJ4Sf;
-
-        // The per-row lists under the names the handlers read them by.
-        private List<OwnTextBox> tlT5XcBjg2 => inputValueFromTextBoxes;
-        private List<OwnTextBox> oSf5zsLavN => inputValueToTextBoxes;
-        private List<OwnTextBox> I4E5bk0Od4 => inputValueTextBoxes;
-        private List<RadioButton> HBe5DpTThw => firstJoinRadioButtons;
-        private List<RadioButton> ap5D2rd8xK => secondJoinRadioButtons;
-        private List<OwnComboBox> wuX55wRGfh => actionComboBoxes;
-        private List<OwnComboBox> ItE5JPuXll => inputColumnComboBoxes;
-        private List<RadioButton> Yd8DZ0AmJU => valueRadioButtons;
-        private List<RadioButton> Jkc5dEY998 => columnRadioButtons;
-        private List<RadioButton> j2k5koce2P => datesRadioButtons;
-        private System.ComponentModel.IContainer Eq2DhjqDEL => components;
+        private RadioButton value1RadioButton, column1RadioButton, dates1RadioButton, value2RadioButton, column2RadioButton, dates2RadioButton, value3RadioButton, column3RadioButton, dates3RadioButton;
+        private OwnComboBox inputColumn1ComboBox, inputColumn2ComboBox, inputColumn3ComboBox;
+        private OwnTextBox inputValue1TextBox, iBTDy7SdhY, DakD6DKxwC, inputValue2TextBox, AyQDR9GZlU, KaKDsIogm4, inputValue3TextBox, GL6DrXwdyv, pWwDqfVv9o;
+        private Label rangeSeparator1Label, PkBDxGnb7L, OluDYNm0sQ, rangeSeparator2Label, DAvDuJL0al, vKkD0gmWpG, rangeSeparator3Label, qUFD8teYnv, RhCDVGJ4Sf;
 
         public ExceptionReportForm()
         {
@@ -62,12 +48,12 @@ namespace TeamMateVSTO.Forms.Standalone
             firstJoinRadioButtons = new List<RadioButton> { null, condition2FirstRadioButton, condition3FirstRadioButton };
             secondJoinRadioButtons = new List<RadioButton> { null, condition2SecondRadioButton, condition3SecondRadioButton };
             specificDatesButtons = new List<OwnSpecificDatesButton> { specificDatesButton1, specificDatesButton2, specificDatesButton3 };
-            valueRadioButtons = new List<RadioButton> { HfPDH5xx3F, RZSD1YNexU, rgwDnMD5bD };
-            columnRadioButtons = new List<RadioButton> { ImRDIus2Vp, tp7DEtxLCS, xINDKjeqFx };
-            datesRadioButtons = new List<RadioButton> { OjuDgHZ9DL, HcjDDAD55G, GXND5Vi3gq };
-            rangeSeparatorLabels = new List<Label> { U79DprvQQ6, yBFDme9Jau, xKMDlQyBbk };
-            inputColumnComboBoxes = new List<OwnComboBox> { DT6DObgM7o, bRmDM6Zgdx, gVDDjqFJ72 };
-            inputValueTextBoxes = new List<OwnTextBox> { uWgDfyjMM8, i8QDec7vun, FusDQhDvkE };
+            valueRadioButtons = new List<RadioButton> { value1RadioButton, value2RadioButton, value3RadioButton };
+            columnRadioButtons = new List<RadioButton> { column1RadioButton, column2RadioButton, column3RadioButton };
+            datesRadioButtons = new List<RadioButton> { dates1RadioButton, dates2RadioButton, dates3RadioButton };
+            rangeSeparatorLabels = new List<Label> { rangeSeparator1Label, rangeSeparator2Label, rangeSeparator3Label };
+            inputColumnComboBoxes = new List<OwnComboBox> { inputColumn1ComboBox, inputColumn2ComboBox, inputColumn3ComboBox };
+            inputValueTextBoxes = new List<OwnTextBox> { inputValue1TextBox, inputValue2TextBox, inputValue3TextBox };
             inputValueFromTextBoxes = new List<OwnTextBox> { iBTDy7SdhY, AyQDR9GZlU, GL6DrXwdyv };
             inputValueToTextBoxes = new List<OwnTextBox> { DakD6DKxwC, KaKDsIogm4, pWwDqfVv9o };
             bindableComboBoxes = new List<OwnComboBox>(columnComboBoxes);

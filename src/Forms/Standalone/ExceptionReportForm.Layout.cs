@@ -18,22 +18,22 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.DI0DC6WvDU = new Panel();
 			this.JUvDG65Y2U = new RadioButton();
 			this.EDKDAV8DbR = new RadioButton();
-			this.KjyDwUkC5Q = new RadioButton();
-			this.lXdDPY9KbN = new Panel();
-			this.t2ZD7BF6SF = new RadioButton();
+			this.condition3DefaultRadioButton = new RadioButton();
+			this.condition2JoinPanel = new Panel();
+			this.condition2DefaultRadioButton = new RadioButton();
 			this.Rp0DSN0uD4 = new RadioButton();
 			this.ckTDLUCHr3 = new RadioButton();
-			this.DT6DObgM7o = new OwnComboBox();
+			this.inputColumn1ComboBox = new OwnComboBox();
 			this.MGtDF4gHFS = new OwnGroupBox();
 			this.panel3 = new Panel();
-			this.rgwDnMD5bD = new RadioButton();
-			this.xINDKjeqFx = new RadioButton();
-			this.GXND5Vi3gq = new RadioButton();
+			this.value3RadioButton = new RadioButton();
+			this.column3RadioButton = new RadioButton();
+			this.dates3RadioButton = new RadioButton();
 			this.csjDdQOuAh = new OwnSpecificDatesButton();
-			this.gVDDjqFJ72 = new OwnComboBox();
-			this.FusDQhDvkE = new OwnTextBox();
+			this.inputColumn3ComboBox = new OwnComboBox();
+			this.inputValue3TextBox = new OwnTextBox();
 			this.GL6DrXwdyv = new OwnTextBox();
-			this.xKMDlQyBbk = new Label();
+			this.rangeSeparator3Label = new Label();
 			this.vFFDtcpq73 = new OwnComboBox();
 			this.JPdDcgYPma = new OwnComboBox();
 			this.pWwDqfVv9o = new OwnTextBox();
@@ -41,14 +41,14 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.RhCDVGJ4Sf = new Label();
 			this.CgJDWyGwdd = new OwnGroupBox();
 			this.panel2 = new Panel();
-			this.RZSD1YNexU = new RadioButton();
-			this.tp7DEtxLCS = new RadioButton();
-			this.HcjDDAD55G = new RadioButton();
+			this.value2RadioButton = new RadioButton();
+			this.column2RadioButton = new RadioButton();
+			this.dates2RadioButton = new RadioButton();
 			this.kODDUiY7QC = new OwnSpecificDatesButton();
-			this.bRmDM6Zgdx = new OwnComboBox();
-			this.i8QDec7vun = new OwnTextBox();
+			this.inputColumn2ComboBox = new OwnComboBox();
+			this.inputValue2TextBox = new OwnTextBox();
 			this.AyQDR9GZlU = new OwnTextBox();
-			this.yBFDme9Jau = new Label();
+			this.rangeSeparator2Label = new Label();
 			this.yywDaahscG = new OwnComboBox();
 			this.LmaDTCHwsu = new OwnComboBox();
 			this.KaKDsIogm4 = new OwnTextBox();
@@ -57,12 +57,12 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.LXCDiN7tcb = new OwnSpecificDatesButton();
 			this.b9PDBIEIR7 = new OwnGroupBox();
 			this.panel1 = new Panel();
-			this.HfPDH5xx3F = new RadioButton();
-			this.ImRDIus2Vp = new RadioButton();
-			this.OjuDgHZ9DL = new RadioButton();
-			this.uWgDfyjMM8 = new OwnTextBox();
+			this.value1RadioButton = new RadioButton();
+			this.column1RadioButton = new RadioButton();
+			this.dates1RadioButton = new RadioButton();
+			this.inputValue1TextBox = new OwnTextBox();
 			this.iBTDy7SdhY = new OwnTextBox();
-			this.U79DprvQQ6 = new Label();
+			this.rangeSeparator1Label = new Label();
 			this.DakD6DKxwC = new OwnTextBox();
 			this.vOKDvqFon0 = new OwnComboBox();
 			this.xV0D4QN4nT = new OwnComboBox();
@@ -71,7 +71,7 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.Xo3D9l4I2E = new OwnCheckBox();
 			this.C9gDJOd8fN = new OwnTooltipLabel();
 			this.DI0DC6WvDU.SuspendLayout();
-			this.lXdDPY9KbN.SuspendLayout();
+			this.condition2JoinPanel.SuspendLayout();
 			this.MGtDF4gHFS.SuspendLayout();
 			this.panel3.SuspendLayout();
 			this.CgJDWyGwdd.SuspendLayout();
@@ -105,7 +105,7 @@ namespace TeamMateVSTO.Forms.Standalone
 			//
 			this.DI0DC6WvDU.Controls.Add(this.JUvDG65Y2U);
 			this.DI0DC6WvDU.Controls.Add(this.EDKDAV8DbR);
-			this.DI0DC6WvDU.Controls.Add(this.KjyDwUkC5Q);
+			this.DI0DC6WvDU.Controls.Add(this.condition3DefaultRadioButton);
 			resources.ApplyResources(this.DI0DC6WvDU, "DI0DC6WvDU");
 			this.DI0DC6WvDU.Name = "DI0DC6WvDU";
 			//
@@ -123,31 +123,31 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.EDKDAV8DbR.UseVisualStyleBackColor = true;
 			this.EDKDAV8DbR.CheckedChanged += new EventHandler(this.OnCondition3RadioButtonCheckedChanged);
 			//
-			// KjyDwUkC5Q
+			// condition3DefaultRadioButton
 			//
-			this.KjyDwUkC5Q.Checked = true;
-			resources.ApplyResources(this.KjyDwUkC5Q, "KjyDwUkC5Q");
-			this.KjyDwUkC5Q.Name = "KjyDwUkC5Q";
-			this.KjyDwUkC5Q.TabStop = true;
-			this.KjyDwUkC5Q.UseVisualStyleBackColor = true;
-			this.KjyDwUkC5Q.CheckedChanged += new EventHandler(this.OnCondition3RadioButtonCheckedChanged);
+			this.condition3DefaultRadioButton.Checked = true;
+			resources.ApplyResources(this.condition3DefaultRadioButton, "KjyDwUkC5Q");
+			this.condition3DefaultRadioButton.Name = "KjyDwUkC5Q";
+			this.condition3DefaultRadioButton.TabStop = true;
+			this.condition3DefaultRadioButton.UseVisualStyleBackColor = true;
+			this.condition3DefaultRadioButton.CheckedChanged += new EventHandler(this.OnCondition3RadioButtonCheckedChanged);
 			//
-			// lXdDPY9KbN
+			// condition2JoinPanel
 			//
-			this.lXdDPY9KbN.Controls.Add(this.t2ZD7BF6SF);
-			this.lXdDPY9KbN.Controls.Add(this.Rp0DSN0uD4);
-			this.lXdDPY9KbN.Controls.Add(this.ckTDLUCHr3);
-			resources.ApplyResources(this.lXdDPY9KbN, "lXdDPY9KbN");
-			this.lXdDPY9KbN.Name = "lXdDPY9KbN";
+			this.condition2JoinPanel.Controls.Add(this.condition2DefaultRadioButton);
+			this.condition2JoinPanel.Controls.Add(this.Rp0DSN0uD4);
+			this.condition2JoinPanel.Controls.Add(this.ckTDLUCHr3);
+			resources.ApplyResources(this.condition2JoinPanel, "lXdDPY9KbN");
+			this.condition2JoinPanel.Name = "lXdDPY9KbN";
 			//
-			// t2ZD7BF6SF
+			// condition2DefaultRadioButton
 			//
-			this.t2ZD7BF6SF.Checked = true;
-			resources.ApplyResources(this.t2ZD7BF6SF, "t2ZD7BF6SF");
-			this.t2ZD7BF6SF.Name = "t2ZD7BF6SF";
-			this.t2ZD7BF6SF.TabStop = true;
-			this.t2ZD7BF6SF.UseVisualStyleBackColor = true;
-			this.t2ZD7BF6SF.CheckedChanged += new EventHandler(this.OnCondition2RadioButtonCheckedChanged);
+			this.condition2DefaultRadioButton.Checked = true;
+			resources.ApplyResources(this.condition2DefaultRadioButton, "t2ZD7BF6SF");
+			this.condition2DefaultRadioButton.Name = "t2ZD7BF6SF";
+			this.condition2DefaultRadioButton.TabStop = true;
+			this.condition2DefaultRadioButton.UseVisualStyleBackColor = true;
+			this.condition2DefaultRadioButton.CheckedChanged += new EventHandler(this.OnCondition2RadioButtonCheckedChanged);
 			//
 			// Rp0DSN0uD4
 			//
@@ -163,27 +163,27 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.ckTDLUCHr3.UseVisualStyleBackColor = true;
 			this.ckTDLUCHr3.CheckedChanged += new EventHandler(this.OnCondition2RadioButtonCheckedChanged);
 			//
-			// DT6DObgM7o
+			// inputColumn1ComboBox
 			//
-			resources.ApplyResources(this.DT6DObgM7o, "DT6DObgM7o");
-			this.DT6DObgM7o.CheckEnableStatus = true;
-			this.DT6DObgM7o.DrawMode = DrawMode.OwnerDrawFixed;
-			this.DT6DObgM7o.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.DT6DObgM7o.EnableOnForm = true;
-			this.DT6DObgM7o.FormattingEnabled = true;
-			this.DT6DObgM7o.Name = "DT6DObgM7o";
-			this.DT6DObgM7o.NeedApplyFilter = false;
-			this.DT6DObgM7o.VisibleOnForm = true;
-			this.DT6DObgM7o.SelectedIndexChanged += new EventHandler(this.OnInputColumnComboBoxSelectedIndexChanged);
+			resources.ApplyResources(this.inputColumn1ComboBox, "DT6DObgM7o");
+			this.inputColumn1ComboBox.CheckEnableStatus = true;
+			this.inputColumn1ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+			this.inputColumn1ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.inputColumn1ComboBox.EnableOnForm = true;
+			this.inputColumn1ComboBox.FormattingEnabled = true;
+			this.inputColumn1ComboBox.Name = "DT6DObgM7o";
+			this.inputColumn1ComboBox.NeedApplyFilter = false;
+			this.inputColumn1ComboBox.VisibleOnForm = true;
+			this.inputColumn1ComboBox.SelectedIndexChanged += new EventHandler(this.OnInputColumnComboBoxSelectedIndexChanged);
 			//
 			// MGtDF4gHFS
 			//
 			this.MGtDF4gHFS.Controls.Add(this.panel3);
 			this.MGtDF4gHFS.Controls.Add(this.csjDdQOuAh);
-			this.MGtDF4gHFS.Controls.Add(this.gVDDjqFJ72);
-			this.MGtDF4gHFS.Controls.Add(this.FusDQhDvkE);
+			this.MGtDF4gHFS.Controls.Add(this.inputColumn3ComboBox);
+			this.MGtDF4gHFS.Controls.Add(this.inputValue3TextBox);
 			this.MGtDF4gHFS.Controls.Add(this.GL6DrXwdyv);
-			this.MGtDF4gHFS.Controls.Add(this.xKMDlQyBbk);
+			this.MGtDF4gHFS.Controls.Add(this.rangeSeparator3Label);
 			this.MGtDF4gHFS.Controls.Add(this.vFFDtcpq73);
 			this.MGtDF4gHFS.Controls.Add(this.JPdDcgYPma);
 			this.MGtDF4gHFS.Controls.Add(this.pWwDqfVv9o);
@@ -197,34 +197,34 @@ namespace TeamMateVSTO.Forms.Standalone
 			//
 			// panel3
 			//
-			this.panel3.Controls.Add(this.rgwDnMD5bD);
-			this.panel3.Controls.Add(this.xINDKjeqFx);
-			this.panel3.Controls.Add(this.GXND5Vi3gq);
+			this.panel3.Controls.Add(this.value3RadioButton);
+			this.panel3.Controls.Add(this.column3RadioButton);
+			this.panel3.Controls.Add(this.dates3RadioButton);
 			resources.ApplyResources(this.panel3, "panel3");
 			this.panel3.Name = "panel3";
 			//
-			// rgwDnMD5bD
+			// value3RadioButton
 			//
-			this.rgwDnMD5bD.Checked = true;
-			resources.ApplyResources(this.rgwDnMD5bD, "rgwDnMD5bD");
-			this.rgwDnMD5bD.Name = "rgwDnMD5bD";
-			this.rgwDnMD5bD.TabStop = true;
-			this.rgwDnMD5bD.UseVisualStyleBackColor = true;
-			this.rgwDnMD5bD.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
+			this.value3RadioButton.Checked = true;
+			resources.ApplyResources(this.value3RadioButton, "rgwDnMD5bD");
+			this.value3RadioButton.Name = "rgwDnMD5bD";
+			this.value3RadioButton.TabStop = true;
+			this.value3RadioButton.UseVisualStyleBackColor = true;
+			this.value3RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
-			// xINDKjeqFx
+			// column3RadioButton
 			//
-			resources.ApplyResources(this.xINDKjeqFx, "xINDKjeqFx");
-			this.xINDKjeqFx.Name = "xINDKjeqFx";
-			this.xINDKjeqFx.UseVisualStyleBackColor = true;
-			this.xINDKjeqFx.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
+			resources.ApplyResources(this.column3RadioButton, "xINDKjeqFx");
+			this.column3RadioButton.Name = "xINDKjeqFx";
+			this.column3RadioButton.UseVisualStyleBackColor = true;
+			this.column3RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
-			// GXND5Vi3gq
+			// dates3RadioButton
 			//
-			resources.ApplyResources(this.GXND5Vi3gq, "GXND5Vi3gq");
-			this.GXND5Vi3gq.Name = "GXND5Vi3gq";
-			this.GXND5Vi3gq.UseVisualStyleBackColor = true;
-			this.GXND5Vi3gq.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
+			resources.ApplyResources(this.dates3RadioButton, "GXND5Vi3gq");
+			this.dates3RadioButton.Name = "GXND5Vi3gq";
+			this.dates3RadioButton.UseVisualStyleBackColor = true;
+			this.dates3RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
 			// csjDdQOuAh
 			//
@@ -238,30 +238,30 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.csjDdQOuAh.UseVisualStyleBackColor = false;
 			this.csjDdQOuAh.VisibleOnForm = false;
 			//
-			// gVDDjqFJ72
+			// inputColumn3ComboBox
 			//
-			resources.ApplyResources(this.gVDDjqFJ72, "gVDDjqFJ72");
-			this.gVDDjqFJ72.CheckEnableStatus = true;
-			this.gVDDjqFJ72.DrawMode = DrawMode.OwnerDrawFixed;
-			this.gVDDjqFJ72.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.gVDDjqFJ72.EnableOnForm = true;
-			this.gVDDjqFJ72.FormattingEnabled = true;
-			this.gVDDjqFJ72.Name = "gVDDjqFJ72";
-			this.gVDDjqFJ72.NeedApplyFilter = false;
-			this.gVDDjqFJ72.VisibleOnForm = true;
-			this.gVDDjqFJ72.SelectedIndexChanged += new EventHandler(this.OnInputColumnComboBoxSelectedIndexChanged);
+			resources.ApplyResources(this.inputColumn3ComboBox, "gVDDjqFJ72");
+			this.inputColumn3ComboBox.CheckEnableStatus = true;
+			this.inputColumn3ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+			this.inputColumn3ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.inputColumn3ComboBox.EnableOnForm = true;
+			this.inputColumn3ComboBox.FormattingEnabled = true;
+			this.inputColumn3ComboBox.Name = "gVDDjqFJ72";
+			this.inputColumn3ComboBox.NeedApplyFilter = false;
+			this.inputColumn3ComboBox.VisibleOnForm = true;
+			this.inputColumn3ComboBox.SelectedIndexChanged += new EventHandler(this.OnInputColumnComboBoxSelectedIndexChanged);
 			//
-			// FusDQhDvkE
+			// inputValue3TextBox
 			//
-			resources.ApplyResources(this.FusDQhDvkE, "FusDQhDvkE");
-			this.FusDQhDvkE.BackColor = Color.FromArgb(255, 128, 128);
-			this.FusDQhDvkE.EnableOnForm = true;
-			this.FusDQhDvkE.ForeColor = SystemColors.WindowText;
-			this.FusDQhDvkE.Name = "FusDQhDvkE";
-			this.FusDQhDvkE.Type = DataType.Text;
-			this.FusDQhDvkE.UseErrorProvider = true;
-			this.FusDQhDvkE.VisibleOnForm = true;
-			this.FusDQhDvkE.TextChanged += new EventHandler(this.OnInputValueTextBoxTextChanged);
+			resources.ApplyResources(this.inputValue3TextBox, "FusDQhDvkE");
+			this.inputValue3TextBox.BackColor = Color.FromArgb(255, 128, 128);
+			this.inputValue3TextBox.EnableOnForm = true;
+			this.inputValue3TextBox.ForeColor = SystemColors.WindowText;
+			this.inputValue3TextBox.Name = "FusDQhDvkE";
+			this.inputValue3TextBox.Type = DataType.Text;
+			this.inputValue3TextBox.UseErrorProvider = true;
+			this.inputValue3TextBox.VisibleOnForm = true;
+			this.inputValue3TextBox.TextChanged += new EventHandler(this.OnInputValueTextBoxTextChanged);
 			//
 			// GL6DrXwdyv
 			//
@@ -275,10 +275,10 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.GL6DrXwdyv.VisibleOnForm = true;
 			this.GL6DrXwdyv.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
-			// xKMDlQyBbk
+			// rangeSeparator3Label
 			//
-			resources.ApplyResources(this.xKMDlQyBbk, "xKMDlQyBbk");
-			this.xKMDlQyBbk.Name = "xKMDlQyBbk";
+			resources.ApplyResources(this.rangeSeparator3Label, "xKMDlQyBbk");
+			this.rangeSeparator3Label.Name = "xKMDlQyBbk";
 			//
 			// vFFDtcpq73
 			//
@@ -332,10 +332,10 @@ namespace TeamMateVSTO.Forms.Standalone
 			//
 			this.CgJDWyGwdd.Controls.Add(this.panel2);
 			this.CgJDWyGwdd.Controls.Add(this.kODDUiY7QC);
-			this.CgJDWyGwdd.Controls.Add(this.bRmDM6Zgdx);
-			this.CgJDWyGwdd.Controls.Add(this.i8QDec7vun);
+			this.CgJDWyGwdd.Controls.Add(this.inputColumn2ComboBox);
+			this.CgJDWyGwdd.Controls.Add(this.inputValue2TextBox);
 			this.CgJDWyGwdd.Controls.Add(this.AyQDR9GZlU);
-			this.CgJDWyGwdd.Controls.Add(this.yBFDme9Jau);
+			this.CgJDWyGwdd.Controls.Add(this.rangeSeparator2Label);
 			this.CgJDWyGwdd.Controls.Add(this.yywDaahscG);
 			this.CgJDWyGwdd.Controls.Add(this.LmaDTCHwsu);
 			this.CgJDWyGwdd.Controls.Add(this.KaKDsIogm4);
@@ -349,34 +349,34 @@ namespace TeamMateVSTO.Forms.Standalone
 			//
 			// panel2
 			//
-			this.panel2.Controls.Add(this.RZSD1YNexU);
-			this.panel2.Controls.Add(this.tp7DEtxLCS);
-			this.panel2.Controls.Add(this.HcjDDAD55G);
+			this.panel2.Controls.Add(this.value2RadioButton);
+			this.panel2.Controls.Add(this.column2RadioButton);
+			this.panel2.Controls.Add(this.dates2RadioButton);
 			resources.ApplyResources(this.panel2, "panel2");
 			this.panel2.Name = "panel2";
 			//
-			// RZSD1YNexU
+			// value2RadioButton
 			//
-			this.RZSD1YNexU.Checked = true;
-			resources.ApplyResources(this.RZSD1YNexU, "RZSD1YNexU");
-			this.RZSD1YNexU.Name = "RZSD1YNexU";
-			this.RZSD1YNexU.TabStop = true;
-			this.RZSD1YNexU.UseVisualStyleBackColor = true;
-			this.RZSD1YNexU.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
+			this.value2RadioButton.Checked = true;
+			resources.ApplyResources(this.value2RadioButton, "RZSD1YNexU");
+			this.value2RadioButton.Name = "RZSD1YNexU";
+			this.value2RadioButton.TabStop = true;
+			this.value2RadioButton.UseVisualStyleBackColor = true;
+			this.value2RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
-			// tp7DEtxLCS
+			// column2RadioButton
 			//
-			resources.ApplyResources(this.tp7DEtxLCS, "tp7DEtxLCS");
-			this.tp7DEtxLCS.Name = "tp7DEtxLCS";
-			this.tp7DEtxLCS.UseVisualStyleBackColor = true;
-			this.tp7DEtxLCS.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
+			resources.ApplyResources(this.column2RadioButton, "tp7DEtxLCS");
+			this.column2RadioButton.Name = "tp7DEtxLCS";
+			this.column2RadioButton.UseVisualStyleBackColor = true;
+			this.column2RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
-			// HcjDDAD55G
+			// dates2RadioButton
 			//
-			resources.ApplyResources(this.HcjDDAD55G, "HcjDDAD55G");
-			this.HcjDDAD55G.Name = "HcjDDAD55G";
-			this.HcjDDAD55G.UseVisualStyleBackColor = true;
-			this.HcjDDAD55G.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
+			resources.ApplyResources(this.dates2RadioButton, "HcjDDAD55G");
+			this.dates2RadioButton.Name = "HcjDDAD55G";
+			this.dates2RadioButton.UseVisualStyleBackColor = true;
+			this.dates2RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
 			// kODDUiY7QC
 			//
@@ -390,30 +390,30 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.kODDUiY7QC.UseVisualStyleBackColor = false;
 			this.kODDUiY7QC.VisibleOnForm = false;
 			//
-			// bRmDM6Zgdx
+			// inputColumn2ComboBox
 			//
-			resources.ApplyResources(this.bRmDM6Zgdx, "bRmDM6Zgdx");
-			this.bRmDM6Zgdx.CheckEnableStatus = true;
-			this.bRmDM6Zgdx.DrawMode = DrawMode.OwnerDrawFixed;
-			this.bRmDM6Zgdx.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.bRmDM6Zgdx.EnableOnForm = true;
-			this.bRmDM6Zgdx.FormattingEnabled = true;
-			this.bRmDM6Zgdx.Name = "bRmDM6Zgdx";
-			this.bRmDM6Zgdx.NeedApplyFilter = false;
-			this.bRmDM6Zgdx.VisibleOnForm = true;
-			this.bRmDM6Zgdx.SelectedIndexChanged += new EventHandler(this.OnInputColumnComboBoxSelectedIndexChanged);
+			resources.ApplyResources(this.inputColumn2ComboBox, "bRmDM6Zgdx");
+			this.inputColumn2ComboBox.CheckEnableStatus = true;
+			this.inputColumn2ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+			this.inputColumn2ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.inputColumn2ComboBox.EnableOnForm = true;
+			this.inputColumn2ComboBox.FormattingEnabled = true;
+			this.inputColumn2ComboBox.Name = "bRmDM6Zgdx";
+			this.inputColumn2ComboBox.NeedApplyFilter = false;
+			this.inputColumn2ComboBox.VisibleOnForm = true;
+			this.inputColumn2ComboBox.SelectedIndexChanged += new EventHandler(this.OnInputColumnComboBoxSelectedIndexChanged);
 			//
-			// i8QDec7vun
+			// inputValue2TextBox
 			//
-			resources.ApplyResources(this.i8QDec7vun, "i8QDec7vun");
-			this.i8QDec7vun.BackColor = Color.FromArgb(255, 128, 128);
-			this.i8QDec7vun.EnableOnForm = true;
-			this.i8QDec7vun.ForeColor = SystemColors.WindowText;
-			this.i8QDec7vun.Name = "i8QDec7vun";
-			this.i8QDec7vun.Type = DataType.Text;
-			this.i8QDec7vun.UseErrorProvider = true;
-			this.i8QDec7vun.VisibleOnForm = true;
-			this.i8QDec7vun.TextChanged += new EventHandler(this.OnInputValueTextBoxTextChanged);
+			resources.ApplyResources(this.inputValue2TextBox, "i8QDec7vun");
+			this.inputValue2TextBox.BackColor = Color.FromArgb(255, 128, 128);
+			this.inputValue2TextBox.EnableOnForm = true;
+			this.inputValue2TextBox.ForeColor = SystemColors.WindowText;
+			this.inputValue2TextBox.Name = "i8QDec7vun";
+			this.inputValue2TextBox.Type = DataType.Text;
+			this.inputValue2TextBox.UseErrorProvider = true;
+			this.inputValue2TextBox.VisibleOnForm = true;
+			this.inputValue2TextBox.TextChanged += new EventHandler(this.OnInputValueTextBoxTextChanged);
 			//
 			// AyQDR9GZlU
 			//
@@ -427,10 +427,10 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.AyQDR9GZlU.VisibleOnForm = true;
 			this.AyQDR9GZlU.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
-			// yBFDme9Jau
+			// rangeSeparator2Label
 			//
-			resources.ApplyResources(this.yBFDme9Jau, "yBFDme9Jau");
-			this.yBFDme9Jau.Name = "yBFDme9Jau";
+			resources.ApplyResources(this.rangeSeparator2Label, "yBFDme9Jau");
+			this.rangeSeparator2Label.Name = "yBFDme9Jau";
 			//
 			// yywDaahscG
 			//
@@ -495,11 +495,11 @@ namespace TeamMateVSTO.Forms.Standalone
 			// b9PDBIEIR7
 			//
 			this.b9PDBIEIR7.Controls.Add(this.panel1);
-			this.b9PDBIEIR7.Controls.Add(this.DT6DObgM7o);
+			this.b9PDBIEIR7.Controls.Add(this.inputColumn1ComboBox);
 			this.b9PDBIEIR7.Controls.Add(this.LXCDiN7tcb);
-			this.b9PDBIEIR7.Controls.Add(this.uWgDfyjMM8);
+			this.b9PDBIEIR7.Controls.Add(this.inputValue1TextBox);
 			this.b9PDBIEIR7.Controls.Add(this.iBTDy7SdhY);
-			this.b9PDBIEIR7.Controls.Add(this.U79DprvQQ6);
+			this.b9PDBIEIR7.Controls.Add(this.rangeSeparator1Label);
 			this.b9PDBIEIR7.Controls.Add(this.DakD6DKxwC);
 			this.b9PDBIEIR7.Controls.Add(this.vOKDvqFon0);
 			this.b9PDBIEIR7.Controls.Add(this.xV0D4QN4nT);
@@ -513,46 +513,46 @@ namespace TeamMateVSTO.Forms.Standalone
 			//
 			// panel1
 			//
-			this.panel1.Controls.Add(this.HfPDH5xx3F);
-			this.panel1.Controls.Add(this.ImRDIus2Vp);
-			this.panel1.Controls.Add(this.OjuDgHZ9DL);
+			this.panel1.Controls.Add(this.value1RadioButton);
+			this.panel1.Controls.Add(this.column1RadioButton);
+			this.panel1.Controls.Add(this.dates1RadioButton);
 			resources.ApplyResources(this.panel1, "panel1");
 			this.panel1.Name = "panel1";
 			//
-			// HfPDH5xx3F
+			// value1RadioButton
 			//
-			this.HfPDH5xx3F.Checked = true;
-			resources.ApplyResources(this.HfPDH5xx3F, "HfPDH5xx3F");
-			this.HfPDH5xx3F.Name = "HfPDH5xx3F";
-			this.HfPDH5xx3F.TabStop = true;
-			this.HfPDH5xx3F.UseVisualStyleBackColor = true;
-			this.HfPDH5xx3F.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
+			this.value1RadioButton.Checked = true;
+			resources.ApplyResources(this.value1RadioButton, "HfPDH5xx3F");
+			this.value1RadioButton.Name = "HfPDH5xx3F";
+			this.value1RadioButton.TabStop = true;
+			this.value1RadioButton.UseVisualStyleBackColor = true;
+			this.value1RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
-			// ImRDIus2Vp
+			// column1RadioButton
 			//
-			resources.ApplyResources(this.ImRDIus2Vp, "ImRDIus2Vp");
-			this.ImRDIus2Vp.Name = "ImRDIus2Vp";
-			this.ImRDIus2Vp.UseVisualStyleBackColor = true;
-			this.ImRDIus2Vp.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
+			resources.ApplyResources(this.column1RadioButton, "ImRDIus2Vp");
+			this.column1RadioButton.Name = "ImRDIus2Vp";
+			this.column1RadioButton.UseVisualStyleBackColor = true;
+			this.column1RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
-			// OjuDgHZ9DL
+			// dates1RadioButton
 			//
-			resources.ApplyResources(this.OjuDgHZ9DL, "OjuDgHZ9DL");
-			this.OjuDgHZ9DL.Name = "OjuDgHZ9DL";
-			this.OjuDgHZ9DL.UseVisualStyleBackColor = true;
-			this.OjuDgHZ9DL.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
+			resources.ApplyResources(this.dates1RadioButton, "OjuDgHZ9DL");
+			this.dates1RadioButton.Name = "OjuDgHZ9DL";
+			this.dates1RadioButton.UseVisualStyleBackColor = true;
+			this.dates1RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
-			// uWgDfyjMM8
+			// inputValue1TextBox
 			//
-			resources.ApplyResources(this.uWgDfyjMM8, "uWgDfyjMM8");
-			this.uWgDfyjMM8.BackColor = Color.FromArgb(255, 128, 128);
-			this.uWgDfyjMM8.EnableOnForm = true;
-			this.uWgDfyjMM8.ForeColor = SystemColors.WindowText;
-			this.uWgDfyjMM8.Name = "uWgDfyjMM8";
-			this.uWgDfyjMM8.Type = DataType.Text;
-			this.uWgDfyjMM8.UseErrorProvider = true;
-			this.uWgDfyjMM8.VisibleOnForm = true;
-			this.uWgDfyjMM8.TextChanged += new EventHandler(this.OnInputValueTextBoxTextChanged);
+			resources.ApplyResources(this.inputValue1TextBox, "uWgDfyjMM8");
+			this.inputValue1TextBox.BackColor = Color.FromArgb(255, 128, 128);
+			this.inputValue1TextBox.EnableOnForm = true;
+			this.inputValue1TextBox.ForeColor = SystemColors.WindowText;
+			this.inputValue1TextBox.Name = "uWgDfyjMM8";
+			this.inputValue1TextBox.Type = DataType.Text;
+			this.inputValue1TextBox.UseErrorProvider = true;
+			this.inputValue1TextBox.VisibleOnForm = true;
+			this.inputValue1TextBox.TextChanged += new EventHandler(this.OnInputValueTextBoxTextChanged);
 			//
 			// iBTDy7SdhY
 			//
@@ -566,10 +566,10 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.iBTDy7SdhY.VisibleOnForm = true;
 			this.iBTDy7SdhY.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
-			// U79DprvQQ6
+			// rangeSeparator1Label
 			//
-			resources.ApplyResources(this.U79DprvQQ6, "U79DprvQQ6");
-			this.U79DprvQQ6.Name = "U79DprvQQ6";
+			resources.ApplyResources(this.rangeSeparator1Label, "U79DprvQQ6");
+			this.rangeSeparator1Label.Name = "U79DprvQQ6";
 			//
 			// DakD6DKxwC
 			//
@@ -651,14 +651,14 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.Controls.Add(this.MGtDF4gHFS);
 			this.Controls.Add(this.DI0DC6WvDU);
 			this.Controls.Add(this.CgJDWyGwdd);
-			this.Controls.Add(this.lXdDPY9KbN);
+			this.Controls.Add(this.condition2JoinPanel);
 			this.Controls.Add(this.b9PDBIEIR7);
 			this.Controls.Add(this.oDPDo9BBkN);
 			this.Controls.Add(this.gw6D38kQHP);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.Name = "ExceptionReportForm";
 			this.DI0DC6WvDU.ResumeLayout(false);
-			this.lXdDPY9KbN.ResumeLayout(false);
+			this.condition2JoinPanel.ResumeLayout(false);
 			this.MGtDF4gHFS.ResumeLayout(false);
 			this.MGtDF4gHFS.PerformLayout();
 			this.panel3.ResumeLayout(false);

@@ -29,16 +29,16 @@ namespace TeamMateVSTO.Forms.Standalone
             // The sender may be either the "from" or the "to" box of a row. Its position in
             // whichever list contains it gives the row index, and every per-row list is indexed by
             // it.
-            idx = tlT5XcBjg2.IndexOf(inputValueTextBox);
+            idx = inputValueFromTextBoxes.IndexOf(inputValueTextBox);
             if (idx == -1)
             {
-                idx = oSf5zsLavN.IndexOf(inputValueTextBox);
+                idx = inputValueToTextBoxes.IndexOf(inputValueTextBox);
                 isFromTextBox = false;
             }
 
             // Row 0 is always evaluated. Other rows are evaluated only when one of their two radio
             // buttons is checked, which matches the condition in UpdateInput.
-            if (idx != 0 && !HBe5DpTThw[idx].Checked && !ap5D2rd8xK[idx].Checked)
+            if (idx != 0 && !firstJoinRadioButtons[idx].Checked && !secondJoinRadioButtons[idx].Checked)
             {
                 return;
             }
@@ -48,14 +48,14 @@ namespace TeamMateVSTO.Forms.Standalone
                 return;
             }
 
-            action = wuX55wRGfh[idx].SelectedItem as string;
+            action = actionComboBoxes[idx].SelectedItem as string;
             if (action != MessagesRes.ExceptionExtractionForm_Action_Is_between && action != MessagesRes.ExceptionExtractionForm_Action_Is_not_between)
             {
                 return;
             }
 
-            inputValueFromTextBox = tlT5XcBjg2[idx];
-            inputValueToTextBox = oSf5zsLavN[idx];
+            inputValueFromTextBox = inputValueFromTextBoxes[idx];
+            inputValueToTextBox = inputValueToTextBoxes[idx];
 
             // Both bound types are read before either box is recoloured. A "from" date with a
             // numeric "to" makes the types differ and marks both boxes invalid.
@@ -99,14 +99,14 @@ namespace TeamMateVSTO.Forms.Standalone
 
             // Falls back to the "to" list when the box is not a "from" box. A box in neither list
             // would give -1 and fail on the row lookups.
-            if ((idx = tlT5XcBjg2.IndexOf(inputValueTextBox)) == -1)
+            if ((idx = inputValueFromTextBoxes.IndexOf(inputValueTextBox)) == -1)
             {
-                idx = oSf5zsLavN.IndexOf(inputValueTextBox);
+                idx = inputValueToTextBoxes.IndexOf(inputValueTextBox);
             }
 
-            if ((idx == 0 || HBe5DpTThw[idx].Checked || ap5D2rd8xK[idx].Checked) && inputValueTextBox.Visible)
+            if ((idx == 0 || firstJoinRadioButtons[idx].Checked || secondJoinRadioButtons[idx].Checked) && inputValueTextBox.Visible)
             {
-                action = wuX55wRGfh[idx].SelectedItem as string;
+                action = actionComboBoxes[idx].SelectedItem as string;
                 if (action == MessagesRes.ExceptionExtractionForm_Action_Is_between || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_between)
                 {
                     // A bound is valid if it parses as a decimal or as a single date. For any
@@ -135,13 +135,13 @@ namespace TeamMateVSTO.Forms.Standalone
 
             // Checks the three radio-button lists in turn to find the row, then re-runs the action
             // handler so that row's controls are refreshed.
-            if ((idx = Yd8DZ0AmJU.IndexOf(radioButton)) == -1 && (idx = Jkc5dEY998.IndexOf(radioButton)) == -1)
+            if ((idx = valueRadioButtons.IndexOf(radioButton)) == -1 && (idx = columnRadioButtons.IndexOf(radioButton)) == -1)
             {
-                idx = j2k5koce2P.IndexOf(radioButton);
+                idx = datesRadioButtons.IndexOf(radioButton);
             }
 
             // Passes null event args, so the action handler must not depend on them.
-            OnActionComboBoxSelectedIndexChanged(wuX55wRGfh[idx], null);
+            OnActionComboBoxSelectedIndexChanged(actionComboBoxes[idx], null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -153,12 +153,12 @@ namespace TeamMateVSTO.Forms.Standalone
 
             inputValueTextBox = (OwnTextBox)sender;
 
-            idx = I4E5bk0Od4.IndexOf(inputValueTextBox);
+            idx = inputValueTextBoxes.IndexOf(inputValueTextBox);
             // Comparison actions need a number or date. Text-match actions need only a non-empty
             // value, and any other action leaves the single-value box invalid.
-            if ((idx == 0 || HBe5DpTThw[idx].Checked || ap5D2rd8xK[idx].Checked) && inputValueTextBox.Visible)
+            if ((idx == 0 || firstJoinRadioButtons[idx].Checked || secondJoinRadioButtons[idx].Checked) && inputValueTextBox.Visible)
             {
-                action = wuX55wRGfh[idx].SelectedItem as string;
+                action = actionComboBoxes[idx].SelectedItem as string;
                 if (action == MessagesRes.ExceptionExtractionForm_Action_Is_equal_to || action == MessagesRes.ExceptionExtractionForm_Action_Is_not_equal_to || action == MessagesRes.ExceptionExtractionForm_Action_Is_greater_than || action == MessagesRes.ExceptionExtractionForm_Action_Is_less_than || action == MessagesRes.ExceptionExtractionForm_Action_Is_greater_than_or_equal_to || action == MessagesRes.ExceptionExtractionForm_Action_Is_less_than_or_equal_to)
                 {
                     inputValueTextBox.BackColor = TryParseDecimal(inputValueTextBox.Text, out _) || Utils.String2DateTimeOnlyOne(inputValueTextBox.Text, null, out _, out _) ? OwnColors.ValidValue : OwnColors.InvalidValue;
@@ -190,10 +190,10 @@ namespace TeamMateVSTO.Forms.Standalone
 
             comboBox = (OwnComboBox)sender;
 
-            idx = ItE5JPuXll.IndexOf(comboBox);
+            idx = inputColumnComboBoxes.IndexOf(comboBox);
             if (comboBox.Visible)
             {
-                selectedItem = wuX55wRGfh[idx].SelectedItem as string;
+                selectedItem = actionComboBoxes[idx].SelectedItem as string;
                 if (selectedItem == MessagesRes.ExceptionExtractionForm_Action_Is_equal_to || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Is_not_equal_to || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Is_greater_than || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Is_less_than || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Is_greater_than_or_equal_to || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Is_less_than_or_equal_to
                     || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Is_like || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Is_not_like
                     || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Begins || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Ends || selectedItem == MessagesRes.ExceptionExtractionForm_Action_Contains || selectedItem == MessagesRes.ExceptionExtractionForm_Action_DoesNotContains)
@@ -258,13 +258,13 @@ namespace TeamMateVSTO.Forms.Standalone
             // Maps the checked state of the two options to a criteria code from 0 to 3 for
             // logging. Both checked gives 1, the first only gives 0, the second only gives 2, and
             // neither gives 3.
-            if (t2ZD7BF6SF.Checked)
+            if (condition2DefaultRadioButton.Checked)
             {
-                temp = KjyDwUkC5Q.Checked ? 1 : 0;
+                temp = condition3DefaultRadioButton.Checked ? 1 : 0;
             }
             else
             {
-                temp = KjyDwUkC5Q.Checked ? 2 : 3;
+                temp = condition3DefaultRadioButton.Checked ? 2 : 3;
             }
             return temp;
         }
