@@ -10,56 +10,35 @@ namespace TeamMateVSTO.Forms.Standalone
 {
     public partial class HighlightChangesForm
     {
-        // The controls of HighlightChangesForm.cs under the names Run (.3) and the worksheet
-        // comparison (.4) read them by.
-        private RadioButton tHMgl52Xu2 => compareWorkbooksRadioButton;
-        private OwnComboBox itqgqiLMIK => latestWorkbookComboBox;
-        private OwnComboBox txRg5OjLZs => previousWorkbookComboBox;
-        private OwnComboBox aX1gQmuNkt => latestWorksheetComboBox;
-        private OwnComboBox g7kgDrnQgn => previousWorksheetComboBox;
+        // The controls of HighlightChangesForm.cs under the names the worksheet comparison reads
+        // them by.
         private OwnComboBox comboBoxWorkbook => latestWorkbookComboBox;
         private OwnComboBox comboBoxPreviousWorkbook => previousWorkbookComboBox;
         private OwnComboBox comboBoxWorksheet => latestWorksheetComboBox;
         private OwnComboBox comboBoxPreviousWorksheet => previousWorksheetComboBox;
-        private CheckBox onegjtoGNk => hcHighCheckBox;
         private CheckBox checkBoxHighlightChanged => hcHighCheckBox;
-        private CheckBox qeZggbwGTP => hcSecondCheckBox;
         private CheckBox checkBoxHighlightUnchanged => hcSecondCheckBox;
-        private CheckBox KxggdUUhKs => optionCheckBox;
         private CheckBox checkBoxAddComments => optionCheckBox;
         private RadioButton radioButtonValues => highlightOption1RadioButton;
         private RadioButton checkBoxFormulasOnly => highlightOption2RadioButton;
         private CheckBox checkBoxListFormulas => hcIncludeCheckBox;
-        // The colours of changed cells (first palette) and of unchanged cells (second palette).
-        private RadioButton o2tdND3Hrv => firstColorRadioButton1;
-        private RadioButton Um3dZ8dvhg => firstColorRadioButton2;
-        private RadioButton J0Wd2eDvfH => firstColorRadioButton3;
-        private RadioButton PsJgzkPQXr => firstColorRadioButton4;
-        private RadioButton lXMgbV7UUQ => firstColorRadioButton5;
-        private RadioButton LWxdVkKnU6 => secondColorRadioButton1;
-        private RadioButton G4ed0cx2uq => secondColorRadioButton2;
-        private RadioButton QbsdxjaUJM => secondColorRadioButton3;
-        private RadioButton v1Xdo89I3r => secondColorRadioButton4;
-        private RadioButton Mk2d38COWH => secondColorRadioButton5;
 
         // The palette indexes (GetRGB) of changed and unchanged cells, set by Run.
-        private int Q2vg66gpYM;
-        private int pZogvnsOAv;
-        private int changedColorIndex => Q2vg66gpYM;
-        private int unchangedColorIndex => pZogvnsOAv;
+        private int changedColorIndex;
+        private int unchangedColorIndex;
         // Set when a run starts.
-        private bool FrFgpXLcqI;
+        private bool runStarted;
         // The rows written to the changes sheet, and whether a compared sheet holds a chart.
-        private int glwg46VYoR;
-        private bool Ym3gTHUXEl;
+        private int changesLastRow;
+        private bool hasCharts;
         // A reader whose columns are released after each compared column (none is kept).
         private CellValuesByColumn cachedColumns;
 
         // The columns of the changes sheet that are fitted to their text.
         private static class ConstsVar
         {
-            public const string Ytpv9Cp19PlvOfCjT2 = "A:A";
-            public const string LwcvqOKR98y7PdyCm20 = "B:D";
+            public const string AddressColumn = "A:A";
+            public const string ContentColumns = "B:D";
         }
 
         /// <summary>
@@ -89,7 +68,7 @@ namespace TeamMateVSTO.Forms.Standalone
                 }
                 if (((Worksheet)book.Worksheets[name]).ChartObjects().Count > 0)
                 {
-                    Ym3gTHUXEl = true;
+                    hasCharts = true;
                 }
                 SelectSheet(latestWorksheetComboBox, name);
                 SelectSheet(previousWorksheetComboBox, name);
@@ -120,12 +99,12 @@ namespace TeamMateVSTO.Forms.Standalone
             {
                 changes = BookHelper.AddWorksheet(book);
                 changes.Name = MessagesRes.HighlightChangesForm_Sheet_Changes;
-                glwg46VYoR = 1;
+                changesLastRow = 1;
             }
-            glwg46VYoR++;
-            SetCellValue(changes.Cells[glwg46VYoR, 1], string.Format("{0}!{1}", ((Worksheet)cell.Parent).Name, cell.Address[false, false]));
-            SetCellValue(changes.Cells[glwg46VYoR, 2], listFormulas ? oldCell.Formula : valueO);
-            SetCellValue(changes.Cells[glwg46VYoR, 3], listFormulas ? cell.Formula : valueN);
+            changesLastRow++;
+            SetCellValue(changes.Cells[changesLastRow, 1], string.Format("{0}!{1}", ((Worksheet)cell.Parent).Name, cell.Address[false, false]));
+            SetCellValue(changes.Cells[changesLastRow, 2], listFormulas ? oldCell.Formula : valueO);
+            SetCellValue(changes.Cells[changesLastRow, 3], listFormulas ? cell.Formula : valueN);
             hasChanges = true;
         }
     }

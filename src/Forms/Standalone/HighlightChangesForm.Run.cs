@@ -45,7 +45,7 @@ namespace TeamMateVSTO.Forms.Standalone
 
         public override void UpdateSegmentCountlyLog()
         {
-            EventLogHelper.AddCountlySegment1(tHMgl52Xu2.Checked ? "Highlight_CellsForm_On" : "Highlight_CellsForm_Off");
+            EventLogHelper.AddCountlySegment1(compareWorkbooksRadioButton.Checked ? "Highlight_CellsForm_On" : "Highlight_CellsForm_Off");
         }
 
         public override void Run()
@@ -54,53 +54,53 @@ namespace TeamMateVSTO.Forms.Standalone
 
             // The colour radio buttons are checked in turn and the last checked one wins. Each
             // value set here must be one of the indexes handled in GetRGB.
-            if (o2tdND3Hrv.Checked)
+            if (firstColorRadioButton1.Checked)
             {
-                Q2vg66gpYM = 6;
+                changedColorIndex = 6;
             }
-            if (Um3dZ8dvhg.Checked)
+            if (firstColorRadioButton2.Checked)
             {
-                Q2vg66gpYM = 46;
+                changedColorIndex = 46;
             }
-            if (J0Wd2eDvfH.Checked)
+            if (firstColorRadioButton3.Checked)
             {
-                Q2vg66gpYM = 3;
+                changedColorIndex = 3;
             }
-            if (PsJgzkPQXr.Checked)
+            if (firstColorRadioButton4.Checked)
             {
-                Q2vg66gpYM = 5;
+                changedColorIndex = 5;
             }
-            if (lXMgbV7UUQ.Checked)
+            if (firstColorRadioButton5.Checked)
             {
-                Q2vg66gpYM = 4;
-            }
-
-            if (LWxdVkKnU6.Checked)
-            {
-                pZogvnsOAv = 6;
-            }
-            if (G4ed0cx2uq.Checked)
-            {
-                pZogvnsOAv = 46;
-            }
-            if (QbsdxjaUJM.Checked)
-            {
-                pZogvnsOAv = 3;
-            }
-            if (v1Xdo89I3r.Checked)
-            {
-                pZogvnsOAv = 5;
-            }
-            if (Mk2d38COWH.Checked)
-            {
-                pZogvnsOAv = 4;
+                changedColorIndex = 4;
             }
 
-            FrFgpXLcqI = true;
+            if (secondColorRadioButton1.Checked)
+            {
+                unchangedColorIndex = 6;
+            }
+            if (secondColorRadioButton2.Checked)
+            {
+                unchangedColorIndex = 46;
+            }
+            if (secondColorRadioButton3.Checked)
+            {
+                unchangedColorIndex = 3;
+            }
+            if (secondColorRadioButton4.Checked)
+            {
+                unchangedColorIndex = 5;
+            }
+            if (secondColorRadioButton5.Checked)
+            {
+                unchangedColorIndex = 4;
+            }
+
+            runStarted = true;
 
             // Leaving DialogResult at None keeps the dialog open so the user can correct the
             // choice instead of the dialog closing.
-            if (!onegjtoGNk.Checked && !(qeZggbwGTP.Checked || KxggdUUhKs.Checked))
+            if (!hcHighCheckBox.Checked && !(hcSecondCheckBox.Checked || optionCheckBox.Checked))
             {
                 progress_.Stop();
                 ViewsHelper.ShowMessage(MessagesRes.HighlightChangesForm_You_have_not_selected_any_highlighting_options);
@@ -110,7 +110,7 @@ namespace TeamMateVSTO.Forms.Standalone
 
             // Equal colours are rejected only when both highlighting options are on. With one
             // option on, the other colour is never used.
-            if (onegjtoGNk.Checked && qeZggbwGTP.Checked && Q2vg66gpYM == pZogvnsOAv)
+            if (hcHighCheckBox.Checked && hcSecondCheckBox.Checked && changedColorIndex == unchangedColorIndex)
             {
                 progress_.Stop();
                 ViewsHelper.ShowMessage(MessagesRes.HighlightChangesForm_You_have_selected_the_same_highlighting_colour_for_both_cells_that_have_changed_and_cells_that_haven_t_changed_);
@@ -126,10 +126,10 @@ namespace TeamMateVSTO.Forms.Standalone
 
             // In workbook mode a protected sheet only produces a warning, and the comparison still
             // runs. In worksheet mode a protected sheet stops the comparison altogether.
-            if (tHMgl52Xu2.Checked == true)
+            if (compareWorkbooksRadioButton.Checked == true)
             {
-                Workbook workbook1 = (Workbook)excelApplication_.Workbooks[itqgqiLMIK.SelectedItem];
-                Workbook workbook2 = (Workbook)excelApplication_.Workbooks[txRg5OjLZs.SelectedItem];
+                Workbook workbook1 = (Workbook)excelApplication_.Workbooks[latestWorkbookComboBox.SelectedItem];
+                Workbook workbook2 = (Workbook)excelApplication_.Workbooks[previousWorkbookComboBox.SelectedItem];
                 for (int i = 1; i <= workbook1.Worksheets.Count; i++)
                 {
                     // Once a protected sheet has been found, the flag short-circuits the check, so
@@ -160,10 +160,10 @@ namespace TeamMateVSTO.Forms.Standalone
             }
             else
             {
-                Workbook workbook1 = (Workbook)excelApplication_.Workbooks[itqgqiLMIK.SelectedItem.ToString()];
-                Workbook workbook2 = (Workbook)excelApplication_.Workbooks[txRg5OjLZs.SelectedItem.ToString()];
-                Worksheet worksheet1 = (Worksheet)workbook1.Sheets[aX1gQmuNkt.SelectedItem.ToString()];
-                Worksheet worksheet2 = (Worksheet)workbook2.Sheets[g7kgDrnQgn.SelectedItem.ToString()];
+                Workbook workbook1 = (Workbook)excelApplication_.Workbooks[latestWorkbookComboBox.SelectedItem.ToString()];
+                Workbook workbook2 = (Workbook)excelApplication_.Workbooks[previousWorkbookComboBox.SelectedItem.ToString()];
+                Worksheet worksheet1 = (Worksheet)workbook1.Sheets[latestWorksheetComboBox.SelectedItem.ToString()];
+                Worksheet worksheet2 = (Worksheet)workbook2.Sheets[previousWorksheetComboBox.SelectedItem.ToString()];
 
                 if (SheetHelper.IsProtect(worksheet1))
                 {
@@ -193,19 +193,19 @@ namespace TeamMateVSTO.Forms.Standalone
             sheet = BookHelper.GetWorksheetByName(model_, MessagesRes.HighlightChangesForm_Sheet_Changes);
             if (sheet != null)
             {
-                sheet.Range[ConstsVar.Ytpv9Cp19PlvOfCjT2, Type.Missing].Columns.AutoFit();
-                sheet.Range[ConstsVar.LwcvqOKR98y7PdyCm20, Type.Missing].Columns.AutoFit();
+                sheet.Range[ConstsVar.AddressColumn, Type.Missing].Columns.AutoFit();
+                sheet.Range[ConstsVar.ContentColumns, Type.Missing].Columns.AutoFit();
                 sheet.Cells.VerticalAlignment = XlVAlign.xlVAlignTop;
             }
 
             // Both warnings come after the run because the row count and chart flag are only known
             // once the comparison has finished.
-            if (glwg46VYoR > Utils.MaxRow(null))
+            if (changesLastRow > Utils.MaxRow(null))
             {
                 ViewsHelper.ShowMessage(MessagesRes.HighlightChangesForm_More1m);
             }
 
-            if (Ym3gTHUXEl)
+            if (hasCharts)
             {
                 ViewsHelper.ShowMessage(MessagesRes.HighlightChangesForm_ContainChart);
             }
