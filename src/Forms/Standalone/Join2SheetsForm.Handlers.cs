@@ -23,25 +23,25 @@ namespace TeamMateVSTO.Forms.Standalone
 		// copy all for 1
 		void OnImportAllColumns1ButtonClick(object sender, EventArgs e)
 		{
-			SetAll(G0rf6iUHP3, true);
+			SetAll(columns1CheckedListBox, true);
 		}
 
 		// copy none for 1
 		void OnImportNoneColumns1ButtonClick(object sender, EventArgs e)
 		{
-			SetAll(G0rf6iUHP3, false);
+			SetAll(columns1CheckedListBox, false);
 		}
 
 		// copy all for 2
 		void OnImportAllColumns2ButtonClick(object sender, EventArgs e)
 		{
-			SetAll(eCmfvJth2G, true);
+			SetAll(columns2CheckedListBox, true);
 		}
 
 		// copy none for 2
 		void OnImportNoneColumns2ButtonClick(object sender, EventArgs e)
 		{
-			SetAll(eCmfvJth2G, false);
+			SetAll(columns2CheckedListBox, false);
 		}
 
 		private static void SetAll(CheckedListBox checkedListBox, bool check)
@@ -55,14 +55,14 @@ namespace TeamMateVSTO.Forms.Standalone
 		void matchedRowsSheet2CheckBox__CheckedChanged(object sender, EventArgs e)
 		{
 			// With fuzzy matching on, both matched-rows checkboxes are kept equal.
-			if (bgPflYyyBN.Checked)
-				WslfcEfBNr.Checked = FChfqfYga7.Checked;
+			if (fuzzyMatchCheckBox.Checked)
+				matchedRowsSheet1CheckBox.Checked = allRowsSheet1CheckBox.Checked;
 		}
 
 		void matchedRowsSheet1CheckBox__CheckedChanged(object sender, EventArgs e)
 		{
-			if (bgPflYyyBN.Checked)
-				FChfqfYga7.Checked = WslfcEfBNr.Checked;
+			if (fuzzyMatchCheckBox.Checked)
+				allRowsSheet1CheckBox.Checked = matchedRowsSheet1CheckBox.Checked;
 		}
 
 		void useFuzzycheckBox_CheckedChanged(object sender, EventArgs e)
@@ -70,44 +70,44 @@ namespace TeamMateVSTO.Forms.Standalone
 			bool c;
 			// Turning fuzzy on or off checks both matched-rows boxes if either was checked, then
 			// enables the fuzzy settings only while fuzzy is checked.
-			if (FChfqfYga7.Checked)
+			if (allRowsSheet1CheckBox.Checked)
 				c = true;
 			else
-				c = WslfcEfBNr.Checked;
-			FChfqfYga7.Checked = WslfcEfBNr.Checked = c;
+				c = matchedRowsSheet1CheckBox.Checked;
+			allRowsSheet1CheckBox.Checked = matchedRowsSheet1CheckBox.Checked = c;
 
-			E4cfmD5nIe.Enabled = yC3fCelIxK.Enabled = GByfPVPbDx.Enabled = ErlfO66Sv2.Enabled =
-				BtvffK5KLU.Enabled = IP4fM6ZTiE.Enabled = bgPflYyyBN.Checked;
+			withinTextBox.Enabled = minDistanceComboBox.Enabled = maxDistanceComboBox.Enabled = fuzzyColumnLabel.Enabled =
+				maxLabel.Enabled = distanceLabel.Enabled = fuzzyMatchCheckBox.Checked;
 		}
 
 		void minDistComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The min index must not exceed the max index. Only the box that was just changed is
 			// marked invalid.
-			if (yC3fCelIxK.SelectedIndex > GByfPVPbDx.SelectedIndex)
+			if (minDistanceComboBox.SelectedIndex > maxDistanceComboBox.SelectedIndex)
 			{
-				yC3fCelIxK.BackColor = OwnColors.InvalidValue;
-				GByfPVPbDx.BackColor = OwnColors.ValidValue;
+				minDistanceComboBox.BackColor = OwnColors.InvalidValue;
+				maxDistanceComboBox.BackColor = OwnColors.ValidValue;
 			}
 			else
 			{
-				yC3fCelIxK.BackColor = OwnColors.ValidValue;
-				GByfPVPbDx.BackColor = OwnColors.ValidValue;
+				minDistanceComboBox.BackColor = OwnColors.ValidValue;
+				maxDistanceComboBox.BackColor = OwnColors.ValidValue;
 			}
 		}
 
 		void maxDistComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 
-			if (yC3fCelIxK.SelectedIndex > GByfPVPbDx.SelectedIndex)
+			if (minDistanceComboBox.SelectedIndex > maxDistanceComboBox.SelectedIndex)
 			{
-				GByfPVPbDx.BackColor = OwnColors.InvalidValue;
-				yC3fCelIxK.BackColor = OwnColors.ValidValue;
+				maxDistanceComboBox.BackColor = OwnColors.InvalidValue;
+				minDistanceComboBox.BackColor = OwnColors.ValidValue;
 			}
 			else
 			{
-				GByfPVPbDx.BackColor = OwnColors.ValidValue;
-				yC3fCelIxK.BackColor = OwnColors.ValidValue;
+				maxDistanceComboBox.BackColor = OwnColors.ValidValue;
+				minDistanceComboBox.BackColor = OwnColors.ValidValue;
 			}
 		}
 
@@ -116,14 +116,14 @@ namespace TeamMateVSTO.Forms.Standalone
 			int matches;
 			// Accepts 1 to 999999. Any other value, including empty or non-numeric text, is marked
 			// invalid.
-			if (int.TryParse(E4cfmD5nIe.Text, out matches) &&
+			if (int.TryParse(withinTextBox.Text, out matches) &&
 				matches > 0 && matches < 1000000)
 			{
-				E4cfmD5nIe.BackColor = OwnColors.ValidValue;
+				withinTextBox.BackColor = OwnColors.ValidValue;
 			}
 			else
 			{
-				E4cfmD5nIe.BackColor = OwnColors.InvalidValue;
+				withinTextBox.BackColor = OwnColors.InvalidValue;
 			}
 		}
 
@@ -133,61 +133,61 @@ namespace TeamMateVSTO.Forms.Standalone
 			// A second key pair is offered only once the first pair has a selection beyond index
 			// 0, and a third only once the second does. Hiding a row resets it, so no stale
 			// selection from a hidden row can feed the join.
-			if (m1wfG6aVma.SelectedIndex > 0 || j2pfwKtjNa.SelectedIndex > 0)
+			if (column1ComboBox.SelectedIndex > 0 || column2ComboBox.SelectedIndex > 0)
 			{
-				Ag1fjjavXJ.Show();
-				qgUfeTjtBy.Show();
+				column1ComboBox2.Show();
+				column2ComboBox2.Show();
 				rows = 1;
 
-				if (Ag1fjjavXJ.SelectedIndex > 0 || qgUfeTjtBy.SelectedIndex > 0)
+				if (column1ComboBox2.SelectedIndex > 0 || column2ComboBox2.SelectedIndex > 0)
 				{
-					bfMfDMFAyj.Show();
-					bnef5C35W4.Show();
-					Ag1fjjavXJ.ValidationType = qgUfeTjtBy.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionRequiredSkip;
+					column1ComboBox3.Show();
+					column2ComboBox3.Show();
+					column1ComboBox2.ValidationType = column2ComboBox2.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionRequiredSkip;
 					rows = 2;
 
-					if (bfMfDMFAyj.SelectedIndex > 0 || bnef5C35W4.SelectedIndex > 0)
+					if (column1ComboBox3.SelectedIndex > 0 || column2ComboBox3.SelectedIndex > 0)
 					{
-						bfMfDMFAyj.ValidationType = bnef5C35W4.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionRequiredSkip;
+						column1ComboBox3.ValidationType = column2ComboBox3.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionRequiredSkip;
 					}
 					else
 					{
-						bfMfDMFAyj.ValidationType = bnef5C35W4.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionNotRequiredSkipFirst;
+						column1ComboBox3.ValidationType = column2ComboBox3.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionNotRequiredSkipFirst;
 					}
 				}
 				else
 				{
-					Ag1fjjavXJ.ValidationType = qgUfeTjtBy.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionNotRequiredSkipFirst;
-					bfMfDMFAyj.Hide();
-					bnef5C35W4.Hide();
+					column1ComboBox2.ValidationType = column2ComboBox2.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionNotRequiredSkipFirst;
+					column1ComboBox3.Hide();
+					column2ComboBox3.Hide();
 
-					Reset(bfMfDMFAyj);
-					Reset(bnef5C35W4);
+					Reset(column1ComboBox3);
+					Reset(column2ComboBox3);
 				}
 			}
 			else
 			{
-				Ag1fjjavXJ.Hide();
-				qgUfeTjtBy.Hide();
-				bfMfDMFAyj.Hide();
-				bnef5C35W4.Hide();
+				column1ComboBox2.Hide();
+				column2ComboBox2.Hide();
+				column1ComboBox3.Hide();
+				column2ComboBox3.Hide();
 
-				Reset(Ag1fjjavXJ);
-				Reset(qgUfeTjtBy);
-				Reset(bfMfDMFAyj);
-				Reset(bnef5C35W4);
+				Reset(column1ComboBox2);
+				Reset(column2ComboBox2);
+				Reset(column1ComboBox3);
+				Reset(column2ComboBox3);
 			}
 
 			// Each visible extra key row adds 20 pixels. The lower panel and the form grow or
 			// shrink by the same amount, so the layout follows the number of key rows (0, 1 or 2).
-			var p = sgXfIZ8Idl + 20 * rows;
-			idWfdi0Osk.Top = OLrfH9lnc4 + 20 * rows;
-			var diff = p - aDhfUymaEe.Top;
-			aDhfUymaEe.Top = p;
+			var p = top2 + 20 * rows;
+			hidePanel.Top = top1 + 20 * rows;
+			var diff = p - mainPanel.Top;
+			mainPanel.Top = p;
 			Height += diff;
 
-			wKIfQRSLYo.Visible = Ag1fjjavXJ.Visible;
-			ia1fgj1nrK.Visible = bfMfDMFAyj.Visible;
+			book1Label2.Visible = column1ComboBox2.Visible;
+			book2Label2.Visible = column1ComboBox3.Visible;
 		}
 
 		private void Reset(TeamMateVSTO.Controls.OwnComboBox cb)
@@ -216,15 +216,15 @@ namespace TeamMateVSTO.Forms.Standalone
 		{
 			List<string> names = new List<string>();
 			int col = 1;
-			for (int i = 0; i < G0rf6iUHP3.Items.Count; ++i)
+			for (int i = 0; i < columns1CheckedListBox.Items.Count; ++i)
 			{
-				names.Add(G0rf6iUHP3.Items[i].ToString());
+				names.Add(columns1CheckedListBox.Items[i].ToString());
 			}
 
 			int step = 1;
-			for (int i = 0; i < eCmfvJth2G.Items.Count; ++i)
+			for (int i = 0; i < columns2CheckedListBox.Items.Count; ++i)
 			{
-				String oldName = eCmfvJth2G.Items[i].ToString();
+				String oldName = columns2CheckedListBox.Items[i].ToString();
 				String newName = oldName;
 				// The check includes earlier renamed sheet-2 names too, so a generated name that
 				// collides again keeps advancing the counter.
@@ -248,7 +248,7 @@ namespace TeamMateVSTO.Forms.Standalone
 			List<string> lst = new List<string>();
 			System.Windows.Forms.CheckBox[] chs = new System.Windows.Forms.CheckBox[]
 			{
-					WslfcEfBNr, SXofsZAsF0, FChfqfYga7, CAHfR0XG1y
+					matchedRowsSheet1CheckBox, matchedRowsSheet2CheckBox, allRowsSheet1CheckBox, allRowsSheet2CheckBox
 			};
 			for (int i = 0; i < chs.Length; ++i)
 			{
@@ -260,23 +260,23 @@ namespace TeamMateVSTO.Forms.Standalone
 				}
 			}
 
-			string strCommentMatches1 = string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_ColComment, mfTfAhpnCq.SelectedItem, m1wfG6aVma.SelectedItem);
-			string strCommentMatches2 = string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_ColComment, N49fWg69Yg.SelectedItem, j2pfwKtjNa.SelectedItem);
+			string strCommentMatches1 = string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_ColComment, book1ComboBox.SelectedItem, column1ComboBox.SelectedItem);
+			string strCommentMatches2 = string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_ColComment, book2ComboBox.SelectedItem, column2ComboBox.SelectedItem);
 			// The three-key wording takes precedence over the two-key wording. Without either
 			// flag, the single-pair text built above is kept.
 			if (match3rd)
 			{
 				strCommentMatches1 = string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_Col3ndComment,
-					mfTfAhpnCq.SelectedItem, m1wfG6aVma.SelectedItem, Ag1fjjavXJ.SelectedItem, bfMfDMFAyj.SelectedItem);
+					book1ComboBox.SelectedItem, column1ComboBox.SelectedItem, column1ComboBox2.SelectedItem, column1ComboBox3.SelectedItem);
 				strCommentMatches2 = string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_Col3ndComment,
-					N49fWg69Yg.SelectedItem, j2pfwKtjNa.SelectedItem, qgUfeTjtBy.SelectedItem, bnef5C35W4.SelectedItem);
+					book2ComboBox.SelectedItem, column2ComboBox.SelectedItem, column2ComboBox2.SelectedItem, column2ComboBox3.SelectedItem);
 			}
 			else if (match2nd)
 			{
 				strCommentMatches1 = string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_Col2ndComment,
-					mfTfAhpnCq.SelectedItem, m1wfG6aVma.SelectedItem, Ag1fjjavXJ.SelectedItem);
+					book1ComboBox.SelectedItem, column1ComboBox.SelectedItem, column1ComboBox2.SelectedItem);
 				strCommentMatches2 = string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_Col2ndComment,
-					N49fWg69Yg.SelectedItem, j2pfwKtjNa.SelectedItem, qgUfeTjtBy.SelectedItem);
+					book2ComboBox.SelectedItem, column2ComboBox.SelectedItem, column2ComboBox2.SelectedItem);
 			}
 
 			// Stops here if the user cancelled, before the sheet is named, moved or made into a
@@ -289,13 +289,13 @@ namespace TeamMateVSTO.Forms.Standalone
 			string df = Model.Utils.GetCurrentDate();
 			string comment =
 				string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_Comment,
-							  df, mfTfAhpnCq.SelectedItem, Ijaf7tVDDX.SelectedItem, N49fWg69Yg.SelectedItem, DynfFTd946.SelectedItem,
+							  df, book1ComboBox.SelectedItem, sheet1ComboBox.SelectedItem, book2ComboBox.SelectedItem, sheet2ComboBox.SelectedItem,
 							  strCommentMatches1, strCommentMatches2,
 							(lst.Count > 0 ? string.Join(", ", lst.ToArray()) : TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_None));
 			// add fuzzy info
-			if (bgPflYyyBN.Checked)
+			if (fuzzyMatchCheckBox.Checked)
 			{
-				comment += ", " + string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_CommentFuzzy, yC3fCelIxK.Text, GByfPVPbDx.Text, E4cfmD5nIe.Text);
+				comment += ", " + string.Format(TeamMateVSTO.Localization.MessagesRes.JoinSheetsForm_CommentFuzzy, minDistanceComboBox.Text, maxDistanceComboBox.Text, withinTextBox.Text);
 			}
 			// The record count is the last used row minus the header row.
 			comment += string.Format("; {0}: {1}", TeamMateVSTO.Localization.MessagesRes.BaseForm_Records, TeamMateVSTO.Model.SheetHelper.GetLastRowIndex(joinedSheet) - 1);
@@ -318,9 +318,9 @@ namespace TeamMateVSTO.Forms.Standalone
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && (XmlfEX3jWm != null))
+			if (disposing && (components != null))
 			{
-				XmlfEX3jWm.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -12,7 +12,7 @@ namespace TeamMateVSTO.Forms.Standalone
         public override void UpdateSegmentCountlyLog()
         {
             // Writes lowercase "true"/"false"; bool.ToString() would give "True"/"False" instead.
-            EventLogHelper.AddCountlySegment1(this.bgPflYyyBN.Checked ? ("true") : ("false"));
+            EventLogHelper.AddCountlySegment1(this.fuzzyMatchCheckBox.Checked ? ("true") : ("false"));
         }
     }
 }
