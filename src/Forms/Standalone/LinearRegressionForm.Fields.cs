@@ -14,24 +14,22 @@ namespace TeamMateVSTO.Forms.Standalone
         private Label YMnCDlykVT;            // label4
         private Button SxiCQbI4pF { get => doneButton_; set => doneButton_ = value; }
         private Button piQC5w0ZAY { get => cancelButton_; set => cancelButton_ = value; }
-        private OwnComboBox QFECg8DV1k;      // IndependedColumn1ComboBox
-        private Label x0fCd43aum;            // label24
-        private CheckBox CCXCUrVrP5;         // noInterceptCheckBox
-        private OwnTextBox zb0Ci8qfBF { get => confidenceLevelTextBox_; set => confidenceLevelTextBox_ = value; }
-        private OwnComboBox BouCkyuE5m;      // IndependedColumn2ComboBox
-        private OwnComboBox spWC9LGAs3;      // IndependedColumn3ComboBox
-        private OwnComboBox EpaCJkEfy8;      // DependComboBox
-        private Label WeTCXXuw30;            // label7
+        private OwnComboBox independedColumn1ComboBox;      // IndependedColumn1ComboBox
+        private Label independedColumn1Label;            // label24
+        private CheckBox noInterceptCheckBox;         // noInterceptCheckBox
+        private OwnComboBox independedColumn2ComboBox;      // IndependedColumn2ComboBox
+        private OwnComboBox independedColumn3ComboBox;      // IndependedColumn3ComboBox
+        private OwnComboBox dependComboBox;      // DependComboBox
+        private Label dependLabel;            // label7
         private CheckBox JjxCbXllvP;         // isPercentCheckBox
         private CheckBox qtPCz3F136;         // showTMATableCheckBox
-        private Label CJwf2BmkIX;            // confidenceLabel
-        private Label cNufZqAbNh;            // label5
+        private Label independedColumn3Label;            // confidenceLabel
+        private Label independedColumn2Label;            // label5
         private Label lpFfNYcbN9;            // label3
-        private OwnHidePanel FqAfhRM3rG;     // panel1
+        private OwnHidePanel optionsHidePanel;     // panel1
         private OwnTooltipLabel Nsyf3Vjk7l;  // AnalyticTypeLabel
-        private System.ComponentModel.IContainer o1HCj4gBMa => components;
         // Optional independent-column rows shown at the last layout shift.
-        private int S8UCeGY2nN;
+        private int lastVisibleColumns;
 
         // Segment values of the usage log: the kind of regression run.
         private static class Strings
@@ -46,19 +44,19 @@ namespace TeamMateVSTO.Forms.Standalone
             InitializeComponent();
             // The fields OnInit reads are the designer's controls: the dependent column, the
             // first independent column (moved by the optional rows) and the two optional ones.
-            outputInputYRangeComboBox_ = EpaCJkEfy8;
-            releateDataComboBox_ = QFECg8DV1k;
-            releateDataLabel_ = x0fCd43aum;
-            independedColumn3ComboBox_ = spWC9LGAs3;
-            independedColumn3Label_ = CJwf2BmkIX;
-            inputMultiXRangeComboBox_ = BouCkyuE5m;
-            inputMultiXRangeLabel_ = cNufZqAbNh;
+            outputInputYRangeComboBox_ = dependComboBox;
+            releateDataComboBox_ = independedColumn1ComboBox;
+            releateDataLabel_ = independedColumn1Label;
+            independedColumn3ComboBox_ = independedColumn3ComboBox;
+            independedColumn3Label_ = independedColumn3Label;
+            inputMultiXRangeComboBox_ = independedColumn2ComboBox;
+            inputMultiXRangeLabel_ = independedColumn2Label;
             // The two options the designer does not create, beside the others of the options
             // panel.
             confidenceLevelCheckBox_ = new CheckBox { Name = "confidenceLevelCheckBox", Text = "Confidence level", Location = new System.Drawing.Point(200, 35), Size = new System.Drawing.Size(170, 20) };
             residualPlotCheckBox_ = new CheckBox { Name = "residualPlotCheckBox", Text = "Residuals", Location = new System.Drawing.Point(200, 58), Size = new System.Drawing.Size(170, 20) };
-            FqAfhRM3rG.Controls.Add(confidenceLevelCheckBox_);
-            FqAfhRM3rG.Controls.Add(residualPlotCheckBox_);
+            optionsHidePanel.Controls.Add(confidenceLevelCheckBox_);
+            optionsHidePanel.Controls.Add(residualPlotCheckBox_);
         }
     }
 }

@@ -25,16 +25,16 @@ namespace TeamMateVSTO.Forms.Standalone
 		{
 			// Only check the range if the base numeric validation passed. Accepted values lie in
 			// (0, 1].
-			if (zb0Ci8qfBF.BackColor != OwnColors.ValidValue)
+			if (confidenceLevelTextBox_.BackColor != OwnColors.ValidValue)
 			{
 				return;
 			}
 
 			decimal confidence;
-			BaseForm.TryParseDecimal(zb0Ci8qfBF.Text, out confidence);
+			BaseForm.TryParseDecimal(confidenceLevelTextBox_.Text, out confidence);
 			if (confidence <= decimal.Zero || confidence > decimal.One)
 			{
-				zb0Ci8qfBF.BackColor = OwnColors.InvalidValue;
+				confidenceLevelTextBox_.BackColor = OwnColors.InvalidValue;
 			}
 		}
 
@@ -58,63 +58,63 @@ namespace TeamMateVSTO.Forms.Standalone
 		private void IndependedColumn3ComboBox__SelectedIndexChanged(object sender, EventArgs e)
 		{
 			int visibleColumns = 0;
-			// Rows cascade. spWC9LGAs3 shows only once EpaCJkEfy8 has a choice past index 0, and
-			// BouCkyuE5m only once spWC9LGAs3 does. Hiding a row also resets its selection to
+			// Rows cascade. independedColumn3ComboBox shows only once dependComboBox has a choice past index 0, and
+			// independedColumn2ComboBox only once independedColumn3ComboBox does. Hiding a row also resets its selection to
 			// index 0.
-			if (EpaCJkEfy8.SelectedIndex > 0)
+			if (dependComboBox.SelectedIndex > 0)
 			{
-				spWC9LGAs3.Show();
+				independedColumn3ComboBox.Show();
 				visibleColumns = 1;
-				if (spWC9LGAs3.SelectedIndex > 0)
+				if (independedColumn3ComboBox.SelectedIndex > 0)
 				{
-					BouCkyuE5m.Show();
+					independedColumn2ComboBox.Show();
 					visibleColumns = 2;
 				}
 				else
 				{
-					BouCkyuE5m.Hide();
-					Reset(BouCkyuE5m);
+					independedColumn2ComboBox.Hide();
+					Reset(independedColumn2ComboBox);
 				}
 			}
 			else
 			{
-				spWC9LGAs3.Hide();
-				BouCkyuE5m.Hide();
-				Reset(spWC9LGAs3);
-				Reset(BouCkyuE5m);
+				independedColumn3ComboBox.Hide();
+				independedColumn2ComboBox.Hide();
+				Reset(independedColumn3ComboBox);
+				Reset(independedColumn2ComboBox);
 			}
 
 			// Shift the controls below and the form height by one scaled 27-pixel row for each
 			// optional row that appeared or vanished since the last call, e.g. going from 2
-			// visible rows to 0 moves them up by DPIScaling(54). S8UCeGY2nN must be updated after
+			// visible rows to 0 moves them up by DPIScaling(54). lastVisibleColumns must be updated after
 			// the shift, or the next call shifts by the wrong amount.
-			QFECg8DV1k.Top += DPIScaling(27) * (visibleColumns - S8UCeGY2nN);
-			x0fCd43aum.Top += DPIScaling(27) * (visibleColumns - S8UCeGY2nN);
-			Height += DPIScaling(27) * (visibleColumns - S8UCeGY2nN);
-			S8UCeGY2nN = visibleColumns;
+			independedColumn1ComboBox.Top += DPIScaling(27) * (visibleColumns - lastVisibleColumns);
+			independedColumn1Label.Top += DPIScaling(27) * (visibleColumns - lastVisibleColumns);
+			Height += DPIScaling(27) * (visibleColumns - lastVisibleColumns);
+			lastVisibleColumns = visibleColumns;
 
-			// Selecting a column in BouCkyuE5m disables CCXCUrVrP5 and also clears it.
-			if (BouCkyuE5m.SelectedIndex > 0)
+			// Selecting a column in independedColumn2ComboBox disables noInterceptCheckBox and also clears it.
+			if (independedColumn2ComboBox.SelectedIndex > 0)
 			{
-				CCXCUrVrP5.Enabled = false;
-				CCXCUrVrP5.Checked = false;
+				noInterceptCheckBox.Enabled = false;
+				noInterceptCheckBox.Checked = false;
 			}
 			else
 			{
-				CCXCUrVrP5.Enabled = true;
+				noInterceptCheckBox.Enabled = true;
 			}
 
-			if (spWC9LGAs3.SelectedIndex > 0 || BouCkyuE5m.SelectedIndex > 0)
+			if (independedColumn3ComboBox.SelectedIndex > 0 || independedColumn2ComboBox.SelectedIndex > 0)
 			{
-				zb0Ci8qfBF.Enabled = false;
+				confidenceLevelTextBox_.Enabled = false;
 			}
 			else
 			{
-				zb0Ci8qfBF.Enabled = true;
+				confidenceLevelTextBox_.Enabled = true;
 			}
 
-			CJwf2BmkIX.Visible = spWC9LGAs3.Visible;
-			cNufZqAbNh.Visible = BouCkyuE5m.Visible;
+			independedColumn3Label.Visible = independedColumn3ComboBox.Visible;
+			independedColumn2Label.Visible = independedColumn2ComboBox.Visible;
 		}
 
 		private void IndependedColumn2ComboBox__SelectedIndexChanged(object sender, EventArgs e)
@@ -130,42 +130,42 @@ namespace TeamMateVSTO.Forms.Standalone
 		{
 			// Restore the normal colours first so earlier duplicate marks clear. Then every pair
 			// with equal text is marked invalid.
-			EpaCJkEfy8.UpdateBackColor();
-			spWC9LGAs3.UpdateBackColor();
-			BouCkyuE5m.UpdateBackColor();
-			QFECg8DV1k.UpdateBackColor();
+			dependComboBox.UpdateBackColor();
+			independedColumn3ComboBox.UpdateBackColor();
+			independedColumn2ComboBox.UpdateBackColor();
+			independedColumn1ComboBox.UpdateBackColor();
 
-			if (EpaCJkEfy8.Text == spWC9LGAs3.Text)
+			if (dependComboBox.Text == independedColumn3ComboBox.Text)
 			{
-				spWC9LGAs3.BackColor = OwnColors.InvalidValue;
+				independedColumn3ComboBox.BackColor = OwnColors.InvalidValue;
 			}
-			if (EpaCJkEfy8.Text == BouCkyuE5m.Text)
+			if (dependComboBox.Text == independedColumn2ComboBox.Text)
 			{
-				BouCkyuE5m.BackColor = OwnColors.InvalidValue;
+				independedColumn2ComboBox.BackColor = OwnColors.InvalidValue;
 			}
-			if (EpaCJkEfy8.Text == QFECg8DV1k.Text)
+			if (dependComboBox.Text == independedColumn1ComboBox.Text)
 			{
-				QFECg8DV1k.BackColor = OwnColors.InvalidValue;
+				independedColumn1ComboBox.BackColor = OwnColors.InvalidValue;
 			}
-			if (spWC9LGAs3.Text == BouCkyuE5m.Text)
+			if (independedColumn3ComboBox.Text == independedColumn2ComboBox.Text)
 			{
-				BouCkyuE5m.BackColor = OwnColors.InvalidValue;
+				independedColumn2ComboBox.BackColor = OwnColors.InvalidValue;
 			}
-			if (spWC9LGAs3.Text == QFECg8DV1k.Text)
+			if (independedColumn3ComboBox.Text == independedColumn1ComboBox.Text)
 			{
-				QFECg8DV1k.BackColor = OwnColors.InvalidValue;
+				independedColumn1ComboBox.BackColor = OwnColors.InvalidValue;
 			}
-			if (BouCkyuE5m.Text == QFECg8DV1k.Text)
+			if (independedColumn2ComboBox.Text == independedColumn1ComboBox.Text)
 			{
-				QFECg8DV1k.BackColor = OwnColors.InvalidValue;
+				independedColumn1ComboBox.BackColor = OwnColors.InvalidValue;
 			}
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && o1HCj4gBMa != null)
+			if (disposing && components != null)
 			{
-				o1HCj4gBMa.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -181,22 +181,22 @@ namespace TeamMateVSTO.Forms.Standalone
 			YMnCDlykVT = new System.Windows.Forms.Label();
 			SxiCQbI4pF = new System.Windows.Forms.Button();
 			piQC5w0ZAY = new System.Windows.Forms.Button();
-			QFECg8DV1k = new OwnComboBox();
-			x0fCd43aum = new System.Windows.Forms.Label();
-			CCXCUrVrP5 = new System.Windows.Forms.CheckBox();
-			zb0Ci8qfBF = new OwnTextBox();
-			BouCkyuE5m = new OwnComboBox();
-			spWC9LGAs3 = new OwnComboBox();
-			EpaCJkEfy8 = new OwnComboBox();
-			WeTCXXuw30 = new System.Windows.Forms.Label();
+			independedColumn1ComboBox = new OwnComboBox();
+			independedColumn1Label = new System.Windows.Forms.Label();
+			noInterceptCheckBox = new System.Windows.Forms.CheckBox();
+			confidenceLevelTextBox_ = new OwnTextBox();
+			independedColumn2ComboBox = new OwnComboBox();
+			independedColumn3ComboBox = new OwnComboBox();
+			dependComboBox = new OwnComboBox();
+			dependLabel = new System.Windows.Forms.Label();
 			JjxCbXllvP = new System.Windows.Forms.CheckBox();
 			qtPCz3F136 = new System.Windows.Forms.CheckBox();
-			CJwf2BmkIX = new System.Windows.Forms.Label();
-			cNufZqAbNh = new System.Windows.Forms.Label();
+			independedColumn3Label = new System.Windows.Forms.Label();
+			independedColumn2Label = new System.Windows.Forms.Label();
 			lpFfNYcbN9 = new System.Windows.Forms.Label();
-			FqAfhRM3rG = new OwnHidePanel();
+			optionsHidePanel = new OwnHidePanel();
 			Nsyf3Vjk7l = new OwnTooltipLabel();
-			FqAfhRM3rG.SuspendLayout();
+			optionsHidePanel.SuspendLayout();
 			SuspendLayout();
 			componentResourceManager.ApplyResources(YMnCDlykVT, "label4");
 			YMnCDlykVT.Name = "label4";
@@ -209,7 +209,7 @@ namespace TeamMateVSTO.Forms.Standalone
 			piQC5w0ZAY.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			piQC5w0ZAY.Name = "cancelButton";
 			piQC5w0ZAY.UseVisualStyleBackColor = true;
-			ownComboBox = QFECg8DV1k;
+			ownComboBox = independedColumn1ComboBox;
 			componentResourceManager.ApplyResources(ownComboBox, "IndependedColumn1ComboBox");
 			ownComboBox.BackColor = System.Drawing.Color.FromArgb(255, 128, 128);
 			ownComboBox.CheckEnableStatus = true;
@@ -221,23 +221,23 @@ namespace TeamMateVSTO.Forms.Standalone
 			ownComboBox.NeedApplyFilter = false;
 			ownComboBox.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionRequired;
 			ownComboBox.VisibleOnForm = true;
-			QFECg8DV1k.CustomSelectedIndex += new System.EventHandler(IndependedColumn1ComboBox__CustomSelectedIndex);
-			componentResourceManager.ApplyResources(x0fCd43aum, "label24");
-			x0fCd43aum.Name = "label24";
-			componentResourceManager.ApplyResources(CCXCUrVrP5, "noInterceptCheckBox");
-			CCXCUrVrP5.Name = "noInterceptCheckBox";
-			CCXCUrVrP5.UseVisualStyleBackColor = true;
-			ownTextBox = zb0Ci8qfBF;
+			independedColumn1ComboBox.CustomSelectedIndex += new System.EventHandler(IndependedColumn1ComboBox__CustomSelectedIndex);
+			componentResourceManager.ApplyResources(independedColumn1Label, "label24");
+			independedColumn1Label.Name = "label24";
+			componentResourceManager.ApplyResources(noInterceptCheckBox, "noInterceptCheckBox");
+			noInterceptCheckBox.Name = "noInterceptCheckBox";
+			noInterceptCheckBox.UseVisualStyleBackColor = true;
+			ownTextBox = confidenceLevelTextBox_;
 			componentResourceManager.ApplyResources(ownTextBox, "ConfidenceTextBox");
-			zb0Ci8qfBF.BackColor = System.Drawing.Color.FromArgb(150, 255, 150);
-			zb0Ci8qfBF.EnableOnForm = true;
-			zb0Ci8qfBF.ForeColor = System.Drawing.SystemColors.WindowText;
+			confidenceLevelTextBox_.BackColor = System.Drawing.Color.FromArgb(150, 255, 150);
+			confidenceLevelTextBox_.EnableOnForm = true;
+			confidenceLevelTextBox_.ForeColor = System.Drawing.SystemColors.WindowText;
 			ownTextBox.Name = "ConfidenceTextBox";
 			ownTextBox.Type = TeamMateVSTO.Model.DataType.Numeric;
-			zb0Ci8qfBF.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.NumericRequired;
+			confidenceLevelTextBox_.ValidationType = TeamMateVSTO.Controls.OwnTextBoxValidationType.NumericRequired;
 			ownTextBox.VisibleOnForm = true;
-			zb0Ci8qfBF.CustomValidation += new System.EventHandler(ConfidenceTextBox__CustomValidation);
-			ownComboBox2 = BouCkyuE5m;
+			confidenceLevelTextBox_.CustomValidation += new System.EventHandler(ConfidenceTextBox__CustomValidation);
+			ownComboBox2 = independedColumn2ComboBox;
 			componentResourceManager.ApplyResources(ownComboBox2, "IndependedColumn2ComboBox");
 			ownComboBox2.BackColor = System.Drawing.Color.FromArgb(255, 192, 128);
 			ownComboBox2.CheckEnableStatus = true;
@@ -249,9 +249,9 @@ namespace TeamMateVSTO.Forms.Standalone
 			ownComboBox2.NeedApplyFilter = false;
 			ownComboBox2.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionNotRequiredSkipFirst;
 			ownComboBox2.VisibleOnForm = true;
-			BouCkyuE5m.CustomSelectedIndex += new System.EventHandler(IndependedColumn1ComboBox__CustomSelectedIndex);
-			BouCkyuE5m.SelectedIndexChanged += new System.EventHandler(IndependedColumn3ComboBox__SelectedIndexChanged);
-			ownComboBox3 = spWC9LGAs3;
+			independedColumn2ComboBox.CustomSelectedIndex += new System.EventHandler(IndependedColumn1ComboBox__CustomSelectedIndex);
+			independedColumn2ComboBox.SelectedIndexChanged += new System.EventHandler(IndependedColumn3ComboBox__SelectedIndexChanged);
+			ownComboBox3 = independedColumn3ComboBox;
 			componentResourceManager.ApplyResources(ownComboBox3, "IndependedColumn3ComboBox");
 			ownComboBox3.BackColor = System.Drawing.Color.FromArgb(255, 192, 128);
 			ownComboBox3.CheckEnableStatus = true;
@@ -263,9 +263,9 @@ namespace TeamMateVSTO.Forms.Standalone
 			ownComboBox3.NeedApplyFilter = false;
 			ownComboBox3.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionNotRequiredSkipFirst;
 			ownComboBox3.VisibleOnForm = true;
-			spWC9LGAs3.CustomSelectedIndex += new System.EventHandler(IndependedColumn1ComboBox__CustomSelectedIndex);
-			spWC9LGAs3.SelectedIndexChanged += new System.EventHandler(IndependedColumn2ComboBox__SelectedIndexChanged);
-			ownComboBox3 = EpaCJkEfy8;
+			independedColumn3ComboBox.CustomSelectedIndex += new System.EventHandler(IndependedColumn1ComboBox__CustomSelectedIndex);
+			independedColumn3ComboBox.SelectedIndexChanged += new System.EventHandler(IndependedColumn2ComboBox__SelectedIndexChanged);
+			ownComboBox3 = dependComboBox;
 			componentResourceManager.ApplyResources(ownComboBox3, "DependComboBox");
 			ownComboBox3.BackColor = System.Drawing.Color.FromArgb(255, 128, 128);
 			ownComboBox3.CheckEnableStatus = true;
@@ -277,30 +277,30 @@ namespace TeamMateVSTO.Forms.Standalone
 			ownComboBox3.NeedApplyFilter = false;
 			ownComboBox3.ValidationType = TeamMateVSTO.Controls.OwnComboBoxValidationType.SelectionRequiredSkipFirst;
 			ownComboBox3.VisibleOnForm = true;
-			EpaCJkEfy8.CustomSelectedIndex += new System.EventHandler(IndependedColumn1ComboBox__CustomSelectedIndex);
-			EpaCJkEfy8.SelectedIndexChanged += new System.EventHandler(IndependedColumn2ComboBox__SelectedIndexChanged);
-			componentResourceManager.ApplyResources(WeTCXXuw30, "label7");
-			WeTCXXuw30.Name = "label7";
+			dependComboBox.CustomSelectedIndex += new System.EventHandler(IndependedColumn1ComboBox__CustomSelectedIndex);
+			dependComboBox.SelectedIndexChanged += new System.EventHandler(IndependedColumn2ComboBox__SelectedIndexChanged);
+			componentResourceManager.ApplyResources(dependLabel, "label7");
+			dependLabel.Name = "label7";
 			componentResourceManager.ApplyResources(JjxCbXllvP, "isPercentCheckBox");
 			JjxCbXllvP.Name = "isPercentCheckBox";
 			JjxCbXllvP.UseVisualStyleBackColor = true;
 			componentResourceManager.ApplyResources(qtPCz3F136, "showTMATableCheckBox");
 			qtPCz3F136.Name = "showTMATableCheckBox";
 			qtPCz3F136.UseVisualStyleBackColor = true;
-			componentResourceManager.ApplyResources(CJwf2BmkIX, "confidenceLabel");
-			CJwf2BmkIX.Name = "confidenceLabel";
-			componentResourceManager.ApplyResources(cNufZqAbNh, "label5");
-			cNufZqAbNh.Name = "label5";
+			componentResourceManager.ApplyResources(independedColumn3Label, "confidenceLabel");
+			independedColumn3Label.Name = "confidenceLabel";
+			componentResourceManager.ApplyResources(independedColumn2Label, "label5");
+			independedColumn2Label.Name = "label5";
 			componentResourceManager.ApplyResources(lpFfNYcbN9, "label3");
 			lpFfNYcbN9.Name = "label3";
-			componentResourceManager.ApplyResources(FqAfhRM3rG, "panel1");
-			FqAfhRM3rG.CollapseState = true;
-			FqAfhRM3rG.Controls.Add(YMnCDlykVT);
-			FqAfhRM3rG.Controls.Add(qtPCz3F136);
-			FqAfhRM3rG.Controls.Add(CCXCUrVrP5);
-			FqAfhRM3rG.Controls.Add(JjxCbXllvP);
-			FqAfhRM3rG.Controls.Add(zb0Ci8qfBF);
-			FqAfhRM3rG.Name = "panel1";
+			componentResourceManager.ApplyResources(optionsHidePanel, "panel1");
+			optionsHidePanel.CollapseState = true;
+			optionsHidePanel.Controls.Add(YMnCDlykVT);
+			optionsHidePanel.Controls.Add(qtPCz3F136);
+			optionsHidePanel.Controls.Add(noInterceptCheckBox);
+			optionsHidePanel.Controls.Add(JjxCbXllvP);
+			optionsHidePanel.Controls.Add(confidenceLevelTextBox_);
+			optionsHidePanel.Name = "panel1";
 			Nsyf3Vjk7l.ActiveLinkColor = TeamMateVSTO.Model.OwnColors.Blue;
 			componentResourceManager.ApplyResources(Nsyf3Vjk7l, "AnalyticTypeLabel");
 			Nsyf3Vjk7l.ForeColor = TeamMateVSTO.Model.OwnColors.Blue;
@@ -311,21 +311,21 @@ namespace TeamMateVSTO.Forms.Standalone
 			componentResourceManager.ApplyResources(this, "$this");
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			Controls.Add(Nsyf3Vjk7l);
-			Controls.Add(x0fCd43aum);
-			Controls.Add(FqAfhRM3rG);
-			Controls.Add(QFECg8DV1k);
+			Controls.Add(independedColumn1Label);
+			Controls.Add(optionsHidePanel);
+			Controls.Add(independedColumn1ComboBox);
 			Controls.Add(lpFfNYcbN9);
-			Controls.Add(cNufZqAbNh);
-			Controls.Add(CJwf2BmkIX);
-			Controls.Add(BouCkyuE5m);
-			Controls.Add(spWC9LGAs3);
-			Controls.Add(EpaCJkEfy8);
-			Controls.Add(WeTCXXuw30);
+			Controls.Add(independedColumn2Label);
+			Controls.Add(independedColumn3Label);
+			Controls.Add(independedColumn2ComboBox);
+			Controls.Add(independedColumn3ComboBox);
+			Controls.Add(dependComboBox);
+			Controls.Add(dependLabel);
 			Controls.Add(SxiCQbI4pF);
 			Controls.Add(piQC5w0ZAY);
 			Name = "LinearRegressionForm";
-			FqAfhRM3rG.ResumeLayout(false);
-			FqAfhRM3rG.PerformLayout();
+			optionsHidePanel.ResumeLayout(false);
+			optionsHidePanel.PerformLayout();
 			ResumeLayout(false);
 		}
 	}

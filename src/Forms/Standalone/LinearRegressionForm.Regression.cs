@@ -36,7 +36,7 @@ namespace TeamMateVSTO.Forms.Standalone
                 }
             }
             int yColumn = GetColumnIndexByCaptionGeneral(sheet, outputInputYRangeComboBox_.SelectedItem);
-            bool intercept = !CCXCUrVrP5.Checked;
+            bool intercept = !noInterceptCheckBox.Checked;
             int lastRow = SheetHelper.GetLastRowIndex(sheet);
 
             // The rows of the design matrix (with a leading 1 for the intercept) and of y.
@@ -116,7 +116,7 @@ namespace TeamMateVSTO.Forms.Standalone
             }
             int headerRow = statistics.Length + 2;
             bool bounds = confidenceLevelCheckBox_.Checked;
-            TryParseDouble(zb0Ci8qfBF.Text, out double confidence);
+            TryParseDouble(confidenceLevelTextBox_.Text, out double confidence);
             double tCritical = bounds ? TQuantile(1 - confidence, degrees) : 0;
             for (int c = 0; c < CoefficientCaptions.Length - (bounds ? 0 : 2); c++)
             {
