@@ -128,8 +128,8 @@ namespace TeamMateVSTO.Forms.Standalone
             // runs. In worksheet mode a protected sheet stops the comparison altogether.
             if (compareWorkbooksRadioButton.Checked == true)
             {
-                Workbook workbook1 = (Workbook)excelApplication_.Workbooks[latestWorkbookComboBox.SelectedItem];
-                Workbook workbook2 = (Workbook)excelApplication_.Workbooks[previousWorkbookComboBox.SelectedItem];
+                Workbook workbook1 = excelApplication_.Workbooks[latestWorkbookComboBox.SelectedItem];
+                Workbook workbook2 = excelApplication_.Workbooks[previousWorkbookComboBox.SelectedItem];
                 for (int i = 1; i <= workbook1.Worksheets.Count; i++)
                 {
                     // Once a protected sheet has been found, the flag short-circuits the check, so
@@ -160,8 +160,8 @@ namespace TeamMateVSTO.Forms.Standalone
             }
             else
             {
-                Workbook workbook1 = (Workbook)excelApplication_.Workbooks[latestWorkbookComboBox.SelectedItem.ToString()];
-                Workbook workbook2 = (Workbook)excelApplication_.Workbooks[previousWorkbookComboBox.SelectedItem.ToString()];
+                Workbook workbook1 = excelApplication_.Workbooks[latestWorkbookComboBox.SelectedItem.ToString()];
+                Workbook workbook2 = excelApplication_.Workbooks[previousWorkbookComboBox.SelectedItem.ToString()];
                 Worksheet worksheet1 = (Worksheet)workbook1.Sheets[latestWorksheetComboBox.SelectedItem.ToString()];
                 Worksheet worksheet2 = (Worksheet)workbook2.Sheets[previousWorksheetComboBox.SelectedItem.ToString()];
 
