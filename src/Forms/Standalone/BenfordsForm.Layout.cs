@@ -17,7 +17,6 @@ namespace TeamMateVSTO.Forms.Standalone
         private readonly string[] dataFieldCaptions_ = { MessagesRes.BenfordsForm_Field_Count_of_1st_Digit, MessagesRes.BenfordsForm_Field_Count_of_2nd_Digit, MessagesRes.BenfordsForm_Field_Count_of_3rd_Digit, MessagesRes.BenfordsForm_Field_Count_of_1st_2_Digits };
 
         // The names PerformTest gives the form's fields and controls.
-        private Excel.Worksheet dataSheet_ => temporySheet_;
         private int rowCount_ => lastRowIndex_;
         private int columnCount_ => lastColumnIndex_;
         private string[] testFormulas_ => columnNameFormulas_;
@@ -26,11 +25,6 @@ namespace TeamMateVSTO.Forms.Standalone
         private double[][] expectedProportions_ => expectedProbIndex_.Select(index => expectedProb[index]).ToArray();
         // One fewer than the digit values a test counts.
         private int[] degreesOfFreedom_ => maxIndex_.Select((max, test) => max - minIndex_[test]).ToArray();
-        private OwnComboBox fieldComboBox => column_;
-        private OwnTextBox significanceTextBox => result_;
-        private CheckBox chiSquareCheckBox => z_mala_option1;
-        private CheckBox zScoreCheckBox => z_mala_above5;
-        private CheckBox madCheckBox => z_mala_option2;
         private CheckBox[] optionCheckBoxes_ => new[] { chiSquareCheckBox, zScoreCheckBox, madCheckBox };
 
         public BenfordsForm()
@@ -54,7 +48,7 @@ namespace TeamMateVSTO.Forms.Standalone
         {
             doneButton_ = new Button();
             cancelButton_ = new Button();
-            column_ = new OwnComboBox();
+            fieldComboBox = new OwnComboBox();
             columnLabel_ = new Label();
             digitsGroup_ = new OwnGroupBox();
             cd_2d_f_ = new CheckBox();
@@ -63,10 +57,10 @@ namespace TeamMateVSTO.Forms.Standalone
             cd_1d_ = new CheckBox();
             hidePanel_ = new OwnHidePanel();
             zMalaGroup_ = new GroupBox();
-            z_mala_option1 = new CheckBox();
-            z_mala_above5 = new CheckBox();
-            z_mala_option2 = new CheckBox();
-            result_ = new OwnTextBox();
+            chiSquareCheckBox = new CheckBox();
+            zScoreCheckBox = new CheckBox();
+            madCheckBox = new CheckBox();
+            significanceTextBox = new OwnTextBox();
             resultLabel_ = new Label();
             tooltipLabel_ = new OwnTooltipLabel();
             digitsGroup_.SuspendLayout();
@@ -77,10 +71,10 @@ namespace TeamMateVSTO.Forms.Standalone
             columnLabel_.Location = new Point(12, 15);
             columnLabel_.Size = new Size(90, 20);
             columnLabel_.Text = "Column";
-            column_.Location = new Point(110, 12);
-            column_.Size = new Size(230, 21);
-            column_.DropDownStyle = ComboBoxStyle.DropDownList;
-            column_.SelectedIndexChanged += OnBenfordsColumnSelectedIndexChanged;
+            fieldComboBox.Location = new Point(110, 12);
+            fieldComboBox.Size = new Size(230, 21);
+            fieldComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            fieldComboBox.SelectedIndexChanged += OnBenfordsColumnSelectedIndexChanged;
 
             CheckBox[] digitBoxes = { cd_2d_f_, cd_2d_l_, cd_6p_x_, cd_1d_ };
             for (int i = 0; i < digitBoxes.Length; i++)
@@ -95,7 +89,7 @@ namespace TeamMateVSTO.Forms.Standalone
             digitsGroup_.Size = new Size(330, 120);
             digitsGroup_.Text = "Digits";
 
-            CheckBox[] optionBoxes = { z_mala_option1, z_mala_above5, z_mala_option2 };
+            CheckBox[] optionBoxes = { chiSquareCheckBox, zScoreCheckBox, madCheckBox };
             string[] optionTexts = { MessagesRes.BenfordsForm_Chi_Squared_Statistic, MessagesRes.BenfordsForm_z_Score, MessagesRes.BenfordsForm_MAD };
             for (int i = 0; i < optionBoxes.Length; i++)
             {
@@ -110,12 +104,12 @@ namespace TeamMateVSTO.Forms.Standalone
             resultLabel_.Location = new Point(0, 130);
             resultLabel_.Size = new Size(140, 20);
             resultLabel_.Text = MessagesRes.BenfordsForm_Significance_level;
-            result_.Location = new Point(150, 127);
-            result_.Size = new Size(80, 20);
-            result_.ValidationType = OwnTextBoxValidationType.NumericPositiveRequired;
+            significanceTextBox.Location = new Point(150, 127);
+            significanceTextBox.Size = new Size(80, 20);
+            significanceTextBox.ValidationType = OwnTextBoxValidationType.NumericPositiveRequired;
             hidePanel_.Controls.Add(zMalaGroup_);
             hidePanel_.Controls.Add(resultLabel_);
-            hidePanel_.Controls.Add(result_);
+            hidePanel_.Controls.Add(significanceTextBox);
             hidePanel_.Location = new Point(12, 175);
             hidePanel_.Size = new Size(330, 155);
             hidePanel_.CollapseState = true;
@@ -136,7 +130,7 @@ namespace TeamMateVSTO.Forms.Standalone
 
             ClientSize = new Size(356, 375);
             Controls.Add(columnLabel_);
-            Controls.Add(column_);
+            Controls.Add(fieldComboBox);
             Controls.Add(digitsGroup_);
             Controls.Add(hidePanel_);
             Controls.Add(tooltipLabel_);

@@ -94,21 +94,21 @@ namespace TeamMateVSTO.Forms.Standalone
     };
     private int lastColumnIndex_;
     private int lastRowIndex_;
-    private Worksheet temporySheet_;
+    private Worksheet dataSheet_;
     private IContainer components;
     private Button doneButton_;
     private Button cancelButton_;
-    private OwnComboBox column_;
+    private OwnComboBox fieldComboBox;
     private Label columnLabel_;
     private CheckBox cd_2d_f_;
     private CheckBox cd_2d_l_;
     private CheckBox cd_6p_x_;
     private CheckBox cd_1d_;
     private GroupBox zMalaGroup_;
-    private CheckBox z_mala_option1;
-    private CheckBox z_mala_above5;
-    private CheckBox z_mala_option2;
-    private OwnTextBox result_;
+    private CheckBox chiSquareCheckBox;
+    private CheckBox zScoreCheckBox;
+    private CheckBox madCheckBox;
+    private OwnTextBox significanceTextBox;
     private Label resultLabel_;
     private OwnHidePanel hidePanel_;
     private OwnTooltipLabel tooltipLabel_;
@@ -130,9 +130,9 @@ namespace TeamMateVSTO.Forms.Standalone
         hidePanel_.Init();
         lastRowIndex_ = SheetHelper.GetLastRowIndex(ActiveSheet);
         lastColumnIndex_ = SheetHelper.GetLastColumnIndex(ActiveSheet);
-        BindingComboBox(column_, DataTypeCombo.Numeric, null, false);
+        BindingComboBox(fieldComboBox, DataTypeCombo.Numeric, null, false);
         // The tests need a numeric column to select, so the form does not open without one.
-        if (column_.Items.Count == 0)
+        if (fieldComboBox.Items.Count == 0)
         {
           ViewsHelper.ShowMessage(MessagesRes.BenfordsForm_Sorry_not_any_numerical_columns_founded_to_test);
           return false;
@@ -141,7 +141,7 @@ namespace TeamMateVSTO.Forms.Standalone
         // so the decimal separator matches what the user will type.
         double result = 0.05;
 
-        result_.Text = result.ToString(Utils.CultureInfo);
+        significanceTextBox.Text = result.ToString(Utils.CultureInfo);
 
         // Calling the handlers directly gives the controls their valid or invalid colours before
         // the form is first shown.
@@ -149,7 +149,7 @@ namespace TeamMateVSTO.Forms.Standalone
 
         OnDigitsCheckBoxCheckedChanged(null, null);
 
-        z_mala_above5.Checked = true;
+        zScoreCheckBox.Checked = true;
 
         return true;
       }
@@ -176,7 +176,7 @@ namespace TeamMateVSTO.Forms.Standalone
     }
     private void OnBenfordsColumnSelectedIndexChanged(object sender, EventArgs e)
     {
-      column_.BackColor = column_.SelectedIndex == -1 ? OwnColors.InvalidValue : OwnColors.ValidValue;
+      fieldComboBox.BackColor = fieldComboBox.SelectedIndex == -1 ? OwnColors.InvalidValue : OwnColors.ValidValue;
     }
     #endregion
 
@@ -186,13 +186,13 @@ namespace TeamMateVSTO.Forms.Standalone
       SetStep(MessagesRes.ProgressForm_Copying_Source, true);
 
       //copy selected sheet
-      object columnName = column_.SelectedItem;
+      object columnName = fieldComboBox.SelectedItem;
       // Keep the original sheet, because PerformTest receives it along with the range.
       Worksheet sheet = ActiveSheet;
-      temporySheet_ = BookHelper.CopySheet(sheet, Utils.GetRndName());
-      temporySheet = temporySheet_;
+      dataSheet_ = BookHelper.CopySheet(sheet, Utils.GetRndName());
+      temporySheet = dataSheet_;
 
-      CheckColumnCaptions(temporySheet_);
+      CheckColumnCaptions(dataSheet_);
       int captionColumnIndex = GetColumnIndexByCaptionGeneral(ActiveSheet, columnName, XlFindLookIn.xlValues);
 
 
@@ -207,22 +207,22 @@ namespace TeamMateVSTO.Forms.Standalone
       // to columns 6 and 7.
       if (cd_2d_f_.Checked)
       {
-        SetColumnCaption(temporySheet_.Cells[1, lastColumnIndex_ + 1], columnCaptions_[0]);
+        SetColumnCaption(dataSheet_.Cells[1, lastColumnIndex_ + 1], columnCaptions_[0]);
         lastColumnIndex_++;
       }
       if (cd_2d_l_.Checked)
       {
-        SetColumnCaption(temporySheet_.Cells[1, lastColumnIndex_ + 1], columnCaptions_[1]);
+        SetColumnCaption(dataSheet_.Cells[1, lastColumnIndex_ + 1], columnCaptions_[1]);
         lastColumnIndex_++;
       }
       if (cd_6p_x_.Checked)
       {
-        SetColumnCaption(temporySheet_.Cells[1, lastColumnIndex_ + 1], columnCaptions_[2]);
+        SetColumnCaption(dataSheet_.Cells[1, lastColumnIndex_ + 1], columnCaptions_[2]);
         lastColumnIndex_++;
       }
       if (cd_1d_.Checked)
       {
-        SetColumnCaption(temporySheet_.Cells[1, lastColumnIndex_ + 1], columnCaptions_[3]);
+        SetColumnCaption(dataSheet_.Cells[1, lastColumnIndex_ + 1], columnCaptions_[3]);
         lastColumnIndex_++;
       }
 
