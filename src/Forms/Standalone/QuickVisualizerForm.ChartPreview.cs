@@ -36,7 +36,7 @@ namespace TeamMateVSTO.Forms.Standalone
             SetStep(MessagesRes.Preparing);
             worksheetData_.Activate();
 
-            ColumnsItemVisualizer visualizer_ = (ColumnsItemVisualizer) this.checkListBoxColumns.SelectedItem;
+            ColumnsItemVisualizer visualizer_ = (ColumnsItemVisualizer) this.columnsComboBox.SelectedItem;
             // Work on a copy so the stored item still holds the previous settings for the
             // comparisons below; it is only overwritten at Set once grouping is done.
             ColumnsItemVisualizer visualizer = new ColumnsItemVisualizer(visualizer_);
@@ -44,7 +44,7 @@ namespace TeamMateVSTO.Forms.Standalone
             if (radioButtonCount.Checked)
               visualizer.Pdfd = new PivotDataFieldDescr(visualizer_.Name, String.Format(MessagesRes.QuickVisualizer_CountOf, visualizer_.Name), XlConsolidationFunction.xlCount);
             else
-              visualizer.Pdfd = new PivotDataFieldDescr(radioComboBoxSum.SelectedItem.ToString(), String.Format(MessagesRes.QuickVisualizer_SumOf, radioComboBoxSum.SelectedItem), XlConsolidationFunction.xlSum);
+              visualizer.Pdfd = new PivotDataFieldDescr(valuesComboBox.SelectedItem.ToString(), String.Format(MessagesRes.QuickVisualizer_SumOf, valuesComboBox.SelectedItem), XlConsolidationFunction.xlSum);
 
             if (Cancel())
               return;
@@ -207,19 +207,19 @@ namespace TeamMateVSTO.Forms.Standalone
             }
             else if (visualizer_.Type == DataType.AlphaNumericAndBoolAndGuid)
             {
-              if (radioButtonA.Checked)
+              if (sortValueAscendingRadioButton_.Checked)
               {
                 visualizer.SortType = 1;
                 if (visualizer_.SortType != visualizer.SortType)
                   SheetHelper.AutoSort(pt_.PivotFields(visualizer.Name), XlSortOrder.xlAscending, visualizer.Pdfd.Comment);
               }
-              else if (radioButtonD.Checked)
+              else if (sortValueDescendingRadioButton_.Checked)
               {
                 visualizer.SortType = 2;
                 if (visualizer_.SortType != visualizer.SortType)
                   SheetHelper.AutoSort(pt_.PivotFields(visualizer.Name), XlSortOrder.xlDescending, visualizer.Pdfd.Comment);
               }
-              else if (radioButtonC.Checked)
+              else if (sortAlphabeticalRadioButton_.Checked)
               {
                 visualizer.SortType = 3;
                 if (visualizer_.SortType != visualizer.SortType)

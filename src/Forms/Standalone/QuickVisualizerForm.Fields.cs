@@ -26,7 +26,6 @@ namespace TeamMateVSTO.Forms.Standalone
         private Excel.Worksheet workingSheet_ => sourceSheet_;
         private Excel.Worksheet worksheetActive_ => sourceSheet_;
         private Excel._Worksheet worksheetData_ { get => pivotSheet_; set => pivotSheet_ = value; }
-        private Excel._Worksheet _worksheet { get => pivotSheet_; set => pivotSheet_ = value; }
         private Excel.PivotTable pt_ => pivotTable_;
         private bool isGrouped_ { get => grouped_; set => grouped_ = value; }
         private bool startingup => updating_;
@@ -35,10 +34,8 @@ namespace TeamMateVSTO.Forms.Standalone
         private Image chartImage => imageVisualizer_;
         private OwnComboBox columnDropDown_ => columnsComboBox;
         private OwnComboBox categoryComboBox => columnsComboBox;
-        private OwnComboBox checkListBoxColumns => columnsComboBox;
         private OwnComboBox sumFieldDropDown_ => valuesComboBox;
         private OwnComboBox valueColumnComboBox => valuesComboBox;
-        private OwnComboBox radioComboBoxSum => valuesComboBox;
         private GroupBox summarySelectionGroupBox => valuesGroupBox;
         private RadioButton countRadioButton_ => countRadioButton;
         private RadioButton radioButtonCount => countRadioButton;
@@ -52,46 +49,30 @@ namespace TeamMateVSTO.Forms.Standalone
         private OwnTextBox textBoxSetGroupingEnd => maxTextBox;
         private OwnTextBox valueToTextBox => maxTextBox;
         private RadioButton sortValueAscendingRadioButton_ => textRadioButton1;
-        private RadioButton radioButtonA => textRadioButton1;
         private RadioButton sortValueDescendingRadioButton_ => textRadioButton2;
-        private RadioButton radioButtonD => textRadioButton2;
         private RadioButton sortAlphabeticalRadioButton_ => textRadioButton3;
-        private RadioButton radioButtonC => textRadioButton3;
         private CheckBox daysCheckBox_ => daysCheckBox;
         private CheckBox checkBoxSetGroupingDays => daysCheckBox;
-        private CheckBox includeCheckBox1 => daysCheckBox;
         private CheckBox monthsCheckBox_ => monthsCheckBox;
         private CheckBox checkBoxSetGroupingMonth => monthsCheckBox;
-        private CheckBox includeCheckBox2 => monthsCheckBox;
         private CheckBox quartersCheckBox_ => quartersCheckBox;
         private CheckBox checkBoxSetGroupingQuarter => quartersCheckBox;
-        private CheckBox includeCheckBox3 => quartersCheckBox;
         private CheckBox yearsCheckBox_ => yearsCheckBox;
         private CheckBox checkBoxSetGroupingYear => yearsCheckBox;
-        private CheckBox includeCheckBox4 => yearsCheckBox;
         private CheckBox secondsCheckBox_ => secondsCheckBox;
         private CheckBox checkBoxSetGroupingSeconds => secondsCheckBox;
-        private CheckBox outputCheckBox1 => secondsCheckBox;
         private CheckBox minutesCheckBox_ => minutesCheckBox;
         private CheckBox checkBoxSetGroupingMinutes => minutesCheckBox;
-        private CheckBox outputCheckBox2 => minutesCheckBox;
         private CheckBox hoursCheckBox_ => hoursCheckBox;
         private CheckBox checkBoxSetGroupingHours => hoursCheckBox;
-        private CheckBox outputCheckBox3 => hoursCheckBox;
         private OwnDatePicker startDatePicker_ => startDatePicker;
         private OwnDatePicker dateTimePickerGroupingStart => startDatePicker;
-        private OwnDatePicker dateFromTextBox => startDatePicker;
-        private OwnDatePicker ownDatePicker1 => startDatePicker;
         private OwnDatePicker endDatePicker_ => endDatePicker;
         private OwnDatePicker dateTimePickerGroupingEnd => endDatePicker;
-        private OwnDatePicker dateToTextBox => endDatePicker;
-        private OwnDatePicker ownDatePicker2 => endDatePicker;
         private OwnTextBox startTimeTextBox_ => startTimeTextBox;
         private OwnTextBox timePickerGroupingStart => startTimeTextBox;
-        private OwnTextBox excludeFromDateTextBox => startTimeTextBox;
         private OwnTextBox endTimeTextBox_ => endTimeTextBox;
         private OwnTextBox timePickerGroupingEnd => endTimeTextBox;
-        private OwnTextBox excludeToTextBox => endTimeTextBox;
         private PictureBox chartPictureBox_ => chartPictureBox;
         private PictureBox pictureBoxChartPreview => chartPictureBox;
     }

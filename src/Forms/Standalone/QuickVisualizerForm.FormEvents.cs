@@ -13,8 +13,8 @@ namespace TeamMateVSTO.Forms.Standalone
             // Layout is refreshed before the date pickers are set up from the shared model.
             this.UpdateWindow();
 
-            ownDatePicker2.Init(BaseForm.model_);
-            ownDatePicker1.Init(BaseForm.model_);
+            endDatePicker.Init(BaseForm.model_);
+            startDatePicker.Init(BaseForm.model_);
         }
 
         private void hidePanel_ClickHideButton(object sender, EventArgs e)

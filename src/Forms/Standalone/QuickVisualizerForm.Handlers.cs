@@ -41,13 +41,13 @@ namespace TeamMateVSTO.Forms.Standalone
 
             // At least one include box and one output box must be checked, otherwise there is
             // nothing to chart.
-            if (!includeCheckBox1.Checked && !includeCheckBox2.Checked && !includeCheckBox3.Checked && !includeCheckBox4.Checked)
+            if (!daysCheckBox.Checked && !monthsCheckBox.Checked && !quartersCheckBox.Checked && !yearsCheckBox.Checked)
             {
                 createChartButton.Enabled = false;
                 return;
             }
 
-            if (!outputCheckBox1.Checked && !outputCheckBox2.Checked && !outputCheckBox3.Checked)
+            if (!secondsCheckBox.Checked && !minutesCheckBox.Checked && !hoursCheckBox.Checked)
             {
                 createChartButton.Enabled = false;
                 return;
@@ -62,8 +62,8 @@ namespace TeamMateVSTO.Forms.Standalone
             // on each change.
             valueFromTextBox.UpdateStatus(false);
             valueToTextBox.UpdateStatus(false);
-            excludeFromDateTextBox.UpdateStatus(false);
-            excludeToTextBox.UpdateStatus(false);
+            startTimeTextBox.UpdateStatus(false);
+            endTimeTextBox.UpdateStatus(false);
 
             if (HasMissedInput(new List<Control>(), true))
             {
@@ -83,19 +83,19 @@ namespace TeamMateVSTO.Forms.Standalone
                 return;
             }
 
-            if (!string.IsNullOrEmpty(excludeFromDateTextBox.Text) && !string.IsNullOrEmpty(excludeToTextBox.Text))
+            if (!string.IsNullOrEmpty(startTimeTextBox.Text) && !string.IsNullOrEmpty(endTimeTextBox.Text))
             {
                 DateTime dtFrom, dtTo;
 
                 // A date that does not parse returns without changing the button, leaving its
                 // previous state.
-                if (!Utils.String2DateTime(excludeFromDateTextBox.Text, null, out dtFrom) || !Utils.String2DateTime(excludeToTextBox.Text, null, out dtTo))
+                if (!Utils.String2DateTime(startTimeTextBox.Text, null, out dtFrom) || !Utils.String2DateTime(endTimeTextBox.Text, null, out dtTo))
                     return;
 
                 // An exclusion range with equal start and end dates is treated as invalid.
                 if (dtFrom >= dtTo)
                 {
-                    excludeFromDateTextBox.BackColor = excludeToTextBox.BackColor = OwnColors.InvalidValue;
+                    startTimeTextBox.BackColor = endTimeTextBox.BackColor = OwnColors.InvalidValue;
                     createChartButton.Enabled = false;
                     return;
                 }
@@ -114,14 +114,14 @@ namespace TeamMateVSTO.Forms.Standalone
             if (startingup)
                 return;
 
-            dateFromTextBox.UpdateStatus();
-            dateToTextBox.UpdateStatus();
+            startDatePicker.UpdateStatus();
+            endDatePicker.UpdateStatus();
 
             // Same strict ordering as the value range, applied to the date-picker text boxes.
-            if (!string.IsNullOrEmpty(dateFromTextBox.ValueString) && !string.IsNullOrEmpty(dateToTextBox.ValueString) &&
-                dateFromTextBox.Value >= dateToTextBox.Value)
+            if (!string.IsNullOrEmpty(startDatePicker.ValueString) && !string.IsNullOrEmpty(endDatePicker.ValueString) &&
+                startDatePicker.Value >= endDatePicker.Value)
             {
-                dateFromTextBox.BackColor = dateToTextBox.BackColor = OwnColors.InvalidValue;
+                startDatePicker.BackColor = endDatePicker.BackColor = OwnColors.InvalidValue;
                 createChartButton.Enabled = false;
                 return;
             }
@@ -252,10 +252,10 @@ namespace TeamMateVSTO.Forms.Standalone
         {
             if (AddInModel.temporyShape != null)
             {
-                _worksheet = BookHelper.GetWorksheetByName(model_, sheetNames_[0]);
-                if (_worksheet != null)
+                pivotSheet_ = BookHelper.GetWorksheetByName(model_, sheetNames_[0]);
+                if (pivotSheet_ != null)
                 {
-                    ((Excel.ChartObject)_worksheet.ChartObjects(1)).Chart.ChartArea.Copy();
+                    ((Excel.ChartObject)pivotSheet_.ChartObjects(1)).Chart.ChartArea.Copy();
                 }
             }
         }
