@@ -9,9 +9,6 @@ namespace TeamMateVSTO.Forms.Standalone
         // The controls InitializeComponent creates under their designer names. Those the form's
         // code reads under a readable name are that field; the rest of a condition's controls
         // (rows 1 to 3: b9PDBIEIR7, CgJDWyGwdd, MGtDF4gHFS) are gathered in the per-row lists.
-        private Button oDPDo9BBkN { get => doneButton; set => doneButton = value; }
-        private Button gw6D38kQHP { get => cancelButton; set => cancelButton = value; }
-        private Label f4ZDk8tmtt { get => enterDatesLabel; set => enterDatesLabel = value; }
         private Panel DI0DC6WvDU { get => condition3JoinGroupBox; set => condition3JoinGroupBox = value; }
         private RadioButton JUvDG65Y2U { get => condition3FirstRadioButton; set => condition3FirstRadioButton = value; }
         private RadioButton EDKDAV8DbR { get => condition3SecondRadioButton; set => condition3SecondRadioButton = value; }

@@ -12,9 +12,9 @@ namespace TeamMateVSTO.Forms.Standalone
 		private void InitializeComponent()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(ExceptionReportForm));
-			this.oDPDo9BBkN = new Button();
-			this.gw6D38kQHP = new Button();
-			this.f4ZDk8tmtt = new Label();
+			this.doneButton = new Button();
+			this.cancelButton = new Button();
+			this.enterDatesLabel = new Label();
 			this.DI0DC6WvDU = new Panel();
 			this.JUvDG65Y2U = new RadioButton();
 			this.EDKDAV8DbR = new RadioButton();
@@ -80,26 +80,26 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();
 			//
-			// oDPDo9BBkN
+			// doneButton
 			//
-			resources.ApplyResources(this.oDPDo9BBkN, "oDPDo9BBkN");
-			this.oDPDo9BBkN.DialogResult = DialogResult.OK;
-			this.oDPDo9BBkN.Name = "oDPDo9BBkN";
-			this.oDPDo9BBkN.UseVisualStyleBackColor = true;
-			this.oDPDo9BBkN.Click += new EventHandler(this.OnDoneButtonClick);
+			resources.ApplyResources(this.doneButton, "oDPDo9BBkN");
+			this.doneButton.DialogResult = DialogResult.OK;
+			this.doneButton.Name = "oDPDo9BBkN";
+			this.doneButton.UseVisualStyleBackColor = true;
+			this.doneButton.Click += new EventHandler(this.OnDoneButtonClick);
 			//
-			// gw6D38kQHP
+			// cancelButton
 			//
-			resources.ApplyResources(this.gw6D38kQHP, "gw6D38kQHP");
-			this.gw6D38kQHP.DialogResult = DialogResult.Cancel;
-			this.gw6D38kQHP.Name = "gw6D38kQHP";
-			this.gw6D38kQHP.UseVisualStyleBackColor = true;
+			resources.ApplyResources(this.cancelButton, "gw6D38kQHP");
+			this.cancelButton.DialogResult = DialogResult.Cancel;
+			this.cancelButton.Name = "gw6D38kQHP";
+			this.cancelButton.UseVisualStyleBackColor = true;
 			//
-			// f4ZDk8tmtt
+			// enterDatesLabel
 			//
-			resources.ApplyResources(this.f4ZDk8tmtt, "f4ZDk8tmtt");
-			this.f4ZDk8tmtt.Name = "f4ZDk8tmtt";
-			this.f4ZDk8tmtt.Click += new EventHandler(this.dateFormatLabel_Click);
+			resources.ApplyResources(this.enterDatesLabel, "f4ZDk8tmtt");
+			this.enterDatesLabel.Name = "f4ZDk8tmtt";
+			this.enterDatesLabel.Click += new EventHandler(this.dateFormatLabel_Click);
 			//
 			// DI0DC6WvDU
 			//
@@ -641,20 +641,20 @@ namespace TeamMateVSTO.Forms.Standalone
 			//
 			// ExceptionReportForm
 			//
-			this.AcceptButton = this.oDPDo9BBkN;
+			this.AcceptButton = this.doneButton;
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.CancelButton = this.gw6D38kQHP;
+			this.CancelButton = this.cancelButton;
 			this.Controls.Add(this.C9gDJOd8fN);
 			this.Controls.Add(this.Xo3D9l4I2E);
-			this.Controls.Add(this.f4ZDk8tmtt);
+			this.Controls.Add(this.enterDatesLabel);
 			this.Controls.Add(this.MGtDF4gHFS);
 			this.Controls.Add(this.DI0DC6WvDU);
 			this.Controls.Add(this.CgJDWyGwdd);
 			this.Controls.Add(this.condition2JoinPanel);
 			this.Controls.Add(this.b9PDBIEIR7);
-			this.Controls.Add(this.oDPDo9BBkN);
-			this.Controls.Add(this.gw6D38kQHP);
+			this.Controls.Add(this.doneButton);
+			this.Controls.Add(this.cancelButton);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.Name = "ExceptionReportForm";
 			this.DI0DC6WvDU.ResumeLayout(false);
