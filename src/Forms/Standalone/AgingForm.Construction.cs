@@ -58,7 +58,6 @@ namespace TeamMateVSTO.Forms.Standalone
 
         private OwnComboBox comboAmountColumn_ => qtyAndAmtFieldCombo;
         private OwnComboBox comboSourceDataTotalBy_ => dateToUseCombo;
-        private OwnDatePicker ComboBoxAsOfValue => refDatePicker;
         private OwnComboBox ComboBoxAsOfSelection => refDateCombo;
         private RadioButton RadioButtonDateColumn => refDateColumnRadioButton;
         private RadioButton radioStandard_ => standardBandsRadioButton;

@@ -55,7 +55,7 @@ namespace TeamMateVSTO.Forms.Standalone
       int iAgingColumn = iColumns_ + 1;
       bool addBandRows = true;
       List<object> bands = new List<object>();
-      DateTime asOfDate = ComboBoxAsOfValue.Value;
+      DateTime asOfDate = refDatePicker.Value;
       double asOfOADate = asOfDate.ToOADate();
       SetCellValue(wsTempDataSheet.Cells[1, iAgingColumn], columnCaptions_[0]);
 
@@ -508,7 +508,7 @@ namespace TeamMateVSTO.Forms.Standalone
         return;
 
       string title = MessagesRes.AgingForm_Aging_results;
-      string details = string.Format(MessagesRes.AgingForm_Details, comboSourceDataTotalBy_.SelectedItem, RadioButtonDateColumn.Checked ? ComboBoxAsOfValue.ValueString : ComboBoxAsOfSelection.SelectedItem, groupByColumns.Count > 0 ? string.Join(", ", groupByColumns.ToArray()) : MessagesRes.AgingForm_None, agingType_, RadioButtonDateColumn.Checked ? MessagesRes.AgingForm_Aging_reference_date : MessagesRes.AgingForm_Aging_reference_column);
+      string details = string.Format(MessagesRes.AgingForm_Details, comboSourceDataTotalBy_.SelectedItem, RadioButtonDateColumn.Checked ? refDatePicker.ValueString : ComboBoxAsOfSelection.SelectedItem, groupByColumns.Count > 0 ? string.Join(", ", groupByColumns.ToArray()) : MessagesRes.AgingForm_None, agingType_, RadioButtonDateColumn.Checked ? MessagesRes.AgingForm_Aging_reference_date : MessagesRes.AgingForm_Aging_reference_column);
       // The record count excludes the header row of the source sheet.
       details += MessagesRes.BaseForm_Records + " " + (SheetHelper.GetLastRowIndex(wsSourceDataSheet) - 1);
       BaseForm.SetToolComment(wsResultSheet, wsSourceDataSheet, title, details, true, null);
