@@ -20,7 +20,7 @@ namespace TeamMateVSTO.Forms.Standalone
         private CheckBox checkBoxHighlightUnchanged => hcSecondCheckBox;
         private CheckBox checkBoxAddComments => optionCheckBox;
         private RadioButton radioButtonValues => highlightOption1RadioButton;
-        private RadioButton checkBoxFormulasOnly => highlightOption2RadioButton;
+        private RadioButton formulasOnlyRadioButton => highlightOption2RadioButton;
         private CheckBox checkBoxListFormulas => hcIncludeCheckBox;
 
         // The palette indexes (GetRGB) of changed and unchanged cells, set by Run.

@@ -96,10 +96,10 @@ namespace TeamMateVSTO.Forms.Standalone
         var oldRange = oldSheet.Range[oldSheet.Cells[1, 1], oldSheet.Cells[maxRows, maxCols]];
 
         bool valuesOnly = this.radioButtonValues.Checked;
-        bool formulasOnly = this.checkBoxFormulasOnly.Checked;
+        bool formulasOnly = this.formulasOnlyRadioButton.Checked;
         // With formulas only selected, changes are always listed with their formulas, whatever the
         // list check box shows.
-        bool listFormulas = this.checkBoxFormulasOnly.Checked || this.checkBoxListFormulas.Checked;
+        bool listFormulas = this.formulasOnlyRadioButton.Checked || this.checkBoxListFormulas.Checked;
 
         CellValuesByColumn values = new CellValuesByColumn(range);
         CellValuesByColumn oldValues = new CellValuesByColumn(oldRange);
