@@ -178,21 +178,21 @@ namespace TeamMateVSTO.Forms.Standalone
                                         // differs from a plain group that starts at the same
                                         // number. For example, ">=100" sorts as 99 and "<0" sorts
                                         // as -1.
-                                        if (itemName.Contains(RP.GreaterThanEqual))
+                                        if (itemName.Contains(GroupedItemSigns.GreaterThanEqual))
                                         {
                                             offset = -1.0;
                                         }
-                                        if (itemName.Contains(RP.LesserThan))
+                                        if (itemName.Contains(GroupedItemSigns.LesserThan))
                                         {
                                             offset = -1.0;
                                         }
 
-                                        itemName = itemName.Replace(RP.GreaterThanEqual, "").Replace(RP.LesserThan, "");
+                                        itemName = itemName.Replace(GroupedItemSigns.GreaterThanEqual, "").Replace(GroupedItemSigns.LesserThan, "");
                                         // Substring(1) skips the first character so a leading
                                         // minus on a negative lower bound is kept, and only the
                                         // lower bound of a range label is parsed. For example,
                                         // "10-20" gives "10", and "-5-5" gives "-5".
-                                        int minusIndex = itemName.Substring(1).IndexOf(RP.Minus);
+                                        int minusIndex = itemName.Substring(1).IndexOf(GroupedItemSigns.Minus);
                                         if (minusIndex >= 0)
                                         {
                                             itemName = itemName.Substring(0, minusIndex + 1);

@@ -78,7 +78,7 @@ namespace TeamMateVSTO.Forms.Standalone
     }
 
     // The signs of the labels Excel gives grouped pivot items (">=100", "<0", "10-19").
-    internal static class RP
+    internal static class GroupedItemSigns
     {
         public const string GreaterThanEqual = ">=";
         public const string LesserThan = "<";
