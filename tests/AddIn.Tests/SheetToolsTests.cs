@@ -204,8 +204,8 @@ namespace AddIn.Tests
             using (var bench = new Workbench("A\n1\n"))
             {
                 var form = OpenJoin(bench);
-                Field<CheckedListBox>(form, "checkedListBox2").SetItemChecked(0, false);
-                Field<CheckedListBox>(form, "checkedListBox1").SetItemChecked(1, false);
+                Field<CheckedListBox>(form, "columns2CheckedListBox").SetItemChecked(0, false);
+                Field<CheckedListBox>(form, "columns1CheckedListBox").SetItemChecked(1, false);
                 form.TryRun(null, true);
                 Assert.Equal(new[] { "Id", "City" }, Workbench.Rows((Worksheet)bench.App.ActiveSheet)[0]);
             }

@@ -14,7 +14,7 @@ namespace TeamMateVSTO.Forms.Standalone
         private Label maxDistLabel2, endTimeLabel, startTimeLabel, resultLabel, duplicatesLabel;
         private OwnComboBox book1ComboBox, sheet1ComboBox, column1ComboBox, book2ComboBox, sheet2ComboBox2, column2ComboBox;
         private OwnComboBox resultComboBox, sortByComboBox, resultComboBox2, sortByComboBox2, maxDistComboBox2, minDistComboBox;
-        private CheckedListBox checkedListBox1, checkedListBox2;
+        private CheckedListBox columns1CheckedListBox, columns2CheckedListBox;
         private CheckBox matchedRowsSheet1CheckBox, matchedRowsSheet2CheckBox, allRowsSheet1CheckBox, allRowsSheet2CheckBox, useFuzzycheckBox;
         private GroupBox fuzzyGroupBox;
         private OwnTextBox maxMatchesTextBox;
@@ -31,8 +31,6 @@ namespace TeamMateVSTO.Forms.Standalone
         private OwnComboBox column1ComboBox3 => resultComboBox2;
         private OwnComboBox column2ComboBox3 => sortByComboBox2;
         private Label book2Label2 => duplicatesLabel;
-        private CheckedListBox columns1CheckedListBox => checkedListBox1;
-        private CheckedListBox columns2CheckedListBox => checkedListBox2;
         private CheckBox fuzzyMatchCheckBox => useFuzzycheckBox;
         private OwnComboBox maxDistanceComboBox => maxDistComboBox2;
         private OwnComboBox minDistanceComboBox => minDistComboBox;

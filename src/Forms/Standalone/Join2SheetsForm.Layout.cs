@@ -27,8 +27,8 @@ namespace TeamMateVSTO.Forms.Standalone
             this.book2ComboBox = new TeamMateVSTO.Controls.OwnComboBox();
             this.secondSheetLabel = new System.Windows.Forms.Label();
             this.selectColumns = new System.Windows.Forms.Label();
-            this.checkedListBox1 = new System.Windows.Forms.CheckedListBox();
-            this.checkedListBox2 = new System.Windows.Forms.CheckedListBox();
+            this.columns1CheckedListBox = new System.Windows.Forms.CheckedListBox();
+            this.columns2CheckedListBox = new System.Windows.Forms.CheckedListBox();
             this.allColumns2Button = new System.Windows.Forms.Button();
             this.noneColumns1Button = new System.Windows.Forms.Button();
             this.noneColumns2Button = new System.Windows.Forms.Button();
@@ -196,19 +196,19 @@ namespace TeamMateVSTO.Forms.Standalone
             resources.ApplyResources(this.selectColumns, "selectColumns");
             this.selectColumns.Name = "selectColumns";
             // 
-            // checkedListBox1
+            // columns1CheckedListBox
             // 
-            resources.ApplyResources(this.checkedListBox1, "checkedListBox1");
-            this.checkedListBox1.CheckOnClick = true;
-            this.checkedListBox1.FormattingEnabled = true;
-            this.checkedListBox1.Name = "checkedListBox1";
+            resources.ApplyResources(this.columns1CheckedListBox, "checkedListBox1");
+            this.columns1CheckedListBox.CheckOnClick = true;
+            this.columns1CheckedListBox.FormattingEnabled = true;
+            this.columns1CheckedListBox.Name = "checkedListBox1";
             // 
-            // checkedListBox2
+            // columns2CheckedListBox
             // 
-            resources.ApplyResources(this.checkedListBox2, "checkedListBox2");
-            this.checkedListBox2.CheckOnClick = true;
-            this.checkedListBox2.FormattingEnabled = true;
-            this.checkedListBox2.Name = "checkedListBox2";
+            resources.ApplyResources(this.columns2CheckedListBox, "checkedListBox2");
+            this.columns2CheckedListBox.CheckOnClick = true;
+            this.columns2CheckedListBox.FormattingEnabled = true;
+            this.columns2CheckedListBox.Name = "checkedListBox2";
             // 
             // allColumns2Button
             // 
@@ -433,9 +433,9 @@ namespace TeamMateVSTO.Forms.Standalone
             this.advancedPanel2.CollapseState = true;
             this.advancedPanel2.Controls.Add(this.selectColumns);
             this.advancedPanel2.Controls.Add(this.fuzzyGroupBox);
-            this.advancedPanel2.Controls.Add(this.checkedListBox1);
+            this.advancedPanel2.Controls.Add(this.columns1CheckedListBox);
             this.advancedPanel2.Controls.Add(this.noneColumns2Button);
-            this.advancedPanel2.Controls.Add(this.checkedListBox2);
+            this.advancedPanel2.Controls.Add(this.columns2CheckedListBox);
             this.advancedPanel2.Controls.Add(this.allColumns2Button);
             this.advancedPanel2.Controls.Add(this.allColumns1Button);
             this.advancedPanel2.Controls.Add(this.noneColumns1Button);
