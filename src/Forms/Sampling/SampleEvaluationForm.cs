@@ -62,7 +62,7 @@ namespace TeamMateVSTO.Forms.Sampling
             rangeValue.Borders[XlBordersIndex.xlEdgeBottom].LineStyle = XlLineStyle.xlContinuous;
             rangeValue.Borders[XlBordersIndex.xlEdgeRight].LineStyle = XlLineStyle.xlContinuous;
 
-            // set Background Color (ADD-5269)
+            // set Background Color
             rangeValue.Interior.ColorIndex = ColorIndex.LiteOrange;
 
             // "@" shows the cell as text. The numeric pattern shows two decimals with thousands
@@ -140,7 +140,7 @@ namespace TeamMateVSTO.Forms.Sampling
             rangeValue.Borders[XlBordersIndex.xlEdgeBottom].LineStyle = XlLineStyle.xlContinuous;
             rangeValue.Borders[XlBordersIndex.xlEdgeRight].LineStyle = XlLineStyle.xlContinuous;
 
-            // set Background Color (ADD-5269)
+            // set Background Color
             rangeValue.Interior.ColorIndex = ColorIndex.LiteOrange;
 
             if (!numericValue)

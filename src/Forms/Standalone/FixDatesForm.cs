@@ -443,7 +443,7 @@ namespace TeamMateVSTO.Forms.Standalone
       // dictionary is empty and the result is empty.
       foreach (KeyValuePair<string, int> kvp in dictMaskResults)
       {
-        //CVF-82284: to detect one suitable mask only
+        // to detect one suitable mask only
         string key = kvp.Key;
         if (kvp.Value >= lstDates.Count - emptyFieldCount)
           return key;
@@ -516,7 +516,6 @@ namespace TeamMateVSTO.Forms.Standalone
 
             selectionStart = maskTextBox.SelectionStart;
             selectionLength = maskTextBox.SelectionLength;
-            //CVF-66827
             maskTextBox.Text = maskTextBox.Text.ToUpper();
 
             //Need this because maskTextBox.Text.ToUpper() changes position
