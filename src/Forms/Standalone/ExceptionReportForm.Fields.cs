@@ -6,30 +6,10 @@ namespace TeamMateVSTO.Forms.Standalone
 {
     public partial class ExceptionReportForm
     {
-        // The controls InitializeComponent creates under their designer names. Those the form's
-        // code reads under a readable name are that field; the rest of a condition's controls
-        // (rows 1 to 3: b9PDBIEIR7, CgJDWyGwdd, MGtDF4gHFS) are gathered in the per-row lists.
-        private Panel DI0DC6WvDU { get => condition3JoinGroupBox; set => condition3JoinGroupBox = value; }
-        private RadioButton JUvDG65Y2U { get => condition3FirstRadioButton; set => condition3FirstRadioButton = value; }
-        private RadioButton EDKDAV8DbR { get => condition3SecondRadioButton; set => condition3SecondRadioButton = value; }
+        // More controls InitializeComponent creates; those of a condition
+        // (rows 1 to 3: condition1Panel, condition2Panel, condition3GroupBox) are gathered in the per-row lists.
         private Panel condition2JoinPanel;
         private RadioButton condition2DefaultRadioButton;
-        private RadioButton Rp0DSN0uD4 { get => condition2FirstRadioButton; set => condition2FirstRadioButton = value; }
-        private RadioButton ckTDLUCHr3 { get => condition2SecondRadioButton; set => condition2SecondRadioButton = value; }
-        private OwnGroupBox b9PDBIEIR7 { get => condition1Panel; set => condition1Panel = value; }
-        private OwnGroupBox CgJDWyGwdd { get => condition2Panel; set => condition2Panel = value; }
-        private OwnGroupBox MGtDF4gHFS { get => condition3GroupBox; set => condition3GroupBox = value; }
-        private OwnComboBox vOKDvqFon0 { get => action1ComboBox; set => action1ComboBox = value; }
-        private OwnComboBox yywDaahscG { get => action2ComboBox; set => action2ComboBox = value; }
-        private OwnComboBox vFFDtcpq73 { get => action3ComboBox; set => action3ComboBox = value; }
-        private OwnComboBox xV0D4QN4nT { get => column1ComboBox; set => column1ComboBox = value; }
-        private OwnComboBox LmaDTCHwsu { get => column2ComboBox; set => column2ComboBox = value; }
-        private OwnComboBox JPdDcgYPma { get => column3ComboBox; set => column3ComboBox = value; }
-        private OwnSpecificDatesButton LXCDiN7tcb { get => specificDatesButton1; set => specificDatesButton1 = value; }
-        private OwnSpecificDatesButton kODDUiY7QC { get => specificDatesButton2; set => specificDatesButton2 = value; }
-        private OwnSpecificDatesButton csjDdQOuAh { get => specificDatesButton3; set => specificDatesButton3 = value; }
-        private OwnCheckBox Xo3D9l4I2E { get => ownCheckBox1; set => ownCheckBox1 = value; }
-        private OwnTooltipLabel C9gDJOd8fN { get => ownTooltipLabel1; set => ownTooltipLabel1 = value; }
         private RadioButton value1RadioButton, column1RadioButton, dates1RadioButton, value2RadioButton, column2RadioButton, dates2RadioButton, value3RadioButton, column3RadioButton, dates3RadioButton;
         private OwnComboBox inputColumn1ComboBox, inputColumn2ComboBox, inputColumn3ComboBox;
         private OwnTextBox inputValue1TextBox, iBTDy7SdhY, DakD6DKxwC, inputValue2TextBox, AyQDR9GZlU, KaKDsIogm4, inputValue3TextBox, GL6DrXwdyv, pWwDqfVv9o;

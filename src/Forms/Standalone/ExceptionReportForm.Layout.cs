@@ -15,47 +15,47 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.doneButton = new Button();
 			this.cancelButton = new Button();
 			this.enterDatesLabel = new Label();
-			this.DI0DC6WvDU = new Panel();
-			this.JUvDG65Y2U = new RadioButton();
-			this.EDKDAV8DbR = new RadioButton();
+			this.condition3JoinGroupBox = new Panel();
+			this.condition3FirstRadioButton = new RadioButton();
+			this.condition3SecondRadioButton = new RadioButton();
 			this.condition3DefaultRadioButton = new RadioButton();
 			this.condition2JoinPanel = new Panel();
 			this.condition2DefaultRadioButton = new RadioButton();
-			this.Rp0DSN0uD4 = new RadioButton();
-			this.ckTDLUCHr3 = new RadioButton();
+			this.condition2FirstRadioButton = new RadioButton();
+			this.condition2SecondRadioButton = new RadioButton();
 			this.inputColumn1ComboBox = new OwnComboBox();
-			this.MGtDF4gHFS = new OwnGroupBox();
+			this.condition3GroupBox = new OwnGroupBox();
 			this.panel3 = new Panel();
 			this.value3RadioButton = new RadioButton();
 			this.column3RadioButton = new RadioButton();
 			this.dates3RadioButton = new RadioButton();
-			this.csjDdQOuAh = new OwnSpecificDatesButton();
+			this.specificDatesButton3 = new OwnSpecificDatesButton();
 			this.inputColumn3ComboBox = new OwnComboBox();
 			this.inputValue3TextBox = new OwnTextBox();
 			this.GL6DrXwdyv = new OwnTextBox();
 			this.rangeSeparator3Label = new Label();
-			this.vFFDtcpq73 = new OwnComboBox();
-			this.JPdDcgYPma = new OwnComboBox();
+			this.action3ComboBox = new OwnComboBox();
+			this.column3ComboBox = new OwnComboBox();
 			this.pWwDqfVv9o = new OwnTextBox();
 			this.qUFD8teYnv = new Label();
 			this.RhCDVGJ4Sf = new Label();
-			this.CgJDWyGwdd = new OwnGroupBox();
+			this.condition2Panel = new OwnGroupBox();
 			this.panel2 = new Panel();
 			this.value2RadioButton = new RadioButton();
 			this.column2RadioButton = new RadioButton();
 			this.dates2RadioButton = new RadioButton();
-			this.kODDUiY7QC = new OwnSpecificDatesButton();
+			this.specificDatesButton2 = new OwnSpecificDatesButton();
 			this.inputColumn2ComboBox = new OwnComboBox();
 			this.inputValue2TextBox = new OwnTextBox();
 			this.AyQDR9GZlU = new OwnTextBox();
 			this.rangeSeparator2Label = new Label();
-			this.yywDaahscG = new OwnComboBox();
-			this.LmaDTCHwsu = new OwnComboBox();
+			this.action2ComboBox = new OwnComboBox();
+			this.column2ComboBox = new OwnComboBox();
 			this.KaKDsIogm4 = new OwnTextBox();
 			this.DAvDuJL0al = new Label();
 			this.vKkD0gmWpG = new Label();
-			this.LXCDiN7tcb = new OwnSpecificDatesButton();
-			this.b9PDBIEIR7 = new OwnGroupBox();
+			this.specificDatesButton1 = new OwnSpecificDatesButton();
+			this.condition1Panel = new OwnGroupBox();
 			this.panel1 = new Panel();
 			this.value1RadioButton = new RadioButton();
 			this.column1RadioButton = new RadioButton();
@@ -64,19 +64,19 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.iBTDy7SdhY = new OwnTextBox();
 			this.rangeSeparator1Label = new Label();
 			this.DakD6DKxwC = new OwnTextBox();
-			this.vOKDvqFon0 = new OwnComboBox();
-			this.xV0D4QN4nT = new OwnComboBox();
+			this.action1ComboBox = new OwnComboBox();
+			this.column1ComboBox = new OwnComboBox();
 			this.PkBDxGnb7L = new Label();
 			this.OluDYNm0sQ = new Label();
-			this.Xo3D9l4I2E = new OwnCheckBox();
-			this.C9gDJOd8fN = new OwnTooltipLabel();
-			this.DI0DC6WvDU.SuspendLayout();
+			this.ownCheckBox1 = new OwnCheckBox();
+			this.ownTooltipLabel1 = new OwnTooltipLabel();
+			this.condition3JoinGroupBox.SuspendLayout();
 			this.condition2JoinPanel.SuspendLayout();
-			this.MGtDF4gHFS.SuspendLayout();
+			this.condition3GroupBox.SuspendLayout();
 			this.panel3.SuspendLayout();
-			this.CgJDWyGwdd.SuspendLayout();
+			this.condition2Panel.SuspendLayout();
 			this.panel2.SuspendLayout();
-			this.b9PDBIEIR7.SuspendLayout();
+			this.condition1Panel.SuspendLayout();
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();
 			//
@@ -101,27 +101,27 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.enterDatesLabel.Name = "f4ZDk8tmtt";
 			this.enterDatesLabel.Click += new EventHandler(this.dateFormatLabel_Click);
 			//
-			// DI0DC6WvDU
+			// condition3JoinGroupBox
 			//
-			this.DI0DC6WvDU.Controls.Add(this.JUvDG65Y2U);
-			this.DI0DC6WvDU.Controls.Add(this.EDKDAV8DbR);
-			this.DI0DC6WvDU.Controls.Add(this.condition3DefaultRadioButton);
-			resources.ApplyResources(this.DI0DC6WvDU, "DI0DC6WvDU");
-			this.DI0DC6WvDU.Name = "DI0DC6WvDU";
+			this.condition3JoinGroupBox.Controls.Add(this.condition3FirstRadioButton);
+			this.condition3JoinGroupBox.Controls.Add(this.condition3SecondRadioButton);
+			this.condition3JoinGroupBox.Controls.Add(this.condition3DefaultRadioButton);
+			resources.ApplyResources(this.condition3JoinGroupBox, "DI0DC6WvDU");
+			this.condition3JoinGroupBox.Name = "DI0DC6WvDU";
 			//
-			// JUvDG65Y2U
+			// condition3FirstRadioButton
 			//
-			resources.ApplyResources(this.JUvDG65Y2U, "JUvDG65Y2U");
-			this.JUvDG65Y2U.Name = "JUvDG65Y2U";
-			this.JUvDG65Y2U.UseVisualStyleBackColor = true;
-			this.JUvDG65Y2U.CheckedChanged += new EventHandler(this.OnCondition3RadioButtonCheckedChanged);
+			resources.ApplyResources(this.condition3FirstRadioButton, "JUvDG65Y2U");
+			this.condition3FirstRadioButton.Name = "JUvDG65Y2U";
+			this.condition3FirstRadioButton.UseVisualStyleBackColor = true;
+			this.condition3FirstRadioButton.CheckedChanged += new EventHandler(this.OnCondition3RadioButtonCheckedChanged);
 			//
-			// EDKDAV8DbR
+			// condition3SecondRadioButton
 			//
-			resources.ApplyResources(this.EDKDAV8DbR, "EDKDAV8DbR");
-			this.EDKDAV8DbR.Name = "EDKDAV8DbR";
-			this.EDKDAV8DbR.UseVisualStyleBackColor = true;
-			this.EDKDAV8DbR.CheckedChanged += new EventHandler(this.OnCondition3RadioButtonCheckedChanged);
+			resources.ApplyResources(this.condition3SecondRadioButton, "EDKDAV8DbR");
+			this.condition3SecondRadioButton.Name = "EDKDAV8DbR";
+			this.condition3SecondRadioButton.UseVisualStyleBackColor = true;
+			this.condition3SecondRadioButton.CheckedChanged += new EventHandler(this.OnCondition3RadioButtonCheckedChanged);
 			//
 			// condition3DefaultRadioButton
 			//
@@ -135,8 +135,8 @@ namespace TeamMateVSTO.Forms.Standalone
 			// condition2JoinPanel
 			//
 			this.condition2JoinPanel.Controls.Add(this.condition2DefaultRadioButton);
-			this.condition2JoinPanel.Controls.Add(this.Rp0DSN0uD4);
-			this.condition2JoinPanel.Controls.Add(this.ckTDLUCHr3);
+			this.condition2JoinPanel.Controls.Add(this.condition2FirstRadioButton);
+			this.condition2JoinPanel.Controls.Add(this.condition2SecondRadioButton);
 			resources.ApplyResources(this.condition2JoinPanel, "lXdDPY9KbN");
 			this.condition2JoinPanel.Name = "lXdDPY9KbN";
 			//
@@ -149,19 +149,19 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.condition2DefaultRadioButton.UseVisualStyleBackColor = true;
 			this.condition2DefaultRadioButton.CheckedChanged += new EventHandler(this.OnCondition2RadioButtonCheckedChanged);
 			//
-			// Rp0DSN0uD4
+			// condition2FirstRadioButton
 			//
-			resources.ApplyResources(this.Rp0DSN0uD4, "Rp0DSN0uD4");
-			this.Rp0DSN0uD4.Name = "Rp0DSN0uD4";
-			this.Rp0DSN0uD4.UseVisualStyleBackColor = true;
-			this.Rp0DSN0uD4.CheckedChanged += new EventHandler(this.OnCondition2RadioButtonCheckedChanged);
+			resources.ApplyResources(this.condition2FirstRadioButton, "Rp0DSN0uD4");
+			this.condition2FirstRadioButton.Name = "Rp0DSN0uD4";
+			this.condition2FirstRadioButton.UseVisualStyleBackColor = true;
+			this.condition2FirstRadioButton.CheckedChanged += new EventHandler(this.OnCondition2RadioButtonCheckedChanged);
 			//
-			// ckTDLUCHr3
+			// condition2SecondRadioButton
 			//
-			resources.ApplyResources(this.ckTDLUCHr3, "ckTDLUCHr3");
-			this.ckTDLUCHr3.Name = "ckTDLUCHr3";
-			this.ckTDLUCHr3.UseVisualStyleBackColor = true;
-			this.ckTDLUCHr3.CheckedChanged += new EventHandler(this.OnCondition2RadioButtonCheckedChanged);
+			resources.ApplyResources(this.condition2SecondRadioButton, "ckTDLUCHr3");
+			this.condition2SecondRadioButton.Name = "ckTDLUCHr3";
+			this.condition2SecondRadioButton.UseVisualStyleBackColor = true;
+			this.condition2SecondRadioButton.CheckedChanged += new EventHandler(this.OnCondition2RadioButtonCheckedChanged);
 			//
 			// inputColumn1ComboBox
 			//
@@ -176,24 +176,24 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.inputColumn1ComboBox.VisibleOnForm = true;
 			this.inputColumn1ComboBox.SelectedIndexChanged += new EventHandler(this.OnInputColumnComboBoxSelectedIndexChanged);
 			//
-			// MGtDF4gHFS
+			// condition3GroupBox
 			//
-			this.MGtDF4gHFS.Controls.Add(this.panel3);
-			this.MGtDF4gHFS.Controls.Add(this.csjDdQOuAh);
-			this.MGtDF4gHFS.Controls.Add(this.inputColumn3ComboBox);
-			this.MGtDF4gHFS.Controls.Add(this.inputValue3TextBox);
-			this.MGtDF4gHFS.Controls.Add(this.GL6DrXwdyv);
-			this.MGtDF4gHFS.Controls.Add(this.rangeSeparator3Label);
-			this.MGtDF4gHFS.Controls.Add(this.vFFDtcpq73);
-			this.MGtDF4gHFS.Controls.Add(this.JPdDcgYPma);
-			this.MGtDF4gHFS.Controls.Add(this.pWwDqfVv9o);
-			this.MGtDF4gHFS.Controls.Add(this.qUFD8teYnv);
-			this.MGtDF4gHFS.Controls.Add(this.RhCDVGJ4Sf);
-			this.MGtDF4gHFS.EnableOnForm = false;
-			resources.ApplyResources(this.MGtDF4gHFS, "MGtDF4gHFS");
-			this.MGtDF4gHFS.Name = "MGtDF4gHFS";
-			this.MGtDF4gHFS.TabStop = false;
-			this.MGtDF4gHFS.VisibleOnForm = false;
+			this.condition3GroupBox.Controls.Add(this.panel3);
+			this.condition3GroupBox.Controls.Add(this.specificDatesButton3);
+			this.condition3GroupBox.Controls.Add(this.inputColumn3ComboBox);
+			this.condition3GroupBox.Controls.Add(this.inputValue3TextBox);
+			this.condition3GroupBox.Controls.Add(this.GL6DrXwdyv);
+			this.condition3GroupBox.Controls.Add(this.rangeSeparator3Label);
+			this.condition3GroupBox.Controls.Add(this.action3ComboBox);
+			this.condition3GroupBox.Controls.Add(this.column3ComboBox);
+			this.condition3GroupBox.Controls.Add(this.pWwDqfVv9o);
+			this.condition3GroupBox.Controls.Add(this.qUFD8teYnv);
+			this.condition3GroupBox.Controls.Add(this.RhCDVGJ4Sf);
+			this.condition3GroupBox.EnableOnForm = false;
+			resources.ApplyResources(this.condition3GroupBox, "MGtDF4gHFS");
+			this.condition3GroupBox.Name = "MGtDF4gHFS";
+			this.condition3GroupBox.TabStop = false;
+			this.condition3GroupBox.VisibleOnForm = false;
 			//
 			// panel3
 			//
@@ -226,17 +226,17 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.dates3RadioButton.UseVisualStyleBackColor = true;
 			this.dates3RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
-			// csjDdQOuAh
+			// specificDatesButton3
 			//
-			resources.ApplyResources(this.csjDdQOuAh, "csjDdQOuAh");
-			this.csjDdQOuAh.BackColor = Color.FromArgb(255, 128, 128);
-			this.csjDdQOuAh.CaptionDatesDefine = null;
-			this.csjDdQOuAh.CaptionDatesDefined = null;
-			this.csjDdQOuAh.CustomBackColor = Color.FromArgb(255, 128, 128);
-			this.csjDdQOuAh.EnableOnForm = false;
-			this.csjDdQOuAh.Name = "csjDdQOuAh";
-			this.csjDdQOuAh.UseVisualStyleBackColor = false;
-			this.csjDdQOuAh.VisibleOnForm = false;
+			resources.ApplyResources(this.specificDatesButton3, "csjDdQOuAh");
+			this.specificDatesButton3.BackColor = Color.FromArgb(255, 128, 128);
+			this.specificDatesButton3.CaptionDatesDefine = null;
+			this.specificDatesButton3.CaptionDatesDefined = null;
+			this.specificDatesButton3.CustomBackColor = Color.FromArgb(255, 128, 128);
+			this.specificDatesButton3.EnableOnForm = false;
+			this.specificDatesButton3.Name = "csjDdQOuAh";
+			this.specificDatesButton3.UseVisualStyleBackColor = false;
+			this.specificDatesButton3.VisibleOnForm = false;
 			//
 			// inputColumn3ComboBox
 			//
@@ -280,31 +280,31 @@ namespace TeamMateVSTO.Forms.Standalone
 			resources.ApplyResources(this.rangeSeparator3Label, "xKMDlQyBbk");
 			this.rangeSeparator3Label.Name = "xKMDlQyBbk";
 			//
-			// vFFDtcpq73
+			// action3ComboBox
 			//
-			resources.ApplyResources(this.vFFDtcpq73, "vFFDtcpq73");
-			this.vFFDtcpq73.CheckEnableStatus = true;
-			this.vFFDtcpq73.DrawMode = DrawMode.OwnerDrawFixed;
-			this.vFFDtcpq73.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.vFFDtcpq73.EnableOnForm = true;
-			this.vFFDtcpq73.FormattingEnabled = true;
-			this.vFFDtcpq73.Name = "vFFDtcpq73";
-			this.vFFDtcpq73.NeedApplyFilter = false;
-			this.vFFDtcpq73.VisibleOnForm = true;
-			this.vFFDtcpq73.SelectedIndexChanged += new EventHandler(this.OnActionComboBoxSelectedIndexChanged);
+			resources.ApplyResources(this.action3ComboBox, "vFFDtcpq73");
+			this.action3ComboBox.CheckEnableStatus = true;
+			this.action3ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+			this.action3ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.action3ComboBox.EnableOnForm = true;
+			this.action3ComboBox.FormattingEnabled = true;
+			this.action3ComboBox.Name = "vFFDtcpq73";
+			this.action3ComboBox.NeedApplyFilter = false;
+			this.action3ComboBox.VisibleOnForm = true;
+			this.action3ComboBox.SelectedIndexChanged += new EventHandler(this.OnActionComboBoxSelectedIndexChanged);
 			//
-			// JPdDcgYPma
+			// column3ComboBox
 			//
-			resources.ApplyResources(this.JPdDcgYPma, "JPdDcgYPma");
-			this.JPdDcgYPma.CheckEnableStatus = true;
-			this.JPdDcgYPma.DrawMode = DrawMode.OwnerDrawFixed;
-			this.JPdDcgYPma.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.JPdDcgYPma.EnableOnForm = true;
-			this.JPdDcgYPma.FormattingEnabled = true;
-			this.JPdDcgYPma.Name = "JPdDcgYPma";
-			this.JPdDcgYPma.NeedApplyFilter = false;
-			this.JPdDcgYPma.VisibleOnForm = true;
-			this.JPdDcgYPma.SelectedIndexChanged += new EventHandler(this.OnColumnComboBoxSelectedIndexChanged);
+			resources.ApplyResources(this.column3ComboBox, "JPdDcgYPma");
+			this.column3ComboBox.CheckEnableStatus = true;
+			this.column3ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+			this.column3ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.column3ComboBox.EnableOnForm = true;
+			this.column3ComboBox.FormattingEnabled = true;
+			this.column3ComboBox.Name = "JPdDcgYPma";
+			this.column3ComboBox.NeedApplyFilter = false;
+			this.column3ComboBox.VisibleOnForm = true;
+			this.column3ComboBox.SelectedIndexChanged += new EventHandler(this.OnColumnComboBoxSelectedIndexChanged);
 			//
 			// pWwDqfVv9o
 			//
@@ -328,24 +328,24 @@ namespace TeamMateVSTO.Forms.Standalone
 			resources.ApplyResources(this.RhCDVGJ4Sf, "RhCDVGJ4Sf");
 			this.RhCDVGJ4Sf.Name = "RhCDVGJ4Sf";
 			//
-			// CgJDWyGwdd
+			// condition2Panel
 			//
-			this.CgJDWyGwdd.Controls.Add(this.panel2);
-			this.CgJDWyGwdd.Controls.Add(this.kODDUiY7QC);
-			this.CgJDWyGwdd.Controls.Add(this.inputColumn2ComboBox);
-			this.CgJDWyGwdd.Controls.Add(this.inputValue2TextBox);
-			this.CgJDWyGwdd.Controls.Add(this.AyQDR9GZlU);
-			this.CgJDWyGwdd.Controls.Add(this.rangeSeparator2Label);
-			this.CgJDWyGwdd.Controls.Add(this.yywDaahscG);
-			this.CgJDWyGwdd.Controls.Add(this.LmaDTCHwsu);
-			this.CgJDWyGwdd.Controls.Add(this.KaKDsIogm4);
-			this.CgJDWyGwdd.Controls.Add(this.DAvDuJL0al);
-			this.CgJDWyGwdd.Controls.Add(this.vKkD0gmWpG);
-			this.CgJDWyGwdd.EnableOnForm = false;
-			resources.ApplyResources(this.CgJDWyGwdd, "CgJDWyGwdd");
-			this.CgJDWyGwdd.Name = "CgJDWyGwdd";
-			this.CgJDWyGwdd.TabStop = false;
-			this.CgJDWyGwdd.VisibleOnForm = false;
+			this.condition2Panel.Controls.Add(this.panel2);
+			this.condition2Panel.Controls.Add(this.specificDatesButton2);
+			this.condition2Panel.Controls.Add(this.inputColumn2ComboBox);
+			this.condition2Panel.Controls.Add(this.inputValue2TextBox);
+			this.condition2Panel.Controls.Add(this.AyQDR9GZlU);
+			this.condition2Panel.Controls.Add(this.rangeSeparator2Label);
+			this.condition2Panel.Controls.Add(this.action2ComboBox);
+			this.condition2Panel.Controls.Add(this.column2ComboBox);
+			this.condition2Panel.Controls.Add(this.KaKDsIogm4);
+			this.condition2Panel.Controls.Add(this.DAvDuJL0al);
+			this.condition2Panel.Controls.Add(this.vKkD0gmWpG);
+			this.condition2Panel.EnableOnForm = false;
+			resources.ApplyResources(this.condition2Panel, "CgJDWyGwdd");
+			this.condition2Panel.Name = "CgJDWyGwdd";
+			this.condition2Panel.TabStop = false;
+			this.condition2Panel.VisibleOnForm = false;
 			//
 			// panel2
 			//
@@ -378,17 +378,17 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.dates2RadioButton.UseVisualStyleBackColor = true;
 			this.dates2RadioButton.CheckedChanged += new EventHandler(this.OnValuesOrColumnRadioButtonCheckedChanged);
 			//
-			// kODDUiY7QC
+			// specificDatesButton2
 			//
-			resources.ApplyResources(this.kODDUiY7QC, "kODDUiY7QC");
-			this.kODDUiY7QC.BackColor = Color.FromArgb(255, 128, 128);
-			this.kODDUiY7QC.CaptionDatesDefine = null;
-			this.kODDUiY7QC.CaptionDatesDefined = null;
-			this.kODDUiY7QC.CustomBackColor = Color.FromArgb(255, 128, 128);
-			this.kODDUiY7QC.EnableOnForm = false;
-			this.kODDUiY7QC.Name = "kODDUiY7QC";
-			this.kODDUiY7QC.UseVisualStyleBackColor = false;
-			this.kODDUiY7QC.VisibleOnForm = false;
+			resources.ApplyResources(this.specificDatesButton2, "kODDUiY7QC");
+			this.specificDatesButton2.BackColor = Color.FromArgb(255, 128, 128);
+			this.specificDatesButton2.CaptionDatesDefine = null;
+			this.specificDatesButton2.CaptionDatesDefined = null;
+			this.specificDatesButton2.CustomBackColor = Color.FromArgb(255, 128, 128);
+			this.specificDatesButton2.EnableOnForm = false;
+			this.specificDatesButton2.Name = "kODDUiY7QC";
+			this.specificDatesButton2.UseVisualStyleBackColor = false;
+			this.specificDatesButton2.VisibleOnForm = false;
 			//
 			// inputColumn2ComboBox
 			//
@@ -432,31 +432,31 @@ namespace TeamMateVSTO.Forms.Standalone
 			resources.ApplyResources(this.rangeSeparator2Label, "yBFDme9Jau");
 			this.rangeSeparator2Label.Name = "yBFDme9Jau";
 			//
-			// yywDaahscG
+			// action2ComboBox
 			//
-			resources.ApplyResources(this.yywDaahscG, "yywDaahscG");
-			this.yywDaahscG.CheckEnableStatus = true;
-			this.yywDaahscG.DrawMode = DrawMode.OwnerDrawFixed;
-			this.yywDaahscG.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.yywDaahscG.EnableOnForm = true;
-			this.yywDaahscG.FormattingEnabled = true;
-			this.yywDaahscG.Name = "yywDaahscG";
-			this.yywDaahscG.NeedApplyFilter = false;
-			this.yywDaahscG.VisibleOnForm = true;
-			this.yywDaahscG.SelectedIndexChanged += new EventHandler(this.OnActionComboBoxSelectedIndexChanged);
+			resources.ApplyResources(this.action2ComboBox, "yywDaahscG");
+			this.action2ComboBox.CheckEnableStatus = true;
+			this.action2ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+			this.action2ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.action2ComboBox.EnableOnForm = true;
+			this.action2ComboBox.FormattingEnabled = true;
+			this.action2ComboBox.Name = "yywDaahscG";
+			this.action2ComboBox.NeedApplyFilter = false;
+			this.action2ComboBox.VisibleOnForm = true;
+			this.action2ComboBox.SelectedIndexChanged += new EventHandler(this.OnActionComboBoxSelectedIndexChanged);
 			//
-			// LmaDTCHwsu
+			// column2ComboBox
 			//
-			resources.ApplyResources(this.LmaDTCHwsu, "LmaDTCHwsu");
-			this.LmaDTCHwsu.CheckEnableStatus = true;
-			this.LmaDTCHwsu.DrawMode = DrawMode.OwnerDrawFixed;
-			this.LmaDTCHwsu.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.LmaDTCHwsu.EnableOnForm = true;
-			this.LmaDTCHwsu.FormattingEnabled = true;
-			this.LmaDTCHwsu.Name = "LmaDTCHwsu";
-			this.LmaDTCHwsu.NeedApplyFilter = false;
-			this.LmaDTCHwsu.VisibleOnForm = true;
-			this.LmaDTCHwsu.SelectedIndexChanged += new EventHandler(this.OnColumnComboBoxSelectedIndexChanged);
+			resources.ApplyResources(this.column2ComboBox, "LmaDTCHwsu");
+			this.column2ComboBox.CheckEnableStatus = true;
+			this.column2ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+			this.column2ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.column2ComboBox.EnableOnForm = true;
+			this.column2ComboBox.FormattingEnabled = true;
+			this.column2ComboBox.Name = "LmaDTCHwsu";
+			this.column2ComboBox.NeedApplyFilter = false;
+			this.column2ComboBox.VisibleOnForm = true;
+			this.column2ComboBox.SelectedIndexChanged += new EventHandler(this.OnColumnComboBoxSelectedIndexChanged);
 			//
 			// KaKDsIogm4
 			//
@@ -480,36 +480,36 @@ namespace TeamMateVSTO.Forms.Standalone
 			resources.ApplyResources(this.vKkD0gmWpG, "vKkD0gmWpG");
 			this.vKkD0gmWpG.Name = "vKkD0gmWpG";
 			//
-			// LXCDiN7tcb
+			// specificDatesButton1
 			//
-			resources.ApplyResources(this.LXCDiN7tcb, "LXCDiN7tcb");
-			this.LXCDiN7tcb.BackColor = Color.FromArgb(255, 128, 128);
-			this.LXCDiN7tcb.CaptionDatesDefine = null;
-			this.LXCDiN7tcb.CaptionDatesDefined = null;
-			this.LXCDiN7tcb.CustomBackColor = Color.FromArgb(255, 128, 128);
-			this.LXCDiN7tcb.EnableOnForm = false;
-			this.LXCDiN7tcb.Name = "LXCDiN7tcb";
-			this.LXCDiN7tcb.UseVisualStyleBackColor = false;
-			this.LXCDiN7tcb.VisibleOnForm = false;
+			resources.ApplyResources(this.specificDatesButton1, "LXCDiN7tcb");
+			this.specificDatesButton1.BackColor = Color.FromArgb(255, 128, 128);
+			this.specificDatesButton1.CaptionDatesDefine = null;
+			this.specificDatesButton1.CaptionDatesDefined = null;
+			this.specificDatesButton1.CustomBackColor = Color.FromArgb(255, 128, 128);
+			this.specificDatesButton1.EnableOnForm = false;
+			this.specificDatesButton1.Name = "LXCDiN7tcb";
+			this.specificDatesButton1.UseVisualStyleBackColor = false;
+			this.specificDatesButton1.VisibleOnForm = false;
 			//
-			// b9PDBIEIR7
+			// condition1Panel
 			//
-			this.b9PDBIEIR7.Controls.Add(this.panel1);
-			this.b9PDBIEIR7.Controls.Add(this.inputColumn1ComboBox);
-			this.b9PDBIEIR7.Controls.Add(this.LXCDiN7tcb);
-			this.b9PDBIEIR7.Controls.Add(this.inputValue1TextBox);
-			this.b9PDBIEIR7.Controls.Add(this.iBTDy7SdhY);
-			this.b9PDBIEIR7.Controls.Add(this.rangeSeparator1Label);
-			this.b9PDBIEIR7.Controls.Add(this.DakD6DKxwC);
-			this.b9PDBIEIR7.Controls.Add(this.vOKDvqFon0);
-			this.b9PDBIEIR7.Controls.Add(this.xV0D4QN4nT);
-			this.b9PDBIEIR7.Controls.Add(this.PkBDxGnb7L);
-			this.b9PDBIEIR7.Controls.Add(this.OluDYNm0sQ);
-			this.b9PDBIEIR7.EnableOnForm = false;
-			resources.ApplyResources(this.b9PDBIEIR7, "b9PDBIEIR7");
-			this.b9PDBIEIR7.Name = "b9PDBIEIR7";
-			this.b9PDBIEIR7.TabStop = false;
-			this.b9PDBIEIR7.VisibleOnForm = false;
+			this.condition1Panel.Controls.Add(this.panel1);
+			this.condition1Panel.Controls.Add(this.inputColumn1ComboBox);
+			this.condition1Panel.Controls.Add(this.specificDatesButton1);
+			this.condition1Panel.Controls.Add(this.inputValue1TextBox);
+			this.condition1Panel.Controls.Add(this.iBTDy7SdhY);
+			this.condition1Panel.Controls.Add(this.rangeSeparator1Label);
+			this.condition1Panel.Controls.Add(this.DakD6DKxwC);
+			this.condition1Panel.Controls.Add(this.action1ComboBox);
+			this.condition1Panel.Controls.Add(this.column1ComboBox);
+			this.condition1Panel.Controls.Add(this.PkBDxGnb7L);
+			this.condition1Panel.Controls.Add(this.OluDYNm0sQ);
+			this.condition1Panel.EnableOnForm = false;
+			resources.ApplyResources(this.condition1Panel, "b9PDBIEIR7");
+			this.condition1Panel.Name = "b9PDBIEIR7";
+			this.condition1Panel.TabStop = false;
+			this.condition1Panel.VisibleOnForm = false;
 			//
 			// panel1
 			//
@@ -583,31 +583,31 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.DakD6DKxwC.VisibleOnForm = true;
 			this.DakD6DKxwC.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
-			// vOKDvqFon0
+			// action1ComboBox
 			//
-			resources.ApplyResources(this.vOKDvqFon0, "vOKDvqFon0");
-			this.vOKDvqFon0.CheckEnableStatus = true;
-			this.vOKDvqFon0.DrawMode = DrawMode.OwnerDrawFixed;
-			this.vOKDvqFon0.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.vOKDvqFon0.EnableOnForm = true;
-			this.vOKDvqFon0.FormattingEnabled = true;
-			this.vOKDvqFon0.Name = "vOKDvqFon0";
-			this.vOKDvqFon0.NeedApplyFilter = false;
-			this.vOKDvqFon0.VisibleOnForm = true;
-			this.vOKDvqFon0.SelectedIndexChanged += new EventHandler(this.OnActionComboBoxSelectedIndexChanged);
+			resources.ApplyResources(this.action1ComboBox, "vOKDvqFon0");
+			this.action1ComboBox.CheckEnableStatus = true;
+			this.action1ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+			this.action1ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.action1ComboBox.EnableOnForm = true;
+			this.action1ComboBox.FormattingEnabled = true;
+			this.action1ComboBox.Name = "vOKDvqFon0";
+			this.action1ComboBox.NeedApplyFilter = false;
+			this.action1ComboBox.VisibleOnForm = true;
+			this.action1ComboBox.SelectedIndexChanged += new EventHandler(this.OnActionComboBoxSelectedIndexChanged);
 			//
-			// xV0D4QN4nT
+			// column1ComboBox
 			//
-			resources.ApplyResources(this.xV0D4QN4nT, "xV0D4QN4nT");
-			this.xV0D4QN4nT.CheckEnableStatus = true;
-			this.xV0D4QN4nT.DrawMode = DrawMode.OwnerDrawFixed;
-			this.xV0D4QN4nT.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.xV0D4QN4nT.EnableOnForm = true;
-			this.xV0D4QN4nT.FormattingEnabled = true;
-			this.xV0D4QN4nT.Name = "xV0D4QN4nT";
-			this.xV0D4QN4nT.NeedApplyFilter = false;
-			this.xV0D4QN4nT.VisibleOnForm = true;
-			this.xV0D4QN4nT.SelectedIndexChanged += new EventHandler(this.OnColumnComboBoxSelectedIndexChanged);
+			resources.ApplyResources(this.column1ComboBox, "xV0D4QN4nT");
+			this.column1ComboBox.CheckEnableStatus = true;
+			this.column1ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+			this.column1ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.column1ComboBox.EnableOnForm = true;
+			this.column1ComboBox.FormattingEnabled = true;
+			this.column1ComboBox.Name = "xV0D4QN4nT";
+			this.column1ComboBox.NeedApplyFilter = false;
+			this.column1ComboBox.VisibleOnForm = true;
+			this.column1ComboBox.SelectedIndexChanged += new EventHandler(this.OnColumnComboBoxSelectedIndexChanged);
 			//
 			// PkBDxGnb7L
 			//
@@ -619,25 +619,25 @@ namespace TeamMateVSTO.Forms.Standalone
 			resources.ApplyResources(this.OluDYNm0sQ, "OluDYNm0sQ");
 			this.OluDYNm0sQ.Name = "OluDYNm0sQ";
 			//
-			// Xo3D9l4I2E
+			// ownCheckBox1
 			//
-			resources.ApplyResources(this.Xo3D9l4I2E, "Xo3D9l4I2E");
-			this.Xo3D9l4I2E.Checked = true;
-			this.Xo3D9l4I2E.CheckState = CheckState.Checked;
-			this.Xo3D9l4I2E.EnableOnForm = false;
-			this.Xo3D9l4I2E.Name = "Xo3D9l4I2E";
-			this.Xo3D9l4I2E.UseVisualStyleBackColor = true;
-			this.Xo3D9l4I2E.VisibleOnForm = false;
+			resources.ApplyResources(this.ownCheckBox1, "Xo3D9l4I2E");
+			this.ownCheckBox1.Checked = true;
+			this.ownCheckBox1.CheckState = CheckState.Checked;
+			this.ownCheckBox1.EnableOnForm = false;
+			this.ownCheckBox1.Name = "Xo3D9l4I2E";
+			this.ownCheckBox1.UseVisualStyleBackColor = true;
+			this.ownCheckBox1.VisibleOnForm = false;
 			//
-			// C9gDJOd8fN
+			// ownTooltipLabel1
 			//
-			this.C9gDJOd8fN.ActiveLinkColor = Color.FromArgb(0, 102, 204);
-			resources.ApplyResources(this.C9gDJOd8fN, "C9gDJOd8fN");
-			this.C9gDJOd8fN.ForeColor = Color.FromArgb(0, 102, 204);
-			this.C9gDJOd8fN.LinkBehavior = LinkBehavior.NeverUnderline;
-			this.C9gDJOd8fN.LinkColor = Color.FromArgb(0, 102, 204);
-			this.C9gDJOd8fN.Name = "C9gDJOd8fN";
-			this.C9gDJOd8fN.TabStop = true;
+			this.ownTooltipLabel1.ActiveLinkColor = Color.FromArgb(0, 102, 204);
+			resources.ApplyResources(this.ownTooltipLabel1, "C9gDJOd8fN");
+			this.ownTooltipLabel1.ForeColor = Color.FromArgb(0, 102, 204);
+			this.ownTooltipLabel1.LinkBehavior = LinkBehavior.NeverUnderline;
+			this.ownTooltipLabel1.LinkColor = Color.FromArgb(0, 102, 204);
+			this.ownTooltipLabel1.Name = "C9gDJOd8fN";
+			this.ownTooltipLabel1.TabStop = true;
 			//
 			// ExceptionReportForm
 			//
@@ -645,28 +645,28 @@ namespace TeamMateVSTO.Forms.Standalone
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.CancelButton = this.cancelButton;
-			this.Controls.Add(this.C9gDJOd8fN);
-			this.Controls.Add(this.Xo3D9l4I2E);
+			this.Controls.Add(this.ownTooltipLabel1);
+			this.Controls.Add(this.ownCheckBox1);
 			this.Controls.Add(this.enterDatesLabel);
-			this.Controls.Add(this.MGtDF4gHFS);
-			this.Controls.Add(this.DI0DC6WvDU);
-			this.Controls.Add(this.CgJDWyGwdd);
+			this.Controls.Add(this.condition3GroupBox);
+			this.Controls.Add(this.condition3JoinGroupBox);
+			this.Controls.Add(this.condition2Panel);
 			this.Controls.Add(this.condition2JoinPanel);
-			this.Controls.Add(this.b9PDBIEIR7);
+			this.Controls.Add(this.condition1Panel);
 			this.Controls.Add(this.doneButton);
 			this.Controls.Add(this.cancelButton);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.Name = "ExceptionReportForm";
-			this.DI0DC6WvDU.ResumeLayout(false);
+			this.condition3JoinGroupBox.ResumeLayout(false);
 			this.condition2JoinPanel.ResumeLayout(false);
-			this.MGtDF4gHFS.ResumeLayout(false);
-			this.MGtDF4gHFS.PerformLayout();
+			this.condition3GroupBox.ResumeLayout(false);
+			this.condition3GroupBox.PerformLayout();
 			this.panel3.ResumeLayout(false);
-			this.CgJDWyGwdd.ResumeLayout(false);
-			this.CgJDWyGwdd.PerformLayout();
+			this.condition2Panel.ResumeLayout(false);
+			this.condition2Panel.PerformLayout();
 			this.panel2.ResumeLayout(false);
-			this.b9PDBIEIR7.ResumeLayout(false);
-			this.b9PDBIEIR7.PerformLayout();
+			this.condition1Panel.ResumeLayout(false);
+			this.condition1Panel.PerformLayout();
 			this.panel1.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
