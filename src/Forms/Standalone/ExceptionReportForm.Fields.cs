@@ -12,7 +12,7 @@ namespace TeamMateVSTO.Forms.Standalone
         private RadioButton condition2DefaultRadioButton;
         private RadioButton value1RadioButton, column1RadioButton, dates1RadioButton, value2RadioButton, column2RadioButton, dates2RadioButton, value3RadioButton, column3RadioButton, dates3RadioButton;
         private OwnComboBox inputColumn1ComboBox, inputColumn2ComboBox, inputColumn3ComboBox;
-        private OwnTextBox inputValue1TextBox, iBTDy7SdhY, DakD6DKxwC, inputValue2TextBox, AyQDR9GZlU, KaKDsIogm4, inputValue3TextBox, GL6DrXwdyv, pWwDqfVv9o;
+        private OwnTextBox inputValue1TextBox, inputValueFrom1TextBox, inputValueTo1TextBox, inputValue2TextBox, inputValueFrom2TextBox, inputValueTo2TextBox, inputValue3TextBox, inputValueFrom3TextBox, inputValueTo3TextBox;
         private Label rangeSeparator1Label, PkBDxGnb7L, OluDYNm0sQ, rangeSeparator2Label, DAvDuJL0al, vKkD0gmWpG, rangeSeparator3Label, qUFD8teYnv, RhCDVGJ4Sf;
 
         public ExceptionReportForm()
@@ -31,8 +31,8 @@ namespace TeamMateVSTO.Forms.Standalone
             rangeSeparatorLabels = new List<Label> { rangeSeparator1Label, rangeSeparator2Label, rangeSeparator3Label };
             inputColumnComboBoxes = new List<OwnComboBox> { inputColumn1ComboBox, inputColumn2ComboBox, inputColumn3ComboBox };
             inputValueTextBoxes = new List<OwnTextBox> { inputValue1TextBox, inputValue2TextBox, inputValue3TextBox };
-            inputValueFromTextBoxes = new List<OwnTextBox> { iBTDy7SdhY, AyQDR9GZlU, GL6DrXwdyv };
-            inputValueToTextBoxes = new List<OwnTextBox> { DakD6DKxwC, KaKDsIogm4, pWwDqfVv9o };
+            inputValueFromTextBoxes = new List<OwnTextBox> { inputValueFrom1TextBox, inputValueFrom2TextBox, inputValueFrom3TextBox };
+            inputValueToTextBoxes = new List<OwnTextBox> { inputValueTo1TextBox, inputValueTo2TextBox, inputValueTo3TextBox };
             bindableComboBoxes = new List<OwnComboBox>(columnComboBoxes);
             bindableComboBoxes.AddRange(inputColumnComboBoxes);
         }

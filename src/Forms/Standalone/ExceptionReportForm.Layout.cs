@@ -32,11 +32,11 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.specificDatesButton3 = new OwnSpecificDatesButton();
 			this.inputColumn3ComboBox = new OwnComboBox();
 			this.inputValue3TextBox = new OwnTextBox();
-			this.GL6DrXwdyv = new OwnTextBox();
+			this.inputValueFrom3TextBox = new OwnTextBox();
 			this.rangeSeparator3Label = new Label();
 			this.action3ComboBox = new OwnComboBox();
 			this.column3ComboBox = new OwnComboBox();
-			this.pWwDqfVv9o = new OwnTextBox();
+			this.inputValueTo3TextBox = new OwnTextBox();
 			this.qUFD8teYnv = new Label();
 			this.RhCDVGJ4Sf = new Label();
 			this.condition2Panel = new OwnGroupBox();
@@ -47,11 +47,11 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.specificDatesButton2 = new OwnSpecificDatesButton();
 			this.inputColumn2ComboBox = new OwnComboBox();
 			this.inputValue2TextBox = new OwnTextBox();
-			this.AyQDR9GZlU = new OwnTextBox();
+			this.inputValueFrom2TextBox = new OwnTextBox();
 			this.rangeSeparator2Label = new Label();
 			this.action2ComboBox = new OwnComboBox();
 			this.column2ComboBox = new OwnComboBox();
-			this.KaKDsIogm4 = new OwnTextBox();
+			this.inputValueTo2TextBox = new OwnTextBox();
 			this.DAvDuJL0al = new Label();
 			this.vKkD0gmWpG = new Label();
 			this.specificDatesButton1 = new OwnSpecificDatesButton();
@@ -61,9 +61,9 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.column1RadioButton = new RadioButton();
 			this.dates1RadioButton = new RadioButton();
 			this.inputValue1TextBox = new OwnTextBox();
-			this.iBTDy7SdhY = new OwnTextBox();
+			this.inputValueFrom1TextBox = new OwnTextBox();
 			this.rangeSeparator1Label = new Label();
-			this.DakD6DKxwC = new OwnTextBox();
+			this.inputValueTo1TextBox = new OwnTextBox();
 			this.action1ComboBox = new OwnComboBox();
 			this.column1ComboBox = new OwnComboBox();
 			this.PkBDxGnb7L = new Label();
@@ -182,11 +182,11 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.condition3GroupBox.Controls.Add(this.specificDatesButton3);
 			this.condition3GroupBox.Controls.Add(this.inputColumn3ComboBox);
 			this.condition3GroupBox.Controls.Add(this.inputValue3TextBox);
-			this.condition3GroupBox.Controls.Add(this.GL6DrXwdyv);
+			this.condition3GroupBox.Controls.Add(this.inputValueFrom3TextBox);
 			this.condition3GroupBox.Controls.Add(this.rangeSeparator3Label);
 			this.condition3GroupBox.Controls.Add(this.action3ComboBox);
 			this.condition3GroupBox.Controls.Add(this.column3ComboBox);
-			this.condition3GroupBox.Controls.Add(this.pWwDqfVv9o);
+			this.condition3GroupBox.Controls.Add(this.inputValueTo3TextBox);
 			this.condition3GroupBox.Controls.Add(this.qUFD8teYnv);
 			this.condition3GroupBox.Controls.Add(this.RhCDVGJ4Sf);
 			this.condition3GroupBox.EnableOnForm = false;
@@ -263,17 +263,17 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.inputValue3TextBox.VisibleOnForm = true;
 			this.inputValue3TextBox.TextChanged += new EventHandler(this.OnInputValueTextBoxTextChanged);
 			//
-			// GL6DrXwdyv
+			// inputValueFrom3TextBox
 			//
-			resources.ApplyResources(this.GL6DrXwdyv, "GL6DrXwdyv");
-			this.GL6DrXwdyv.BackColor = Color.FromArgb(255, 128, 128);
-			this.GL6DrXwdyv.EnableOnForm = true;
-			this.GL6DrXwdyv.ForeColor = SystemColors.WindowText;
-			this.GL6DrXwdyv.Name = "GL6DrXwdyv";
-			this.GL6DrXwdyv.Type = DataType.Text;
-			this.GL6DrXwdyv.UseErrorProvider = true;
-			this.GL6DrXwdyv.VisibleOnForm = true;
-			this.GL6DrXwdyv.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
+			resources.ApplyResources(this.inputValueFrom3TextBox, "GL6DrXwdyv");
+			this.inputValueFrom3TextBox.BackColor = Color.FromArgb(255, 128, 128);
+			this.inputValueFrom3TextBox.EnableOnForm = true;
+			this.inputValueFrom3TextBox.ForeColor = SystemColors.WindowText;
+			this.inputValueFrom3TextBox.Name = "GL6DrXwdyv";
+			this.inputValueFrom3TextBox.Type = DataType.Text;
+			this.inputValueFrom3TextBox.UseErrorProvider = true;
+			this.inputValueFrom3TextBox.VisibleOnForm = true;
+			this.inputValueFrom3TextBox.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
 			// rangeSeparator3Label
 			//
@@ -306,17 +306,17 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.column3ComboBox.VisibleOnForm = true;
 			this.column3ComboBox.SelectedIndexChanged += new EventHandler(this.OnColumnComboBoxSelectedIndexChanged);
 			//
-			// pWwDqfVv9o
+			// inputValueTo3TextBox
 			//
-			resources.ApplyResources(this.pWwDqfVv9o, "pWwDqfVv9o");
-			this.pWwDqfVv9o.BackColor = Color.FromArgb(255, 128, 128);
-			this.pWwDqfVv9o.EnableOnForm = true;
-			this.pWwDqfVv9o.ForeColor = SystemColors.WindowText;
-			this.pWwDqfVv9o.Name = "pWwDqfVv9o";
-			this.pWwDqfVv9o.Type = DataType.Text;
-			this.pWwDqfVv9o.UseErrorProvider = true;
-			this.pWwDqfVv9o.VisibleOnForm = true;
-			this.pWwDqfVv9o.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
+			resources.ApplyResources(this.inputValueTo3TextBox, "pWwDqfVv9o");
+			this.inputValueTo3TextBox.BackColor = Color.FromArgb(255, 128, 128);
+			this.inputValueTo3TextBox.EnableOnForm = true;
+			this.inputValueTo3TextBox.ForeColor = SystemColors.WindowText;
+			this.inputValueTo3TextBox.Name = "pWwDqfVv9o";
+			this.inputValueTo3TextBox.Type = DataType.Text;
+			this.inputValueTo3TextBox.UseErrorProvider = true;
+			this.inputValueTo3TextBox.VisibleOnForm = true;
+			this.inputValueTo3TextBox.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
 			// qUFD8teYnv
 			//
@@ -334,11 +334,11 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.condition2Panel.Controls.Add(this.specificDatesButton2);
 			this.condition2Panel.Controls.Add(this.inputColumn2ComboBox);
 			this.condition2Panel.Controls.Add(this.inputValue2TextBox);
-			this.condition2Panel.Controls.Add(this.AyQDR9GZlU);
+			this.condition2Panel.Controls.Add(this.inputValueFrom2TextBox);
 			this.condition2Panel.Controls.Add(this.rangeSeparator2Label);
 			this.condition2Panel.Controls.Add(this.action2ComboBox);
 			this.condition2Panel.Controls.Add(this.column2ComboBox);
-			this.condition2Panel.Controls.Add(this.KaKDsIogm4);
+			this.condition2Panel.Controls.Add(this.inputValueTo2TextBox);
 			this.condition2Panel.Controls.Add(this.DAvDuJL0al);
 			this.condition2Panel.Controls.Add(this.vKkD0gmWpG);
 			this.condition2Panel.EnableOnForm = false;
@@ -415,17 +415,17 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.inputValue2TextBox.VisibleOnForm = true;
 			this.inputValue2TextBox.TextChanged += new EventHandler(this.OnInputValueTextBoxTextChanged);
 			//
-			// AyQDR9GZlU
+			// inputValueFrom2TextBox
 			//
-			resources.ApplyResources(this.AyQDR9GZlU, "AyQDR9GZlU");
-			this.AyQDR9GZlU.BackColor = Color.FromArgb(255, 128, 128);
-			this.AyQDR9GZlU.EnableOnForm = true;
-			this.AyQDR9GZlU.ForeColor = SystemColors.WindowText;
-			this.AyQDR9GZlU.Name = "AyQDR9GZlU";
-			this.AyQDR9GZlU.Type = DataType.Text;
-			this.AyQDR9GZlU.UseErrorProvider = true;
-			this.AyQDR9GZlU.VisibleOnForm = true;
-			this.AyQDR9GZlU.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
+			resources.ApplyResources(this.inputValueFrom2TextBox, "AyQDR9GZlU");
+			this.inputValueFrom2TextBox.BackColor = Color.FromArgb(255, 128, 128);
+			this.inputValueFrom2TextBox.EnableOnForm = true;
+			this.inputValueFrom2TextBox.ForeColor = SystemColors.WindowText;
+			this.inputValueFrom2TextBox.Name = "AyQDR9GZlU";
+			this.inputValueFrom2TextBox.Type = DataType.Text;
+			this.inputValueFrom2TextBox.UseErrorProvider = true;
+			this.inputValueFrom2TextBox.VisibleOnForm = true;
+			this.inputValueFrom2TextBox.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
 			// rangeSeparator2Label
 			//
@@ -458,17 +458,17 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.column2ComboBox.VisibleOnForm = true;
 			this.column2ComboBox.SelectedIndexChanged += new EventHandler(this.OnColumnComboBoxSelectedIndexChanged);
 			//
-			// KaKDsIogm4
+			// inputValueTo2TextBox
 			//
-			resources.ApplyResources(this.KaKDsIogm4, "KaKDsIogm4");
-			this.KaKDsIogm4.BackColor = Color.FromArgb(255, 128, 128);
-			this.KaKDsIogm4.EnableOnForm = true;
-			this.KaKDsIogm4.ForeColor = SystemColors.WindowText;
-			this.KaKDsIogm4.Name = "KaKDsIogm4";
-			this.KaKDsIogm4.Type = DataType.Text;
-			this.KaKDsIogm4.UseErrorProvider = true;
-			this.KaKDsIogm4.VisibleOnForm = true;
-			this.KaKDsIogm4.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
+			resources.ApplyResources(this.inputValueTo2TextBox, "KaKDsIogm4");
+			this.inputValueTo2TextBox.BackColor = Color.FromArgb(255, 128, 128);
+			this.inputValueTo2TextBox.EnableOnForm = true;
+			this.inputValueTo2TextBox.ForeColor = SystemColors.WindowText;
+			this.inputValueTo2TextBox.Name = "KaKDsIogm4";
+			this.inputValueTo2TextBox.Type = DataType.Text;
+			this.inputValueTo2TextBox.UseErrorProvider = true;
+			this.inputValueTo2TextBox.VisibleOnForm = true;
+			this.inputValueTo2TextBox.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
 			// DAvDuJL0al
 			//
@@ -498,9 +498,9 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.condition1Panel.Controls.Add(this.inputColumn1ComboBox);
 			this.condition1Panel.Controls.Add(this.specificDatesButton1);
 			this.condition1Panel.Controls.Add(this.inputValue1TextBox);
-			this.condition1Panel.Controls.Add(this.iBTDy7SdhY);
+			this.condition1Panel.Controls.Add(this.inputValueFrom1TextBox);
 			this.condition1Panel.Controls.Add(this.rangeSeparator1Label);
-			this.condition1Panel.Controls.Add(this.DakD6DKxwC);
+			this.condition1Panel.Controls.Add(this.inputValueTo1TextBox);
 			this.condition1Panel.Controls.Add(this.action1ComboBox);
 			this.condition1Panel.Controls.Add(this.column1ComboBox);
 			this.condition1Panel.Controls.Add(this.PkBDxGnb7L);
@@ -554,34 +554,34 @@ namespace TeamMateVSTO.Forms.Standalone
 			this.inputValue1TextBox.VisibleOnForm = true;
 			this.inputValue1TextBox.TextChanged += new EventHandler(this.OnInputValueTextBoxTextChanged);
 			//
-			// iBTDy7SdhY
+			// inputValueFrom1TextBox
 			//
-			resources.ApplyResources(this.iBTDy7SdhY, "iBTDy7SdhY");
-			this.iBTDy7SdhY.BackColor = Color.FromArgb(255, 128, 128);
-			this.iBTDy7SdhY.EnableOnForm = true;
-			this.iBTDy7SdhY.ForeColor = SystemColors.WindowText;
-			this.iBTDy7SdhY.Name = "iBTDy7SdhY";
-			this.iBTDy7SdhY.Type = DataType.Text;
-			this.iBTDy7SdhY.UseErrorProvider = true;
-			this.iBTDy7SdhY.VisibleOnForm = true;
-			this.iBTDy7SdhY.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
+			resources.ApplyResources(this.inputValueFrom1TextBox, "iBTDy7SdhY");
+			this.inputValueFrom1TextBox.BackColor = Color.FromArgb(255, 128, 128);
+			this.inputValueFrom1TextBox.EnableOnForm = true;
+			this.inputValueFrom1TextBox.ForeColor = SystemColors.WindowText;
+			this.inputValueFrom1TextBox.Name = "iBTDy7SdhY";
+			this.inputValueFrom1TextBox.Type = DataType.Text;
+			this.inputValueFrom1TextBox.UseErrorProvider = true;
+			this.inputValueFrom1TextBox.VisibleOnForm = true;
+			this.inputValueFrom1TextBox.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
 			// rangeSeparator1Label
 			//
 			resources.ApplyResources(this.rangeSeparator1Label, "U79DprvQQ6");
 			this.rangeSeparator1Label.Name = "U79DprvQQ6";
 			//
-			// DakD6DKxwC
+			// inputValueTo1TextBox
 			//
-			resources.ApplyResources(this.DakD6DKxwC, "DakD6DKxwC");
-			this.DakD6DKxwC.BackColor = Color.FromArgb(255, 128, 128);
-			this.DakD6DKxwC.EnableOnForm = true;
-			this.DakD6DKxwC.ForeColor = SystemColors.WindowText;
-			this.DakD6DKxwC.Name = "DakD6DKxwC";
-			this.DakD6DKxwC.Type = DataType.Text;
-			this.DakD6DKxwC.UseErrorProvider = true;
-			this.DakD6DKxwC.VisibleOnForm = true;
-			this.DakD6DKxwC.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
+			resources.ApplyResources(this.inputValueTo1TextBox, "DakD6DKxwC");
+			this.inputValueTo1TextBox.BackColor = Color.FromArgb(255, 128, 128);
+			this.inputValueTo1TextBox.EnableOnForm = true;
+			this.inputValueTo1TextBox.ForeColor = SystemColors.WindowText;
+			this.inputValueTo1TextBox.Name = "DakD6DKxwC";
+			this.inputValueTo1TextBox.Type = DataType.Text;
+			this.inputValueTo1TextBox.UseErrorProvider = true;
+			this.inputValueTo1TextBox.VisibleOnForm = true;
+			this.inputValueTo1TextBox.TextChanged += new EventHandler(this.OnInputValueFromOrToTextBoxTextChanged);
 			//
 			// action1ComboBox
 			//
