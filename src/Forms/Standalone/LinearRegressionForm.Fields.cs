@@ -12,8 +12,6 @@ namespace TeamMateVSTO.Forms.Standalone
 
         // The controls InitializeComponent creates (their designer names in the comments).
         private Label YMnCDlykVT;            // label4
-        private Button SxiCQbI4pF { get => doneButton_; set => doneButton_ = value; }
-        private Button piQC5w0ZAY { get => cancelButton_; set => cancelButton_ = value; }
         private OwnComboBox independedColumn1ComboBox;      // IndependedColumn1ComboBox
         private Label independedColumn1Label;            // label24
         private CheckBox noInterceptCheckBox;         // noInterceptCheckBox
