@@ -11,7 +11,7 @@ namespace TeamMateVSTO.Forms.Standalone
         private const string DblToStr2 = "{0:0.000}";
 
         // The controls InitializeComponent creates (their designer names in the comments).
-        private Label YMnCDlykVT;            // label4
+        private Label confidenceLevelLabel;            // label4
         private OwnComboBox independedColumn1ComboBox;      // IndependedColumn1ComboBox
         private Label independedColumn1Label;            // label24
         private CheckBox noInterceptCheckBox;         // noInterceptCheckBox
@@ -19,13 +19,13 @@ namespace TeamMateVSTO.Forms.Standalone
         private OwnComboBox independedColumn3ComboBox;      // IndependedColumn3ComboBox
         private OwnComboBox dependComboBox;      // DependComboBox
         private Label dependLabel;            // label7
-        private CheckBox JjxCbXllvP;         // isPercentCheckBox
-        private CheckBox qtPCz3F136;         // showTMATableCheckBox
+        private CheckBox isPercentCheckBox;         // isPercentCheckBox
+        private CheckBox showTMATableCheckBox;         // showTMATableCheckBox
         private Label independedColumn3Label;            // confidenceLabel
         private Label independedColumn2Label;            // label5
-        private Label lpFfNYcbN9;            // label3
+        private Label optionsLabel;            // label3
         private OwnHidePanel optionsHidePanel;     // panel1
-        private OwnTooltipLabel Nsyf3Vjk7l;  // AnalyticTypeLabel
+        private OwnTooltipLabel analyticTypeLabel;  // AnalyticTypeLabel
         // Optional independent-column rows shown at the last layout shift.
         private int lastVisibleColumns;
 
