@@ -5,7 +5,7 @@ using TeamMateVSTO.Controls;
 namespace TeamMateVSTO.Forms.Sampling
 {
     /// <summary>
-    /// The form's start and its controls, whose designer code the first commit lacks: each control
+    /// The form's start and its controls: each control
     /// the code uses, in two plain columns of a caption and its input.
     /// </summary>
     public partial class MusForm

@@ -7,7 +7,7 @@ namespace TeamMateVSTO.Forms.Sampling
     using System.Windows.Forms;
 
     /// <summary>
-    /// The form's start and its controls, whose designer code the first commit lacks: each control
+    /// The form's start and its controls: each control
     /// the code uses, its groups stacked in their boxes and the boxes flowing in columns.
     /// </summary>
     public partial class StratificationForm

@@ -1,7 +1,7 @@
 namespace TeamMateVSTO.Forms.Sampling
 {
     /// <summary>
-    /// The form's start: the constructor the first commit lacks.
+    /// The form's constructor.
     /// </summary>
     public partial class SystematicSampleForm
     {

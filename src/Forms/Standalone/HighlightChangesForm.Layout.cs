@@ -5,7 +5,7 @@ using TeamMateVSTO.Controls;
 namespace TeamMateVSTO.Forms.Standalone
 {
     /// <summary>
-    /// The form's start and controls, which the first commit lacks: each control the other parts
+    /// The form's start and controls: each control the other parts
     /// declare, in a plain layout (top to bottom: compare mode, workbooks and worksheets, what to
     /// highlight and in which colours, options, help, buttons).
     /// </summary>

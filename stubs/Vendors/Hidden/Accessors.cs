@@ -1,4 +1,4 @@
-// Stands in for the hidden-string accessors of the first commit: decodes nothing; each string is empty, each flag false, each type token typeof(object).
+// Stands in for the project's hidden-string accessors: decodes nothing; each string is empty, each flag false, each type token typeof(object).
 using System;
 
 namespace dl4pTOyHsMQbSo8Rxd
