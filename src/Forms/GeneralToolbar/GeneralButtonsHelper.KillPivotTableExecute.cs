@@ -154,7 +154,7 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 
                 for (var col = 1; col <= lastColIndex; ++col)
                 {
-                    Range rng = sheet.Range[sheet.Cells[startRowIndex, 1], sheet.Cells[lastRowIndex, col]];
+                    Range rng = sheet.Range[sheet.Cells[startRowIndex, col], sheet.Cells[lastRowIndex, col]];
 
                     string lastNotEmptyValue = null;
                     // A blank cell takes the last non-empty value above it in the same column, and
