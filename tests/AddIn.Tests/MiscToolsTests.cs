@@ -11,6 +11,7 @@ using TeamMateVSTO.Forms.Common;
 using TeamMateVSTO.Forms.CustomModules;
 using TeamMateVSTO.Forms.Engagement;
 using TeamMateVSTO.Forms.GeneralToolbar.InputForms;
+using TeamMateVSTO.Forms.Scheduler;
 using TeamMateVSTO.Forms.Standalone;
 using TeamMateVSTO.Localization;
 using TeamMateVSTO.Model;
@@ -309,6 +310,23 @@ namespace AddIn.Tests
                 bench.Answer = DialogResult.Cancel;
                 Assert.False(module.IsValidPassword());
                 Assert.Single(bench.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void ScheduledRunThatEndsWithoutAnErrorLogsOnlyItsSuccess()
+        {
+            var logFile = System.IO.Path.Combine(AddInModel.GetAppDataPath(), SchedulerHelper.LogFileName);
+            using (var bench = new Workbench(Ledger))
+            using (KeepFile(logFile))
+            {
+                // Both notifications are on and the module's run left no code error.
+                bench.Model.SchedulerTask = new SchedulerTask { NotificationSuccess = true, NotificationFail = true, Module = new CModule { LogTransactionProperty = new LogTransactionProperty() } };
+                SchedulerHelper.SetCodeError(CodeErrorEnum.NoError);
+                using (var form = new SchedulerExecuteForm()) form.AfterRun();
+                var log = System.IO.File.ReadAllText(logFile);
+                Assert.Contains("Module complated successfully.", log);
+                Assert.DoesNotContain("Module complated with error.", log);
             }
         }
 

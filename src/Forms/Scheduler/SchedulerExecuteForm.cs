@@ -81,11 +81,11 @@ namespace TeamMateVSTO.Forms.Scheduler
             {
                 SchedulerHelper.Log(string.Format("Exceptions occured. NumberOfException:{0}", model_.SchedulerTask.Module.LogTransactionProperty.NumberException), "E");
             }
-            if (model_.SchedulerTask.NotificationSuccess)
+            if (model_.SchedulerTask.NotificationSuccess && SchedulerHelper.GetCodeError() == CodeErrorEnum.NoError)
             {
                 SchedulerHelper.Log("Module complated successfully.", "Module complated successfully.");
             }
-            if (model_.SchedulerTask.NotificationFail)
+            if (model_.SchedulerTask.NotificationFail && SchedulerHelper.GetCodeError() != CodeErrorEnum.NoError)
             {
                 SchedulerHelper.Log("Module complated with error.", "Module complated with error.");
             }
