@@ -39,11 +39,10 @@ namespace TeamMateVSTO.Model
             {
                 v += Math.Pow(values[i] - mean, 2);
             }
-            Int32 n = end - start;
-            // The n - 1 divisor applies only when start is above 0; a whole-list call divides by
-            // the count.
+            Int32 n = end;
+            // The divisor is the count of the range, start to end minus one, wherever it starts.
             if (start > 0)
-                n -= 1;
+                n -= start;
 
             return v / n;
         }
