@@ -56,18 +56,9 @@ namespace TeamMateVSTO.Model
                 throw new COMException();
             }
 
-            // Register the filter on a new Single Thread Apartment (STA) thread.
-            Thread thread = new Thread(new ThreadStart(delegate ()
-            {
-                // The previous filter is returned here but never restored.
-                CoRegisterMessageFilter(newFilter, out oldFilter);
-            }));
-
-            thread.SetApartmentState(ApartmentState.STA);
-            // A foreground thread keeps the process alive until registration finishes.
-            thread.IsBackground = false;
-            thread.Priority = ThreadPriority.Highest;
-            thread.Start();
+            // Register the filter on the calling Single Thread Apartment (STA) thread.
+            // The previous filter is returned here but never restored.
+            CoRegisterMessageFilter(newFilter, out oldFilter);
 
             return;
         }
@@ -78,18 +69,10 @@ namespace TeamMateVSTO.Model
         public static void Revoke()
         {
 
-            Thread thread = new Thread(new ThreadStart(delegate() 
-                {
-                    IOleMessageFilter lastFilter = null;
-                    // Passing null removes whichever filter is registered for this new thread's
-                    // apartment.
-                    CoRegisterMessageFilter(null, out lastFilter);
-                }));
-
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = false;
-            thread.Priority = ThreadPriority.Highest;
-            thread.Start();
+            IOleMessageFilter lastFilter = null;
+            // Passing null removes whichever filter is registered for the calling thread's
+            // apartment.
+            CoRegisterMessageFilter(null, out lastFilter);
 
         }
 
