@@ -168,9 +168,9 @@ namespace TeamMateVSTO.Model
             
             int count = 0;
             
-            // The pivot description takes precedence; the report output list is used only when the
-            // connection guide flag is off.
-            if (isLocalCashParams)
+            // The pivot description takes precedence; the report output list is used only when
+            // pivot table output is off.
+            if (isPivotOutput)
             {
                 PivotTableProperty prTest = GetPivotTableProperty(false); // получить свойства сводной таблицы
                 // count restarts at 1 for each orientation so the first field gets the lead phrase
