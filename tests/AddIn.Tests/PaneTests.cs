@@ -151,6 +151,25 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void StarredTestsAndSearchFieldsAreBothReadBackFromTheSettingsFile()
+        {
+            using (var appData = new TempAppData())
+            using (var bench = new Workbench("Date,Amount\n2020-01-01,10\n"))
+            {
+                // A settings file holding a star and a chosen search field in the blocks the add-in writes them in
+                // (its root's name is a hidden string, so it is written here), read as at the next start.
+                Directory.CreateDirectory(Path.GetDirectoryName(appData.SettingsFile));
+                File.WriteAllText(appData.SettingsFile, "<Settings>"
+                    + "<MarkedTaskPanes><ArrayOfInt><int>8</int></ArrayOfInt></MarkedTaskPanes>"
+                    + "<TaskPaneSearchDetails><ArrayOfInt><int>" + (int)FieldsTestEnums.Name + "</int></ArrayOfInt></TaskPaneSearchDetails>"
+                    + "</Settings>");
+                bench.Model.LoadSettings();
+                Assert.Equal(new[] { 8 }, bench.Model.Settings.markedTaskPane);
+                Assert.Equal(new[] { (int)FieldsTestEnums.Name }, bench.Model.Settings.taskPaneSearchDetails);
+            }
+        }
+
+        [Fact]
         public void PlainSearchLooksInEveryFieldUntilSearchFieldsAreChosen()
         {
             using (new TempAppData())
