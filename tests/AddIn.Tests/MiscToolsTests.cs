@@ -372,6 +372,28 @@ namespace AddIn.Tests
             }
         }
 
+        [Fact]
+        public void CustomModulesTagEachGroupByTheLibraryFileItCameFrom()
+        {
+            using (var bench = new Workbench(Ledger))
+            using (KeepFile(ModulesFile))
+            using (var form = new ModuleSMManagerForm())
+            {
+                Assert.True(form.Init(bench.Model, true, true));
+                // The files cannot be read here (the serializer reaches WPF types): each file's group goes in as its read
+                // gives it, untagged (the tag is not in the XML), and the file is opened, in the order OnInit opens them.
+                var sections = Field<SectionModules2>(form, "_sectionModules");
+                string culture = bench.Model.Settings.UICulture;
+                var files = new[] { ModulesFile, Utils.GetCulturePath(culture, ModuleSMManagerForm.CompanyModuleFileName), Utils.GetCulturePath(culture, ModuleSMManagerForm.StandardModulesFileName) };
+                foreach (var file in files)
+                {
+                    sections.lstGroupModule.Add(new GroupModule { Name = System.IO.Path.GetFileName(file) });
+                    form.Open(file);
+                }
+                Assert.Equal(new[] { TestLibraryType.USER, TestLibraryType.COMPANY, TestLibraryType.TMA }, sections.lstGroupModule.Select(g => g.GroupModuleType).ToArray());
+            }
+        }
+
         // ---- the rules they rest on ----
 
         [Fact]

@@ -78,8 +78,7 @@ namespace TeamMateVSTO.Forms.CustomModules
             string standardFn = Utils.GetCulturePath(model_.Settings.UICulture, StandardModulesFileName);
             string companyFn = Utils.GetCulturePath(model_.Settings.UICulture, CompanyModuleFileName);
 
-            // Company is opened before standard so that the retagging done for the standard file
-            // runs last over the merged list.
+            // Company is opened before standard, in the order the add-in's own library load uses.
             Open(companyFn);
             Open(standardFn);
 
@@ -241,23 +240,22 @@ namespace TeamMateVSTO.Forms.CustomModules
             if (sectionModules == null || sectionModules.lstGroupModule == null)
                 return sectionModules;
 
-            // The origin tags are rewritten over the whole merged list, not just the groups from
-            // this file, so groups read earlier are retagged too; the last file opened decides the
-            // final tags, which is why the standard file is opened last in OnInit.
+            // The origin tag is not in the XML, so only the groups read from this file are still
+            // untagged; they take the tag of the file they came from.
             if (fileName.Contains(CompanyModuleFileName))
             {
-                sectionModules.lstGroupModule.Where(x => x.GroupModuleType == TestLibraryType.COMPANY)
-                        .ToList().ForEach((x) => x.GroupModuleType = TestLibraryType.TMA);
+                sectionModules.lstGroupModule.Where(x => x.GroupModuleType == TestLibraryType.NONE)
+                        .ToList().ForEach((x) => x.GroupModuleType = TestLibraryType.COMPANY);
             }
             else if (fileName.Contains(StandardModulesFileName))
             {
-                sectionModules.lstGroupModule.Where(x => x.GroupModuleType == TestLibraryType.TMA)
-                        .ToList().ForEach((x) => x.GroupModuleType = TestLibraryType.COMPANY);
+                sectionModules.lstGroupModule.Where(x => x.GroupModuleType == TestLibraryType.NONE)
+                        .ToList().ForEach((x) => x.GroupModuleType = TestLibraryType.TMA);
             }
             else
             {
-                sectionModules.lstGroupModule.Where(x => x.GroupModuleType == TestLibraryType.COMPANY)
-                        .ToList().ForEach((x) => x.GroupModuleType = TestLibraryType.TMA);
+                sectionModules.lstGroupModule.Where(x => x.GroupModuleType == TestLibraryType.NONE)
+                        .ToList().ForEach((x) => x.GroupModuleType = TestLibraryType.USER);
             }
 
             return sectionModules;
