@@ -441,13 +441,11 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 };
                 if (action == MessagesRes.ExceptionExtractionForm_Action_Is_equal_to)
                 {
-                    // Equality between two fields uses the full values, not fieldNumber,
-                    // so time comparisons here still include the date part.
-                    rowTest = row => bothNumbers(row) && ToNumber(data[row, column]) == ToNumber(data[row, otherColumn]);
+                    rowTest = row => bothNumbers(row) && fieldNumber(row, column) == fieldNumber(row, otherColumn);
                 }
                 else if (action == MessagesRes.ExceptionExtractionForm_Action_Is_not_equal_to)
                 {
-                    rowTest = row => !bothNumbers(row) || ToNumber(data[row, column]) != ToNumber(data[row, otherColumn]);
+                    rowTest = row => !bothNumbers(row) || fieldNumber(row, column) != fieldNumber(row, otherColumn);
                 }
                 else if (action == MessagesRes.ExceptionExtractionForm_Action_Is_greater_than)
                 {
