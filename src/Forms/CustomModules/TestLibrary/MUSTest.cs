@@ -234,11 +234,10 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                     }
 
                     double value = Utils.ToDouble(data[i, sampleFieldIndex_], numberStyles, null);
-                    // The sign filter is inverted against the button names: Positive keeps values
-                    // below zero and Negative keeps values above zero. With neither box set, only
-                    // All gives a nonzero amount. Rows left out get amount 0 and fall into the
-                    // blank class.
-                    bool included = (checkedPos && value < 0) || (checkedNeg && value > 0);
+                    // Positive keeps values above zero and Negative keeps values below zero, as
+                    // the population total counts them. With neither box set, only All gives a
+                    // nonzero amount. Rows left out get amount 0 and fall into the blank class.
+                    bool included = (checkedPos && value > 0) || (checkedNeg && value < 0);
                     double amount = included || checkedAll ? Math.Abs(value) : 0;
 
                     bool? isHighValue;
