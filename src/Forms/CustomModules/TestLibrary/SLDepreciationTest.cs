@@ -193,9 +193,9 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
                 if (GetBoolValueControl(slDepYearRadioButton))
                     TimeUnit = 1;
                 if (GetBoolValueControl(slDepPercentRadioButton))
-                    TimeUnit = 2;
-                if (GetBoolValueControl(slDepMonthRadioButton))
                     TimeUnit = 3;
+                if (GetBoolValueControl(slDepMonthRadioButton))
+                    TimeUnit = 2;
 
                 if (Cancel(false, true)) return;
 
@@ -258,14 +258,14 @@ namespace TeamMateVSTO.Forms.CustomModules.TestLibrary
 							Result = LifeTime != 0 ? (Math.Abs(Period) < Math.Abs(Rest) ? Period : Rest) : Rest;
 							break;
 						case 2:
-							// The percent unit divides the depreciable base by LifeTime without
+							// The month unit divides the depreciable base by LifeTime without
 							// the /12 that the yearly unit applies.
 							Period = Months * (PurchaseCost - Salvage) / LifeTime;
 							Result = LifeTime != 0 ? (Math.Abs(Period) < Math.Abs(Rest) ? Period : Rest) : Rest;
 							break;
 						case 3:
-							// The month unit multiplies by LifeTime instead of dividing. For
-							// example, 12 * 10000 * 0.2 / 12 gives 2000.
+							// The percent unit multiplies by LifeTime, the rate, instead of
+							// dividing. For example, 12 * 10000 * 0.2 / 12 gives 2000.
 							Period = Months * (PurchaseCost - Salvage) * LifeTime / 12;
 							// Unlike the other units, a zero LifeTime here yields 0 rather than
 							// Rest.
