@@ -35,7 +35,8 @@ namespace TeamMateVSTO.Model
                 "DefineColumns", "SearchTMA", "SearchUser", "SearchCompany",
                 "SortColumnOnDoubleClickConfirmed", "ShowQuickStats", "displayExcelTables", "ShowAdvanced",
                 "ShowValidation", "UseAddinUndo", "ShowDatabaseConnectionGuideHelp", "UICulture",
-                "ThousandSeparator", "DecimalSeparator"
+                "ThousandSeparator", "DecimalSeparator", "HideTutorial", "ListOfField",
+                "ShowDisplayExcelTables", "ShowAdvancedTables", "AddinUndo"
             };
 
             Clear();
@@ -76,7 +77,7 @@ namespace TeamMateVSTO.Model
                     level++;
                     element = null;
 
-                    if (reader.Name == "engagement")
+                    if (reader.Name == "engagement" || reader.Name == "CompanyTM10")
                     {
                         // A self-closing engagement with nil="true" still takes a slot, so the
                         // list positions stay aligned with ActiveEngagementIndex.
@@ -127,7 +128,7 @@ namespace TeamMateVSTO.Model
                         }
                         level--;
                     }
-                    else if (reader.Name == "groupDates")
+                    else if (reader.Name == "groupDates" || reader.Name == "GroupDates")
                     {
                         try
                         {
@@ -167,7 +168,7 @@ namespace TeamMateVSTO.Model
                         }
                         level--;
                     }
-                    else if (reader.Name == "formulaItems")
+                    else if (reader.Name == "formulaItems" || reader.Name == "InputFormulaDetails")
                     {
                         String xmlEle = "";
                         try
@@ -211,7 +212,7 @@ namespace TeamMateVSTO.Model
                         }
                         level--;
                     }
-                    else if (reader.Name == "groupNormalisation")
+                    else if (reader.Name == "groupNormalisation" || reader.Name == "InputDatesNameFormat")
                     {
                         try
                         {
@@ -238,7 +239,7 @@ namespace TeamMateVSTO.Model
                         }
                         level--;
                     }
-                    else if (reader.Name == "groupMapping")
+                    else if (reader.Name == "groupMapping" || reader.Name == "GroupMapping")
                     {
                         try
                         {
@@ -273,7 +274,7 @@ namespace TeamMateVSTO.Model
 
                         level--;
                     }
-                    else if (reader.Name == "StaticscheckedItemsLists")
+                    else if (reader.Name == "StaticscheckedItemsLists" || reader.Name == "StaticsCheckedItemsLists")
                     {
                         try
                         {
@@ -292,7 +293,7 @@ namespace TeamMateVSTO.Model
 
                         level--;
                     }
-                    else if (reader.Name == "groupComments")
+                    else if (reader.Name == "groupComments" || reader.Name == "GroupComments")
                     {
                         String xmlEle = "";
                         string allXML = "";
@@ -502,7 +503,7 @@ namespace TeamMateVSTO.Model
                     if (element != null)
                         CurrencyFormat = element;
                 }
-                else if (reader.Name == "ActualBatchCode" || reader.Name == "ActualUserProperties")
+                else if (reader.Name == "ActualBatchCode" || reader.Name == "ActualUserProperties" || reader.Name == "PreparerName")
                 {
                     if (element != null)
                         PreparerName = element;
@@ -562,7 +563,7 @@ namespace TeamMateVSTO.Model
                     if (element != null)
                         ReportMaxRows = XmlConvert.ToInt32(element);
                 }
-                else if (reader.Name == "ShowTutorial")
+                else if (reader.Name == "ShowTutorial" || reader.Name == "HideTutorial")
                 {
                     if (element != null)
                         HideTutorial = XmlConvert.ToInt32(element);
@@ -587,7 +588,7 @@ namespace TeamMateVSTO.Model
                     if (element != null)
                         DisableSheetChecker = XmlConvert.ToBoolean(element);
                 }
-                else if (reader.Name == "DisabledSheetCheckerTests")
+                else if (reader.Name == "DisabledSheetCheckerTests" || reader.Name == "ListOfField")
                 {
                     // Each occurrence adds to the list, and a nil or empty element adds a null or
                     // empty entry too. A repeated element therefore adds more items.
@@ -638,12 +639,12 @@ namespace TeamMateVSTO.Model
                     if (element != null)
                         ShowQuickStats = XmlConvert.ToBoolean(element);
                 }
-                else if (reader.Name == "displayExcelTables")
+                else if (reader.Name == "displayExcelTables" || reader.Name == "ShowDisplayExcelTables")
                 {
                     if (element != null)
                         DisplayExcelTables = XmlConvert.ToBoolean(element);
                 }
-                else if (reader.Name == "ShowAdvanced")
+                else if (reader.Name == "ShowAdvanced" || reader.Name == "ShowAdvancedTables")
                 {
                     if (element != null)
                         ShowAdvanced = XmlConvert.ToBoolean(element);
@@ -653,7 +654,7 @@ namespace TeamMateVSTO.Model
                     if (element != null)
                         ShowValidation = XmlConvert.ToBoolean(element);
                 }
-                else if (reader.Name == "UseAddinUndo")
+                else if (reader.Name == "UseAddinUndo" || reader.Name == "AddinUndo")
                 {
                     if (element != null)
                         UseAddinUndo = XmlConvert.ToBoolean(element);

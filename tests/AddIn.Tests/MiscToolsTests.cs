@@ -423,6 +423,50 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void SettingsSavedAsOptionsOkDoesAreReadBackOnTheNextStart()
+        {
+            using (var bench = new Workbench(Ledger))
+            using (KeepSettingsFile())
+            {
+                // As Options' OK sets them: a new date group, a normalisation rule, a comment group, the preparer, the
+                // switches, a sheet-checker test left out and the engagements; then it saves.
+                var settings = bench.Model.Settings;
+                settings.groupDates = new List<PropertyGroupDate> { new PropertyGroupDate { GroupName = "Year end" } };
+                var rules = new PropertyNomalisation { GroupName = "Vendors" };
+                rules.LstRules.Add(new DateData { Name = "Acme Ltd", Value = "Acme" });
+                settings.groupNormalisation = new List<PropertyNomalisation> { rules };
+                var words = new PropertyComments { GroupName = "Late" };
+                words.LstWords.Add("overdue");
+                settings.groupComments = new ListPropertyComments { listComments = new List<PropertyComments> { words } };
+                settings.PreparerName = "Ann";
+                settings.DisplayExcelTables = true;
+                settings.ShowAdvanced = true;
+                settings.UseAddinUndo = false;
+                settings.HideTutorial = 1;
+                settings.DisabledSheetCheckerTests.Add("Blank cells");
+                bench.Model.Engagements.Add(new EngagementData { Name = "Audit 2024", CompanyName = "Acme" });
+                bench.Model.ActiveEngagementIndex = 0;
+                bench.Model.SaveSettings();
+
+                // The file's root element is named by a hidden string, empty here: the test names it. Then the
+                // add-in starts again and reads its settings file.
+                System.IO.File.WriteAllText(SettingsFile, System.IO.File.ReadAllText(SettingsFile).Replace("<>", "<Settings>").Replace("</>", "</Settings>"));
+                bench.Model.LoadSettings();
+                settings = bench.Model.Settings;
+                Assert.Equal(new[] { "Year end" }, settings.groupDates.Select(g => g.GroupName));
+                Assert.Equal("Vendors: Acme Ltd=Acme", string.Join(";", settings.groupNormalisation.Select(g => g.GroupName + ": " + string.Join(",", g.LstRules.Select(r => r.Name + "=" + r.Value)))));
+                Assert.Equal("Late: overdue", string.Join(";", settings.groupComments.listComments.Select(g => g.GroupName + ": " + string.Join(",", g.LstWords))));
+                Assert.Equal("Ann", settings.PreparerName);
+                Assert.True(settings.DisplayExcelTables);
+                Assert.True(settings.ShowAdvanced);
+                Assert.False(settings.UseAddinUndo);
+                Assert.Equal(1, settings.HideTutorial);
+                Assert.Equal(new[] { "Blank cells" }, settings.DisabledSheetCheckerTests);
+                Assert.Equal(new[] { "Audit 2024" }, settings.Engagements.Select(e => e.Name));
+            }
+        }
+
+        [Fact]
         public void LeadSchedulerOffersTheVarianceOnlyWithAPriorBalanceAndShowsTheSymbolInItsRoundings()
         {
             using (var bench = new Workbench(Trial))
