@@ -129,6 +129,34 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void ProjectSelectCancelledAfterAnEngagementIsModifiedInItsDetailsLeavesTheEngagementAsItWas()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                bench.Model.Engagements.Add(new EngagementData { Name = "Audit 2024", CompanyName = "Acme" });
+                bench.Model.ActiveEngagementIndex = 0;
+                using (var form = new ProjectSelectForm())
+                {
+                    var list = Field<ListView>(form, "mEngagementsListView");
+                    Assert.NotEqual(IntPtr.Zero, list.Handle);
+                    Assert.True(form.Init(bench.Model, true, true));
+                    list.Items[0].Selected = true;
+                    using (OnDialog<ProjectDetailsForm>(bench, d =>
+                    {
+                        Field<TextBox>(d, "companyTextBox").Text = "Acme Ltd";
+                        Click(Field<Button>(d, "doneButton"));
+                    }))
+                    {
+                        Invoke(form, "OnModifyButtonClick");
+                    }
+                    // The list shows the edit; Cancel (no OK) leaves the engagement in the model as it was.
+                    Assert.Equal("Acme Ltd", list.Items[0].SubItems[1].Text);
+                    Assert.Equal("Acme", bench.Model.ActiveEngagement.CompanyName);
+                }
+            }
+        }
+
+        [Fact]
         public void QuickBooksConnectSaysItFailedWhenTheSignInKeyCannotBeHad()
         {
             using (var bench = new Workbench(Ledger))

@@ -96,12 +96,15 @@ namespace TeamMateVSTO.Forms.Engagement
 		{
 			if (mEngagementsListView.SelectedItems.Count != 1) return;
 			var form = new ProjectDetailsForm();
-			form.EngagemendData = mEngagementsListView.SelectedItems[0].Tag as EngagementData;
+			var engagement = mEngagementsListView.SelectedItems[0].Tag as EngagementData;
+			form.EngagemendData = new EngagementData(engagement);
 			form.Init(model_, true, true, null);
 			if (form.ShowDialog() == DialogResult.OK)
 			{
-				// The edit is made in the shared object itself, so rebuilding the list is enough
-				// to show the new values.
+				// The edit is made in a copy, which takes the shared object's place in the working
+				// list (and as the active one), so Cancel still leaves the model's object as it was.
+				mEngagementsListCopy[mEngagementsListCopy.IndexOf(engagement)] = form.EngagemendData;
+				if ((object) mActiveEngagementCopy == engagement) mActiveEngagementCopy = form.EngagemendData;
 				InitListView(form.EngagemendData);
 				UpdateActivaEngagement();
 			}
