@@ -222,11 +222,16 @@ namespace TeamMateVSTO.Forms.Common
             {
                 ProjectDetailsForm detailsForm = new ProjectDetailsForm();
                 DataGridViewRow row = engagementsGridView.Rows[rows[0]];
-                // The dialog is given the bound object itself.
-                detailsForm.EngagemendData = row.DataBoundItem as EngagementData;
+                // The dialog is given a copy of the bound object, which takes its place in the
+                // form's list (and as the active one) on OK, so Cancel on this form leaves the
+                // model's object as it was.
+                var engagement = row.DataBoundItem as EngagementData;
+                detailsForm.EngagemendData = new EngagementData(engagement);
                 detailsForm.Init(BaseForm.model_, true, true, null);
                 if (detailsForm.ShowDialog() == DialogResult.OK)
                 {
+                    engagementsList_[engagementsList_.IndexOf(engagement)] = detailsForm.EngagemendData;
+                    if ((object) selectedEngagement_ == engagement) selectedEngagement_ = detailsForm.EngagemendData;
                     InitListView(detailsForm.EngagemendData);
                     UpdateActivaEngagement();
                 }
