@@ -285,6 +285,54 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void FieldSettingsCancelledAfterTheColumnIsChangedLeaveTheFieldAndTheTemplateUnchanged()
+        {
+            var csv = WriteSource(".csv", "Id,Date,Amount\n1,2024-01-31,100\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var model = OpenWizard(bench, csv, SourceFileType.Delimited).importModel;
+                    model.Delimiter = DelimiterEnum.Comma.ToString();
+                    var marker = model.AddMarker(0);
+                    marker.markerType = MarkerType.Record;
+                    var amount = model.AddFields(marker, 0, 0, 0);
+                    amount.column = 3;
+                    amount.dataType = DataType.Text;
+                    model.ReadMarkerRows(false);
+                    model.IsChanged = false;
+
+                    // Made and shown as the column editor's Settings button makes and shows it; the column is changed,
+                    // the preview follows it, and Cancel is pressed.
+                    var settings = new FieldSettingsForm(model, 0);
+                    settings.Init(bench.Model, true, true);
+                    string preview = null;
+                    bench.Answer = DialogResult.None;
+                    bench.OnDialog = dialog =>
+                    {
+                        if (dialog != settings) return;
+                        preview = Field<TextBox>(settings, "firstElementValueOwnTextBox").Text;
+                        Field<TextBox>(settings, "columnTextBox").Text = "1";
+                        preview += "|" + Field<TextBox>(settings, "firstElementValueOwnTextBox").Text;
+                        Field<Button>(settings, "cancelButton").PerformClick();
+                    };
+                    using (var nw = new NativeWindowsChanges())
+                        settings.ShowDialog(nw.xlMain);
+                    bench.OnDialog = null;
+
+                    // The first record line is the header line: the preview reads column 3's text, then column 1's.
+                    Assert.Equal("Amount|Id", preview);
+                    Assert.Equal(3, amount.column);
+                    Assert.False(model.IsChanged);
+                }
+                finally
+                {
+                    File.Delete(csv);
+                }
+            }
+        }
+
+        [Fact]
         public void ImportStatisticsStaysOpenWithTheImportedSheetsCountsAndExportsThemToANewSheet()
         {
             var report = WriteSource(".txt", "001 Alpha  100\n002        250\n");

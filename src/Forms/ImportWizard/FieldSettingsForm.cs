@@ -21,6 +21,8 @@ namespace TeamMateVSTO.Forms.ImportWizard
         private readonly ImportModel model;
         public int index = 0;
         private bool controlsUpdatingCompleted;
+        private Fields shownField;
+        private bool shownChanged;
         private IContainer components;
         private GroupBox mainGroupBox;
         private OwnTextBox fieldNoTextBox;
@@ -153,6 +155,12 @@ namespace TeamMateVSTO.Forms.ImportWizard
             UpdateButton();
 
             Fields field = model.FieldList[i];
+            // The field's settings and the model's changed flag as they are when it is shown, so
+            // that Cancel can put back what the preview refreshes save from here on.
+            shownField = new Fields();
+            foreach (var property in typeof(Fields).GetProperties().Where(x => x.CanWrite))
+                property.SetValue(shownField, property.GetValue(field, null), null);
+            shownChanged = model.IsChanged;
 
             // Listeners are told before the controls change, with null event args.
             if (ChangeField != null)
@@ -300,14 +308,17 @@ namespace TeamMateVSTO.Forms.ImportWizard
         {
             if (!CheckMissedInput()) return;
             Save();
-            // Ok saves and closes. Cancel closes without saving, but preview refreshes may already
-            // have saved into the model.
+            // Ok saves and closes. Cancel closes without saving and puts back what preview
+            // refreshes have saved into the model.
             Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cancelButton__Click(object sender, EventArgs e)
         {
+            foreach (var property in typeof(Fields).GetProperties().Where(x => x.CanWrite))
+                property.SetValue(model.FieldList[index], property.GetValue(shownField, null), null);
+            model.IsChanged = shownChanged;
             Close();
         }
 
