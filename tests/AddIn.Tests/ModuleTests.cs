@@ -151,6 +151,40 @@ namespace AddIn.Tests
             }
         }
 
+        [Fact]
+        public void ACsvSourcesPreviewSortsItsRowsByTheColumnWhoseHeaderIsClicked()
+        {
+            using (var bench = new Workbench(Ledger))
+            {
+                string csv = System.IO.Path.GetTempFileName();
+                System.IO.File.WriteAllText(csv, "Id,Amount\n1,20\n2,50\n3,30\n");
+                // A data source set to a CSV file, as in the test above; its Preview button shows the file in a grid.
+                var module = Module(bench, 7, out var source, out _);
+                using (var run = new ModuleSMRunForm(module, -1))
+                {
+                    Assert.True(run.Init(bench.Model, false, true, null));
+                    var form = new CurrentWorksheetTest { test = source.Test, runTimeMode = true };
+                    source.Frm = form;
+                    source.Test.SetValue(Field<Control>(form, "columnsText"), csv);
+                    source.Test.SetObjectValue(TeamMateVSTO.SuperModules.ViewModels.SQLite.config.DELIMSET, new DelimitedSetting { Delimiter = DelimiterEnum.Comma, Qualifier = TextQuatiferEnum.DoubleQ, Encoding = EncodingEnum.UTF8 });
+                    var shown = new List<string>();
+                    bench.OnDialog = dialog =>
+                    {
+                        var grid = Field<DataGridView>(dialog, "previewGridView");
+                        // The user clicks the Amount header once.
+                        typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(1, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                        shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + ""));
+                        shown.Add(grid.Columns[1].HeaderCell.SortGlyphDirection.ToString());
+                    };
+                    Invoke(form, "PreviewButtonTOnClick");
+                    bench.OnDialog = null;
+                    Assert.Equal(new[] { "50", "30", "20", "Descending" }, shown);
+                }
+                System.IO.File.Delete(csv);
+            }
+        }
+
         /// <summary>A module of a data source whose fields the designer took from the sheet, linked to one step of the given test.</summary>
         private static CModule Module(Workbench bench, int testId, out TestNodeViewModelBase source, out TestNodeViewModelBase step)
         {

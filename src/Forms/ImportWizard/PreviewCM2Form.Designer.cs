@@ -72,6 +72,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
             this.previewGridView.ReadOnly = true;
             this.previewGridView.ShowCellToolTips = false;
             this.previewGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.previewGridView_CellFormatting);
+            this.previewGridView.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.previewGridView_ColumnHeaderMouseClick);
             this.previewGridView.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.previewGridView_DataBindingComplete);
             this.previewGridView.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.previewGridView_SortCompare);
             // 
