@@ -152,7 +152,7 @@ namespace AddIn.Tests
         }
 
         [Fact]
-        public void ACsvSourcesPreviewSortsItsRowsByTheColumnWhoseHeaderIsClicked()
+        public void ACsvSourcesPreviewStaysOpenAndSortsItsRowsByTheColumnWhoseHeaderIsClicked()
         {
             using (var bench = new Workbench(Ledger))
             {
@@ -167,14 +167,22 @@ namespace AddIn.Tests
                     source.Frm = form;
                     source.Test.SetValue(Field<Control>(form, "columnsText"), csv);
                     source.Test.SetObjectValue(TeamMateVSTO.SuperModules.ViewModels.SQLite.config.DELIMSET, new DelimitedSetting { Delimiter = DelimiterEnum.Comma, Qualifier = TextQuatiferEnum.DoubleQ, Encoding = EncodingEnum.UTF8 });
+                    // Under Mono a modal dialog given a closing result ends its modal loop at the next window message: the
+                    // bench looks at the preview on two ticks, the second after the loop has processed the messages since the
+                    // first, and only then clicks the Amount header once, as the user does.
+                    int looks = 0;
                     var shown = new List<string>();
+                    bench.Answer = DialogResult.None;
                     bench.OnDialog = dialog =>
                     {
+                        if (++looks < 2)
+                            return;
+                        bench.OnDialog = null;
+                        bench.Answer = DialogResult.Cancel;
                         var grid = Field<DataGridView>(dialog, "previewGridView");
-                        // The user clicks the Amount header once.
                         typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                             .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(1, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
-                        shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + ""));
+                        shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ""));
                         shown.Add(grid.Columns[1].HeaderCell.SortGlyphDirection.ToString());
                     };
                     Invoke(form, "PreviewButtonTOnClick");

@@ -35,7 +35,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
 
         protected override void OnLoad(EventArgs e)
         {
-            this.TryRun(null, true);
+            this.TryRun(null, false);
             base.OnLoad(e);
         }
 
