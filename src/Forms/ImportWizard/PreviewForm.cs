@@ -38,7 +38,7 @@ namespace TeamMateVSTO.Forms.ImportWizard
         {
             // Data is parsed and bound before base.OnLoad raises Load, so Load handlers see the
             // grid filled.
-            TryRun(null, true);
+            TryRun(null, false);
             base.OnLoad(e);
         }
 
