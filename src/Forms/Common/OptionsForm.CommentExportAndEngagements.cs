@@ -231,7 +231,7 @@ namespace TeamMateVSTO.Forms.Common
                 if (detailsForm.ShowDialog() == DialogResult.OK)
                 {
                     engagementsList_[engagementsList_.IndexOf(engagement)] = detailsForm.EngagemendData;
-                    if ((object) selectedEngagement_ == engagement) selectedEngagement_ = detailsForm.EngagemendData;
+                    if (selectedEngagement_ == engagement) selectedEngagement_ = detailsForm.EngagemendData;
                     InitListView(detailsForm.EngagemendData);
                     UpdateActivaEngagement();
                 }

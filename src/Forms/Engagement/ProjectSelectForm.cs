@@ -104,7 +104,7 @@ namespace TeamMateVSTO.Forms.Engagement
 				// The edit is made in a copy, which takes the shared object's place in the working
 				// list (and as the active one), so Cancel still leaves the model's object as it was.
 				mEngagementsListCopy[mEngagementsListCopy.IndexOf(engagement)] = form.EngagemendData;
-				if ((object) mActiveEngagementCopy == engagement) mActiveEngagementCopy = form.EngagemendData;
+				if (mActiveEngagementCopy == engagement) mActiveEngagementCopy = form.EngagemendData;
 				InitListView(form.EngagemendData);
 				UpdateActivaEngagement();
 			}
