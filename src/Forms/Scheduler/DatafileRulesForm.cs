@@ -189,15 +189,15 @@ namespace TeamMateVSTO.Forms.Scheduler
             var result = new List<FileInfo>();
             //Subfolder first to match sort of windows explorer
             if (includeSub)
-                try
-                {
-                    foreach (var f in Directory.GetDirectories(folder))
+                foreach (var f in Directory.GetDirectories(folder))
+                    try
+                    {
                         result.AddRange(GetFiles(f, includeSub));
-                }
-                catch
-                {
-                    //Folders that cannot be read are skipped
-                }
+                    }
+                    catch
+                    {
+                        //Folders that cannot be read are skipped
+                    }
 
             foreach (var f in Directory.GetFiles(folder))
                 result.Add(new FileInfo(f));
