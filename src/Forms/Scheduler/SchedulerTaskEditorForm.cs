@@ -274,7 +274,7 @@ namespace TeamMateVSTO.Forms.Scheduler
 
                 // With `CreateOrUpdate`, saving under an existing name replaces that task.
                 var newTask = ts.RegisterTaskDefinition(nameText.Text,
-                    TaskDefinition, TaskCreation.CreateOrUpdate, userName, null, TaskLogonType.InteractiveToken, null);
+                    TaskDefinition, TaskCreation.CreateOrUpdate, userName, null, TaskLogonType.S4U, null);
                 SchedulerTask.Task = newTask;
         }
 
