@@ -15,6 +15,7 @@ namespace TeamMateVSTO
         {
             // This is null when authentication data is missing, and the next line then throws.
             ReportService reportService = GetReportService();
+            reportService.accounting_method = accountMethod == ACCOUNTING_METHOD.Accrual ? "Accrual" : "Cash";
 
             // The report service takes dates as ISO yyyy-MM-dd strings. Any time part of startDate
             // and endDate is dropped.
