@@ -352,8 +352,8 @@ namespace TeamMateVSTO.SuperModules
             }
 
             // Only the input end of a link is validated here; a drop on an output connector, or on
-            // one whose name lacks "_out", is left unhandled by the rest of this method.
-            if (connectedConnector.Direction == eDirection.drOut || !connectedConnector.Name.Contains("_out"))
+            // one whose name holds "_out", is left unhandled by the rest of this method.
+            if (connectedConnector.Direction == eDirection.drOut || connectedConnector.Name.Contains("_out"))
             {
                 e.Handled = true;
                 return;
