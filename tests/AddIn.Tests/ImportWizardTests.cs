@@ -239,6 +239,18 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void AnExcelSourceThatCannotBeOpenedIsReportedWhenItsSheetsAreListed()
+        {
+            var missing = Path.Combine(Path.GetTempPath(), "addin-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                OpenWizard(bench, missing, SourceFileType.Excel);
+
+                Assert.Contains(bench.Dialogs, d => d.Contains(Path.GetFileName(missing)));
+            }
+        }
+
+        [Fact]
         public void FieldSettingsOnADelimitedSourceKeepANumericAndADateTimeFieldAcrossLoadOkAndCancel()
         {
             var csv = WriteSource(".csv", "Id,Date,Amount\n1,2024-01-31,100\n");

@@ -286,8 +286,9 @@ namespace TeamMateVSTO.Forms.Standalone
 									sheetLabel.Visible = sheetComboBox_.Visible = true;
 								}
 							}
-							catch (Exception)
+							catch (Exception err)
 							{
+								ViewsHelper.ShowMessage(err.Message);
 							}
 						}
 					}
