@@ -97,9 +97,9 @@ namespace TeamMateVSTO.Model
     {
         private Type enumType;
 
-        public EnumTypeConverter(Type type) : base(type)
+        public EnumTypeConverter(Type type) : base(Nullable.GetUnderlyingType(type) ?? type)
         {
-            this.enumType = type;
+            this.enumType = EnumType;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -113,6 +113,9 @@ namespace TeamMateVSTO.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destType)
         {
+            // A nullable property's empty value is shown as empty text.
+            if (value == null)
+                return string.Empty;
             // GetName returns null for a value that is not a named member, such as a combined
             // flags value, and GetField(null) then throws, so only defined members can be shown.
             System.ComponentModel.DescriptionAttribute da = (System.ComponentModel.DescriptionAttribute)System.Attribute.GetCustomAttribute(enumType.GetField(System.Enum.GetName(enumType, value)), typeof(System.ComponentModel.DescriptionAttribute));
@@ -391,8 +394,8 @@ Category("1.MainField Property")]
         }
 
         /// <summary>
-        /// EnumTypeConverter is built with the nullable type here, so the grid may pass it
-        /// Nullable&lt;DataType&gt; rather than DataType.
+        /// EnumTypeConverter is built with the nullable type here; it reads the members of
+        /// DataType and shows a null value as empty text.
         /// </summary>
         [DisplayName("Data Type"),
   Description(""),
