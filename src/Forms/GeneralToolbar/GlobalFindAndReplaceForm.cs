@@ -213,7 +213,10 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                             try
                             {
                                 if (Cancel(false, true))
+                                {
+                                    wbData.EndWorkWithWorkbook(false);
                                     return;
+                                }
                                 SetStep(string.Format("{2} {0} - {1}", (object)wbData.FileName, (object)worksheet.Name, (object)MessagesRes.GlobalFindAndReplaceForm_Step_Analysing), true);
                                 // The first sheet searched is kept so the add-in's search state
                                 // can be reset to it afterwards. This is done only when the search
@@ -240,7 +243,10 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
                                 if (foundRange == null)
                                     continue;
                                 if (Cancel(false, true))
+                                {
+                                    wbData.EndWorkWithWorkbook(false);
                                     return;
+                                }
                                 var firstAddress = GetAddress(foundRange);
                                 do
                                 {
