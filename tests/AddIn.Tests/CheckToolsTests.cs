@@ -131,6 +131,16 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void AdvancedCharacterRemovalTurnsNamedEntitiesIntoNumericOnes()
+        {
+            using (var bench = new Workbench("Code\na\n"))
+            {
+                var form = new AdvancedCharacterRemovalForm();
+                Assert.Equal("caf&#233; &#38; tea", form.EntityToUnicode("caf&eacute; &amp; tea"));
+            }
+        }
+
+        [Fact]
         public void CustomFormulaPutsTheChosenFormulaWithItsInputCellIntoTheOutputCell()
         {
             using (var bench = new Workbench("Id,Amount\n1,100\n"))

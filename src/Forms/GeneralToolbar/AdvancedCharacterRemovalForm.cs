@@ -76,11 +76,11 @@ namespace TeamMateVSTO.Forms.GeneralToolbar
 		{
 			var unicodeEntity = new Dictionary<string, string>();
 
-			foreach (Match match in Regex.Matches(html, "&#\\d+;")) //<-- use Regex class to find all matches of "&#0000;"
+			foreach (Match match in Regex.Matches(html, "&\\w+;")) //<-- use Regex class to find all matches of "&nbsp;"
 			{
 				string value = HttpUtility.HtmlDecode(match.Value); //<-- decode "HTML entity" value
-				// A numeric entity that decodes to a single char is rewritten as the decimal code
-				// of that char. Entities that decode to more than one char are left as they are.
+				// A named entity that decodes to a single char is rewritten as the decimal code
+				// of that char. Unknown names, which decode to themselves, are left as they are.
 				if (value.Length == 1) //<-- here's the trick, if decoded value has only 1 symbol (char) then it's performed "NCR entity" and we can perform it further better. Feel free to add additional checks there are needed.
 				{
 					// The same entity can occur more than once, so each one is recorded only once
