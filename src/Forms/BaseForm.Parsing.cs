@@ -122,9 +122,9 @@ namespace TeamMateVSTO.Forms
 			// throws.
 			string text = (string)n.RefersTo;
 			text = text.Substring(0, text.IndexOf("!"));
-			// Two prefix shapes are accepted: a quoted sheet name, which keeps the leading quote
-			// after the cut, and ="Sheet" followed by "$".
-			bool flag = n.Name.EndsWith(name) && (text == $"{"'"}{ActiveSheet.Name}" || text == $"={ActiveSheet.Name}$");
+			// Two prefix shapes are accepted, both with the leading "=": a quoted sheet name
+			// ('Sheet') and a bare one.
+			bool flag = n.Name.EndsWith(name) && (text == $"='{ActiveSheet.Name}'" || text == $"={ActiveSheet.Name}");
 			if (!flag)
 			{
 				return false;
