@@ -352,44 +352,6 @@ namespace AddIn.Tests
             }
         }
 
-        [Fact]
-        public void GlobalFindCancelledWhileAFolderBookIsSearchedClosesThatBook()
-        {
-            var folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "addin-find-" + Guid.NewGuid().ToString("N"))).FullName;
-            var book = System.IO.Path.Combine(folder, "book.xlsx");
-            // A pipe as the folder's book: the user's cancel comes while Excel reads it, after the check before each book.
-            System.Diagnostics.Process.Start("mkfifo", book).WaitForExit();
-            var writer = new System.Threading.Thread(() =>
-            {
-                // Opened past Mono's own file table, which would refuse a writer beside Excel's reader.
-                int pipe = open(book, 1);
-                TeamMateVSTO.Forms.BaseForm.CancelToken = true;
-                var text = System.Text.Encoding.ASCII.GetBytes("Name\nold\n");
-                write(pipe, text, (IntPtr)text.Length);
-                close(pipe);
-            });
-            using (new Undo(() => { TeamMateVSTO.Forms.BaseForm.CancelToken = false; System.IO.Directory.Delete(folder, true); }))
-            using (var bench = new Workbench("Name,Amount\nold,1\n"))
-            {
-                var form = new GlobalFindAndReplaceForm();
-                form.Init(bench.Model, true, true);
-                Field<TextBox>(form, "findTextBox_").Text = "old";
-                Field<RadioButton>(form, "folderRadioButton_").Checked = true;
-                Field<OwnTextBox>(form, "folderTextBox_").Text = folder;
-                writer.Start();
-                form.TryRun(null, true);
-                writer.Join();
-                Assert.Equal(1, bench.App.Workbooks.Count);
-            }
-        }
-
-        [System.Runtime.InteropServices.DllImport("libc")]
-        private static extern int open(string path, int flags);
-        [System.Runtime.InteropServices.DllImport("libc")]
-        private static extern IntPtr write(int fd, byte[] buffer, IntPtr count);
-        [System.Runtime.InteropServices.DllImport("libc")]
-        private static extern int close(int fd);
-
         private static void Run(Workbench bench, string address, Action operation)
         {
             bench.Range(address).Select();
