@@ -76,6 +76,27 @@ namespace AddIn.Tests
                 Assert.Equal(new[] { "5", "250", "0" }, Row(TeamMateVSTO.Localization.MessagesRes.GeneralButtonsHelper_Statistics_Maximum));
             }
         }
+
+        [Fact]
+        public void ColumnStatisticsLinksEachYearRowToItsYear()
+        {
+            using (var bench = new Workbench("Posted\n1/5/2025\n3/8/2026\n"))
+            {
+                bench.Answer = DialogResult.OK;
+                var form = new ColumnStatisticsForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                var tree = Field<TreeView>(form, "StaticstreeView");
+                foreach (TreeNode node in tree.Nodes) node.Checked = false;
+                tree.Nodes["DateAnalysis"].Nodes["Year"].Checked = true;
+                Assert.True(form.TryRun(null, true));
+                var sheet = (Worksheet)bench.App.ActiveWorkbook.ActiveSheet;
+                int row = Workbench.Rows(sheet).FindIndex(r => r[0] == "2026") + 1;
+                // The link of the year's count carries the year, not the workbook's path.
+                var link = ((Range)sheet.Cells[row, 2]).Hyperlinks.Cast<Hyperlink>().Single().ScreenTip;
+                Assert.Contains("&row=2026&", link);
+                Assert.DoesNotContain(bench.App.ActiveWorkbook.FullName, link);
+            }
+        }
             static Worksheet SheetNamed(Workbench bench, string name) =>
             bench.App.ActiveWorkbook.Worksheets.Cast<Worksheet>().FirstOrDefault(s => s.Name == name);
 

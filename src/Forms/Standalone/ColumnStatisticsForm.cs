@@ -1503,7 +1503,7 @@ namespace TeamMateVSTO.Forms.Standalone
 
 					string hyprtext =
 						string.Format(
-							"action://jumpto?book={1}&{2}sheet={3}&search=&row={0}&column={5}&x={4}",
+							"action://jumpto?book={1}&{2}sheet={3}&search=&row={6}&column={5}&x={4}",
 							wb.FullName, wb.Name,
 							addBookName ? wb.Name : string.Empty,
 							sheet_.Name, NameProp, stat.Value.Name, key, nameSheet);
