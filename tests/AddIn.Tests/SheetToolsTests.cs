@@ -285,6 +285,20 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void DebitAndCreditSplitWithTheSignOptionKeepsCreditsNegative()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,150\n2,-40\n"))
+            {
+                var form = OpenDebitAndCredit(bench);
+                Field<RadioButton>(form, "radioSplitToSeparateColumns").Checked = true;
+                Field<ComboBox>(form, "cboAmountColumn").SelectedItem = "Amount";
+                Field<CheckBox>(form, "chkPlaceDebitAndCreditsSeparatedByA").Checked = true;
+                Assert.True(form.TryRun(null, true));
+                Assert.Equal("=IF(RC2 < 0, RC2, \"\")", bench.Range("D3").Formula);
+            }
+        }
+
+        [Fact]
         public void DebitAndCreditCombinesDebitLessCreditIntoOneColumn()
         {
             using (var bench = new Workbench("Debit,Credit\n100,\n,30\n"))

@@ -90,11 +90,11 @@ namespace TeamMateVSTO.Forms.Standalone
                     resultTargetColumn = resultTargetColumn.get_Offset(0, 1);
 
                     SetColumnCaption(ActiveSheet.Cells[1, _finalColumnIndex + 2], columnCaptions_[1]);
-                    // For amounts below zero, both formulas give the positive size of the amount,
-                    // so -40 becomes a credit of 40. Zero and positive amounts leave the credit
-                    // cell empty.
+                    // For amounts below zero, the option keeps the minus sign, so -40 becomes a
+                    // credit of -40; without it the credit is the positive size, 40. Zero and
+                    // positive amounts leave the credit cell empty.
                     string creditFormula = chkPlaceDebitAndCreditsSeparatedByA.Checked
-                        ? "=IF(RC{0} < 0, ABS(RC{0}), \"\")"
+                        ? "=IF(RC{0} < 0, RC{0}, \"\")"
                         : "=if(RC{0} < 0, -RC{0}, \"\")";
                     resultTargetColumn.FormulaR1C1 = string.Format(creditFormula, amountColumn);
                     SheetHelper.ReplaceFormulaByValues(resultTargetColumn);
