@@ -158,6 +158,23 @@ namespace AddIn.Tests
             }
         }
 
+        // Excel's stand-in does not group numbers: the items keep their values as labels, a negative one
+        // led by its minus sign, as the lower bound of a range label is.
+        [Fact]
+        public void QuickVisualizerOrdersANumericFieldsItemsByTheirNumbers()
+        {
+            using (var bench = new Workbench("Id,Amount,Vendor\n1,100,Acme\n2,-40,Beta\n3,10,Acme\n"))
+            {
+                var form = new QuickVisualizerForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                form.Show();
+                Field<ComboBox>(form, "columnComboBox").SelectedItem = Field<ComboBox>(form, "columnComboBox").Items.Cast<object>().Single(c => c.ToString() == "Amount");
+                var preview = Sheets(bench).Single(s => s.Name == MessagesRes.QuickVisualizer_TempSheet);
+                var items = ((PivotItems)((PivotField)OnlyPivot(preview).PivotFields("Amount")).PivotItems()).Cast<PivotItem>();
+                Assert.Equal(new[] { "-40", "10", "100" }, items.OrderBy(i => (int)i.Position).Select(i => i.Name));
+            }
+        }
+
         [Fact]
         public void QuickVisualizerWithNoColumnChosenCreatesNoChart()
         {

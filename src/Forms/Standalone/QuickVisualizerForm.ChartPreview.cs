@@ -172,16 +172,16 @@ namespace TeamMateVSTO.Forms.Standalone
                     PivotItem pi = (PivotItem) pis.Item(i);
                     string label = pi.Name.Trim();
 
-                    // Labels containing "+" are moved one below their number and those containing
-                    // "-" one above; "-" wins when both appear.
+                    // Open-ended labels (">=100", "<0") are moved one below their number. The
+                    // minus signs stay, so a range keeps its start, "-5-5" giving -5.
                     double plus = 0;
-                    if (label.Contains("+"))
+                    if (label.Contains(GroupedItemSigns.GreaterThanEqual))
                       plus = -1;
 
-                    if (label.Contains("-"))
-                      plus =  1;
+                    if (label.Contains(GroupedItemSigns.LesserThan))
+                      plus = -1;
 
-                    label = label.Replace("+", "").Replace("-", "");
+                    label = label.Replace(GroupedItemSigns.GreaterThanEqual, "").Replace(GroupedItemSigns.LesserThan, "");
                     index = label.Substring(1).IndexOf("-");
                     if (index >= 0)
                       label = label.Substring(0, index + 1);
