@@ -77,6 +77,21 @@ namespace AddIn.Tests
             }
         }
 
+        // Excel answers an error for the deviation of one number: a column with one credit still gets its statistics.
+        [Fact]
+        public void ColumnStatisticsOfAColumnWithOneNegativeNumberGivesNoNegativeDeviation()
+        {
+            using (var bench = new Workbench("Id,Amount\n1,100\n2,-40\n3,75\n4,20\n5,60\n"))
+            {
+                bench.Answer = DialogResult.OK;
+                var form = new ColumnStatisticsForm();
+                Assert.True(form.Init(bench.Model, true, true));
+                Assert.True(form.TryRun(null, true));
+                var rows = Workbench.Rows((Worksheet)bench.App.ActiveWorkbook.ActiveSheet);
+                Assert.Equal(new[] { "0", "0" }, rows.Single(r => r[0] == TeamMateVSTO.Localization.MessagesRes.GeneralButtonsHelper_Statistics_Negative_Standard_Deviation).Skip(1).Take(2));
+            }
+        }
+
         [Fact]
         public void ColumnStatisticsLinksEachYearRowToItsYear()
         {

@@ -986,24 +986,24 @@ namespace TeamMateVSTO.Forms.Standalone
 									.ToArray())
 						: 0;
 					st.AdvancedMaths_StandardDeviation =
-						values.Any()
+						values.Count() > 1
 							? function_.StDev(
 								values
 									.ToArray())
 							: 0;
 					st.AdvancedMaths_SampleVariance =
-						values.Any()
+						values.Count() > 1
 							? function_.Var(
 								values
 									.ToArray())
 							: 0;
-					st.AdvancedMaths_Kurtosis = values.Any()
+					st.AdvancedMaths_Kurtosis = values.Count() > 3
 						? function_.Kurt(
 							values
 								.ToArray())
 						: 0;
 					st.AdvancedMaths_Skewness =
-						values.Any()
+						values.Count() > 2
 							? function_.Skew(
 								values
 									.ToArray())
@@ -1072,8 +1072,8 @@ namespace TeamMateVSTO.Forms.Standalone
 									.ToArray())
 							: 0;
 					st.Positive_StandardDeviation =
-						values.Any(x => x >
-							0)
+						values.Count(x => x >
+							0) > 1
 							? function_.StDev(
 								values
 									.Where(x => x >
@@ -1081,8 +1081,8 @@ namespace TeamMateVSTO.Forms.Standalone
 									.ToArray())
 							: 0;
 					st.Positive_SampleVariance =
-						values.Any(x => x >
-							0)
+						values.Count(x => x >
+							0) > 1
 							? function_.Var(
 								values
 									.Where(x => x >
@@ -1090,8 +1090,8 @@ namespace TeamMateVSTO.Forms.Standalone
 									.ToArray())
 							: 0;
 					st.Positive_Kurtosis =
-						values.Any(x => x >
-							0)
+						values.Count(x => x >
+							0) > 3
 							? function_.Kurt(
 								values
 									.Where(x => x >
@@ -1101,7 +1101,7 @@ namespace TeamMateVSTO.Forms.Standalone
 					st.Positive_Skewness =
 						values.Count(x => x >
 							0) >
-						0
+						2
 							? function_.Skew(
 								values
 									.Where(x => x >
@@ -1180,7 +1180,7 @@ namespace TeamMateVSTO.Forms.Standalone
 					st.Negative_StandardDeviation =
 						values.Count(x => x <
 							0) >
-						0
+						1
 							? function_.StDev(
 								values
 									.Where(x => x <
@@ -1190,7 +1190,7 @@ namespace TeamMateVSTO.Forms.Standalone
 					st.Negative_SampleVariance =
 						values.Count(x => x <
 							0) >
-						0
+						1
 							? function_.Var(
 								values
 									.Where(x => x <
@@ -1200,7 +1200,7 @@ namespace TeamMateVSTO.Forms.Standalone
 					st.Negative_Kurtosis =
 						values.Count(x => x <
 							0) >
-						0
+						3
 							? function_.Kurt(
 								values
 									.Where(x => x <
@@ -1210,7 +1210,7 @@ namespace TeamMateVSTO.Forms.Standalone
 					st.Negative_Skewness =
 						values.Count(x => x <
 							0) >
-						0
+						2
 							? function_.Skew(
 								values
 									.Where(x => x <

@@ -275,8 +275,8 @@ namespace TeamMateVSTO.Forms.Standalone
 
 					statistic_.AdvancedMaths_Median = tmpValues.Any() ? function_.Median(tmpValues.ToArray()) : 0d;
 					statistic_.AdvancedMaths_Mode = tmpValues.Any() ? function_.Mode(tmpValues.ToArray()) : 0;
-					statistic_.AdvancedMaths_StandardDeviation = tmpValues.Any() ? function_.StDev(tmpValues.ToArray()) : 0;
-					statistic_.AdvancedMaths_SampleVariance = tmpValues.Any() ? function_.Var(tmpValues.ToArray()) : 0;
+					statistic_.AdvancedMaths_StandardDeviation = tmpValues.Count() > 1 ? function_.StDev(tmpValues.ToArray()) : 0;
+					statistic_.AdvancedMaths_SampleVariance = tmpValues.Count() > 1 ? function_.Var(tmpValues.ToArray()) : 0;
 
 					statistic_.Positive_Sum = (tmpValues.Any(x => x > 0)) ? FunctionCMWrap.Sum((tmpValues.Where(x => x > 0)).ToArray()) : 0d;
 					statistic_.Positive_Mean = (tmpValues.Any(x => x > 0)) ? function_.Average((tmpValues.Where(x => x > 0)).ToArray()) : 0d;
@@ -285,8 +285,8 @@ namespace TeamMateVSTO.Forms.Standalone
 					statistic_.Positive_Range = tmpValues.Count(x => x > 0) > 0 ? (statistic_.Positive_Maximum - statistic_.Positive_Minimum) : 0d;
 					statistic_.Positive_Median = (tmpValues.Any(x => x > 0)) ? function_.Median((tmpValues.Where(x => x > 0)).ToArray()) : 0d;
 					statistic_.Positive_Mode = tmpValues.Any(x => x > 0) ? function_.Mode((tmpValues.Where(x => x > 0)).ToArray()) : 0;
-					statistic_.Positive_StandardDeviation = tmpValues.Any(x => x > 0) ? function_.StDev((tmpValues.Where(x => x > 0)).ToArray()) : 0;
-					statistic_.Positive_SampleVariance = tmpValues.Any(x => x > 0) ? function_.Var((tmpValues.Where(x => x > 0)).ToArray()) : 0;
+					statistic_.Positive_StandardDeviation = tmpValues.Count(x => x > 0) > 1 ? function_.StDev((tmpValues.Where(x => x > 0)).ToArray()) : 0;
+					statistic_.Positive_SampleVariance = tmpValues.Count(x => x > 0) > 1 ? function_.Var((tmpValues.Where(x => x > 0)).ToArray()) : 0;
 
 					statistic_.Negative_Sum = (tmpValues.Where(x => x < 0)).Count() > 0 ? FunctionCMWrap.Sum((tmpValues.Where(x => x < 0)).ToArray()) : 0d;
 					statistic_.Negative_Mean = (tmpValues.Where(x => x < 0)).Count() > 0 ? FunctionCMWrap.Average((tmpValues.Where(x => x < 0)).ToArray()) : 0d;
@@ -295,8 +295,8 @@ namespace TeamMateVSTO.Forms.Standalone
 					statistic_.Negative_Range = (tmpValues.Where(x => x < 0)).Count() > 0 ? statistic_.Negative_Maximum - statistic_.Negative_Minimum : 0d;
 					statistic_.Negative_Median = (tmpValues.Where(x => x < 0)).Count() > 0 ? function_.Median((tmpValues.Where(x => x < 0)).ToArray()) : 0d;
 					statistic_.Negative_Mode = (tmpValues.Where(x => x < 0)).Count() > 0 ? function_.Mode((tmpValues.Where(x => x < 0)).ToArray()) : 0;
-					statistic_.Negative_StandardDeviation = (tmpValues.Where(x => x < 0)).Count() > 0 ? function_.StDev((tmpValues.Where(x => x < 0)).ToArray()) : 0;
-					statistic_.Negative_SampleVariance = (tmpValues.Where(x => x < 0)).Count() > 0 ? function_.Var((tmpValues.Where(x => x < 0)).ToArray()) : 0;
+					statistic_.Negative_StandardDeviation = (tmpValues.Where(x => x < 0)).Count() > 1 ? function_.StDev((tmpValues.Where(x => x < 0)).ToArray()) : 0;
+					statistic_.Negative_SampleVariance = (tmpValues.Where(x => x < 0)).Count() > 1 ? function_.Var((tmpValues.Where(x => x < 0)).ToArray()) : 0;
 				}
 				tmpValues.Clear();
 				dateValues.Clear();
