@@ -77,18 +77,18 @@ namespace TeamMateVSTO.Model
 
             // Ranges under 2000 cells are read in one call. If reading Value2 throws, Value is
             // tried instead. An empty range is treated as a one-cell array holding an empty
-            // string.
+            // string, and a single cell's value as a one-cell array holding that value.
             if (rowLength * colWidth < unitOperation)
             {
                 object[,] vArray;
                 try
                 {
-                    vArray = (object[,])(range.Cells.Value2 == null ? new string[,] { { "" } } : range.Cells.Value2);
+                    vArray = CellValuesArrays.ToArray(range.Cells.Value2 == null ? new string[,] { { "" } } : range.Cells.Value2);
                     
                 }
                 catch
                 {
-                    vArray = (object[,])(range.Value == null ? new string[,] { { "" } } : range.Value);
+                    vArray = CellValuesArrays.ToArray(range.Value == null ? new string[,] { { "" } } : range.Value);
                 }
 
 

@@ -239,6 +239,25 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void AnExcelSourceOfOneCellReadsAsOneRow()
+        {
+            var book = WriteSource(".csv", "Alpha\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    // Read as the column editor reads its source.
+                    var table = (System.Data.DataTable)OpenWizard(bench, book, SourceFileType.Excel).importModel.ReadSource();
+                    Assert.Equal(new[] { "Alpha" }, table.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r[0])));
+                }
+                finally
+                {
+                    File.Delete(book);
+                }
+            }
+        }
+
+        [Fact]
         public void FieldSettingsOnADelimitedSourceKeepANumericAndADateTimeFieldAcrossLoadOkAndCancel()
         {
             var csv = WriteSource(".csv", "Id,Date,Amount\n1,2024-01-31,100\n");
