@@ -356,9 +356,10 @@ namespace TeamMateVSTO.Model
                 string line;
                 if (m_model.SourceType == SourceFileType.Excel)
                 {
-                    if (cachedRows == null)
+                    // A failed load reads as an empty cell, as Count reads it as no rows.
+                    if (cachedRows == null && !Load())
                     {
-                        Load();
+                        return string.Empty;
                     }
                     return Utils.ToString(cachedRows[row, 1]);
                 }
@@ -411,7 +412,7 @@ namespace TeamMateVSTO.Model
                 switch (this.m_model.SourceType)
                 {
                     case SourceFileType.Excel:
-                        if (cachedRows == null) this.Load();
+                        if (cachedRows == null && !this.Load()) return "";
                         return Utils.ToString(cachedRows[row, col]);
                     default:
                         // Cell access has meaning only for Excel sources. Other types always

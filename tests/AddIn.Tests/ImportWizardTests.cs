@@ -258,6 +258,29 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void AnExcelSourceThatCannotBeOpenedReadsAsNoRowsAfterAnotherWasRead()
+        {
+            var book = WriteSource(".csv", "Name,Amount\nAlpha,10\n");
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                try
+                {
+                    var form = OpenWizard(bench, book, SourceFileType.Excel);
+                    form.importModel.RowField = 1;
+                    form.importModel.ReadSource();
+                    // The source is changed to a file that is not there, and read again as the column editor reads it.
+                    Field<TextBox>(form, "sourceTextBox_").Text = Path.ChangeExtension(book, ".missing.csv");
+                    var table = (System.Data.DataTable)form.importModel.ReadSource();
+                    Assert.Equal(0, table.Rows.Count);
+                }
+                finally
+                {
+                    File.Delete(book);
+                }
+            }
+        }
+
+        [Fact]
         public void FieldSettingsOnADelimitedSourceKeepANumericAndADateTimeFieldAcrossLoadOkAndCancel()
         {
             var csv = WriteSource(".csv", "Id,Date,Amount\n1,2024-01-31,100\n");
