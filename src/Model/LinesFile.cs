@@ -176,7 +176,7 @@ namespace TeamMateVSTO.Model
                             }
                             ProcessStartInfo start = new ProcessStartInfo
                             {
-                                FileName = string.Concat(AddInModel.GetInstallPath(), "tma2text.exe"),
+                                FileName = Path.Combine(AddInModel.GetInstallPath(), "tma2text.exe"),
                                 RedirectStandardInput = true,
                                 RedirectStandardOutput = false
                             };

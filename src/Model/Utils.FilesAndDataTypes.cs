@@ -49,7 +49,7 @@ namespace TeamMateVSTO.Model
             {
                 var start = new ProcessStartInfo
                 {
-                    FileName = string.Concat(AddInModel.GetInstallPath(), "tma2text.exe"),
+                    FileName = Path.Combine(AddInModel.GetInstallPath(), "tma2text.exe"),
                     Arguments = string.Format("--InputSourceFile \"{0}\" --PDFInfo --PagesScan {1}", fileName, pagesScan),
                     UseShellExecute = false,
                     CreateNoWindow = true,
