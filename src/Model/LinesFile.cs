@@ -199,7 +199,7 @@ namespace TeamMateVSTO.Model
                             // Formatted with a fixed culture so the tool always receives the same
                             // number format, whatever the user's locale.
                             sLayout = sLayout + ((m_model.PdfCharacterWidth > 0) ?
-                                        "--CharacterWidth " + m_model.PdfCharacterWidth.ToString(Utils.ukCulture) 
+                                        "--CharacterWidth " + m_model.PdfCharacterWidth.ToString(Utils.ukCulture) + " "
                                         : "");
                             sLayout += sEncoding;
                             sLayout += "--IncludeImageComments ";

@@ -281,6 +281,35 @@ namespace AddIn.Tests
         }
 
         [Fact]
+        public void APdfSourceWithACharacterWidthIsConvertedWithTheWidthAsItsOwnArgument()
+        {
+            var pdf = WriteSource(".pdf", "%PDF-1.4\n");
+            // The converter is an outside program beside the add-in: this one writes each argument it gets as a line of its output file.
+            var converter = Path.Combine(Path.GetDirectoryName(new Uri(typeof(LinesFile).Assembly.CodeBase).LocalPath), "tma2text.exe");
+            File.WriteAllText(converter, "#!/bin/sh\nfor a in \"$@\"; do echo \"$a\"; done > \"$4\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + converter + "\"").WaitForExit();
+            using (var bench = new Workbench("A\n1\n"))
+            {
+                var model = OpenWizard(bench, pdf, SourceFileType.PDF).importModel;
+                try
+                {
+                    model.PdfCharacterWidth = 7;
+                    var arguments = Enumerable.Range(1, model.Lines.Count).Select(i => model.Lines[i].Trim()).ToList();
+                    Assert.Equal("7", arguments[arguments.IndexOf("--CharacterWidth") + 1]);
+                    Assert.Contains("--IncludeImageComments", arguments);
+                }
+                finally
+                {
+                    model.Lines.UnLoad();
+                    File.Delete(pdf);
+                    File.Delete(converter);
+                    File.Delete(model.GetFileNameExtentionFile());
+                    File.Delete(Path.ChangeExtension(model.GetFileNameExtentionFile(), ".txt"));
+                }
+            }
+        }
+
+        [Fact]
         public void FieldSettingsOnADelimitedSourceKeepANumericAndADateTimeFieldAcrossLoadOkAndCancel()
         {
             var csv = WriteSource(".csv", "Id,Date,Amount\n1,2024-01-31,100\n");
