@@ -254,7 +254,9 @@ namespace TeamMateVSTO.Model
             XmlTextReader reader = null;
             try
             {
-                reader = new XmlTextReader(filename);
+                // Read in the ANSI code page that SerializeXmlToFile writes, as the file declares
+                // no encoding.
+                reader = new XmlTextReader(new StreamReader(filename, System.Text.Encoding.Default));
                 reader.WhitespaceHandling = WhitespaceHandling.None;
 
                 this.DeserializeXml(reader);

@@ -403,7 +403,9 @@ namespace TeamMateVSTO.Model
             XmlTextReader _r = null;
             try
             {
-                _r = new XmlTextReader(filename);
+                // Read in the ANSI code page that SerializeXmlToFile writes, as the file declares
+                // no encoding.
+                _r = new XmlTextReader(new StreamReader(filename, Encoding.Default));
                 _r.XmlResolver = null;
                 _r.WhitespaceHandling = WhitespaceHandling.None;
                 this.DeserializeXml(((XmlReader)(_r)));
