@@ -508,11 +508,11 @@ namespace TeamMateVSTO.Model
                         WorkSheetToSave.Cells[1, 1].Value2 = SourceData.RecordID;
 
                         Range range = WorkSheetToSave.Range[WorkSheetToSave.Cells[2, 1], WorkSheetToSave.Cells[Length, 1]];
-                        // Rebuilds column 1 after a blank column was inserted at its left: each
-                        // row's formula refers back to the same sheet's first column, and
-                        // ReplaceFormulaByValues then freezes the results. With Length 10 the
-                        // range is rows 2 to 10 and the formula uses R[9].
-                        range.FormulaR1C1 = String.Format("='{0}'!R2C1:R[{1}]C1", WorkSheetToSave.Name, Length - 1);
+                        // Fills the inserted column with record IDs: each data row's formula gives
+                        // its number below the header, and ReplaceFormulaByValues then freezes
+                        // the results. With Length 10 the range is rows 2 to 10 and the IDs are 1
+                        // to 9.
+                        range.FormulaR1C1 = "=ROW()-1";
 
                         SheetHelper.ReplaceFormulaByValues(range);
                     }
