@@ -176,7 +176,7 @@ namespace TeamMateVSTO.Model
                             }
                             ProcessStartInfo start = new ProcessStartInfo
                             {
-                                FileName = string.Concat(AddInModel.GetInstallPath(), "tma2text.exe"),
+                                FileName = Path.Combine(AddInModel.GetInstallPath(), "tma2text.exe"),
                                 RedirectStandardInput = true,
                                 RedirectStandardOutput = false
                             };
@@ -199,7 +199,7 @@ namespace TeamMateVSTO.Model
                             // Formatted with a fixed culture so the tool always receives the same
                             // number format, whatever the user's locale.
                             sLayout = sLayout + ((m_model.PdfCharacterWidth > 0) ?
-                                        "--CharacterWidth " + m_model.PdfCharacterWidth.ToString(Utils.ukCulture) 
+                                        "--CharacterWidth " + m_model.PdfCharacterWidth.ToString(Utils.ukCulture) + " "
                                         : "");
                             sLayout += sEncoding;
                             sLayout += "--IncludeImageComments ";
@@ -356,9 +356,10 @@ namespace TeamMateVSTO.Model
                 string line;
                 if (m_model.SourceType == SourceFileType.Excel)
                 {
-                    if (cachedRows == null)
+                    // A failed load reads as an empty cell, as Count reads it as no rows.
+                    if (cachedRows == null && !Load())
                     {
-                        Load();
+                        return string.Empty;
                     }
                     return Utils.ToString(cachedRows[row, 1]);
                 }
@@ -411,7 +412,7 @@ namespace TeamMateVSTO.Model
                 switch (this.m_model.SourceType)
                 {
                     case SourceFileType.Excel:
-                        if (cachedRows == null) this.Load();
+                        if (cachedRows == null && !this.Load()) return "";
                         return Utils.ToString(cachedRows[row, col]);
                     default:
                         // Cell access has meaning only for Excel sources. Other types always
